@@ -1,0 +1,12 @@
+namespace Agilent.Analytical.WS7890.Client {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.instrument.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class HeadspaceMethod : ReadinessControl {
+    }
+}

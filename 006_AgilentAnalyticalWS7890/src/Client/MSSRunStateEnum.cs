@@ -1,0 +1,41 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+namespace Agilent.Analytical.WS7890.Client {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public enum MSSRunStateEnum {
+        
+        /// <remarks/>
+        MSS_UNKNOWN,
+        
+        /// <remarks/>
+        MSS_IDLE,
+        
+        /// <remarks/>
+        MSS_LEAKDETECTION,
+        
+        /// <remarks/>
+        MSS_SAMPLING,
+        
+        /// <remarks/>
+        MSS_PURGING,
+        
+        /// <remarks/>
+        MSS_PRESSURIZING,
+        
+        /// <remarks/>
+        MSS_WAIT4DESORB,
+        
+        /// <remarks/>
+        MSS_DESORBING,
+        
+        /// <remarks/>
+        MSS_CLEANING,
+        
+        /// <remarks/>
+        MSS_CONDITION,
+    }
+}

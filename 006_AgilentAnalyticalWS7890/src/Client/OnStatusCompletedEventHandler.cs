@@ -1,0 +1,8 @@
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using System.ComponentModel;
+namespace Agilent.Analytical.WS7890.Client {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    public delegate void OnStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+namespace Agilent.Analytical.WS7890.Client {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public enum SequenceActionEnum {
+        
+        /// <remarks/>
+        CONTINUE,
+        
+        /// <remarks/>
+        SKIP,
+        
+        /// <remarks/>
+        ABORT,
+        
+        /// <remarks/>
+        STOP,
+        
+        /// <remarks/>
+        PAUSE,
+    }
+}

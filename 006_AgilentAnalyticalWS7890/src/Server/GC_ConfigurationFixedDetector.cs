@@ -1,0 +1,60 @@
+namespace Agilent.Analytical.WS7890.Server {
+    using System.Xml.Serialization;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class GC_ConfigurationFixedDetector {
+        
+        private PoP_DeviceInfo[] signalField;
+        
+        private PoP_DeviceInfo ePCField;
+        
+        private HeaterFixedInfo[] heaterField;
+        
+        private string[] cPNamesField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Signal", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PoP_DeviceInfo[] Signal {
+            get {
+                return this.signalField;
+            }
+            set {
+                this.signalField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public PoP_DeviceInfo EPC {
+            get {
+                return this.ePCField;
+            }
+            set {
+                this.ePCField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("Heater", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public HeaterFixedInfo[] Heater {
+            get {
+                return this.heaterField;
+            }
+            set {
+                this.heaterField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("CPNames", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string[] CPNames {
+            get {
+                return this.cPNamesField;
+            }
+            set {
+                this.cPNamesField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace AqmFlowCalculations
+{
+    /// <summary>
+    /// Declares no members of its own beyond the shared interface.
+    /// </summary>
+    public class AqmThermalCalculationsHelper : Agilent.Analytical.Aqm.FlowCalculations.IThermalCalculationsHelper
+    {
+    }
+}
