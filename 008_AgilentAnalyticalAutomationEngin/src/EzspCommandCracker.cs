@@ -23,19 +23,19 @@ namespace Agilent.Analytical.AutomationEngine.SamplePrep
                 case "MOVE":
                     {
                         var result = G4514ACommandCracker.GenerateTrackedObjectChangeEventArgs(cmd, syringeVolume);
-                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)result.Change, cmd.Command, result);
+                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)Enum.Parse(typeof(EzspChangeType_2_3), result.Change.ToString()), cmd.Command, result);
                     }
 
                 case "DISP":
                     {
                         var result = G4514ACommandCracker.GenerateTrackedObjectChangeEventArgs(cmd, syringeVolume);
-                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)result.Change, cmd.Command, result);
+                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)Enum.Parse(typeof(EzspChangeType_2_3), result.Change.ToString()), cmd.Command, result);
                     }
 
                 case "WASH":
                     {
                         var result = G4514ACommandCracker.GenerateTrackedObjectChangeEventArgs(cmd, syringeVolume);
-                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)result.Change, cmd.Command, result);
+                        return new EzspTrackedObjectChangeEventArgs_2_3((EzspChangeType_2_3)Enum.Parse(typeof(EzspChangeType_2_3), result.Change.ToString()), cmd.Command, result);
                     }
 
                 case "HEAT":

@@ -1,4 +1,5 @@
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Agilent.RapidControl.Configurability;
 
 namespace Agilent.RapidControl.Verification
 {
