@@ -92,6 +92,7 @@ namespace Agilent.Analytical.Als.SamplingDiagram
                     subTrayRowsNum = Zion_SUB_TRAY_ROW_NUM;
                     vialNumFromLeft = true;
                     break;
+                case TrayModel.G7697A:
                 case TrayModel.Rover:
                     numberOfSubTrays = ROVER_COUNT_OF_SUB_TRAYS;
                     subTrayColsNum = ROVER_SUB_TRAY_COL_NUM;

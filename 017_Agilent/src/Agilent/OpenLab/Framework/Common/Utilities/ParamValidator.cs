@@ -23,8 +23,8 @@ namespace Agilent.OpenLab.Framework.Common.Utilities
             if (value.CompareTo(mustBeGreaterThan) <= 0)
             {
                 throw new ArgumentOutOfRangeException(
-                    string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckGreaterThan, mustBeGreaterThan),
-                    parameterName);
+                    message: string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckGreaterThan, mustBeGreaterThan),
+                    paramName: parameterName);
             }
 
             // Returns the value so a check can be used inline in an assignment.
@@ -43,8 +43,8 @@ namespace Agilent.OpenLab.Framework.Common.Utilities
             if (value.CompareTo(mustBeEqualOrGreaterThan) < 0)
             {
                 throw new ArgumentOutOfRangeException(
-                    string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckGreaterThan, mustBeEqualOrGreaterThan),
-                    parameterName);
+                    message: string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckGreaterThan, mustBeEqualOrGreaterThan),
+                    paramName: parameterName);
             }
 
             return value;
@@ -62,8 +62,8 @@ namespace Agilent.OpenLab.Framework.Common.Utilities
             if (value.CompareTo(mustBeLessThan) >= 0)
             {
                 throw new ArgumentOutOfRangeException(
-                    string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckLessThan, mustBeLessThan),
-                    parameterName);
+                    message: string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckLessThan, mustBeLessThan),
+                    paramName: parameterName);
             }
 
             return value;
@@ -80,8 +80,8 @@ namespace Agilent.OpenLab.Framework.Common.Utilities
             if (value.CompareTo(mustBeEqualOrLessThan) > 0)
             {
                 throw new ArgumentOutOfRangeException(
-                    string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckLessThan, mustBeEqualOrLessThan),
-                    parameterName);
+                    message: string.Format(CultureInfo.CurrentCulture, FendaLia.Properties.Resources.ParamValidator_CheckLessThan, mustBeEqualOrLessThan),
+                    paramName: parameterName);
             }
 
             return value;

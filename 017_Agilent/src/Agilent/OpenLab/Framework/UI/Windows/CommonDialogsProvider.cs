@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using FendaLia.UI.Windows.Properties;
 using Agilent.OpenLab.Framework.Common.Utilities;
 using Agilent.OpenLab.Framework.UI.Windows.StorageBrowser;
-using Agilent.OpenLab.Framework.UI.Windows.Utilities;
 using Agilent.OpenLab.Framework.UI.Windows.Views;
 
 namespace Agilent.OpenLab.Framework.UI.Windows

@@ -24,6 +24,10 @@ namespace Agilent.OpenLab.Framework.UI.Windows {
         /// <summary>
         /// Display an <i>Error</i>.
         /// </summary>
-        Error
+        Error,
+        /// <summary>
+        /// Display a plain message, without an icon.
+        /// </summary>
+        Default
     }
 }

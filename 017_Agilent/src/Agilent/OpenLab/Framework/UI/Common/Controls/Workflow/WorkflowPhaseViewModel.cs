@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Agilent.OpenLab.Framework.Common.Diagnostic;
 
 namespace Agilent.OpenLab.Framework.UI.Common.Controls.Workflow
 {
