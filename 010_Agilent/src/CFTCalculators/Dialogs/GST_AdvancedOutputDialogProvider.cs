@@ -13,11 +13,11 @@ namespace CFTCalculators.Dialogs
         {
             switch (e.Type)
             {
-                case MessageBoxType.Question:
+                case MessageBoxType.Confirmation:
                     return CommonDialogsProvider.ShowConfirmationDialog(e.Title,e.Message,owner);
-                case MessageBoxType.CriticalQuestion:
+                case MessageBoxType.CriticalConfirmation:
                     return CommonDialogsProvider.ShowCriticalConfirmationDialog(e.Title, e.Message, owner);
-                case MessageBoxType.Information:
+                case MessageBoxType.Notification:
                     CommonDialogsProvider.ShowNotification(e.Title, e.Message, owner);
                     break;
                 case MessageBoxType.Warning:

@@ -185,7 +185,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
             {
                 // _forceClose is checked again after the dialog returns because ForceClose may
                 // have been called while it was open.
-                if (CFTMainUI_OpenDialog(this, new DialogEventArgs(MessageBoxType.YesNo, CFTResources.CloseConfirmation, CFTResources.CloseConfirmationDescription)) == true || this._forceClose)
+                if (CFTMainUI_OpenDialog(this, new DialogEventArgs(MessageBoxType.Confirmation, CFTResources.CloseConfirmation, CFTResources.CloseConfirmationDescription)) == true || this._forceClose)
                 {
                     CleanUp();
                 }

@@ -383,7 +383,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         {
           string description = isNewerFormat ? CFTResources.LoadErrorFutureVersion : CFTResources.LoadErrorDescription;
 
-          OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.ErrorOK, CFTResources.LoadErrorTitle, description));
+          OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Error, CFTResources.LoadErrorTitle, description));
         }
       }
     }
@@ -400,7 +400,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
     if (_verifyConfigChanges)
     {
-      var answer = OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.YesNo, CFTResources.ConfigurationChange, CFTResources.ConfigChangeConfirmPrompt));
+      var answer = OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Confirmation, CFTResources.ConfigurationChange, CFTResources.ConfigChangeConfirmPrompt));
       if (!(answer ?? false))
       {
         return;
@@ -434,7 +434,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       mismatches.AppendLine();
       mismatches.Append(CFTResources.SelectNewConfig);
 
-      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.WarningOK, CFTResources.ConfigMismatchTitle, mismatches.ToString().Trim()));
+      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Warning, CFTResources.ConfigMismatchTitle, mismatches.ToString().Trim()));
     }
 
     vm.CanUseLoadedMethod = true;
@@ -483,7 +483,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
           }
           catch (Exception ex)
           {
-            OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.ErrorOK, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
+            OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Error, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
           }
           finally
           {
@@ -508,7 +508,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     catch (Exception ex)
     {
       // Covers failures while building the method, which happen before the file dialog opens.
-      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.ErrorOK, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
+      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Error, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
     }
   }
 
@@ -540,7 +540,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     // Without a dialog subscriber the method is sent without confirmation.
     if (OpenDialog != null)
     {
-      sendAck = (bool)OpenDialog.Invoke(this, new DialogEventArgs(MessageBoxType.YesNo, CFTResources.SendToDriverConfirmationTitle, CFTResources.SendToDriverConfirmationText));
+      sendAck = (bool)OpenDialog.Invoke(this, new DialogEventArgs(MessageBoxType.Confirmation, CFTResources.SendToDriverConfirmationTitle, CFTResources.SendToDriverConfirmationText));
     }
 
     if (sendAck)
@@ -558,7 +558,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       }
       catch (System.Exception ex)
       {
-        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.ErrorOK, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
+        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Error, CFTResources.SaveErrorTitle, String.Format(CFTResources.SaveErrorDescription, ex.Message)));
       }
     }
   }
@@ -1282,7 +1282,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
       if (!sameConfig)
       {
-        var answer = OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.YesNo, CFTResources.ConfigurationChange, CFTResources.ConfigChangeConfirmPrompt));
+        var answer = OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Confirmation, CFTResources.ConfigurationChange, CFTResources.ConfigChangeConfirmPrompt));
         if (!(answer ?? false))
         {
           return;
@@ -1410,7 +1410,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
     if (isValidationFailed)
     {
-      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.WarningOK, CFTResources.InvalidStep, CFTResources.InvalidStepMessage));
+      OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Warning, CFTResources.InvalidStep, CFTResources.InvalidStepMessage));
     }
   }
 

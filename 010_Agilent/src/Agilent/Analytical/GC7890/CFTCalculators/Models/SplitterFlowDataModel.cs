@@ -403,7 +403,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                         string report;
                         CFTImportFromMethod.ImportFromMethod(this, _gcMethod, _gcMethod, out report);
 
-                        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Ok, CFTResources.ImportReport, report));
+                        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Notification, CFTResources.ImportReport, report));
                     }
                     catch
                     {
@@ -420,7 +420,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                         // called with this template.
                         CFTImportFromMethod.ImportFromMethod(this, LoadedMethod, _gcMethod, out report, Intent);
 
-                        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Ok, CFTResources.LoadReport, report));
+                        OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Notification, CFTResources.LoadReport, report));
                     }
                     catch
                     {
@@ -448,7 +448,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     string report2;
                     CFTDefaults.LoadDefaults(this, out report2);
 
-                    OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Ok, CFTResources.DefaultReport, report2));
+                    OpenDialog?.Invoke(this, new DialogEventArgs(MessageBoxType.Notification, CFTResources.DefaultReport, report2));
 
                     // Raised after LoadDefaults, so the view picks up a ramp the defaults may have
                     // changed.
