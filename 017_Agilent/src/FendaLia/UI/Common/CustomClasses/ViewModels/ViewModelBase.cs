@@ -51,7 +51,8 @@ namespace FendaLia.UI.Common.CustomClasses.ViewModels
         }
 
         /// <summary>
-        /// Adds the error unless the property already holds the same text; notifies either way.
+        /// Adds the error unless the property already holds the same text. Only an added error is
+        /// notified, so a handler of ErrorsChanged may add the errors it checks for again.
         /// </summary>
         public void AddError(string propertyName, string error)
         {
@@ -62,8 +63,8 @@ namespace FendaLia.UI.Common.CustomClasses.ViewModels
             if (!_errors[propertyName].Contains(error))
             {
                 _errors[propertyName].Add(error);
+                RaiseErrorsChanged(propertyName);
             }
-            RaiseErrorsChanged(propertyName);
         }
 
         /// <summary>
