@@ -4,7 +4,7 @@ using System.Text;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using CFTCalculators.Resources;
-using Agilent.Analytical.GC7890.GCLists;
+using static Agilent.Analytical.GC7890.GCLists;
 using Agilent.Analytical.WS7890.Client;
 
 namespace CFTCalculators.Utilites {
@@ -36,7 +36,7 @@ namespace CFTCalculators.Utilites {
 
             switch (splitterType) {
                 case CFTSplitterType.Passive2Way:
-                    if (model.ConfigurationData.SplitMode == SplitMode.ForwardBack) {
+                    if (model.ConfigurationData.SplitMode == Unpurged2WayMode.PostColumnSplit) {
                         //Inlet column
                         SetDefaultColumn(inlet, model, sb);
                         if (model.ConfigurationData.HasMSDSelected) {

@@ -7,11 +7,15 @@ using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.CFTCalculators;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
-using Agilent.Analytical.GC7890.GCLists;
+using static Agilent.Analytical.GC7890.GCLists;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using CFTCalculators.Resources;
+using FlowEngine = Agilent.Analytical.GC7890.FlowEngine;
+using GCColumn = Agilent.Analytical.GC7890.GCModel.GCColumn;
+using Utility = Agilent.Analytical.GC7890.Utility;
+using WSMetadata = Agilent.Analytical.WSMetadata;
 
 namespace CFTCalculators.Utilites
 {
@@ -524,7 +528,7 @@ namespace CFTCalculators.Utilites
         {
             RestrictorDataModel other = model.Restrictors[0].TwoByTwoOtherInlet;
             int zone = model.Restrictors.IndexOf(other);
-            const PneumaticConnectionEnum inletCon = PneumaticConnectionEnum.CFTDetector1;
+            const PneumaticConnectionEnum inletCon = PneumaticConnectionEnum.BACK_INLET;
 
             int columnIndex = -1;
             for(int i = 0; i < importColumns.Length; i++)
@@ -594,7 +598,7 @@ namespace CFTCalculators.Utilites
             {
                 for(int i = 0; i < otherGC.AuxHeaters.Length; i++)
                 {
-                    if(otherGC.AuxHeaters[i]?.HeaterType == PositionID.MSD &&
+                    if(otherGC.AuxHeaters[i]?.HeaterType == PositionID.MSD_TRANSFER_LINE &&
                         otherGC.AuxHeaters[i].MethodAuxT?.Temperature?.InitialValue != null)
                     {
                         model.MSDData.Temperature.Value = otherGC.AuxHeaters[i].MethodAuxT.Temperature.InitialValue;
@@ -648,8 +652,8 @@ namespace CFTCalculators.Utilites
                     colIndex = Array.IndexOf(columns, col);
                     return true;
                 }
-                if(col.OutletConnection == PneumaticConnectionEnum.None ||
-                   col.OutletConnection == PneumaticConnectionEnum.Detector)
+                if(col.OutletConnection == PneumaticConnectionEnum.NONE ||
+                   col.OutletConnection == PneumaticConnectionEnum.FRONT_DETECTOR)
                                     {
                     colIndex = -1;
                     return false;
@@ -689,7 +693,7 @@ namespace CFTCalculators.Utilites
                 // Upon creation, the channel mode is based off of the current flowpath configuration selection.
                 // Thus on import when the config is constant flow, the channel A mode must be changed to constant pressure
                 // otherwise the PCM will always be set to constant flow and pressure can not be calculated.
-                otherGC.ContextualMethod.method.GC.PCM[source.Id].ChannelA.Setpoints.Mode = PressureControlModeID.ConstP;
+                otherGC.ContextualMethod.method.GC.PCM[source.Id].ChannelA.Setpoints.Mode = PressureControlModeID.FORWARD_PRESSURE;
             }
 
             ColumnFlowModeEnum otherColumnControlMode = default(ColumnFlowModeEnum);
@@ -698,14 +702,14 @@ namespace CFTCalculators.Utilites
             Pneumatics copiedPneumatics = Utility.IsFlowControl(otherColumnControlMode)
                                               ? otherGC.GCColumns.GetPneumatics(
                                                   columnIndex,
-                                                  p: 0.0,
-                                                  f: otherRamp.InitialValue,
-                                                  opposite: 'F')
+                                                  atTime: 0.0,
+                                                  independentVariable: otherRamp.InitialValue,
+                                                  whichVariable: 'F')
                                               : otherGC.GCColumns.GetPneumatics(
                                                   columnIndex,
-                                                  p: 0.0,
-                                                  f: otherRamp.InitialValue,
-                                                  opposite: 'P');
+                                                  atTime: 0.0,
+                                                  independentVariable: otherRamp.InitialValue,
+                                                  whichVariable: 'P');
             return copiedPneumatics;
         }
 

@@ -1,5 +1,4 @@
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
-using Agilent.Analytical.GC7890.CFTCalculators.Resources;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using FendaLia.CustomClasses;
 using System.Collections.ObjectModel;

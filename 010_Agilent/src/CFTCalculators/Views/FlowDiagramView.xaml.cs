@@ -1,6 +1,6 @@
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
-using Agilent.Analytical.GC7890.GCLists;
+using static Agilent.Analytical.GC7890.GCLists;
 using CFTCalculators.Resources;
 using CFTCalculators.ViewModels;
 using System;

@@ -2,7 +2,7 @@ using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using Agilent.Analytical.GC7890.CFTCalculators.Views;
 using Agilent.Analytical.GC7890.GCModel;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.WS7890.Client;
 using CFTCalculators;
 using CFTCalculators.Dialogs;
@@ -601,8 +601,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       // UpdateRestrictorParameters rejects that index with ArgumentOutOfRangeException.
       if (splitterType == CFTSplitterType.TwoByTwo)
       {
-        // The otherinlet will use a column with InletConnection as PneumaticConnectionEnum.BackInlet
-        UpdateRestrictorParameters(ref gc, ColumnWithInletConnection(gc.ThisGC.Configuration.GCConfiguration, PneumaticConnectionEnum.BackInlet),
+        // The otherinlet will use a column with InletConnection as PneumaticConnectionEnum.BACK_INLET
+        UpdateRestrictorParameters(ref gc, ColumnWithInletConnection(gc.ThisGC.Configuration.GCConfiguration, PneumaticConnectionEnum.BACK_INLET),
                                            _splitterFlowDataModel.Restrictors[0].TwoByTwoOtherInlet);
       }
 
@@ -631,7 +631,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         {
           if (so.GetChannel(src) == 0)
           {
-            gc.ContextualMethod.method.GC.PCM[(so as GCComponent).Id].ChannelA.Setpoints.Mode = PressureControlModeID.Pressure;
+            gc.ContextualMethod.method.GC.PCM[(so as GCComponent).Id].ChannelA.Setpoints.Mode = PressureControlModeID.FORWARD_PRESSURE;
           }
         }
       }
@@ -733,7 +733,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     else
     {
       // Fixed splitter "Q" for passive type
-      splitter = PneumaticConnectionEnum.Aux_Pressure;
+      splitter = PneumaticConnectionEnum.AUX_PRESSURE_1;
     }
 
     if (Identity.Create(method).SupportsCFTVariableConfig())
@@ -749,12 +749,12 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         int emptyIdx = EmptyCFTDeviceIndex(method);
         if (emptyIdx != -1)
         {
-          method.configuration.GCConfiguration.Variable.CFTDevice[emptyIdx].ActivePressure = PneumaticConnectionEnum.NoConnection;
+          method.configuration.GCConfiguration.Variable.CFTDevice[emptyIdx].ActivePressure = PneumaticConnectionEnum.NONE;
           method.configuration.GCConfiguration.Variable.CFTDevice[emptyIdx].CFTType = CFTTypeEnum.Passive;
           // Assumes the aux pressure connections are consecutive enum values starting at
           // Aux_Pressure; slot 2 maps to the value two after Aux_Pressure. If the table has no
           // free slot, the splitter stays Aux_Pressure.
-          splitter = PneumaticConnectionEnum.Aux_Pressure + emptyIdx;
+          splitter = PneumaticConnectionEnum.AUX_PRESSURE_1 + emptyIdx;
         }
       }
       else
@@ -809,11 +809,11 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         {
           if (method.configuration.GCConfiguration.Variable.Column[i].InletConnection == con)
           {
-            method.configuration.GCConfiguration.Variable.Column[i].InletConnection = PneumaticConnectionEnum.NoConnection;
+            method.configuration.GCConfiguration.Variable.Column[i].InletConnection = PneumaticConnectionEnum.NONE;
           }
           if (method.configuration.GCConfiguration.Variable.Column[i].OutletConnection == con)
           {
-            method.configuration.GCConfiguration.Variable.Column[i].OutletConnection = PneumaticConnectionEnum.NoConnection;
+            method.configuration.GCConfiguration.Variable.Column[i].OutletConnection = PneumaticConnectionEnum.NONE;
           }
         }
       }
@@ -872,7 +872,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
   /// <param name="inletCon"></param>
   private void ClearFlowPath(GC_ColumnInfo[] columns, PneumaticConnectionEnum inletCon)
   {
-    if (inletCon == PneumaticConnectionEnum.Undefined || inletCon == PneumaticConnectionEnum.NoConnection)
+    if (inletCon == PneumaticConnectionEnum.UNKNOWN || inletCon == PneumaticConnectionEnum.NONE)
     {
       return;
     }
@@ -885,9 +885,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     {
       if (cn.InletConnection == inletCon)
       {
-        cn.InletConnection = PneumaticConnectionEnum.NoConnection;
+        cn.InletConnection = PneumaticConnectionEnum.NONE;
         ClearFlowPath(columns, cn.OutletConnection);
-        cn.OutletConnection = PneumaticConnectionEnum.NoConnection;
+        cn.OutletConnection = PneumaticConnectionEnum.NONE;
       }
     }
   }
@@ -905,10 +905,10 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     switch (flowMode)
     {
       case ColumnFlowModeEnum.ConstantPressure:
-        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].InletPressure.QPInfo.RawValue, 0.0, OnOffState.On, null);
+        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].InletPressure.QPInfo.RawValue, 0.0, OnOffState.ON, null);
         break;
       case ColumnFlowModeEnum.ConstantFlow:
-        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].InletRestrictorFlow.QPInfo.RawValue, 0.0, OnOffState.On, null);
+        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].InletRestrictorFlow.QPInfo.RawValue, 0.0, OnOffState.ON, null);
         break;
       default:
         throw new ArgumentOutOfRangeException("ColumnFlowMode", "Only constant flow and constant pressure supported");
@@ -928,13 +928,13 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
           case ColumnFlowModeEnum.ConstantPressure:
             ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].TwoByTwoOtherInlet.InletPressure.QPInfo.RawValue,
               0.0,
-              OnOffState.On,
+              OnOffState.ON,
               null);
             break;
           case ColumnFlowModeEnum.ConstantFlow:
             ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].TwoByTwoOtherInlet.InletRestrictorFlow.QPInfo.RawValue,
               0.0,
-              OnOffState.On,
+              OnOffState.ON,
               null);
             break;
           default:
@@ -943,9 +943,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
         // For TwoByTwo the back inlet column gets its own ramp from the other-inlet restrictor,
         // sourced from the back inlet.
-        var so2 = gc.Source(PneumaticConnectionEnum.BackInlet);
-        int columnInletBack = ColumnWithInletConnection(gc.ContextualMethod.configuration.GCConfiguration, PneumaticConnectionEnum.BackInlet);
-        gc.GCColumns.SetRamp(ret, columnInletBack, so2, so2.GetChannel(PneumaticConnectionEnum.BackInlet), flowModeOtherInlet);
+        var so2 = gc.Source(PneumaticConnectionEnum.BACK_INLET);
+        int columnInletBack = ColumnWithInletConnection(gc.ContextualMethod.configuration.GCConfiguration, PneumaticConnectionEnum.BACK_INLET);
+        gc.GCColumns.SetRamp(ret, columnInletBack, so2, so2.GetChannel(PneumaticConnectionEnum.BACK_INLET), flowModeOtherInlet);
       }
     }
   }
@@ -964,10 +964,10 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     switch (flowMode)
     {
       case ColumnFlowModeEnum.ConstantPressure:
-        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].NodePressure.QPInfo.RawValue, 0.0, OnOffState.On, null);
+        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].NodePressure.QPInfo.RawValue, 0.0, OnOffState.ON, null);
         break;
       case ColumnFlowModeEnum.ConstantFlow:
-        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].Outputs[0].FlowToDetector.QPInfo.RawValue, 0.0, OnOffState.On, null);
+        ret = GasChromatograph.MakeRampControl(_splitterFlowDataModel.Restrictors[0].Outputs[0].FlowToDetector.QPInfo.RawValue, 0.0, OnOffState.ON, null);
         break;
       default:
         throw new ArgumentOutOfRangeException("ColumnFlowMode", "Only constant flow and constant pressure supported");
@@ -1043,7 +1043,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       {
         foreach (var auxHeater in gc.AuxHeaters)
         {
-          if (auxHeater.HeaterType == PositionID.MSD)
+          if (auxHeater.HeaterType == PositionID.MSD_TRANSFER_LINE)
           {
             gc.GCColumns.ColumnConfiguration[index].OutSegment.HeaterID = auxHeater.Zone;
             break;
@@ -1096,7 +1096,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       if (config.Variable.Column[i].InletConnection == splitter &&
           config.Variable.Column[i].OutletConnection == det)
       {
-        if (det == PneumaticConnectionEnum.NoConnection && previousOtherDetectors > 0)
+        if (det == PneumaticConnectionEnum.NONE && previousOtherDetectors > 0)
         {
           previousOtherDetectors--;
           continue;
@@ -1120,8 +1120,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     int colidx = -1;
     for (int i = 0; i < config.Variable.Column.Count(); i++)
     {
-      if (config.Variable.Column[i].InletConnection == PneumaticConnectionEnum.NoConnection ||
-          config.Variable.Column[i].InletConnection == PneumaticConnectionEnum.Undefined)
+      if (config.Variable.Column[i].InletConnection == PneumaticConnectionEnum.NONE ||
+          config.Variable.Column[i].InletConnection == PneumaticConnectionEnum.UNKNOWN)
       {
         colidx = i;
         break;
@@ -1142,15 +1142,15 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       if (gc.ThisGC.SupportsSeparateMSDZones())
       {
         gc.MSD.MSDMethod.TransferLine.InitialValue = _splitterFlowDataModel.MSDData.Temperature.Value;
-        gc.MSD.MSDMethod.TransferLine.State = OnOffState.On;
+        gc.MSD.MSDMethod.TransferLine.State = OnOffState.ON;
       }
       else
       {
-        AuxHeater auxHeater = gc.AuxHeaters.FirstOrDefault(a => a.HeaterType == PositionID.MSD);
+        AuxHeater auxHeater = gc.AuxHeaters.FirstOrDefault(a => a.HeaterType == PositionID.MSD_TRANSFER_LINE);
         if (auxHeater != null)
         {
           auxHeater.MethodAuxT.Temperature.InitialValue = _splitterFlowDataModel.MSDData.Temperature.Value;
-          auxHeater.MethodAuxT.Temperature.State = OnOffState.On;
+          auxHeater.MethodAuxT.Temperature.State = OnOffState.ON;
         }
       }
     }
@@ -1242,8 +1242,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     // Start searching after the main column, until we find an available splot
     for (int i = (mainColumnIndex + 1); i < method.configuration.GCConfiguration.Variable.Column.Count(); i++)
     {
-      if (method.configuration.GCConfiguration.Variable.Column[i].InletConnection == PneumaticConnectionEnum.NoConnection ||
-          method.configuration.GCConfiguration.Variable.Column[i].InletConnection == PneumaticConnectionEnum.Undefined)
+      if (method.configuration.GCConfiguration.Variable.Column[i].InletConnection == PneumaticConnectionEnum.NONE ||
+          method.configuration.GCConfiguration.Variable.Column[i].InletConnection == PneumaticConnectionEnum.UNKNOWN)
       {
         idx = i;
         method.configuration.GCConfiguration.Variable.Column[idx].InletConnection = source;
@@ -1321,7 +1321,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       // to a configuration step subject to the change check above.
       if (_workingConfig.SelectedTemplate == TemplateOption.Default)
       {
-        _workingConfig.CarrierGas = Agilent.Analytical.UIShared.GasType.Hydrogen;
+        _workingConfig.CarrierGas = Agilent.Analytical.UIShared.GasType.H2;
       }
 
       foreach (ICFTCalculatorConfigStep config in _configurationStepsList)

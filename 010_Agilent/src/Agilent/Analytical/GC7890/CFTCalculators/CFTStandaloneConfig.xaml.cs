@@ -280,14 +280,14 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
                 };
 
                 // Only the first of the three positions takes the MSD choice.
-                PositionID[] pos =  new PositionID[3] { this.chkMsd.IsChecked == true ? PositionID.MSD : PositionID.NONE, PositionID.NONE, PositionID.NONE };
+                PositionID[] pos =  new PositionID[3] { this.chkMsd.IsChecked == true ? PositionID.MSD_TRANSFER_LINE : PositionID.NONE, PositionID.NONE, PositionID.NONE };
                 bool[] valvePres = new bool[]{true,true,true,true,true,true,true,true,true,};
                 bool[] posVal = new bool[] { true, true, true };
                 // 31 slots. Only the two set below differ from default(ValveType).
                 ValveType[] vlv = new ValveType[31];
                 vlv[14] = ValveType.FOURPORT;
                 vlv[23] = ValveType.SIXPORT;
-                MSSConfigEnum mss = MSSConfigEnum.MSS_CONFIG_EPCMSD;
+                MSSConfigEnum mss = MSSConfigEnum.UNKNOWN;
 
                 // create WSDL mess
                 GCContextualMethod method = GasChromatograph.SynthesizeWSDLConfiguration(inlet, detector, pos, valvePres, posVal, vlv, mss);

@@ -1,13 +1,11 @@
 using CFTCalculators.ViewModels;
 using Client = Agilent.Analytical.WS7890.Client;
-using Util = Agilent.Analytical.GC7890.Utilities;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using FendaLia.CustomClasses;
-using FendaLia.Controls;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using CFTCalculators.Resources;
 

@@ -2,10 +2,7 @@ using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.CustomParameters;
-using Agilent.Analytical.UIShared.Instruments;
 using CFTCalculators.ViewModels;
-using FendaLia.Controls;
 using FendaLia.CustomClasses;
 using System;
 using System.ComponentModel;
@@ -18,9 +15,7 @@ using System.Windows.Threading;
 
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using Client = Agilent.Analytical.WS7890.Client;
-using Util = Agilent.Analytical.GC7890.Utilities;
 using CFTCalculators.Resources;
-using static Cpp.CppHelperMethods;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators
 {
@@ -123,8 +118,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
             // Column counts and lock state are taken once here. The later column checks reuse
             // these values without reading the configuration again.
-            _frontInletAllUnlocked = CountColumns(Client.PneumaticConnectionEnum.FrontInlet, out _frontInletUsedColumns);
-            _backInletAllUnlocked = CountColumns(Client.PneumaticConnectionEnum.BackInlet, out _backInletUsedColumns);
+            _frontInletAllUnlocked = CountColumns(Client.PneumaticConnectionEnum.FRONT_INLET, out _frontInletUsedColumns);
+            _backInletAllUnlocked = CountColumns(Client.PneumaticConnectionEnum.BACK_INLET, out _backInletUsedColumns);
 
             // Verify that at least 1 inlet is available
             if (!_model.HasFrontInlet && !_model.HasBackInlet)
@@ -162,7 +157,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
                     }
 
                     // Chain outlet is a column, check whether the outlet is part of this chain
-                    if (col.OutletConnection != Client.PneumaticConnectionEnum.None && col.OutletConnection != default(Client.PneumaticConnectionEnum))
+                    if (col.OutletConnection != Client.PneumaticConnectionEnum.NONE && col.OutletConnection != default(Client.PneumaticConnectionEnum))
                     {
                         // Both None and the enum's default value end a chain, so only other
                         // outlets are followed.
@@ -241,7 +236,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         private void CheckRequiredColumns()
         {
             // Returns without touching any earlier NotEnoughColumnPositions error.
-            if (_model.CFTSplitterType == CFTSplitterType.Unspecified || _model.SelectedFlowPath == FlowPathSelectionLocation.Undefined)
+            if (_model.CFTSplitterType == CFTSplitterType.None || _model.SelectedFlowPath == FlowPathSelectionLocation.None)
             {
                 return;
             }
@@ -294,13 +289,13 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
             bool allConfigOptionsAreValid = true;
 
-            if (_model.CFTSplitterType == CFTSplitterType.Unspecified)
+            if (_model.CFTSplitterType == CFTSplitterType.None)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.SplitterType));
             }
 
-            if (_model.SelectedFlowPath == FlowPathSelectionLocation.Undefined)
+            if (_model.SelectedFlowPath == FlowPathSelectionLocation.None)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.InletSelection));
@@ -308,32 +303,32 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
             // Detector 1 and 2 infos are dereferenced without a null check, so they must be set
             // before this runs.
-            if (_model.SelectedDetector1Info.DetectorType == DetectorSelectionType.NoSelection)
+            if (_model.SelectedDetector1Info.DetectorType == DetectorSelectionType.NONE)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.Detector1));
             }
 
-            if (_model.SelectedDetector2Info.DetectorType == DetectorSelectionType.NoSelection)
+            if (_model.SelectedDetector2Info.DetectorType == DetectorSelectionType.NONE)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.Detector2));
             }
 
             // Detector 3, aux source and valve count as required only while they are selectable.
-            if (_model.CanSelectDetector3 && _model.SelectedDetector3Info.DetectorType == DetectorSelectionType.NoSelection)
+            if (_model.CanSelectDetector3 && _model.SelectedDetector3Info.DetectorType == DetectorSelectionType.NONE)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.Detector3));
             }
 
-            if (_model.CarrierGas == GasType.NotSet)
+            if (_model.CarrierGas == GasType.Unknown)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.CarrierGas));
             }
 
-            if (_model.CanSelectAuxPressureSource && _model.AuxPressureSource.Type == Client.PneumaticConnectionEnum.None)
+            if (_model.CanSelectAuxPressureSource && _model.AuxPressureSource.Type == Client.PneumaticConnectionEnum.NONE)
             {
                 allConfigOptionsAreValid = false;
                 BuildHint.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.AuxPressureSource));

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Documents;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
-using FendaLia.Controls;
 using FendaLia.CustomClasses;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using CFTCalculators.Resources;

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media;
 using Agilent.OpenLab.Framework.UI.Themes;
+using Fonts = Agilent.OpenLab.Framework.UI.Themes.Fonts;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.CFTConverters
 {

@@ -1,13 +1,8 @@
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using CFTCalculators.Resources;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
-using Agilent.Analytical.GC7890.DevicePlumbing;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.FlowControllers;
-using Agilent.Analytical.UIShared.GCFlow;
-using Agilent.Analytical.UIShared.GCFlow.GCFlowEngine;
-using Agilent.Analytical.UIShared.GCFlow.GCFlowEngine.GC7890;
 using Agilent.Analytical.WS7890.Client;
 using System;
 using System.Collections.ObjectModel;
@@ -86,11 +81,11 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             _canSelectInlet = true;
             // Pressures start disabled at 0. The detector setters enable only an OTHER slot, and
             // ValidateOnDisabled keeps the disabled ones out of validation.
-            Detector1Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.KPa, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
+            Detector1Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.Pressure, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
             { Enabled = false, ValidateOnDisabled = false };
-            Detector2Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.KPa, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
+            Detector2Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.Pressure, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
             { Enabled = false, ValidateOnDisabled = false };
-            Detector3Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.KPa, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
+            Detector3Pressure = new CustomDoubleParameter(CFTResources.OutletPressure, 0, UnitsTypes.Pressure, WSMetadata.Extensions.ColumnOutlet.Pressure.Minimum, WSMetadata.Extensions.ColumnOutlet.Pressure.Maximum, false)
             { Enabled = false, ValidateOnDisabled = false };
 
             // Subscribed after all three parameters exist, because the handler compares the sender
@@ -119,7 +114,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         /// </summary>
         private void DetectorPressure_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName != nameof(CustomNumericParameter.Value))
+            if (e.PropertyName != nameof(CustomDoubleParameter.Value))
                 return;
 
             // Fire property change events for these properties that bind to the tile/UI
@@ -652,11 +647,11 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     // again. Gas IDs without a case become Unknown.
                     CarrierGas = _gcMethod.configuration.GCConfiguration.Variable.Inlet?[index].Gas switch
                     {
-                        GasID.Helium => GasType.Helium,
-                        GasID.Hydrogen => GasType.Hydrogen,
-                        GasID.Nitrogen => GasType.Nitrogen,
+                        GasID.Helium => GasType.He,
+                        GasID.Hydrogen => GasType.H2,
+                        GasID.Nitrogen => GasType.N2,
                         GasID.Ultrapure => GasType.UltraHighPurityHelium,
-                        GasID.Argon => GasType.Argon,
+                        GasID.Argon => GasType.Ar,
                         _ => GasType.Unknown
                     };
                 }
@@ -689,7 +684,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         {
             // This is a warning, not an error, and it does not block the settings. Any gas other
             // than GasType.Helium raises it, including UltraHighPurityHelium.
-            if (CarrierGas != GasType.Helium && HasMSDSelected)
+            if (CarrierGas != GasType.He && HasMSDSelected)
             {
                 AddOnlyWarning(nameof(CarrierGas), CFTResources.MSDRecommendsHe);
             }
@@ -903,7 +898,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             // NoAux must stay at index 0, because the constructor and UpdateOnSplitterTypeChange
             // select it by index. The GasChromatograph is disposed right after the connections are
             // read.
-            _auxPressureSourceOptions.Add(new AuxPressureInfo(PneumaticConnectionEnum.NoAux));
+            _auxPressureSourceOptions.Add(new AuxPressureInfo(PneumaticConnectionEnum.NONE));
 
             using (var gc = new GasChromatograph(_gcMethod))
                 foreach (var conn in gc.GetAuxPressureConnections())
@@ -1025,7 +1020,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     for (int i = 0; i < gccm.configuration.GCConfiguration.Fixed.AuxHeater.Length; i++)
                     {
                         if (gccm.configuration.GCConfiguration.Fixed.AuxHeater[i] != null)
-                            if (gccm.configuration.GCConfiguration.Fixed.AuxHeater[i].ConfiguredForGC && gccm.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD)
+                            if (gccm.configuration.GCConfiguration.Fixed.AuxHeater[i].ConfiguredForGC && gccm.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE)
                                 return true;
                     }
                 }

@@ -97,22 +97,22 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
       {
         // MSD and OTHER map to a fixed connection whatever the position.
         if (DetectorType == DetectorSelectionType.MSD)
-          return PneumaticConnectionEnum.MSDGRP;
+          return PneumaticConnectionEnum.VACUUM;
         if (DetectorType == DetectorSelectionType.OTHER)
-          return PneumaticConnectionEnum.ExtraUniversalInitRequiredForB125;
+          return PneumaticConnectionEnum.NONE;
 
         switch (Position)
         {
           case 0:
-            return PneumaticConnectionEnum.FrontDetectorInPostRun;
+            return PneumaticConnectionEnum.FRONT_DETECTOR;
           case 1:
-            return PneumaticConnectionEnum.BackDetectorInPostRun;
+            return PneumaticConnectionEnum.BACK_DETECTOR;
           case 2:
-            return PneumaticConnectionEnum.UniversalInitAux1;
+            return PneumaticConnectionEnum.THIRD_DETECTOR;
           case 3:
-            return PneumaticConnectionEnum.GPLgrp;
+            return PneumaticConnectionEnum.FOURTH_DETECTOR;
           default:
-            return PneumaticConnectionEnum.None;
+            return PneumaticConnectionEnum.NONE;
         }
       }
     }

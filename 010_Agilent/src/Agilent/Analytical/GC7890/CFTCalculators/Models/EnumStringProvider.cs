@@ -91,11 +91,11 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                 // Unknown shares the UNKNOWN resource with the pump and detector methods below, so
                 // editing that text changes all three.
                 case GasType.Unknown: return CFTResources.UNKNOWN;
-                case GasType.Helium: return CFTResources.Helium;
-                case GasType.Nitrogen: return CFTResources.Nitrogen;
-                case GasType.Hydrogen: return CFTResources.Hydrogen;
-                case GasType.Argon: return CFTResources.Argon;
-                case GasType.ArgonMethane: return CFTResources.ArgonMethane;
+                case GasType.He: return CFTResources.Helium;
+                case GasType.N2: return CFTResources.Nitrogen;
+                case GasType.H2: return CFTResources.Hydrogen;
+                case GasType.Ar: return CFTResources.Argon;
+                case GasType.ArMe: return CFTResources.ArgonMethane;
                 default:
                     throw new ArgumentOutOfRangeException("enumItem");
             }

@@ -1,7 +1,6 @@
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 using Agilent.Analytical.ColumnDB;
-using Agilent.Analytical.GC7890.Interfaces;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using System.Collections.Generic;
@@ -11,6 +10,8 @@ using System.Windows.Documents;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 {
+	// CFTCalculators.Resources below is the global namespace, not ...GC7890.CFTCalculators.
+	using CFTCalculators = global::CFTCalculators;
 	/// <summary>
 	/// Model of the transfer line into the mass-spec detector. It holds the line settings and, in
 	/// constant-split-ratio mode, derives a flow range from the temperature limits and a line
@@ -261,26 +262,26 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 			DisplayAdvancedSettings = false;
 
 			FlowRangeLowerValue = new CustomDoubleParameter(string.Empty, MSD_TRANSFER_LINE_FLOW_RANGE_MIN_DEFAULT,
-												UnitsTypes.UserFlow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
+												UnitsTypes.Flow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
 
 			FlowRangeUpperValue = new CustomDoubleParameter(string.Empty, MSD_TRANSFER_LINE_FLOW_RANGE_MAX_DEFAULT,
-											 UnitsTypes.UserFlow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
+											 UnitsTypes.Flow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
 
 			Temperature = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.TransferLineTemp, MSD_TRANSFER_LINE_TEMPERATURE_DEFAULT,
 											   UnitsTypes.Temperature, MSD_TRANSFER_LINE_TEMPERATURE_MIN_DEFAULT, MSD_TRANSFER_LINE_TEMPERATURE_MAX_DEFAULT);
 
 			InnerDiameter = new CustomDoubleComboParameter(CFTCalculators.Resources.CFTResources.MSDInnerDiameter, 0.0001,
-												  UnitsTypes.Length, ColumnDescription.DiameterRange.Lo, ColumnDescription.DiameterRange.Hi);
+												  UnitsTypes.ShortLengths, ColumnDescription.DiameterRange.Lo, ColumnDescription.DiameterRange.Hi);
 			InnerDiameter.AddComboValues(InnerDiameterList);
 
 			Length = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.MSDLength, MSD_TRANSFER_LINE_LENGTH_DEFAULT,
-										  UnitsTypes.Length, MSD_TRANSFER_LINE_LENGTH_MIN, MSD_TRANSFER_LINE_LENGTH_MAX);
+										  UnitsTypes.LongLengths, MSD_TRANSFER_LINE_LENGTH_MIN, MSD_TRANSFER_LINE_LENGTH_MAX);
 
 			FilmThickness = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.MSDFilmThickness, MSD_TRANSFER_LINE_FILM_THICKNESS_DEFAULT,
-												 UnitsTypes.Length, ColumnDescription.FilmRange.Lo, ColumnDescription.FilmRange.Hi, true);
+												 UnitsTypes.ShortLengths, ColumnDescription.FilmRange.Lo, ColumnDescription.FilmRange.Hi, true);
 
 			Flow = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.FlowToMSD, MSD_TRANSFER_LINE_FLOW_DEFAULT,
-											   UnitsTypes.UserFlow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
+											   UnitsTypes.Flow, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_FLOW_MAX);
 
 			// The upper bound reuses the flow maximum divided by the unit factor.
 			InletPressure = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.Restrictor_NodePressure, MSD_TRANSFER_LINE_INLET_PRESSURE,
@@ -293,7 +294,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 									 UnitsTypes.Temperature, MSD_TRANSFER_LINE_TEMPERATURE_MIN_DEFAULT, MSD_TRANSFER_LINE_TEMPERATURE_MAX);
 
 			LengthInMSD = new CustomDoubleParameter(CFTCalculators.Resources.CFTResources.Length, Length_SQ_TQ,
-										    UnitsTypes.Length, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_LENGTH_MAX);
+										    UnitsTypes.LongLengths, MSD_TRANSFER_LINE_FLOW_MIN, MSD_TRANSFER_LINE_LENGTH_MAX);
 
 			// Temperatures are entered as whole numbers only.
 			Temperature.QPInfo.ProhibitDecimal = true;

@@ -138,7 +138,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 
             // The parameter is created unbounded, and its real range is applied by
             // UpdateOvenMaxTempLimit once limits are known.
-            OvenMaxTemperature = new CustomDoubleParameter(CFTResources.MaxOvenTemp, 0, UnitsTypes.GC7890_Temperature, double.MinValue, double.MaxValue);
+            OvenMaxTemperature = new CustomDoubleParameter(CFTResources.MaxOvenTemp, 0, UnitsTypes.Temperature, double.MinValue, double.MaxValue);
             // The parameter's own changes are forwarded so bindings made through this model
             // refresh.
             OvenMaxTemperature.PropertyChanged += delegate
@@ -173,6 +173,6 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         /// <summary>
         /// The column limit is formatted in the current temperature display units.
         /// </summary>
-        public string GetOverrideOvenMaxTempCheckboxString() => string.Format(CFTResources.OverrideOvenMax, Units.RawToFormat(MinColumnsProgMaxTemp, UnitsTypes.GC7890_Temperature));
+        public string GetOverrideOvenMaxTempCheckboxString() => string.Format(CFTResources.OverrideOvenMax, Units.RawToFormat(MinColumnsProgMaxTemp, UnitsTypes.Temperature));
     }
 }

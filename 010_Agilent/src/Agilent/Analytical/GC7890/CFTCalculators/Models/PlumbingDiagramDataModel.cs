@@ -1,5 +1,4 @@
 using System;
-using Agilent.Analytical.GC7890Model.Interfaces;
 using CFTCalculators.Resources;
 using FendaLia.UI.Common.CustomClasses;
 using FendaLia.UI.Common.CustomClasses.ViewModels;
@@ -145,17 +144,17 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             // when its type is Invalid, so the diagram never shows a placeholder name.
             var detector1Name = config.SelectedDetector1Info == null ||
                                 string.IsNullOrEmpty(config.SelectedDetector1Info.Name) ||
-                                config.SelectedDetector1Info.DetectorType == DetectorType.Invalid
+                                config.SelectedDetector1Info.DetectorType == DetectorSelectionType.UNKNOWN
                                     ? string.Empty
                                     : config.SelectedDetector1Info.Name;
             var detector2Name = config.SelectedDetector2Info == null ||
                                 string.IsNullOrEmpty(config.SelectedDetector2Info.Name) ||
-                                config.SelectedDetector2Info.DetectorType == DetectorType.Invalid
+                                config.SelectedDetector2Info.DetectorType == DetectorSelectionType.UNKNOWN
                                     ? string.Empty
                                     : config.SelectedDetector2Info.Name;
             var detector3Name = config.SelectedDetector3Info == null ||
                                 string.IsNullOrEmpty(config.SelectedDetector3Info.Name) ||
-                                config.SelectedDetector3Info.DetectorType == DetectorType.Invalid
+                                config.SelectedDetector3Info.DetectorType == DetectorSelectionType.UNKNOWN
                                     ? string.Empty
                                     : config.SelectedDetector3Info.Name;
 

@@ -1,9 +1,7 @@
-using Agilent.Analytical.AgGC7890DBServices.Configuration;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.ColumnDB;
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
-using Agilent.Analytical.RpRS232.Models;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using CFTCalculators;
@@ -358,7 +356,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         /// <param name="connectedDetectorIndex">Index into GCFlowModel connected detector list. For restrictor/device/Deans switch column NA</param>
         /// <param name="detectorName">Name of detector (if index != NA)</param>
         /// <param name="isColumn">True if column, false if restrictor</param>
-        public RestrictorDataModel(CFTSplitterType cftType, Unpurged2WayMode splitMode, int connectedDetectorIndex, string detectorName, bool isColumn, bool isTwoByTwoInlet2 = false)
+        public RestrictorDataModel(CFTSplitterType cftType, Unpurged2WayMode splitMode, int connectedDetectorIndex, string detectorName, bool isColumn = false, bool isTwoByTwoInlet2 = false)
         {
             _cftType = cftType;
             _splitMode = splitMode;
@@ -395,33 +393,33 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             // The 0.50 to 10.00 length range applies to restrictors. Columns replace it with the
             // column-description range further down.
             Length = new CustomDoubleParameter(CFTResources.Restrictor_Length,
-                0.0, UnitsTypes.Length, 0.50, 10.00, false)
+                0.0, UnitsTypes.LongLengths, 0.50, 10.00, false)
             {
                 QPInfo = { NumericFormat = "0.##" }
             };
             InnerDiameter = new CustomDoubleComboParameter(CFTResources.Restrictor_InnerDiameter,
-                0.0, UnitsTypes.Diameter2, ColumnDescription.DiameterRange.Lo, ColumnDescription.DiameterRange.Hi, false);
+                0.0, UnitsTypes.ShortLengths, ColumnDescription.DiameterRange.Lo, ColumnDescription.DiameterRange.Hi, false);
             InnerDiameter.AddComboValues(MSDDataModel.InnerDiameterList);
             FilmThickness = new CustomDoubleParameter(CFTResources.Restrictor_FilmThickness,
-                0.0, UnitsTypes.Diameter2, ColumnDescription.FilmRange.Lo, ColumnDescription.FilmRange.Hi, true);
+                0.0, UnitsTypes.ShortLengths, ColumnDescription.FilmRange.Lo, ColumnDescription.FilmRange.Hi, true);
             // The upper limit is 100 psi converted through Units.MicroBarToPsi into the stored
             // pressure unit. NodePressure uses the same bound.
             InletPressure = new CustomDoubleParameter(CFTResources.Restrictor_InletPressure,
-                0.0, UnitsTypes.Pressure2, 0.00, 100.0 / Units.MicroBarToPsi);
+                0.0, UnitsTypes.Pressure, 0.00, 100.0 / Units.MicroBarToPsi);
             AvgLinearVelocity = new CustomDoubleParameter(CFTResources.Restrictor_AvgLinearVelocity,
-                0.0, UnitsTypes.AveLinearVel, 0.00, Double.MaxValue);
+                0.0, UnitsTypes.Velocity, 0.00, Double.MaxValue);
             InletRestrictorFlow = new CustomDoubleParameter(CFTResources.Restrictor_InletRestrictorFlow,
                 0.0, UnitsTypes.Flow, 0.0, 100.0);
             FlowRatioToDetector = new CustomDoubleParameter(CFTResources.Restrictor_FlowRatioToDetector,
-                0.0, UnitsTypes.Ratio2, 0.0, 1.0);
+                0.0, UnitsTypes.Dimensionless, 0.0, 1.0);
             NodePressure = new CustomDoubleParameter(CFTResources.Restrictor_NodePressure,
-                0.0, UnitsTypes.Pressure2, 0.00, 100.0 / Units.MicroBarToPsi);
+                0.0, UnitsTypes.Pressure, 0.00, 100.0 / Units.MicroBarToPsi);
             FlowToDetector = new CustomDoubleParameter(CFTResources.Restrictor_FlowToDetector,
                 0.0, UnitsTypes.Flow, 0.00, 100.0);
             FlowToDetectorAtMaxTemp = new CustomDoubleParameter(string.Empty,
                 0.0, UnitsTypes.Flow, 0.00, 100.0);
             FlowRatioToDetectorAtMaxTemp = new CustomDoubleParameter(string.Empty,
-                0.0, UnitsTypes.Ratio2, 0.0, 1.0);
+                0.0, UnitsTypes.Dimensionless, 0.0, 1.0);
             // Makeup flow is the only flow with a non-zero minimum, 0.25.
             MakeupFlow = new CustomDoubleParameter(CFTResources.Restrictor_MakeupFlow,
                 0.0, UnitsTypes.Flow, 0.25, 100.0);
@@ -437,7 +435,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                 // constant-flow control is marked as used, and hold-up time is read-only. The
                 // checks below adjust labels and inputs for the Deans switch and the second inlet
                 // of a 2x2.
-                if (_splitMode == Unpurged2WayMode.None && Index == -1)
+                if (_splitMode == Unpurged2WayMode.PostColumnSplit && Index == -1)
                 {
                     InletRestrictorFlow.DisplayName = u18N.FLOW;
                     FlowRatioToDetector.IsUsed = false;
@@ -466,7 +464,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                         InletRestrictorFlow.DisplayName = u18N.FLOW;
                     }
                 }
-                else if (_splitMode == Unpurged2WayMode.None && 
+                else if (_splitMode == Unpurged2WayMode.PostColumnSplit && 
                     cftType == CFTSplitterType.DeansSwitch)
                 {
                     InletPressure.IsUsed = false;
@@ -495,7 +493,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                 // zero so the column summary and the input agree.
                 FilmThickness.Value = 0.0;
                 _jaldeZa_Column.FilmThickness = 0.0;
-                if (_splitMode == Unpurged2WayMode.None)
+                if (_splitMode == Unpurged2WayMode.PostColumnSplit)
                 {
                     Length.Enabled = false;
                     InletPressure.IsUsed = false;
@@ -744,9 +742,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             strBuild.AppendFormat(" ({0})", Units.RawToFormat(info.ProgMaxTemp, UnitsTypes.Temperature, true, null));
 
             strBuild.Append(String.Format("{0} x {1} x {2}",
-                Units.RawToFormat(info.NominalLength, UnitsTypes.Length, true, null),
-                Units.RawToFormat(info.NominalDiameter, UnitsTypes.Diameter2, true, null),
-                Units.RawToFormat(info.FilmThickness, UnitsTypes.Diameter2, true, null)));
+                Units.RawToFormat(info.NominalLength, UnitsTypes.LongLengths, true, null),
+                Units.RawToFormat(info.NominalDiameter, UnitsTypes.ShortLengths, true, null),
+                Units.RawToFormat(info.FilmThickness, UnitsTypes.ShortLengths, true, null)));
             return strBuild.ToString();
         }
 

@@ -16,6 +16,7 @@ using CFTCalculators.Dialogs;
 using CFTCalculators.Resources;
 using CFTCalculators.Utilites;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
+using GCColumn = Agilent.Analytical.GC7890.GCModel.GCColumn;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 {
@@ -289,13 +290,13 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 
                 // Front inlet is index 0, any other selection index 1.
                 var inlet = gc.InletAt(_configurationDataModel.SelectedFlowPath == FlowPathSelectionLocation.FrontInlet ? 0 : 1);
-                _inletPressureMax = inlet.MaximumPressure();
+                _inletPressureMax = inlet.MaximumPressure(0);
 
                 if (ConfigurationData.CFTSplitterType == CFTSplitterType.TwoByTwo)
                 {
                     // In 2x2 the other inlet is always read from position 1.
                     var otherInlet = gc.InletAt(1);
-                    _otherInletPressureMax = otherInlet.MaximumPressure();
+                    _otherInletPressureMax = otherInlet.MaximumPressure(0);
                 }
             }
 
@@ -438,7 +439,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                         OvenData.LowerLimitOfOvenMaxTempFromMetadata = WSMetadata.Supplier.Current.Oven.MaximumTemperatureLimit.Minimum;
                         OvenData.UpperLimitOfOvenMaxTempFromMetadata = gc.UltimateMaxOvenMaxTemperature();
                         OvenData.OverrideColumnMaxTemp = false;
-                        OvenData.OvenRampControl = GasChromatograph.MakeRampControl(50, 1, OnOffState.On,
+                        OvenData.OvenRampControl = GasChromatograph.MakeRampControl(50, 1, OnOffState.ON,
                             GasChromatograph.MakeRampSegment(250, 15, 0.666666));
                         // Starts at the instrument's upper limit until a column's ProgMaxTemp
                         // replaces it.
@@ -480,7 +481,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                 OvenData.LowerLimitOfOvenMaxTempFromMetadata = WSMetadata.Supplier.Current.Oven.MaximumTemperatureLimit.Minimum;
                 OvenData.UpperLimitOfOvenMaxTempFromMetadata = gc.UltimateMaxOvenMaxTemperature();
                 OvenData.OverrideColumnMaxTemp = false;
-                OvenData.OvenRampControl = GasChromatograph.MakeRampControl(50, 1, OnOffState.On,
+                OvenData.OvenRampControl = GasChromatograph.MakeRampControl(50, 1, OnOffState.ON,
                     GasChromatograph.MakeRampSegment(250, 15, 0.666666));
                 OvenData.MinColumnsProgMaxTemp = OvenData.UpperLimitOfOvenMaxTempFromMetadata;
             }
@@ -2052,7 +2053,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                             i++)
                         {
                             if (gcMethodData.configuration.GCConfiguration.Variable.AuxHeater[i].Type ==
-                                PositionID.MSTransferLine)
+                                PositionID.MSD_TRANSFER_LINE)
                             {
                                 gcMethodData.method.GC.AuxThermalZone[i].Temperature.InitialValue =
                                     _msdDataModel.Temperature.Value;

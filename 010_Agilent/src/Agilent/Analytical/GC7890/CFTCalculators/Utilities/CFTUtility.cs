@@ -1,8 +1,5 @@
 using Agilent.Analytical.JaldeZa;
-using Agilent.Analytical.FlowDataEngine;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
-using Agilent.Analytical.GCControl70Commands.GCInfo;
-using Agilent.Analytical.GCControl70Commands.UIs;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using FendaLia.UI.Common.CustomClasses.ViewModels;
@@ -14,7 +11,7 @@ using System;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
 {
-    public class CFTUtility
+    public static class CFTUtility
     {
         /// <summary>
         /// Default node pressure of 4 psi, converted to microbar gauge by dividing by the
@@ -41,18 +38,18 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
                 {
                     if (config.SelectedFlowPath == FlowPathSelectionLocation.FrontInlet)
                     {
-                        gcInfo.InletConnection = PneumaticConnectionEnum.FrontInlet;
+                        gcInfo.InletConnection = PneumaticConnectionEnum.FRONT_INLET;
                     }
                     else
                     {
-                        gcInfo.InletConnection = PneumaticConnectionEnum.BackInlet;
+                        gcInfo.InletConnection = PneumaticConnectionEnum.BACK_INLET;
                     }
-                    gcInfo.OutletConnection = PneumaticConnectionEnum.MSD;
+                    gcInfo.OutletConnection = PneumaticConnectionEnum.VACUUM;
                 }
                 else
                 {
                     gcInfo.OutletConnection = GetDetectorConnectionEnum(r.Index, config);
-                    gcInfo.InletConnection = PneumaticConnectionEnum.MSD;
+                    gcInfo.InletConnection = PneumaticConnectionEnum.VACUUM;
                 }
                 gcInfos.Add(gcInfo);
             }
@@ -131,15 +128,15 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
             return (val > min && val < max);
         }
 
-        public static PneumaticConnectionEnum ToPneumaticConnectionEnum(FlowPathSelectionLocation flowPath)
+        public static PneumaticConnectionEnum ToPneumaticConnectionEnum(this FlowPathSelectionLocation flowPath)
         {
             switch (flowPath)
             {
-                case FlowPathSelectionLocation.FrontInlet: return PneumaticConnectionEnum.FrontInlet;
-                case FlowPathSelectionLocation.BackInlet: return PneumaticConnectionEnum.BackInlet;
+                case FlowPathSelectionLocation.FrontInlet: return PneumaticConnectionEnum.FRONT_INLET;
+                case FlowPathSelectionLocation.BackInlet: return PneumaticConnectionEnum.BACK_INLET;
             }
             // Any flow path other than front or back inlet maps to Nothing.
-            return PneumaticConnectionEnum.Nothing;
+            return PneumaticConnectionEnum.NONE;
         }
 
         /// <summary>
@@ -177,7 +174,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
             };
         }
 
-        public static T ReadZipEntry<T>(ZipArchive zip, string entryName) where T : new()
+        public static T ReadZipEntry<T>(this ZipArchive zip, string entryName) where T : new()
         {
             // The entry must exist: GetEntry returns null for an unknown name, and Open on that
             // throws.
@@ -187,7 +184,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
             }
         }
 
-        public static void WriteZipEntry<T>(ZipArchive zip, string entryName, T obj)
+        public static void WriteZipEntry<T>(this ZipArchive zip, string entryName, T obj)
         {
             // Reuses an existing entry or creates one; creating requires the archive to be open in
             // Create or Update mode.

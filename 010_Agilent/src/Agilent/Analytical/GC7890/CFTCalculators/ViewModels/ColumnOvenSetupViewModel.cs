@@ -8,18 +8,14 @@ using System.Text;
 using CFTCalculators.Resources;
 using CFTCalculators.ViewModels;
 
-using FendaLia.CustomUIElements;
 using FendaLia.CustomClasses;
 
-using FendaLia.CustomUIElements.CustomManipulators;
 
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GC7890.CFTCalculators.Builders;
 
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
-using Agilent.Analytical.GC7890.CFTCalculators.TestResult;
 
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels

@@ -86,7 +86,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
         {
             // Total flow starts at 0 with no range limit. The format "0.##" shows at most two
             // decimals, so 1.456 displays as "1.46" and 2 as "2".
-            TotalFlow = new CustomDoubleParameter("", 0, UnitsTypes.VolumeFlow, double.MinValue, double.MaxValue, false);
+            TotalFlow = new CustomDoubleParameter("", 0, UnitsTypes.Flow, double.MinValue, double.MaxValue, false);
             TotalFlow.QPInfo.NumericFormat = "0.##";
             TotalFlow.PropertyChanged += TotalFlow_PropertyChanged;
         }

@@ -9,18 +9,13 @@ using System.Windows.Documents;
 using CFTCalculators.Resources;
 using CFTCalculators.ViewModels;
 
-using FendaLia.CustomUIElements;
 using FendaLia.CustomClasses;
-using FendaLia.CustomUIElements.CustomManipulators;
-using Agilent.CommonInstrument.Utility.DataErrorNotification;
 
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GC7890.CFTCalculators.Builders;
 
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
-using Agilent.Analytical.GC7890.CFTCalculators.TestResult;
 
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
@@ -238,7 +233,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
 
             // Errors are keyed by the MSDType and VacuumPump resource strings so that the loop
             // below can skip them, since they already have their own hint lines.
-            if (MSDTransferLineDataModel.SelectedMSDType.Type == OLCSDK.GC7890.MSDTypeEnum.Unknown)
+            if (MSDTransferLineDataModel.SelectedMSDType.Type == MSDTypes.Unknown)
             {
                 AddError(CFTResources.MSDType, CFTResources.InvalidStep);
                 errorMessage.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.MSDType));
@@ -247,7 +242,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
             {
                 ClearErrors(CFTResources.MSDType);
             }
-            if (MSDTransferLineDataModel.SelectedMSDVacuumPumpType.Type == OLCSDK.GC7890.VacuumPumpType.NotSelected)
+            if (MSDTransferLineDataModel.SelectedMSDVacuumPumpType.Type == VacuumPumpType.Unknown)
             {
                 AddError(CFTResources.VacuumPump, CFTResources.InvalidStep);
                 errorMessage.AppendLine(string.Format(CFTResources.Unselected_Parameter, CFTResources.VacuumPump));

@@ -1,5 +1,4 @@
 using FendaLia.UI.Common.CustomClasses.ViewModels;
-using Agilent.Analytical.GC7890.CFTCalculators.Representations;
 
 namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
 {

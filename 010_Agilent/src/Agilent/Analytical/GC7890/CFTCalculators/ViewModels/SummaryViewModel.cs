@@ -7,14 +7,12 @@ using System.Windows.Documents;
 
 using Agilent.Analytical.GC7890.CFTCalculators.CustomParameters;
 using Agilent.Analytical.GC7890.CFTCalculators.Models;
-using Agilent.Analytical.GC7890.CFTCalculators.Representations;
 using Agilent.Analytical.GC7890.CFTCalculators.Utilities;
 
 using CFTCalculators.ViewModels;
 using CFTCalculators.Resources;
 
 using Agilent.Analytical.GC7890.CFTCalculators.Views;
-using CFTCalculators.Models;
 using FendaLia.UI.Common.CustomClasses.ViewModels;
 using FendaLia.CustomClasses;
 
@@ -653,7 +651,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.ViewModels
         /// </summary>
         private string GetMainSegLength(RestrictorDataModel restrictor)
         {
-            CustomDoubleParameter param = new CustomDoubleParameter(string.Empty, 0, Agilent.Analytical.UIShared.UnitsTypes.Length, double.MinValue, double.MaxValue, false);
+            CustomDoubleParameter param = new CustomDoubleParameter(string.Empty, 0, Agilent.Analytical.UIShared.UnitsTypes.LongLengths, double.MinValue, double.MaxValue, false);
             param.QPInfo.NumericFormat = "0.##";
             // Main segment is the restrictor length minus the part inside the MSD. A 2.5
             // restrictor with 0.3 in the MSD gives 2.2. NumericFormat "0.##" shows at most two

@@ -24,7 +24,8 @@ namespace FendaLia.UI.Common.CustomClasses.ViewModels
         public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
         /// <summary>
-        /// The errors per property name. No key is kept with an empty list.
+        /// The errors per property name; no key is kept with an empty list. Every change raises
+        /// PropertyChanged("Errors"), so views can bind to it.
         /// </summary>
         [XmlIgnore]
         public Dictionary<string, List<string>> Errors
@@ -149,6 +150,7 @@ namespace FendaLia.UI.Common.CustomClasses.ViewModels
 
         private void RaiseErrorsChanged(string propertyName)
         {
+            OnPropertyChanged("Errors");
             ErrorsChanged?.Invoke(this, new DataErrorsChangedEventArgs(propertyName));
         }
     }
