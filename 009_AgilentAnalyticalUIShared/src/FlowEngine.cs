@@ -271,7 +271,7 @@ namespace Agilent.Analytical.UIShared {
 			new IQVISCOSITY(.820, 2.0644239,GasType.ArMe),
 			new IQVISCOSITY(.740, 2.646415, GasType.Air),
 			new IQVISCOSITY(.739, 3.016918, GasType.O2),
-			new IQVISCOSITY(.700, 3.387568, GasType.UNKNOWN) //UNKNOWN is being used for non standard gases
+			new IQVISCOSITY(.700, 3.387568, GasType.Unknown) //Unknown is being used for non standard gases
 		};
 		/// <summary>
 		/// Viscosity calculation for gas type based upon the IQ correlation

@@ -233,7 +233,7 @@ namespace Agilent.Analytical.UIShared
             return parameters.DisplayValue( value );
         }
         /// <summary>Converts a number to a string with appropriate formatting and appends units.</summary>
-        public static string RawToFormat( double value, UnitsTypes unit, bool showUnits, string format = null )
+        public static string RawToFormat( double value, UnitsTypes unit, bool showUnits = true, string format = null )
         {
             QPInfo parameters = new QPInfo( );
             parameters.SetupField( unit );

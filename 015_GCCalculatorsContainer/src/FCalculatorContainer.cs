@@ -54,7 +54,9 @@ namespace GCCalculatorsContainer
         {
             // Must run before any window is created; the process is declared DPI unaware, so the
             // system scales the forms as bitmaps.
+            try {
             SetProcessDpiAwareness((int)PROCESS_DPI_AWARENESS.PROCESS_DPI_UNAWARE);
+            } catch (DllNotFoundException) { } // no Shcore.dll (Mono): the default scaling stays
 
             int dwN = argv.Length;
             CalculatorEnum ce = CalculatorEnum.None;

@@ -173,15 +173,15 @@ namespace GC_Calculator_Tools
             get
             {
                 if (Name.Contains(Properties.Resources.gas_hydrogen))
-                    return Agilent.Analytical.UIShared.GasType.Hydrogen;
+                    return Agilent.Analytical.UIShared.GasType.H2;
                 else if (Name.Contains(Properties.Resources.gas_helium))
-                    return Agilent.Analytical.UIShared.GasType.Helium;
+                    return Agilent.Analytical.UIShared.GasType.He;
                 else if (Name.Contains(Properties.Resources.gas_nitrogen))
-                    return Agilent.Analytical.UIShared.GasType.Nitrogen;
+                    return Agilent.Analytical.UIShared.GasType.N2;
                 else if (Name.Contains(Properties.Resources.gas_argon))
-                    return Agilent.Analytical.UIShared.GasType.Argon;
+                    return Agilent.Analytical.UIShared.GasType.Ar;
                 else
-                    return Agilent.Analytical.UIShared.GasType.Undefined;
+                    return Agilent.Analytical.UIShared.GasType.Unknown;
             }
         }
     }

@@ -151,7 +151,7 @@ namespace GC_Calculator_Tools
             // 
             // LColumn
             // 
-            this.qtyP.SetA0_DGUnitsType(this.LColumn, Agilent.Analytical.UIShared.UnitsTypes.LongLength);
+            this.qtyP.SetA0_DGUnitsType(this.LColumn, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.qtyP.SetDGMaximumValue(this.LColumn, 1000D);
             this.qtyP.SetDGMinimumValue(this.LColumn, 0D);
             this.LColumn.HeaderText = "Length, m";
@@ -159,7 +159,7 @@ namespace GC_Calculator_Tools
             // 
             // DColumn
             // 
-            this.qtyP.SetA0_DGUnitsType(this.DColumn, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyP.SetA0_DGUnitsType(this.DColumn, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.qtyP.SetDGMaximumValue(this.DColumn, 0.01D);
             this.qtyP.SetDGMinimumValue(this.DColumn, 0D);
             this.DColumn.HeaderText = "Diameter, um";
@@ -167,7 +167,7 @@ namespace GC_Calculator_Tools
             // 
             // tColumn
             // 
-            this.qtyP.SetA0_DGUnitsType(this.tColumn, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyP.SetA0_DGUnitsType(this.tColumn, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.qtyP.SetDGMaximumValue(this.tColumn, 0.01D);
             this.qtyP.SetDGMinimumValue(this.tColumn, 0D);
             this.tColumn.HeaderText = "Film Thickness, um";

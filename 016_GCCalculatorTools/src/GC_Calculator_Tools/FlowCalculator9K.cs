@@ -15,7 +15,7 @@ namespace GC_Calculator_Tools
         #region Public methods
 
         //outer job of ShowUI is to set a good, visible location for the form
-		public static AqmPneumaticSetpoints ShowUI (AqmPneumaticSetpoints pneum = null, AqmPneumaticCalculationType calcType = AqmPneumaticCalculationType.CalculateGivenEPCandPresetAMDPressures, AqmFlowTemperatures tempC = null, AqmPneumaticDimensions[] dims = null, AqmBusType busType = AqmBusType.Auxillary, AqmGasType gasType = AqmGasType.He, AqmDetType[] dets = null)
+		public static AqmPneumaticSetpoints ShowUI (AqmPneumaticSetpoints pneum = null, AqmPneumaticCalculationType calcType = AqmPneumaticCalculationType.pressure_pressure, AqmFlowTemperatures tempC = null, AqmPneumaticDimensions[] dims = null, AqmBusType busType = AqmBusType.D1_postcolumn_backflush, AqmGasType gasType = AqmGasType.He, AqmDetType[] dets = null)
 		{
 			AqmPneumaticSetpoints output = null;
             using (Form f = new Form() { Text = Properties.Resources.title_FlowCalc, AutoSize = true, FormBorderStyle = FormBorderStyle.FixedDialog,
@@ -38,7 +38,7 @@ namespace GC_Calculator_Tools
 
         #region Constructor
 
-		public FlowCalculator9K(AqmPneumaticSetpoints pneum = null, AqmPneumaticCalculationType calcType = AqmPneumaticCalculationType.CalculateGivenEPCandPresetAMDPressures, AqmFlowTemperatures tempC = null, AqmPneumaticDimensions[] dims = null, AqmBusType busType = AqmBusType.Auxillary, AqmGasType gasType = AqmGasType.He, AqmDetType[] dets = null)
+		public FlowCalculator9K(AqmPneumaticSetpoints pneum = null, AqmPneumaticCalculationType calcType = AqmPneumaticCalculationType.pressure_pressure, AqmFlowTemperatures tempC = null, AqmPneumaticDimensions[] dims = null, AqmBusType busType = AqmBusType.D1_postcolumn_backflush, AqmGasType gasType = AqmGasType.He, AqmDetType[] dets = null)
 		{
 			InitializeComponent();
 
@@ -293,7 +293,7 @@ namespace GC_Calculator_Tools
             var cbo = sender as ComboBox;
             // SelectionChangeCommitted fires only on a user pick, not when InitUI sets Text.
             // Choosing Auxillary sets that detector's gauge pressure to -PNTP, i.e. absolute zero.
-            if (GetEnum<AqmDetType>(cbo) != AqmDetType.Auxillary)
+            if (GetEnum<AqmDetType>(cbo) != AqmDetType.MSD_DET)
             {
                 return;
             }
@@ -323,7 +323,7 @@ namespace GC_Calculator_Tools
             // detector is dropped.
             if (dets == null || dets.Length < 2)
             {
-                dets = new[] { AqmDetType.XXInactive, default(AqmDetType) };
+                dets = new[] { AqmDetType.NO_DET, default(AqmDetType) };
             }
 
             cboDet1.Text = dets[0].ToString();

@@ -28,7 +28,7 @@ namespace GC_Calculator_Tools
         public readonly int AMB = 3;
 
         private string folderPath = Application.StartupPath + @"/";
-        private EPressureUnits outletPressureUnits = EPressureUnits.kPa;
+        private EPressureUnits outletPressureUnits = EPressureUnits.KPA;
 
         private int outletPressureType;
 
@@ -90,7 +90,7 @@ namespace GC_Calculator_Tools
 
             Lucid.SetAppearance(cb_gas);
 
-            FlowEngine.ViscositySelection = FlowEngine.ViscositySelections.Snyder;
+            FlowEngine.ViscositySelection = FlowEngine.ViscositySelections.IQ;
 
             SetTrackScrollDefaults();
 
@@ -300,7 +300,7 @@ namespace GC_Calculator_Tools
         /// </summary>
         private void ResizePressureControls()
         {
-            if (this.outletPressureUnits == EPressureUnits.kPa)
+            if (this.outletPressureUnits == EPressureUnits.KPA)
             {
                 this.ts_outletPres.OrigMax = 103500;
                 this.ts_outletPres.resize(0, 103500);
@@ -309,7 +309,7 @@ namespace GC_Calculator_Tools
                 this.ts_inletPres.resize(0, 103500);
                 this.ts_inletPres.Increment = 0.01;
             }
-            else if (this.outletPressureUnits == EPressureUnits.psi)
+            else if (this.outletPressureUnits == EPressureUnits.PSI)
             {
                 this.ts_outletPres.OrigMax = 150000;
                 this.ts_outletPres.resize(0, 150000);
@@ -355,7 +355,7 @@ namespace GC_Calculator_Tools
                                         this.gasArray.Values[this.cb_gas.SelectedIndex].GID);
                 this.pressureFromVelocity = false;
             }
-            else if (this.Bus == AqmBusType.NA)
+            else if (this.Bus == default(AqmBusType))
             {                
                 this.inletPressure =
                     FlowEngine.ColumnPressure(
@@ -379,15 +379,15 @@ namespace GC_Calculator_Tools
                 // detector 1.
                 switch (this.Bus)
                 {
-                    case AqmBusType.HS_INTERNAL_1:
-                    case AqmBusType.HS_INTERNAL_2:
-                    case AqmBusType.HS_INTERNAL_3:
-                    case AqmBusType.HS_INTERNAL_4:
-                    case AqmBusType.MEM_MANIFOLD:
-                    case AqmBusType.ESP_MEM_MANIFOLD:
+                    case AqmBusType.D1_D2_split_10_TO_1: case AqmBusType.D1_D2_split_1_to_1:
+                    case AqmBusType.D1_MS_split_1_to_1: case AqmBusType.D1_MS_split_7_to_1: case AqmBusType.D1_MS_split_10_to_1:
+                    case AqmBusType.D1_postcolumn_backflush: case AqmBusType.MS_postcolumn_backflush: case AqmBusType.D2_postcolumn_backflush:
+                    case AqmBusType.D1_midcolumn_backflush:
+                    case AqmBusType.MS_midcolumn_backflush:
+                    case AqmBusType.D2_midcolumn_backflush:
                         Pneumatics.epc_pressure = pOut;
                         break;
-                    case AqmBusType.IP_TO_D2:
+                    case AqmBusType.simple_D2:
                         Pneumatics.d2_pressure = pOut;
                         break;
                     default:
@@ -403,11 +403,11 @@ namespace GC_Calculator_Tools
 
             // The compound assignments store the converted value in inletPressure as well as
             // passing it on. Example: 1E6 dyn/cm² becomes 100 kPa, or 1 bar.
-            if (outletPressureUnits == EPressureUnits.kPa)
+            if (outletPressureUnits == EPressureUnits.KPA)
             {
                 this.UpdateInletPressure(this.inletPressure /= 1E4);
             }
-            else if (outletPressureUnits == EPressureUnits.psi)
+            else if (outletPressureUnits == EPressureUnits.PSI)
             {
                 this.UpdateInletPressure(this.inletPressure *= MicroBarToPsi);
             }
@@ -422,7 +422,7 @@ namespace GC_Calculator_Tools
             double pOut = ToDynes(this.outletPressure, UnitRadioCheck());
             double pIn = ToDynes(this.inletPressure, UnitRadioCheck());
             double filmThicknessInM = this.filmThickness * 1E-6;
-            if (this.Bus == AqmBusType.NA)
+            if (this.Bus == default(AqmBusType))
             {                
                 this.outletFlow =
                     FlowEngine.ColumnFlow(
@@ -467,11 +467,11 @@ namespace GC_Calculator_Tools
         {
             switch (this.Mode)
             {
-                case AqmPneumaticCalculationType.FCP_CALC_FLOW_AND_VELOCITY:
-                    this.Mode = AqmPneumaticCalculationType.FCP_CALC_PRESSURE_AND_VELOCITY;
+                case AqmPneumaticCalculationType.flow_flow:
+                    this.Mode = AqmPneumaticCalculationType.pressure_flow;
                     break;
-                case AqmPneumaticCalculationType.FCP_CALC_FLOW:
-                    this.Mode = AqmPneumaticCalculationType.FCP_CALC_PRESSURE;
+                case AqmPneumaticCalculationType.flow_pressure:
+                    this.Mode = AqmPneumaticCalculationType.pressure_pressure;
                     break;
                 default:
                     break;
@@ -482,11 +482,11 @@ namespace GC_Calculator_Tools
         {
             switch (this.Mode)
             {
-                case AqmPneumaticCalculationType.FCP_CALC_PRESSURE_AND_VELOCITY:
-                    this.Mode = AqmPneumaticCalculationType.FCP_CALC_FLOW_AND_VELOCITY;
+                case AqmPneumaticCalculationType.pressure_flow:
+                    this.Mode = AqmPneumaticCalculationType.flow_flow;
                     break;
-                case AqmPneumaticCalculationType.FCP_CALC_PRESSURE:
-                    this.Mode = AqmPneumaticCalculationType.FCP_CALC_FLOW;
+                case AqmPneumaticCalculationType.pressure_pressure:
+                    this.Mode = AqmPneumaticCalculationType.flow_pressure;
                     break;
                 default:
                     break;
@@ -582,11 +582,11 @@ namespace GC_Calculator_Tools
             // Despite its name, this holds the displayed inlet pressure converted back to the dyne
             // scale of FlowEngine.PNTP. The sum in P1 therefore mixes like units.
             double pInKpa = 0;
-            if (this.outletPressureUnits == EPressureUnits.kPa)
+            if (this.outletPressureUnits == EPressureUnits.KPA)
             {
                 pInKpa = this.inletPressure * 1E4; // the inlet pressure above atmospheric is in terms of dynes, which equals a mixed-unit conversion for kPa
             }
-            else if (this.outletPressureUnits == EPressureUnits.psi)
+            else if (this.outletPressureUnits == EPressureUnits.PSI)
             {
                 pInKpa = this.inletPressure / MicroBarToPsi; // the inlet pressure above atmospheric is in terms of dynes, which equals a mixed-unit conversion for kPa
             }
@@ -675,9 +675,9 @@ namespace GC_Calculator_Tools
         public static double ToDynes(double number, EPressureUnits unitType)
         {
             double dynes;
-            if (unitType == EPressureUnits.kPa)
+            if (unitType == EPressureUnits.KPA)
                 dynes = number * 1E4;
-            else if (unitType == EPressureUnits.psi)
+            else if (unitType == EPressureUnits.PSI)
                 dynes = number / MicroBarToPsi;
             else
                 dynes = number * 1E6;
@@ -707,11 +707,11 @@ namespace GC_Calculator_Tools
         {
             if (this.outletPressureType == this.ONE)
             {
-                if (this.outletPressureUnits == EPressureUnits.kPa)
+                if (this.outletPressureUnits == EPressureUnits.KPA)
                 {
                     this.UpdateOutletPressure(FlowEngine.PNTP * 1E-4);
                 }
-                else if (this.outletPressureUnits == EPressureUnits.psi)
+                else if (this.outletPressureUnits == EPressureUnits.PSI)
                 {
                     this.UpdateOutletPressure(FlowEngine.PNTP * MicroBarToPsi);
                 }
@@ -762,40 +762,40 @@ namespace GC_Calculator_Tools
             // Resizing before conversion means the scrolls already have the new unit's range when
             // the converted values arrive.
             this.ResizePressureControls();
-            if (oldUnit == EPressureUnits.kPa)
+            if (oldUnit == EPressureUnits.KPA)
             {
-                if (this.outletPressureUnits == EPressureUnits.psi)
+                if (this.outletPressureUnits == EPressureUnits.PSI)
                 {
                     this.UpdateInletPressure(this.inletPressure * 1E4 * MicroBarToPsi);
                     this.UpdateOutletPressure(this.outletPressure * 1E4 * MicroBarToPsi);
                 }
-                else if (this.outletPressureUnits == EPressureUnits.bar)
+                else if (this.outletPressureUnits == EPressureUnits.BAR)
                 {
                     this.UpdateInletPressure(this.inletPressure * 10E-3);
                     this.UpdateOutletPressure(this.outletPressure * 10E-3);
                 }
             }
-            else if (oldUnit == EPressureUnits.psi)
+            else if (oldUnit == EPressureUnits.PSI)
             {
-                if (this.outletPressureUnits == EPressureUnits.kPa)
+                if (this.outletPressureUnits == EPressureUnits.KPA)
                 {
                     this.UpdateInletPressure(this.inletPressure / 1E4 / MicroBarToPsi);
                     this.UpdateOutletPressure(this.outletPressure / 1E4 / MicroBarToPsi);
                 }
-                else if (this.outletPressureUnits == EPressureUnits.bar)
+                else if (this.outletPressureUnits == EPressureUnits.BAR)
                 {
                     this.UpdateInletPressure((this.inletPressure * 1E-6) / MicroBarToPsi);
                     this.UpdateOutletPressure((this.outletPressure * 1E-6) / MicroBarToPsi);
                 }
             }
-            else if (oldUnit == EPressureUnits.bar)
+            else if (oldUnit == EPressureUnits.BAR)
             {
-                if (this.outletPressureUnits == EPressureUnits.kPa)
+                if (this.outletPressureUnits == EPressureUnits.KPA)
                 {
                     this.UpdateInletPressure(this.inletPressure / 0.01);
                     this.UpdateOutletPressure(this.outletPressure / 0.01);
                 }
-                else if (this.outletPressureUnits == EPressureUnits.psi)
+                else if (this.outletPressureUnits == EPressureUnits.PSI)
                 {
                     this.UpdateInletPressure(this.inletPressure * 1E6 * MicroBarToPsi);
                     this.UpdateOutletPressure(this.outletPressure * 1E6 * MicroBarToPsi);
@@ -807,13 +807,13 @@ namespace GC_Calculator_Tools
         {
             if (this.rb_kpa.Checked)
             {
-                return EPressureUnits.kPa;
+                return EPressureUnits.KPA;
             }
             if (this.rb_psi.Checked)
             {
-                return EPressureUnits.psi;
+                return EPressureUnits.PSI;
             }
-            return EPressureUnits.bar;
+            return EPressureUnits.BAR;
         }
 
         private int TypeRadioCheck()
@@ -852,7 +852,7 @@ namespace GC_Calculator_Tools
             UpdateAQMParameters();
             this.CalculateFlow();
 
-            if (Bus == AqmBusType.NA)
+            if (Bus == default(AqmBusType))
             {
                 this.CalculateVelocity();
             }
@@ -869,7 +869,7 @@ namespace GC_Calculator_Tools
 
         private void UpdateAQMParameters()
         {
-            if (Bus != AqmBusType.NA)
+            if (Bus != default(AqmBusType))
             {
                 AqmGas = this.ConvertGasType();
                 // Only Dimensions[1] follows the calculator's inputs, and entries 0 and 2 keep
@@ -895,7 +895,7 @@ namespace GC_Calculator_Tools
             }
             catch (Exception)
             {
-                return AqmGasType.USER_DEFINED; //no gas defined
+                return AqmGasType.UNKNOWN_GAS; //no gas defined
             }
         }
 
@@ -1329,7 +1329,7 @@ namespace GC_Calculator_Tools
                                 // Flow is the input, so pressure is solved first. Velocity then
                                 // comes from FlowEngine, or from AQM's result when a bus is set.
                                 this.CalculatePressure();
-                                if (Bus == AqmBusType.NA)
+                                if (Bus == default(AqmBusType))
                                 {
                                     this.CalculateVelocity();
                                 }
@@ -1387,11 +1387,11 @@ namespace GC_Calculator_Tools
         {
             // Requires a parent control at load time.
             this.Font = this.Parent.Font;
-            FlowEngine.ViscositySelection = FlowEngine.ViscositySelections.Snyder;
+            FlowEngine.ViscositySelection = FlowEngine.ViscositySelections.IQ;
 
             // With a bus set, Pneumatics, Temperatures and Dimensions must already be assigned.
             // Velocity cannot be edited because AQM supplies it.
-            if (Bus != AqmBusType.NA)
+            if (Bus != default(AqmBusType))
             {                
                 ts_velocity.Enabled = false;
 
@@ -1441,24 +1441,24 @@ namespace GC_Calculator_Tools
             get
             {
                 if (this.rb_kpa.Checked)
-                    return EPressureUnits.kPa;
+                    return EPressureUnits.KPA;
                 else if (this.rb_bar.Checked)
-                    return EPressureUnits.bar;
-                else return EPressureUnits.psi;
+                    return EPressureUnits.BAR;
+                else return EPressureUnits.PSI;
             }
             set
             {
                 switch (value)
                 {
-                    case EPressureUnits.kPa:
+                    case EPressureUnits.KPA:
                         this.lblPressureUnits.Text = i18N.KPA;
                         this.rb_kpa.Checked = true;
                         break;
-                    case EPressureUnits.psi:
+                    case EPressureUnits.PSI:
                         this.lblPressureUnits.Text = i18N.PSI;
                         this.rb_psi.Checked = true;
                         break;
-                    case EPressureUnits.bar:
+                    case EPressureUnits.BAR:
                         this.lblPressureUnits.Text = i18N.BAR;
                         this.rb_bar.Checked = true;
                         break;
@@ -1548,24 +1548,24 @@ namespace GC_Calculator_Tools
                 string selected = cb_gas.GetItemText(cb_gas.SelectedItem ?? cb_gas.Items[0]);
                 if (selected.Contains(Properties.Resources.gas_hydrogen))
                 {
-                    return GasType.Hydrogen;
+                    return GasType.H2;
                 }
                 else if (selected.Contains(Properties.Resources.gas_helium))
                 {
-                    return GasType.Helium;
+                    return GasType.He;
                 }
                 else if (selected.Contains(Properties.Resources.gas_nitrogen))
                 {
-                    return GasType.Nitrogen;
+                    return GasType.N2;
                 }
                 else if (selected.Contains(Properties.Resources.gas_argon))
                 {
-                    // Argon maps to GasType.ArCH4.
-                    return GasType.ArCH4;
+                    // Argon maps to GasType.ArMe.
+                    return GasType.ArMe;
                 }
                 else
                 {
-                    return GasType.NA;
+                    return GasType.Unknown;
                 }
             }
             set
@@ -1573,7 +1573,7 @@ namespace GC_Calculator_Tools
                 string selection;
                 switch (value)
                 {
-                    case GasType.Helium:
+                    case GasType.He:
                         selection = Properties.Resources.gas_helium;
                         // Setting SelectedItem in code does not raise SelectionChangeCommitted, so
                         // the flow range labels and recalculation are repeated here. A name not in
@@ -1583,21 +1583,21 @@ namespace GC_Calculator_Tools
                         this.label17.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MaxFlowRate.ToString();
                         this.CalculateFVHFI();
                         break;
-                    case GasType.Hydrogen:
+                    case GasType.H2:
                         selection = Properties.Resources.gas_hydrogen;
                         this.cb_gas.SelectedItem = selection;
                         this.label16.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MinFlowRate.ToString();
                         this.label17.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MaxFlowRate.ToString();
                         this.CalculateFVHFI();
                         break;
-                    case GasType.Nitrogen:
+                    case GasType.N2:
                         selection = Properties.Resources.gas_nitrogen;
                         this.cb_gas.SelectedItem = selection;
                         this.label16.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MinFlowRate.ToString();
                         this.label17.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MaxFlowRate.ToString();
                         this.CalculateFVHFI();
                         break;
-                    case GasType.ArCH4:
+                    case GasType.ArMe:
                         selection = Properties.Resources.gas_argon;
                         this.cb_gas.SelectedItem = selection;
                         this.label16.Text = this.gasArray.Values[this.cb_gas.SelectedIndex].MinFlowRate.ToString();

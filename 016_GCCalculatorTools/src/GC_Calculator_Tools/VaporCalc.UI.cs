@@ -90,13 +90,14 @@ namespace GC_Calculator_Tools
 		}
 
 		/// <summary>
-		/// Makes exactly one of the four panels visible. Passing any other control hides all four.
+		/// Makes one of the four panels visible, with panel_AddButtons when it holds it (panel_logo).
+		/// Passing any other control hides all four.
 		/// </summary>
 		private void ShowPanel(Control panel){
 			Control[] panels = {panel_AddButtons, panel_AddLiner, panel_AddSolvent, panel_logo};
 
 			for(int i = 0; i < panels.Length; i ++){
-				panels[i].Visible = panel == panels[i];
+				panels[i].Visible = panel == panels[i] || panels[i].Contains(panel);
 			}
 		}
 
@@ -254,7 +255,7 @@ namespace GC_Calculator_Tools
 			Encoding encoding = Encoding.ASCII;
 			
 			// Encoding.ASCII turns any non-ASCII character in the resource into '?'.
-			MemoryStream stream = new MemoryStream(encoding.GetBytes(GC_Calculator_Tools.Properties.Resources.VaporVolumeData));
+			MemoryStream stream = new MemoryStream(encoding.GetBytes(VaporVolumeXml));
 		    stream.Seek(0,SeekOrigin.Begin);
 		    
 		    var xSettings2 = new XmlReaderSettings();
@@ -264,7 +265,7 @@ namespace GC_Calculator_Tools
 				                xSettings2.XmlResolver = null;
 				                using(XmlReader xReader = XmlReader.Create(stream, xSettings2))
 				          {
-				                while(xReader.ReadToFollowing("solvent") || xReader.ReadToFollowing("custom_solvent")){
+				                while(ReadToEntry(xReader, "solvent")){
 				
 				                    // Fields are found with ReadToFollowing in document order, so
 				                    // each entry must list name, boilingpoint, density,
@@ -300,7 +301,7 @@ namespace GC_Calculator_Tools
 			//Get bytes from string
 			Encoding encoding = Encoding.ASCII;
 			
-			MemoryStream stream = new MemoryStream(encoding.GetBytes(GC_Calculator_Tools.Properties.Resources.VaporVolumeData));
+			MemoryStream stream = new MemoryStream(encoding.GetBytes(VaporVolumeXml));
 		    stream.Seek(0,SeekOrigin.Begin);
 		                
 		    var xSettings1 = new XmlReaderSettings();
@@ -310,7 +311,7 @@ namespace GC_Calculator_Tools
 				          {
 				                // Same scheme as the solvent reader: name must come before volume,
 				                // "removed_" entries are skipped, and a duplicate name throws.
-				                while(xReader.ReadToFollowing("liner") || xReader.ReadToFollowing("custom_liner")){
+				                while(ReadToEntry(xReader, "liner")){
 				                    xReader.ReadToFollowing("name");
 				                    string n = xReader.ReadElementContentAsString();
 				                    if(!n.Contains("removed_")){
@@ -632,6 +633,7 @@ namespace GC_Calculator_Tools
 
 		private void RemoveElement(string name){
 			String fileName = folderPath + @"VaporVolumeData.xml";
+			CreateDataFile();
 
 			if (System.IO.File.Exists(fileName)){
 				System.IO.File.SetAttributes(folderPath + @"VaporVolumeData.xml", System.IO.FileAttributes.Normal);
@@ -658,10 +660,10 @@ namespace GC_Calculator_Tools
 				}
 				if(node != null){
                     try{
-					// Entries whose text contains "custom_" are deleted outright. Others are
+					// Entries added by the user (custom_) are deleted outright. Others are
 					// renamed with the "removed_" prefix so the loaders skip them and
 					// ReinstateRemovedElements can bring them back.
-					if (node.InnerText.Contains("custom_")){
+					if (node.Name.StartsWith("custom_")){
 						xmlDoc.SelectSingleNode("/VaporVolumeData").RemoveChild(node);
 					}else{
 						XmlElement e = xmlDoc.CreateElement("name");
@@ -738,9 +740,11 @@ namespace GC_Calculator_Tools
 				newSolvent.molecularWeight = (double)ud_SolventMolWt.Value;
 
 				try{
-				    // The new entry goes into the in-memory list and combo box only; nothing here
-				    // writes it to the data file. Any PerformDataImport reload drops it.
+				    // The new entry goes into the list, the combo box and the data file, so a
+				    // PerformDataImport reload keeps it.
 				    solventArray.Add(newSolvent.name, newSolvent);		
+				    AddToDataFile("solvent", "name", newSolvent.name, "boilingpoint", XmlConvert.ToString(newSolvent.boilingPoint),
+				        "density", XmlConvert.ToString(newSolvent.density), "molarweight", XmlConvert.ToString(newSolvent.molecularWeight));
 					PopulateSolventComboBox();
 					cb_solvent.SelectedIndex = cb_solvent.Items.IndexOf(newSolvent.name);
 
@@ -780,6 +784,7 @@ namespace GC_Calculator_Tools
 				newLiner.volume = (double)ud_LinerVolume.Value;
 
 				linerArray.Add(newLiner.name,newLiner);
+				AddToDataFile("liner", "name", newLiner.name, "volume", XmlConvert.ToString(newLiner.volume));
 				PopulateLinerComboBox();
 				cb_liner.SelectedIndex = cb_liner.Items.IndexOf(newLiner.name);
 

@@ -501,12 +501,12 @@ namespace SolventVentCalculator
         PopulateComboBox(cb_OutletPressure, pressureTypes);
         PopulateComboBox(cb_solvent, solvents);
 
-        quantityProvider1.SetUnitsType(textInjectedVolume, UnitsTypes.VOLUME);
-        quantityProvider1.SetUnitsType(textInletTemp, UnitsTypes.TEMPERATURE);
-        quantityProvider1.SetUnitsType(textOutletPressure, UnitsTypes.PRESSURE);
-        quantityProvider1.SetUnitsType(textResidualSolvent, UnitsTypes.VOLUME);
-        quantityProvider1.SetUnitsType(textVentFlow, UnitsTypes.VOLUMEFLOW_LARGE);
-        quantityProvider1.SetUnitsType(textVentPressure, UnitsTypes.PRESSURE);
+        quantityProvider1.SetUnitsType(textInjectedVolume, UnitsTypes.Volume);
+        quantityProvider1.SetUnitsType(textInletTemp, UnitsTypes.Temperature);
+        quantityProvider1.SetUnitsType(textOutletPressure, UnitsTypes.Pressure);
+        quantityProvider1.SetUnitsType(textResidualSolvent, UnitsTypes.Volume);
+        quantityProvider1.SetUnitsType(textVentFlow, UnitsTypes.Flow);
+        quantityProvider1.SetUnitsType(textVentPressure, UnitsTypes.Pressure);
         quantityProvider1.SetRange(this.textInletTemp, -40, 400);
 
         quantityProvider1.SetAllowOverRange(textInjectedVolume, true);

@@ -299,7 +299,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             ColumnFilmThickness = 0.25;
             ColumnInnerDiameter = 320;
             ColumnLength = 30;
-            Gas = GasType.Helium;
+            Gas = GasType.He;
             // The new program gets no ramp lines here, and split ratio, liner and pressure limits
             // keep their earlier values.
             gcOvenProgram = new RampProgram();
