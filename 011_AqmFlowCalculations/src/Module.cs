@@ -12,17 +12,17 @@ internal partial class Module
     {
         switch (det)
         {
-            case AqmDetType.DET_NONE:
+            case AqmDetType.NO_DET:
                 return DET_TYPE.DET_NONE;
-            case AqmDetType.DET_MSD:
+            case AqmDetType.MSD_DET:
                 return DET_TYPE.DET_MSD;
             case AqmDetType.DET_MSD2:
                 return DET_TYPE.DET_MSD2;
             case AqmDetType.DET_MSDAux:
                 return DET_TYPE.DET_MSD_AUX;
-            case AqmDetType.DET_FID:
+            case AqmDetType.FID:
                 return DET_TYPE.DET_FID;
-            case AqmDetType.DET_TCD:
+            case AqmDetType.TCD:
                 return DET_TYPE.DET_TCD;
             case AqmDetType.DET_AED:
                 return DET_TYPE.DET_AED;
@@ -34,7 +34,7 @@ internal partial class Module
                 return DET_TYPE.DET_MSD2;
             case AqmDetType.DET_SCD:
                 return DET_TYPE.DET_SCD;
-            case AqmDetType.DET_ECD:
+            case AqmDetType.ECD:
                 return DET_TYPE.DET_ECD;
         }
 
@@ -184,12 +184,12 @@ internal partial class Module
     {
         switch (gas)
         {
-            case GAS_TYPE.GT_NITROGEN:
+            case GAS_TYPE.GAS_TYPE_N2:
                 return (((4.822846E-13 - T * 1.912865E-16) * T - 5.404845E-10) * T + 6.3369E-07) * T + 2.588612E-05;
-            case GAS_TYPE.GT_HELIUM:
+            case GAS_TYPE.GAS_TYPE_HE:
                 return (((5.580602E-13 - T * 2.219618E-16) * T - 6.20924E-10) * T + 6.895108E-07) * T + 3.122773E-05;
-            case GAS_TYPE.GT_ARGON:
-            case GAS_TYPE.GT_ARGON_METHANE:
+            case GAS_TYPE.GAS_TYPE_AR:
+            case GAS_TYPE.GAS_TYPE_CH4:
                 return (((4.684067E-13 - T * 1.838751E-16) * T - 5.393655E-10) * T + 8.048255E-07) * T + 2.183599E-05;
             default:
                 return (((2.518884E-13 - T * 1.001603E-16) * T - 2.804438E-10) * T + 3.129024E-07) * T + 1.404125E-05;
@@ -663,7 +663,7 @@ internal partial class Module
         }
         else
         {
-            double num10 = sp[5] * num4 / 0.003466564946696891 + num5;
+            double num10 = num8 * num4 / 0.003466564946696891 + num5;
             double num13 = sp[9];
             res[10] = (num10 - num13 * num13) * 0.003466564946696891 / flow_resistance3;
             double num12 = sp[12];

@@ -23,5 +23,12 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         FPD_II = 9,
         MSD_DET = 10,
         OEM_AIB = 11,
+        DET_MSD2 = 12,
+        DET_MSDAux = 13,
+        DET_AED = 14,
+        DET_NCD = 15,
+        DET_FC2 = 16,
+        DET_MSDMarkV = 17,
+        DET_SCD = 18,
     }
 }

@@ -12,7 +12,9 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         O2,
         Air,
         Argon,
-        UNKNOWN_GAS
+        UNKNOWN_GAS,
+        CO2,
+        Ne
     }
     /// <summary>
     /// enum of pneumatic calculations available for use

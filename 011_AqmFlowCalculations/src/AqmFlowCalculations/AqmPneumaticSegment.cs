@@ -39,43 +39,43 @@ namespace AqmFlowCalculations
         {
             switch (fw)
             {
-                case ZONE_INDEX.CARRIER:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.CARRIER;
-                case ZONE_INDEX.AUX2:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX2;
-                case ZONE_INDEX.FID_MAKEUP:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.FID_MAKEUP;
-                case ZONE_INDEX.AUX3:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX3;
-                case ZONE_INDEX.AUX4:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX4;
-                case ZONE_INDEX.AUX5:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX5;
-                case ZONE_INDEX.AUX6:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX6;
-                case ZONE_INDEX.AUX7:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX7;
-                case ZONE_INDEX.AUX8:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX8;
-                case ZONE_INDEX.BACKFLUSH:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.BACKFLUSH;
-                case ZONE_INDEX.PURGE:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.PURGE;
-                case ZONE_INDEX.REPLENISH:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.REPLENISH;
-                case ZONE_INDEX.SAMPLE:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.SAMPLE;
-                case ZONE_INDEX.INJECTION:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.INJECTION;
-                case ZONE_INDEX.VENT:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.VENT;
-                case ZONE_INDEX.RESTRICTOR:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.RESTRICTOR;
+                case ZONE_INDEX.ZI_INLET_TC:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.INLET_TC;
+                case ZONE_INDEX.ZI_TRAP:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.TRAP;
+                case ZONE_INDEX.ZI_LITTLE_BUS:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.LITTLE_BUS;
+                case ZONE_INDEX.ZI_MAIN_BUS:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.MAIN_BUS;
+                case ZONE_INDEX.ZI_COLUMN_CONNECTOR1:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.COLUMN_CONNECTOR1;
+                case ZONE_INDEX.ZI_COLUMN_CONNECTOR2:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.COLUMN_CONNECTOR2;
+                case ZONE_INDEX.ZI_COMBI:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.COLUMN;
+                case ZONE_INDEX.ZI_COLUMN_SPARE:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.COLUMN_SPARE;
+                case ZONE_INDEX.ZI_D1_TAIL:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.D1_TAIL;
+                case ZONE_INDEX.ZI_D1_HEATER_A:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.D1_HEATER_A;
+                case ZONE_INDEX.ZI_FPD_EMISSION_BLOCK:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.FPD_EMISSION_BLOCK;
+                case ZONE_INDEX.ZI_D2_TAIL_MSD_BUS:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.D2_TAIL_MSD_BUS;
+                case ZONE_INDEX.ZI_D2_HEATER_MSD_TRANSFER_LINE:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.D2_HEATER_MSD_TRANSFER_LINE;
+                case ZONE_INDEX.ZI_D2_BUS:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.D2_BUS;
+                case ZONE_INDEX.ZI_GSV_LSV_AUX_ZONE:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.GSV_LSV_AUX_ZONE;
+                case ZONE_INDEX.ZI_ELECTRONICS_AMBIENT:
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.ELECTRONICS_AMBIENT;
                 // Any zone number without a case here, including values outside the enum, maps to
-                // AUX7 rather than throwing, so a new device zone silently joins AUX7 until a case
-                // is added.
+                // SEPARATIONS_AMBIENT (zone 18) rather than throwing, so a new device zone silently
+                // joins SEPARATIONS_AMBIENT until a case is added.
                 default:
-                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.AUX7;
+                    return Agilent.Analytical.Aqm.FlowCalculations.AqmZoneId.SEPARATIONS_AMBIENT;
             };
         }
     }

@@ -3,7 +3,7 @@ namespace AqmFlowCalculations
     /// <summary>
     /// Declares no members of its own beyond the shared interface.
     /// </summary>
-    public class AqmThermalCalculationsHelper : Agilent.Analytical.Aqm.FlowCalculations.IThermalCalculationsHelper
+    public partial class AqmThermalCalculationsHelper : Agilent.Analytical.Aqm.FlowCalculations.IThermalCalculationsHelper
     {
     }
 }

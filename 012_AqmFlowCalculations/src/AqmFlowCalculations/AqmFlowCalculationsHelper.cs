@@ -2,6 +2,7 @@ namespace AqmFlowCalculations
 {
     using System.Collections.Generic;
     
+#if AQM_012_SEGMENT // duplicate of 011's AqmPneumaticSegment, which is the one built
     /// <summary>
     /// One pneumatic segment: its dimensions, zone and the derived geometry that UpdateSegments
     /// fills in.
@@ -65,6 +66,7 @@ namespace AqmFlowCalculations
             }
         }
     }
+#endif
     
     public partial class AqmFlowCalculationsHelper : Agilent.Analytical.Aqm.FlowCalculations.IFlowCalculationsHelper
     {
@@ -106,9 +108,9 @@ namespace AqmFlowCalculations
                     return GAS_TYPE.GAS_TYPE_CO2;
                 case Agilent.Analytical.Aqm.FlowCalculations.AqmGasType.Ne:
                     return GAS_TYPE.GAS_TYPE_NE;
-                case Agilent.Analytical.Aqm.FlowCalculations.AqmGasType.Ar:
+                case Agilent.Analytical.Aqm.FlowCalculations.AqmGasType.Argon:
                     return GAS_TYPE.GAS_TYPE_AR;
-                case Agilent.Analytical.Aqm.FlowCalculations.AqmGasType.CH4:
+                case Agilent.Analytical.Aqm.FlowCalculations.AqmGasType.ArMe:
                     return GAS_TYPE.GAS_TYPE_CH4;
                 default:
                     return GAS_TYPE.GAS_TYPE_NONE;
@@ -123,14 +125,14 @@ namespace AqmFlowCalculations
         {
             switch (mode)
             {
-                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.Normal:
+                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.pressure_pressure:
                     return PNEUMATIC_MODE.PNEUMATIC_MODE_NORMAL;
-                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.Maintenance:
+                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.pressure_flow:
                     return PNEUMATIC_MODE.PNEUMATIC_MODE_MAINT;
-                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.Standby:
+                case Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.flow_pressure:
                     return PNEUMATIC_MODE.PNEUMATIC_MODE_STANDBY;
                 default:
-                    if ((mode == Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.Ready))
+                    if ((mode == Agilent.Analytical.Aqm.FlowCalculations.AqmPneumaticCalculationType.flow_flow))
                     {
                         return PNEUMATIC_MODE.PNEUMATIC_MODE_READY;
                     }

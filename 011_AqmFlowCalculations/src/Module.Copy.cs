@@ -1,0 +1,13 @@
+using System;
+
+internal partial class Module
+{
+    /// <summary>
+    /// Copies the whole thermal parameter block (17 ramps) from input into r; DeriveThermalParameters
+    /// starts from this copy.
+    /// </summary>
+    internal unsafe static void cm(ThermalAlgorithm.AqmThermalParameters* r, ThermalAlgorithm.AqmThermalParameters* input)
+    {
+        Buffer.MemoryCopy(input, r, sizeof(ThermalAlgorithm.AqmThermalParameters), sizeof(ThermalAlgorithm.AqmThermalParameters));
+    }
+}
