@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GC.Tests.Calculators
 {
-    [Collection("Calculators")]
+    [Collection("WinForms")]
     public class ContainerTests
     {
         [Fact]
@@ -44,6 +44,8 @@ namespace GC.Tests.Calculators
                 Assert.Equal(typeof(PressureFlowCalc), shown[CalculatorEnum.PressureFlow]);
                 Assert.Equal(typeof(SolventVentCalc), shown[CalculatorEnum.ElimRate]);
                 Assert.Equal("Pressure/flow calculator", main.OwnedForms.Cast<Container>().First(c => c.Calculator == CalculatorEnum.PressureFlow).Text);
+                foreach (Form f in main.OwnedForms)
+                    f.Dispose();
             }
         }
     }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GC.Tests.Calculators
 {
-    [Collection("Calculators")]
+    [Collection("WinForms")]
     public class PressureFlowCalcTests
     {
         private const double Pntp = 1.01325E6;   // dyn/cm2

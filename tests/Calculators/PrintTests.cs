@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GC.Tests.Calculators
 {
-    [Collection("Calculators")]
+    [Collection("WinForms")]
     public class PrintTests
     {
         /// <summary>The print loop of PrintDocument.Print, onto bitmaps (no printer here).</summary>

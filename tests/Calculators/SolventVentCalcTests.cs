@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GC.Tests.Calculators
 {
-    [Collection("Calculators")]
+    [Collection("WinForms")]
     public class SolventVentCalcTests
     {
         [Fact]

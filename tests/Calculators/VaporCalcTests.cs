@@ -8,7 +8,7 @@ using Xunit;
 
 namespace GC.Tests.Calculators
 {
-    [Collection("Calculators")]
+    [Collection("WinForms")]
     public class VaporCalcTests
     {
         private static string DataFile
@@ -74,7 +74,8 @@ namespace GC.Tests.Calculators
                 string file = File.ReadAllText(DataFile);
                 Assert.DoesNotContain("Testol", file);
                 Assert.Contains("<name>removed_Water</name>", file);
-                Assert.DoesNotContain("Water", Ui.Get<ComboBox>(new VaporCalc(), "cb_solvent").Items.Cast<string>());
+                using (var third = new VaporCalc())
+                    Assert.DoesNotContain("Water", Ui.Get<ComboBox>(third, "cb_solvent").Items.Cast<string>());
 
                 // Restore brings the removed default back, not the deleted custom entry.
                 Ui.Answering("Yes", () => Ui.Get<Button>(again, "btn_defSolv").PerformClick());

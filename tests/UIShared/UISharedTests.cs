@@ -3,6 +3,7 @@ using Xunit;
 
 namespace GC.Tests.UIShared
 {
+    [Collection("WinForms")]
     public class UISharedTests
     {
         [Fact]

@@ -293,7 +293,7 @@ namespace GC_Calculator_Tools
             var cbo = sender as ComboBox;
             // SelectionChangeCommitted fires only on a user pick, not when InitUI sets Text.
             // Choosing Auxillary sets that detector's gauge pressure to -PNTP, i.e. absolute zero.
-            if (GetEnum<AqmDetType>(cbo) != AqmDetType.MSD_DET)
+            if (GetEnum<AqmDetType>(cbo) != AqmDetType.DET_MSDAux)
             {
                 return;
             }
