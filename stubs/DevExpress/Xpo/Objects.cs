@@ -19,7 +19,7 @@ namespace DevExpress.Xpo
 
     /// <summary>A persistent object: values are set through SetPropertyValue, stored by its Session.</summary>
     [NonPersistent]
-    public abstract class XPBaseObject : IXPSimpleObject, INotifyPropertyChanged
+    public abstract class XPBaseObject : IXPSimpleObject, INotifyPropertyChanged, IEditableObject
     {
         readonly Dictionary<string, XPBaseCollection> m_collections = new Dictionary<string, XPBaseCollection>();
 
@@ -87,6 +87,11 @@ namespace DevExpress.Xpo
             }
             return (XPCollection<T>)col;
         }
+
+        void IEditableObject.BeginEdit() { }
+        void IEditableObject.CancelEdit() { }
+        /// <summary>An edit ended in a bound control is stored at once, unless a unit of work holds the object.</summary>
+        void IEditableObject.EndEdit() { if (!(Session is UnitOfWork)) Save(); }
 
         public virtual void Save() => Session.Save(this);
         public virtual void Delete() => Session.Delete(this);
