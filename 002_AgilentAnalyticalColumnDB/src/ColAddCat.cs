@@ -74,7 +74,7 @@ namespace Agilent.Analytical.ColumnDB
 
 	    public static DialogResult EditGCColumn(ColumnDescriptionEx infoEx, string[] zoneNames, bool isMsLtm)
 	    {
-		    return EditGCColumn(infoEx, zoneNames, isMsLtm ? ColumnType.MsLtm : ColumnType.Normal);
+		    return EditGCColumn(infoEx, zoneNames, isMsLtm ? ColumnType.GCMSLTM : ColumnType.GC);
 	    }
 
 	    public static DialogResult EditGCColumn(ColumnDescriptionEx infoEx, string[] zoneNames, ColumnType columnType)
@@ -156,7 +156,7 @@ namespace Agilent.Analytical.ColumnDB
 
             // LTM_II leaves only the segment grid editable, and its main row is made read-only in
             // SetupCompositeGrid.
-            if (this.columnType == ColumnType.LTM_II)
+            if (this.columnType == ColumnType.GCMS)
             {
                 grpAdditionalInfo.Enabled = false;
                 gbCapColDimensions.Enabled = false;
@@ -166,7 +166,7 @@ namespace Agilent.Analytical.ColumnDB
             }
        }
 
-        private ColAddCat(string[] zoneNames, bool isMsLtm) : this(zoneNames, isMsLtm ? ColumnType.MsLtm : ColumnType.Normal)
+        private ColAddCat(string[] zoneNames, bool isMsLtm) : this(zoneNames, isMsLtm ? ColumnType.GCMSLTM : ColumnType.GC)
         {
         }
 
@@ -181,14 +181,14 @@ namespace Agilent.Analytical.ColumnDB
         private void SetupCompositeGrid(string[] zoneNames)
         {
             pnlOptions.Visible = true;
-            // Packed and capillary choices are offered only for ColumnType.Normal.
-            rbCapillary.Enabled = (columnType == ColumnType.Normal);
-            rbPacked.Enabled = (columnType == ColumnType.Normal);
+            // Packed and capillary choices are offered only for ColumnType.GC.
+            rbCapillary.Enabled = (columnType == ColumnType.GC);
+            rbPacked.Enabled = (columnType == ColumnType.GC);
             rbComposite.Enabled = true;
 
 	        qtyProvider.SetRange(ccLength, ColumnDescription.LengthRange.Lo, ColumnDescription.LengthRange.Hi);
 	        qtyProvider.SetDGNumericFormat(ccLength, "0.##");
-	        if (columnType != ColumnType.MsLtm)
+	        if (columnType != ColumnType.GCMSLTM)
 	        {
 			    // Except in MsLtm mode the length column accepts over-range entry.
 			    // dgCCSegments_CellValidated then reverts lengths outside LengthRange.
@@ -204,7 +204,7 @@ namespace Agilent.Analytical.ColumnDB
 	        dgCCSegments.TopLeftHeaderCell.Value = i18N.Segment;
 
             // MsLtm shows only the inlet and main segments.
-            if (columnType == ColumnType.MsLtm)
+            if (columnType == ColumnType.GCMSLTM)
 	        {
                 dgCCSegments.RowCount = 2;
                 SetGridRow(ECCSegment.In, 0, 0, 0, 0, i18N.InSegment, zoneNames);
@@ -215,7 +215,7 @@ namespace Agilent.Analytical.ColumnDB
                 dgCCSegments.RowCount = 4;
                 SetGridRow(ECCSegment.In, 0, 0, 0, 0, i18N.InSegment, zoneNames);
                 SetGridRow(ECCSegment.Main, 0, 0, 0, 0, i18N.MainSegment, zoneNames);
-                if (columnType == ColumnType.LTM_II)
+                if (columnType == ColumnType.GCMS)
                 {
                     dgCCSegments.Rows[1].ReadOnly = true;
                 }
@@ -260,7 +260,7 @@ namespace Agilent.Analytical.ColumnDB
 		    if (!String.IsNullOrEmpty(segmentName))
 		    {
                 dgCCSegments.Rows[r].HeaderCell.Value = segmentName;
-			    if (columnType == ColumnType.MsLtm)
+			    if (columnType == ColumnType.GCMSLTM)
 			    {
 				    zoneCell.Items.Add(zoneNames[segmentRow == ECCSegment.Main ? 1 : 0]);
 			    }
@@ -341,7 +341,7 @@ namespace Agilent.Analytical.ColumnDB
 		    if (info == null) return;
 		    m_colInfo = info;
 		    m_colInfoEx = info as ColumnDescriptionEx;
-		    if (columnType != ColumnType.Normal)
+		    if (columnType != ColumnType.GC)
 		    {
 			    RepairLtmColumn();
 		    }
@@ -373,12 +373,12 @@ namespace Agilent.Analytical.ColumnDB
 				    info.HeaterID, null, null);
 			    // Checking rbComposite here unchecks rbCapillary, which the constructor checked,
 			    // because both share pnlOptions.
-			    m_mainInGrid = m_colInfoEx != null && (m_colInfoEx.IsComposite || columnType != ColumnType.Normal);
+			    m_mainInGrid = m_colInfoEx != null && (m_colInfoEx.IsComposite || columnType != ColumnType.GC);
 			    if (m_mainInGrid)
 			    {
 				    rbComposite.Checked = true;
 				    SetGridRow(ECCSegment.In, m_colInfoEx.AuxSegments[0]);
-				    if (columnType != ColumnType.MsLtm)
+				    if (columnType != ColumnType.GCMSLTM)
 				    {
 					    SetGridRow(ECCSegment.Out, m_colInfoEx.AuxSegments[1]);
 					    SetGridRow(ECCSegment.Seg2, m_colInfoEx.AuxSegments[2]);
@@ -507,7 +507,7 @@ namespace Agilent.Analytical.ColumnDB
 				        m_colInfoEx.AuxSegments[0].HeaterId = zoneCell.Items.IndexOf(zoneCell.Value);
 			        }
 
-			        if (columnType == ColumnType.MsLtm)
+			        if (columnType == ColumnType.GCMSLTM)
 			        {
 				        // In MsLtm mode the main row's list holds only zoneNames[1], so IndexOf
 				        // would give 0. The real zone index 1 is written instead.

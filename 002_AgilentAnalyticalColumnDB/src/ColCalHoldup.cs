@@ -251,7 +251,7 @@ namespace Agilent.Analytical.ColumnDB
                                                FlowEngine.PNTP,
                                                0.0d,
                                                MeasuredHoldup,
-                                               m_mode == CalibrationModeID.DIAMETER_ONLY ? FlowEngine.CalibrationMode.Diameter : FlowEngine.CalibrationMode.Length))
+                                               m_mode == CalibrationModeID.DIAMETER_ONLY ? FlowEngine.CalibrationMode.DFROMH : FlowEngine.CalibrationMode.LFROMH))
 				{
                     m_newLength = L_Result;
                     m_newDiameter = D_Result;

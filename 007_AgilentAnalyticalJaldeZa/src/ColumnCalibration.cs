@@ -31,7 +31,7 @@ namespace Agilent.Analytical.JaldeZa
 
       public static DialogResult calibratecol(Column column, string colid)
       {
-         return calibratecol (column, colid, new CalibrationConditions (50));
+         return calibratecol (column, colid, new CalibrationConditions (50, 0, 0, false, GasType.H2));
       }
 
       private ColumnCalibration()
@@ -158,7 +158,7 @@ namespace Agilent.Analytical.JaldeZa
          ColumnDescription tmpCol = MakeColumnDescription (m_colinfo);
          if (ColCalLength.SetNewColumnLength (tmpCol) == DialogResult.OK) {
             m_colinfo.ActualLength = tmpCol.CalculatedLength;
-            UpdateCalibStatus (CalibrationModeID.LengthConstant);
+            UpdateCalibStatus (CalibrationModeID.LENGTH_ONLY);
          }
       }
 
@@ -167,25 +167,25 @@ namespace Agilent.Analytical.JaldeZa
          ColumnDescription tmpCol = MakeColumnDescription (m_colinfo);
          if (ColCalTrim.SetNewColumnLength (tmpCol) == DialogResult.OK) {
             m_colinfo.ActualLength = tmpCol.CalculatedLength;
-            UpdateCalibStatus (CalibrationModeID.LengthConstant);
+            UpdateCalibStatus (CalibrationModeID.LENGTH_ONLY);
          }
       }
 
       public void btnCalCalcLength_Click (object sender, EventArgs e)
       {
          ColumnDescription tmpCol = MakeColumnDescription (m_colinfo);
-         if (ColCalHoldup.CalibrateHoldup (CalibrationModeID.LengthConstant, tmpCol, m_conditions) == DialogResult.OK) {
+         if (ColCalHoldup.CalibrateHoldup (CalibrationModeID.LENGTH_ONLY, tmpCol, m_conditions) == DialogResult.OK) {
             m_colinfo.ActualLength = tmpCol.CalculatedLength;
-            UpdateCalibStatus (CalibrationModeID.LengthConstant);
+            UpdateCalibStatus (CalibrationModeID.LENGTH_ONLY);
          }
       }
 
       private void btnCalCalcDiameter_Click (object sender, EventArgs e)
       {
          ColumnDescription tmpCol = MakeColumnDescription (m_colinfo);
-         if (ColCalHoldup.CalibrateHoldup (CalibrationModeID.DiameterConstant, tmpCol, m_conditions) == DialogResult.OK) {
+         if (ColCalHoldup.CalibrateHoldup (CalibrationModeID.DIAMETER_ONLY, tmpCol, m_conditions) == DialogResult.OK) {
             m_colinfo.ActualDiameter = tmpCol.CalculatedDiameter;
-            UpdateCalibStatus (CalibrationModeID.DiameterConstant);
+            UpdateCalibStatus (CalibrationModeID.DIAMETER_ONLY);
          }
       }
 
@@ -195,11 +195,11 @@ namespace Agilent.Analytical.JaldeZa
             // From Nominal or NoCalibration the new mode is taken as is; a different second mode
             // means both dimensions differ, so it becomes Calibrated. Example: LengthConstant,
             // then DiameterConstant, gives Calibrated.
-            if (m_colinfo.CalibrationMode == CalibrationModeID.Nominal ||
-                m_colinfo.CalibrationMode == CalibrationModeID.NoCalibration)
+            if (m_colinfo.CalibrationMode == CalibrationModeID.UNCALIBRATED ||
+                m_colinfo.CalibrationMode == CalibrationModeID.UNKNOWN)
                m_colinfo.CalibrationMode = mode;
             else
-               m_colinfo.CalibrationMode = CalibrationModeID.Calibrated;
+               m_colinfo.CalibrationMode = CalibrationModeID.LENGTH_AND_DIAMETER;
          }
          // Every action, reset included, stamps the time and marks the column for saving.
          m_colinfo.CalibrationDateTime = DateTime.UtcNow;
@@ -220,20 +220,20 @@ namespace Agilent.Analytical.JaldeZa
          m_colinfo.ActualLength = m_colinfo.NominalLength;
          // Set before the call so the mode passed in matches and stays Nominal instead of being
          // merged into Calibrated.
-         m_colinfo.CalibrationMode = CalibrationModeID.Nominal;
-         UpdateCalibStatus (CalibrationModeID.Nominal);
+         m_colinfo.CalibrationMode = CalibrationModeID.UNCALIBRATED;
+         UpdateCalibStatus (CalibrationModeID.UNCALIBRATED);
       }
 
       public static string SummmarizeCalibration(Column info)
       {
-         if (info.CalibrationMode == CalibrationModeID.Nominal ||
-             info.CalibrationMode == CalibrationModeID.NoCalibration) {
+         if (info.CalibrationMode == CalibrationModeID.UNCALIBRATED ||
+             info.CalibrationMode == CalibrationModeID.UNKNOWN) {
             return Lookup18N.NoCalibration;
          } else {
             // Each constant mode shows the nominal value of the dimension it holds fixed;
             // Calibrated shows both actual values.
-            double length = info.CalibrationMode == CalibrationModeID.DiameterConstant ? info.NominalLength : info.ActualLength;
-            double id = info.CalibrationMode == CalibrationModeID.LengthConstant ? info.NominalDiameter : info.ActualDiameter;
+            double length = info.CalibrationMode == CalibrationModeID.DIAMETER_ONLY ? info.NominalLength : info.ActualLength;
+            double id = info.CalibrationMode == CalibrationModeID.LENGTH_ONLY ? info.NominalDiameter : info.ActualDiameter;
             // Length x diameter, then the local date, then the mode text, each on its own line.
             return String.Format ("{1} x {2}{0}{3}{0}{4}", Environment.NewLine,
                Units.RawToFormat (length, UnitsTypes.ColumnLength, true),

@@ -42,7 +42,7 @@ namespace Agilent.Analytical.JaldeZa
         /// <summary>
         /// Type of Thermal/Aux/Ext zones
         /// </summary>
-        static public string[] HeatingZones = new string[] { "Oven", "External", "Valve Box", "Aux 1", "Aux 2", "Aux 3", "LTM" };
+        static public string[] HeatingZones { get => ColAddCat.HeatingZones; set => ColAddCat.HeatingZones = value; }
         /// <summary>
         /// Last accepted length per grid row, indexed by row; NaN means the row has no accepted
         /// length to fall back to.
@@ -240,8 +240,8 @@ namespace Agilent.Analytical.JaldeZa
                     info.ActualLength = actualLength;
                     info.ActualDiameter = info.NominalDiameter;
                     info.CalibrationMode = QPInfo.ApproximatelyEqual(actualLength, info.NominalLength) ?
-                        CalibrationModeID.LabCalibrated :
-                        CalibrationModeID.UserCalibrated;
+                        CalibrationModeID.UNCALIBRATED :
+                        CalibrationModeID.LENGTH_ONLY;
                     info.CalibrationDateTime = DateTime.UtcNow;
 
                     if (sameColEntry)
@@ -314,7 +314,7 @@ namespace Agilent.Analytical.JaldeZa
                 info.SerialNumber = string.Empty;
                 info.ActualDiameter = info.NominalDiameter;
                 info.ActualLength = info.NominalLength;
-                info.CalibrationMode = CalibrationModeID.LabCalibrated;
+                info.CalibrationMode = CalibrationModeID.UNCALIBRATED;
                 if (info.PartNumber == infoAtStart.PartNumber)
                 {
                     // Part number must be different
@@ -942,7 +942,7 @@ namespace Agilent.Analytical.JaldeZa
                     m_colInfo.ActualDiameter = 0;
                     m_colInfo.ActualLength = 0;
                     m_colInfo.CalibrationDateTime = DBAccess.BaseDate;
-                    m_colInfo.CalibrationMode = CalibrationModeID.Manufacturer;
+                    m_colInfo.CalibrationMode = CalibrationModeID.UNKNOWN;
                 }
                 else if (rbCapillary.Checked)
                 {

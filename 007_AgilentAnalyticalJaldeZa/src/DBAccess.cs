@@ -15,7 +15,7 @@ using Agilent.Analytical.ColumnDB;
 using System.IO;
 using System.Text;
 using System.Diagnostics;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 
 namespace Agilent.Analytical.JaldeZa
 {

@@ -308,8 +308,8 @@ namespace Agilent.Analytical.JaldeZa {
                     CalibrationDateTime = m_calibrationDate
                 };
                 switch (col.CalibrationMode) {
-                    case CalibrationModeID.None:
-                    case CalibrationModeID.NotApplicable:
+                    case CalibrationModeID.UNKNOWN:
+                    case CalibrationModeID.UNCALIBRATED:
                         return Lookup18N.NoCalibration;
                     default:
                         // Shows formatted actual length and diameter plus the calibration time
@@ -423,7 +423,7 @@ namespace Agilent.Analytical.JaldeZa {
         public double Diameter
         {
             get { return m_diameter; }
-            set { DoSetPropertyValue<double>("Actual_Diameter", ref m_diameter, value); }
+            set { DoSetPropertyValue<double>("Diameter", ref m_diameter, value); }
         }
 
         [LocalizedDisplayName("LUFilm")]
@@ -561,13 +561,13 @@ namespace Agilent.Analytical.JaldeZa {
                 // Diameter and film go through the short length unit formatter, while the other
                 // fields print raw.
                 sb.AppendFormat(fmtChange, Lookup18N.LUDiam,
-                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(Diameter),
-                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(col.Diameter)).AppendLine();
+                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(Diameter, true),
+                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(col.Diameter, true)).AppendLine();
             }
             if (!QPInfo.ApproximatelyEqual(FilmThickness, col.FilmThickness)) {
                 sb.AppendFormat(fmtChange, Lookup18N.LUFilm,
-                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(FilmThickness),
-                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(col.FilmThickness)).AppendLine();
+                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(FilmThickness, true),
+                    Agilent.Analytical.UIShared.Units.ShortLengthUnits.FormatDisplay(col.FilmThickness, true)).AppendLine();
             }
             if (FormFactor != col.FormFactor) {
                 sb.AppendFormat(fmtChange, Lookup18N.LUFormFactor, FormFactor, col.FormFactor).AppendLine();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Web;
 
 using DevExpress.Xpo;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpo.DB;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -15,7 +14,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 
 
-using Agilent.Analytical.UnivMgmtInterface;
 using Agilent.Analytical.ColumnDB;
 using System.Xml.Serialization;
 using System.Data.SQLite;

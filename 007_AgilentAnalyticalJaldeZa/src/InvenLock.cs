@@ -111,8 +111,8 @@ namespace Agilent.Analytical.JaldeZa
 			{
 				// Only MeasuredDiameter and MeasuredBoth carry a measured diameter. Any other mode
 				// yields the nominal value.
-				return (CalibrationMode == CalibrationModeID.CalibMethodMeasuredDiameter ||
-					CalibrationMode == CalibrationModeID.CalibMethodMeasuredBoth) ? m_actualDiameter : NominalDiameter;
+				return (CalibrationMode == CalibrationModeID.DIAMETER_ONLY ||
+					CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER) ? m_actualDiameter : NominalDiameter;
 			}
 
 			set
@@ -124,13 +124,13 @@ namespace Agilent.Analytical.JaldeZa
 					// from the mode. MeasuredBoth becomes NominalDiameter, and MeasuredDiameter
 					// becomes NominalBoth.
 					m_actualDiameter = NominalDiameter;
-					if (CalibrationMode == CalibrationModeID.CalibMethodMeasuredBoth)
+					if (CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodNominalDiameter;
+						CalibrationMode = CalibrationModeID.LENGTH_ONLY;
 					}
-					else if (CalibrationMode == CalibrationModeID.CalibMethodMeasuredDiameter)
+					else if (CalibrationMode == CalibrationModeID.DIAMETER_ONLY)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodNominalBoth;
+						CalibrationMode = CalibrationModeID.UNCALIBRATED;
 					}
 				}
 				else
@@ -143,13 +143,13 @@ namespace Agilent.Analytical.JaldeZa
 					// A measured diameter is added to the mode. NominalDiameter becomes
 					// MeasuredBoth, and NominalBoth or Unknown becomes MeasuredDiameter. Other
 					// modes, NominalAll among them, are left as they are.
-					if (CalibrationMode == CalibrationModeID.CalibMethodNominalDiameter)
+					if (CalibrationMode == CalibrationModeID.LENGTH_ONLY)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodMeasuredBoth;
+						CalibrationMode = CalibrationModeID.LENGTH_AND_DIAMETER;
 					}
-					else if ((CalibrationMode == CalibrationModeID.CalibMethodNominalBoth) || (CalibrationMode == CalibrationModeID.CalibMethodUnknown))
+					else if ((CalibrationMode == CalibrationModeID.UNCALIBRATED) || (CalibrationMode == CalibrationModeID.UNKNOWN))
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodMeasuredDiameter;
+						CalibrationMode = CalibrationModeID.DIAMETER_ONLY;
 					}
 				}
 			}
@@ -161,8 +161,8 @@ namespace Agilent.Analytical.JaldeZa
 			{
 				// For length, NominalDiameter and MeasuredBoth are the modes that carry a measured
 				// length.
-				return (CalibrationMode == CalibrationModeID.CalibMethodNominalDiameter ||
-					CalibrationMode == CalibrationModeID.CalibMethodMeasuredBoth) ? m_actualLength : NominalLength;
+				return (CalibrationMode == CalibrationModeID.LENGTH_ONLY ||
+					CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER) ? m_actualLength : NominalLength;
 			}
 			set
 			{
@@ -171,13 +171,13 @@ namespace Agilent.Analytical.JaldeZa
 					// Exactly zero or the nominal length resets to nominal. MeasuredBoth then
 					// becomes MeasuredDiameter, and NominalDiameter becomes NominalBoth.
 					m_actualLength = NominalLength;
-					if (CalibrationMode == CalibrationModeID.CalibMethodMeasuredBoth)
+					if (CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodMeasuredDiameter;
+						CalibrationMode = CalibrationModeID.DIAMETER_ONLY;
 					}
-					else if (CalibrationMode == CalibrationModeID.CalibMethodNominalDiameter)
+					else if (CalibrationMode == CalibrationModeID.LENGTH_ONLY)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodNominalBoth;
+						CalibrationMode = CalibrationModeID.UNCALIBRATED;
 					}
 				}
 				else
@@ -189,13 +189,13 @@ namespace Agilent.Analytical.JaldeZa
 					}
 					// A measured length moves MeasuredDiameter to MeasuredBoth, and NominalBoth or
 					// Unknown to NominalDiameter. Other modes stay as they are.
-					if (CalibrationMode == CalibrationModeID.CalibMethodMeasuredDiameter)
+					if (CalibrationMode == CalibrationModeID.DIAMETER_ONLY)
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodMeasuredBoth;
+						CalibrationMode = CalibrationModeID.LENGTH_AND_DIAMETER;
 					}
-					else if ((CalibrationMode == CalibrationModeID.CalibMethodNominalBoth) || (CalibrationMode == CalibrationModeID.CalibMethodUnknown))
+					else if ((CalibrationMode == CalibrationModeID.UNCALIBRATED) || (CalibrationMode == CalibrationModeID.UNKNOWN))
 					{
-						CalibrationMode = CalibrationModeID.CalibMethodNominalDiameter;
+						CalibrationMode = CalibrationModeID.LENGTH_ONLY;
 					}
 				}
 			}
@@ -361,7 +361,7 @@ namespace Agilent.Analytical.JaldeZa
 			ProgMaxTemp = dbType.TemperatureProgramMax;
 			// A fresh column starts with the base date and the all-nominal mode.
 			CalibrationDateTime = DBAccess.BaseDate;
-			CalibrationMode = CalibrationModeID.CalibMethodNominalAll;
+			CalibrationMode = CalibrationModeID.UNCALIBRATED;
 			GCSerialNumber = string.Empty;
 		}
 
@@ -720,7 +720,7 @@ namespace Agilent.Analytical.JaldeZa
 				ProgMaxTemp = 400,
 				MinTemp = -60,
 				CalibrationDateTime = DBAccess.BaseDate,
-				CalibrationMode = CalibrationModeID.CalibMethodNominalAll
+				CalibrationMode = CalibrationModeID.UNCALIBRATED
 			};
 		}
 
