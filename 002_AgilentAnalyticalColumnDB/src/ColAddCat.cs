@@ -827,7 +827,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbMaxTemperature
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbMaxTemperature, Agilent.Analytical.UIShared.UnitsTypes.TEMP);
+			this.qtyProvider.SetA0_UnitsType(this.tbMaxTemperature, Agilent.Analytical.UIShared.UnitsTypes.Temperature);
 			resources.ApplyResources(this.tbMaxTemperature, "tbMaxTemperature");
 			this.qtyProvider.SetMaximumValue(this.tbMaxTemperature, 400D);
 			this.qtyProvider.SetMinimumValue(this.tbMaxTemperature, 0D);
@@ -867,7 +867,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbFilmThickness
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.THICK);
+			this.qtyProvider.SetA0_UnitsType(this.tbFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
 			resources.ApplyResources(this.tbFilmThickness, "tbFilmThickness");
 			this.qtyProvider.SetMaximumValue(this.tbFilmThickness, 0.01D);
 			this.qtyProvider.SetMinimumValue(this.tbFilmThickness, 0D);
@@ -875,7 +875,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbDiameter
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbDiameter, Agilent.Analytical.UIShared.UnitsTypes.THICK);
+			this.qtyProvider.SetA0_UnitsType(this.tbDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
 			resources.ApplyResources(this.tbDiameter, "tbDiameter");
 			this.qtyProvider.SetMaximumValue(this.tbDiameter, 0.01D);
 			this.qtyProvider.SetMinimumValue(this.tbDiameter, 0D);
@@ -883,7 +883,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbLength
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbLength, Agilent.Analytical.UIShared.UnitsTypes.LENGTH);
+			this.qtyProvider.SetA0_UnitsType(this.tbLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
 			resources.ApplyResources(this.tbLength, "tbLength");
 			this.qtyProvider.SetMaximumValue(this.tbLength, 1000D);
 			this.qtyProvider.SetMinimumValue(this.tbLength, 0D);
@@ -926,7 +926,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// ccLength
 			// 
-			this.qtyProvider.SetA0_DGUnitsType(this.ccLength, Agilent.Analytical.UIShared.UnitsTypes.LENGTH);
+			this.qtyProvider.SetA0_DGUnitsType(this.ccLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
 			this.ccLength.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
 			this.qtyProvider.SetDGMaximumValue(this.ccLength, 1000D);
 			this.qtyProvider.SetDGMinimumValue(this.ccLength, 0D);
@@ -937,7 +937,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// ccDiameter
 			// 
-			this.qtyProvider.SetA0_DGUnitsType(this.ccDiameter, Agilent.Analytical.UIShared.UnitsTypes.THICK);
+			this.qtyProvider.SetA0_DGUnitsType(this.ccDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
 			this.ccDiameter.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
 			this.qtyProvider.SetDGMaximumValue(this.ccDiameter, 0.01D);
 			this.qtyProvider.SetDGMinimumValue(this.ccDiameter, 0D);
@@ -947,7 +947,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// ccFilmThickness
 			// 
-			this.qtyProvider.SetA0_DGUnitsType(this.ccFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.THICK);
+			this.qtyProvider.SetA0_DGUnitsType(this.ccFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
 			this.ccFilmThickness.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
 			this.qtyProvider.SetDGMaximumValue(this.ccFilmThickness, 0.01D);
 			this.qtyProvider.SetDGMinimumValue(this.ccFilmThickness, 0D);

@@ -224,11 +224,11 @@ namespace Agilent.Analytical.ColumnDB
 					qtyProvider.SetRawValue(tbHoldUpTime, holdup);
 				}
 
-				CalculationTable[Current.Index,(int)CalcRow.Length].Value = Units.RawToFormat(m_newLength, UnitsTypes.UT_Length, true, null);
-                CalculationTable[Current.Index, (int)CalcRow.Diameter].Value = Units.RawToFormat(m_newDiameter, UnitsTypes.UT_ColumnDiameter, true, null);
-				CalculationTable[Current.Index, (int)CalcRow.Holdup].Value = Units.RawToFormat(holdup, UnitsTypes.UT_Time, true, null);
+				CalculationTable[Current.Index,(int)CalcRow.Length].Value = Units.RawToFormat(m_newLength, UnitsTypes.LongLengths, true, null);
+                CalculationTable[Current.Index, (int)CalcRow.Diameter].Value = Units.RawToFormat(m_newDiameter, UnitsTypes.ShortLengths, true, null);
+				CalculationTable[Current.Index, (int)CalcRow.Holdup].Value = Units.RawToFormat(holdup, UnitsTypes.Time, true, null);
 
-				CalculationTable[Calculated.Index, (int)CalcRow.Holdup].Value = Units.RawToFormat(MeasuredHoldup, UnitsTypes.UT_Time, true, null);
+				CalculationTable[Calculated.Index, (int)CalcRow.Holdup].Value = Units.RawToFormat(MeasuredHoldup, UnitsTypes.Time, true, null);
 
 				// With no pressure drop only the holdup rows are refreshed; the calculated length
 				// and diameter cells keep their previous contents.
@@ -270,8 +270,8 @@ namespace Agilent.Analytical.ColumnDB
 						btnOk.Enabled = true;
 						CalculationTable[Calculated.Index, (int)(m_mode == CalibrationModeID.DIAMETER_ONLY ? CalcRow.Diameter : CalcRow.Length)].Style.BackColor = SystemColors.Control;
 					}
-					CalculationTable[Calculated.Index, (int)CalcRow.Length].Value = Units.RawToFormat(m_newLength, UnitsTypes.UT_Length, true, null);
-                    CalculationTable[Calculated.Index, (int)CalcRow.Diameter].Value = Units.RawToFormat(m_newDiameter, UnitsTypes.UT_ColumnDiameter, true, null);
+					CalculationTable[Calculated.Index, (int)CalcRow.Length].Value = Units.RawToFormat(m_newLength, UnitsTypes.LongLengths, true, null);
+                    CalculationTable[Calculated.Index, (int)CalcRow.Diameter].Value = Units.RawToFormat(m_newDiameter, UnitsTypes.ShortLengths, true, null);
 				}
 				else
 				{ // if we can't calculate it, then probably it's inconsistent with our assumptions
@@ -433,7 +433,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbPressureOut
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbPressureOut, Agilent.Analytical.UIShared.UnitsTypes.UT_Pressure);
+			this.qtyProvider.SetA0_UnitsType(this.tbPressureOut, Agilent.Analytical.UIShared.UnitsTypes.Pressure);
 			this.qtyProvider.SetAllowOverRange(this.tbPressureOut, true);
 			resources.ApplyResources(this.tbPressureOut, "tbPressureOut");
 			this.qtyProvider.SetMaximumValue(this.tbPressureOut, 6894757.293168362D);
@@ -448,7 +448,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbPressureIn
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbPressureIn, Agilent.Analytical.UIShared.UnitsTypes.UT_Pressure);
+			this.qtyProvider.SetA0_UnitsType(this.tbPressureIn, Agilent.Analytical.UIShared.UnitsTypes.Pressure);
 			this.qtyProvider.SetAllowOverRange(this.tbPressureIn, true);
 			resources.ApplyResources(this.tbPressureIn, "tbPressureIn");
 			this.qtyProvider.SetMaximumValue(this.tbPressureIn, 6894757.293168362D);
@@ -463,7 +463,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbTemp
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbTemp, Agilent.Analytical.UIShared.UnitsTypes.UT_Temperature);
+			this.qtyProvider.SetA0_UnitsType(this.tbTemp, Agilent.Analytical.UIShared.UnitsTypes.Temperature);
 			this.qtyProvider.SetAllowOverRange(this.tbTemp, true);
 			resources.ApplyResources(this.tbTemp, "tbTemp");
 			this.qtyProvider.SetMaximumValue(this.tbTemp, 400D);
@@ -478,7 +478,7 @@ namespace Agilent.Analytical.ColumnDB
 			// 
 			// tbHoldUpTime
 			// 
-			this.qtyProvider.SetA0_UnitsType(this.tbHoldUpTime, Agilent.Analytical.UIShared.UnitsTypes.UT_Time);
+			this.qtyProvider.SetA0_UnitsType(this.tbHoldUpTime, Agilent.Analytical.UIShared.UnitsTypes.Time);
 			this.qtyProvider.SetAllowOverRange(this.tbHoldUpTime, true);
 			resources.ApplyResources(this.tbHoldUpTime, "tbHoldUpTime");
 			this.qtyProvider.SetMaximumValue(this.tbHoldUpTime, 999.99D);

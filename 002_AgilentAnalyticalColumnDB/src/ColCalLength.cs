@@ -134,7 +134,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbManSpecValue
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbManSpecValue, global::Agilent.Analytical.UIShared.UnitsTypes.LengthMeters);
+            this.qtyProvider.SetA0_UnitsType(this.tbManSpecValue, global::Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.tbManSpecValue.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.tbManSpecValue, "tbManSpecValue");
             this.tbManSpecValue.Name = "tbManSpecValue";
@@ -143,7 +143,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbEstLength
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbEstLength, global::Agilent.Analytical.UIShared.UnitsTypes.LengthMeters);
+            this.qtyProvider.SetA0_UnitsType(this.tbEstLength, global::Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.qtyProvider.SetAllowOverRange(this.tbEstLength, true);
             resources.ApplyResources(this.tbEstLength, "tbEstLength");
             this.qtyProvider.SetMaximumValue(this.tbEstLength, 1000D);

@@ -335,8 +335,8 @@ namespace Agilent.Analytical.ColumnDB {
             // Three lines separated by CR LF for the read-only status box: the dimensions, the
             // calibration date without the time, and the mode name.
             return string.Format( "{0} x {1}\r\n{2}\r\n{3}",
-                Units.RawToFormat( length, UnitsTypes.LengthMeters, true, null ),
-                Units.RawToFormat( diam, UnitsTypes.DiameterMeters, true, null ),
+                Units.RawToFormat( length, UnitsTypes.LongLengths, true, null ),
+                Units.RawToFormat( diam, UnitsTypes.ShortLengths, true, null ),
                 info.CalibrationDateTime.ToLocalTime().ToLongDateString(),
                 ColumnDescription.DisplayCalibrationMode( info.CalibrationMode ) );
         }
@@ -478,7 +478,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbColFilmThickness
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbColFilmThickness, global::Agilent.Analytical.UIShared.UnitsTypes.DiameterMeters);
+            this.qtyProvider.SetA0_UnitsType(this.tbColFilmThickness, global::Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.tbColFilmThickness.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.tbColFilmThickness, "tbColFilmThickness");
             this.tbColFilmThickness.Name = "tbColFilmThickness";
@@ -487,7 +487,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbColDiameter
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbColDiameter, global::Agilent.Analytical.UIShared.UnitsTypes.DiameterMeters);
+            this.qtyProvider.SetA0_UnitsType(this.tbColDiameter, global::Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.tbColDiameter.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.tbColDiameter, "tbColDiameter");
             this.tbColDiameter.Name = "tbColDiameter";
@@ -496,7 +496,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbColLength
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbColLength, global::Agilent.Analytical.UIShared.UnitsTypes.LengthMeters);
+            this.qtyProvider.SetA0_UnitsType(this.tbColLength, global::Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.tbColLength.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.tbColLength, "tbColLength");
             this.tbColLength.Name = "tbColLength";
@@ -505,7 +505,7 @@ namespace Agilent.Analytical.ColumnDB {
             // 
             // tbMaxTemp
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbMaxTemp, global::Agilent.Analytical.UIShared.UnitsTypes.Centigrade);
+            this.qtyProvider.SetA0_UnitsType(this.tbMaxTemp, global::Agilent.Analytical.UIShared.UnitsTypes.Temperature);
             this.tbMaxTemp.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.tbMaxTemp, "tbMaxTemp");
             this.tbMaxTemp.Name = "tbMaxTemp";

@@ -50,9 +50,9 @@ namespace Agilent.Analytical.ColumnDB {
             CancelButton = btnCancel;
             btnOk.Click += btnOk_Click;
             tbTrim.Validated += ( s, e ) => ShowNewLength();
-            qtyProvider.SetA0_UnitsType( tbCurrent, UnitsTypes.LengthMeters );
-            qtyProvider.SetA0_UnitsType( tbTrim, UnitsTypes.LengthMeters );
-            qtyProvider.SetA0_UnitsType( tbNew, UnitsTypes.LengthMeters );
+            qtyProvider.SetA0_UnitsType( tbCurrent, UnitsTypes.LongLengths );
+            qtyProvider.SetA0_UnitsType( tbTrim, UnitsTypes.LongLengths );
+            qtyProvider.SetA0_UnitsType( tbNew, UnitsTypes.LongLengths );
             Lucid.StyleForm( this );
             Lucid.StyleROTextbox( tbCurrent, tbNew );
             Lucid.SetAppearance( new Control[] { tbTrim, btnCancel, btnOk } );

@@ -108,9 +108,9 @@ namespace Agilent.Analytical.ColumnDB
             }
             sb.AppendLine(string.Format("{0}: {1}", Lookup18N.LUTemperature, ColumnMaxTemp));
             sb.AppendLine(string.Format("{0} x {1} x {2}", 
-                Agilent.Analytical.UIShared.Units.RawToFormat(NominalLength, Agilent.Analytical.UIShared.UnitsTypes.METERS, true, null),
-                Agilent.Analytical.UIShared.Units.RawToFormat(NominalDiameter, Agilent.Analytical.UIShared.UnitsTypes.I_METERS, true, null), 
-                Agilent.Analytical.UIShared.Units.RawToFormat(FilmThickness, Agilent.Analytical.UIShared.UnitsTypes.I_METERS, true, null)));
+                Agilent.Analytical.UIShared.Units.RawToFormat(NominalLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths, true, null),
+                Agilent.Analytical.UIShared.Units.RawToFormat(NominalDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths, true, null), 
+                Agilent.Analytical.UIShared.Units.RawToFormat(FilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths, true, null)));
 
             switch (CalibrationMode)
             {
@@ -121,8 +121,8 @@ namespace Agilent.Analytical.ColumnDB
                     // Unspecified kind as UTC. Stored values are therefore expected to be UTC.
                     sb.AppendLine(string.Format("{0} : {1}", DisplayCalibrationMode(CalibrationMode), CalibrationDateTime.ToLocalTime()));
                     sb.AppendLine(string.Format("  {0} x {1}",
-                        Agilent.Analytical.UIShared.Units.RawToFormat(CalculatedLength, Agilent.Analytical.UIShared.UnitsTypes.METERS, true, null),
-                        Agilent.Analytical.UIShared.Units.RawToFormat(CalculatedDiameter, Agilent.Analytical.UIShared.UnitsTypes.I_METERS, true, null)));
+                        Agilent.Analytical.UIShared.Units.RawToFormat(CalculatedLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths, true, null),
+                        Agilent.Analytical.UIShared.Units.RawToFormat(CalculatedDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths, true, null)));
                     break;
                 // Any mode value not listed above, including values outside the enum, is shown as
                 // uncalibrated.

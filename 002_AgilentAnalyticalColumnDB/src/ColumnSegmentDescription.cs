@@ -69,9 +69,9 @@ namespace Agilent.Analytical.ColumnDB
           if( 0 < AuxSegments[i].NominalLength) {
             sb.AppendLine( String.Format("  {0} Heated By {4}: {1} x {2} x {3}",
               ((ColumnSegmentDescription.EId)i).ToString(), // {0}
-              AuxSegments[i].NominalLength.RawToFormat( UnitsTypes.ColumnLengthMeters), // {1}
-              AuxSegments[i].NominalDiameter.RawToFormat( UnitsTypes.ColumnDiameterMicrons), // {2}
-              AuxSegments[i].FilmThickness.RawToFormat( UnitsTypes.ColumnDiameterMicrons), // {3}
+              AuxSegments[i].NominalLength.RawToFormat( UnitsTypes.LongLengths), // {1}
+              AuxSegments[i].NominalDiameter.RawToFormat( UnitsTypes.ShortLengths), // {2}
+              AuxSegments[i].FilmThickness.RawToFormat( UnitsTypes.ShortLengths), // {3}
               zoneNames[ AuxSegments[i].HeaterId]) // {4}
             );
           }

@@ -164,9 +164,9 @@ namespace Agilent.Analytical.ColumnDB
               {
                   return string.Format("{0} x {1}: {2}",
                       Units.RawToFormat(DBAccess.FromDBLength(Calibrated_Length), //convert to Method Editor format
-                          UnitsTypes.eColumnLength, true, null), //include header
+                          UnitsTypes.LongLengths, true, null), //include header
                       Units.RawToFormat(DBAccess.FromDBDiam(Calibrated_Diameter), //convert to Method Editor format
-                          UnitsTypes.eColumnHeight, true, null), //include header
+                          UnitsTypes.ShortLengths, true, null), //include header
                       CalibratedWhen.ToLocalTime());  //date follows user's culture info
               }
               else return Lookup18N.NoCalibration;

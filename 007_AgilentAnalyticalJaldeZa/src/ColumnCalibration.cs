@@ -236,8 +236,8 @@ namespace Agilent.Analytical.JaldeZa
             double id = info.CalibrationMode == CalibrationModeID.LENGTH_ONLY ? info.NominalDiameter : info.ActualDiameter;
             // Length x diameter, then the local date, then the mode text, each on its own line.
             return String.Format ("{1} x {2}{0}{3}{0}{4}", Environment.NewLine,
-               Units.RawToFormat (length, UnitsTypes.ColumnLength, true),
-               Units.RawToFormat (id, UnitsTypes.ColumnDiameter, true),
+               Units.RawToFormat (length, UnitsTypes.LongLengths, true),
+               Units.RawToFormat (id, UnitsTypes.ShortLengths, true),
                info.CalibrationDateTime.ToLocalTime().ToLongDateString(), ColumnDescription.DisplayCalibrationMode (info.CalibrationMode));
          }
       }

@@ -147,7 +147,7 @@ namespace Agilent.Analytical.JaldeZa
          // 
          // tbColFilmThickness
          // 
-         this.qtyProvider.SetA0_UnitsType(this.tbColFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ColumnDiameter);
+         this.qtyProvider.SetA0_UnitsType(this.tbColFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
          this.tbColFilmThickness.BorderStyle = System.Windows.Forms.BorderStyle.None;
          resources.ApplyResources(this.tbColFilmThickness, "tbColFilmThickness");
          this.tbColFilmThickness.Name = "tbColFilmThickness";
@@ -156,7 +156,7 @@ namespace Agilent.Analytical.JaldeZa
          // 
          // tbColDiameter
          // 
-         this.qtyProvider.SetA0_UnitsType(this.tbColDiameter, Agilent.Analytical.UIShared.UnitsTypes.ColumnDiameter);
+         this.qtyProvider.SetA0_UnitsType(this.tbColDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
          this.tbColDiameter.BorderStyle = System.Windows.Forms.BorderStyle.None;
          resources.ApplyResources(this.tbColDiameter, "tbColDiameter");
          this.tbColDiameter.Name = "tbColDiameter";
@@ -165,7 +165,7 @@ namespace Agilent.Analytical.JaldeZa
          // 
          // tbColLength
          // 
-         this.qtyProvider.SetA0_UnitsType(this.tbColLength, Agilent.Analytical.UIShared.UnitsTypes.ColumnLength);
+         this.qtyProvider.SetA0_UnitsType(this.tbColLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
          this.tbColLength.BorderStyle = System.Windows.Forms.BorderStyle.None;
          resources.ApplyResources(this.tbColLength, "tbColLength");
          this.tbColLength.Name = "tbColLength";
@@ -174,7 +174,7 @@ namespace Agilent.Analytical.JaldeZa
          // 
          // tbMaxTemp
          // 
-         this.qtyProvider.SetA0_UnitsType(this.tbMaxTemp, Agilent.Analytical.UIShared.UnitsTypes.ColumnMaxTemp);
+         this.qtyProvider.SetA0_UnitsType(this.tbMaxTemp, Agilent.Analytical.UIShared.UnitsTypes.Temperature);
          this.tbMaxTemp.BorderStyle = System.Windows.Forms.BorderStyle.None;
          resources.ApplyResources(this.tbMaxTemp, "tbMaxTemp");
          this.tbMaxTemp.Name = "tbMaxTemp";

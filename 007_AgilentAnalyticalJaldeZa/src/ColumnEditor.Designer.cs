@@ -196,7 +196,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // tbFilmThickness
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyProvider.SetA0_UnitsType(this.tbFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.qtyProvider.SetAllowOverRange(this.tbFilmThickness, true);
             this.qtyProvider.SetAllowZero(this.tbFilmThickness, true);
             resources.ApplyResources(this.tbFilmThickness, "tbFilmThickness");
@@ -206,7 +206,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // tbDiameter
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyProvider.SetA0_UnitsType(this.tbDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.qtyProvider.SetAllowOverRange(this.tbDiameter, true);
             resources.ApplyResources(this.tbDiameter, "tbDiameter");
             this.qtyProvider.SetMaximumValue(this.tbDiameter, 0.01D);
@@ -215,7 +215,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // tbLength
             // 
-            this.qtyProvider.SetA0_UnitsType(this.tbLength, Agilent.Analytical.UIShared.UnitsTypes.LongLength);
+            this.qtyProvider.SetA0_UnitsType(this.tbLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.qtyProvider.SetAllowOverRange(this.tbLength, true);
             resources.ApplyResources(this.tbLength, "tbLength");
             this.qtyProvider.SetMaximumValue(this.tbLength, 1000D);
@@ -259,7 +259,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // ccLength
             // 
-            this.qtyProvider.SetA0_DGUnitsType(this.ccLength, Agilent.Analytical.UIShared.UnitsTypes.LongLength);
+            this.qtyProvider.SetA0_DGUnitsType(this.ccLength, Agilent.Analytical.UIShared.UnitsTypes.LongLengths);
             this.ccLength.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.qtyProvider.SetDGMaximumValue(this.ccLength, 1000D);
             this.qtyProvider.SetDGMinimumValue(this.ccLength, 0D);
@@ -270,7 +270,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // ccDiameter
             // 
-            this.qtyProvider.SetA0_DGUnitsType(this.ccDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyProvider.SetA0_DGUnitsType(this.ccDiameter, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.ccDiameter.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.qtyProvider.SetDGMaximumValue(this.ccDiameter, 0.01D);
             this.qtyProvider.SetDGMinimumValue(this.ccDiameter, 0D);
@@ -280,7 +280,7 @@ namespace Agilent.Analytical.JaldeZa
             // 
             // ccFilmThickness
             // 
-            this.qtyProvider.SetA0_DGUnitsType(this.ccFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLength);
+            this.qtyProvider.SetA0_DGUnitsType(this.ccFilmThickness, Agilent.Analytical.UIShared.UnitsTypes.ShortLengths);
             this.ccFilmThickness.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.ColumnHeader;
             this.qtyProvider.SetDGAllowZero(this.ccFilmThickness, true);
             this.qtyProvider.SetDGMaximumValue(this.ccFilmThickness, 0.01D);

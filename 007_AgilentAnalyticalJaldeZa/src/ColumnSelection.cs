@@ -194,7 +194,7 @@ namespace Agilent.Analytical.JaldeZa
                     Caption = Lookup18N.LUGC_SN
                 },
                 new InputDialogBox.Item() {
-                    Unit = UnitsTypes.Unitless,
+                    Unit = UnitsTypes.Dimensionless,
                     NumericValue = gcLocation,
                     ReadOnly = true,
                     Caption = Lookup18N.LUGC_LOCATION

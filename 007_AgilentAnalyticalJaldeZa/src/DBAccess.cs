@@ -1723,7 +1723,7 @@ namespace Agilent.Analytical.JaldeZa
         static InputDialogBox.Item[] m_sqlItems = new InputDialogBox.Item[]
         {
             new InputDialogBox.Item{Caption="Query String", MaxStringLength=200, WidthIncrease=3},
-            new InputDialogBox.Item{Caption="Result Dimension (0, 1, 2)", MinValue=0, MaxValue=2, Unit=UnitsTypes.Raw, WidthIncrease=-.8},
+            new InputDialogBox.Item{Caption="Result Dimension (0, 1, 2)", MinValue=0, MaxValue=2, Unit=UnitsTypes.Dimensionless, WidthIncrease=-.8},
         };
 
         public static void DoSQL()

@@ -133,7 +133,7 @@ namespace Agilent.Analytical.JaldeZa {
         }
 
         [NonPersistent]
-        [DisplayName("#")]
+        [System.ComponentModel.DisplayName("#")]
         public int Identifier { get { return (int)Oid; } }
 
         #endregion
@@ -315,8 +315,8 @@ namespace Agilent.Analytical.JaldeZa {
                         // Shows formatted actual length and diameter plus the calibration time
                         // converted to local time.
                         return string.Format("{0} x {1}: {2}",
-                        Agilent.Analytical.UIShared.Units.RawToFormat(col.ActualLength, UIShared.UnitsTypes.ColumnLength),
-                        Agilent.Analytical.UIShared.Units.RawToFormat(col.ActualDiameter, UIShared.UnitsTypes.MicroInner),
+                        Agilent.Analytical.UIShared.Units.RawToFormat(col.ActualLength, UIShared.UnitsTypes.LongLengths),
+                        Agilent.Analytical.UIShared.Units.RawToFormat(col.ActualDiameter, UIShared.UnitsTypes.ShortLengths),
                         m_calibrationDate.ToLocalTime());
                 }
             }

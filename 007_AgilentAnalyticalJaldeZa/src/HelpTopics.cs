@@ -41,5 +41,11 @@ namespace Agilent.Analytical.JaldeZa
     /// Values are implicit, so a member inserted above this one renumbers everything after it.
     /// </summary>
     Undefined,
+
+    /// <remarks> The column editor opened from an instrument's column (it can pick from the inventory). </remarks>
+    CatalogColumnEditor,
+
+    /// <remarks> The column editor opened for a catalog entry. </remarks>
+    LocalColumnEditor,
 	}
 }

@@ -827,7 +827,7 @@ namespace Agilent.Analytical.JaldeZa
 			if (GuardLength > 0)
 			{
 				bldr.AppendLine(string.Format("  Incl Guard Segment of {0}",
-					Units.RawToFormat(GuardLength, UnitsTypes.Length, true)));
+					Units.RawToFormat(GuardLength, UnitsTypes.LongLengths, true)));
 			}
 
 			if (CheckForComposite())
@@ -846,9 +846,9 @@ namespace Agilent.Analytical.JaldeZa
 					{
 						bldr.AppendLine(string.Format("  {0} Heated By {4}: {1} x {2} x {3}",
 							(ColumnSegmentDescription.EId)ii,
-							Units.RawToFormat(AuxSegments[ii].NominalLength, UnitsTypes.Length, true),
-							Units.RawToFormat(AuxSegments[ii].NominalDiameter, UnitsTypes.ColInnerDiameter, true),
-							Units.RawToFormat(AuxSegments[ii].FilmThickness, UnitsTypes.ColInnerDiameter, true),
+							Units.RawToFormat(AuxSegments[ii].NominalLength, UnitsTypes.LongLengths, true),
+							Units.RawToFormat(AuxSegments[ii].NominalDiameter, UnitsTypes.ShortLengths, true),
+							Units.RawToFormat(AuxSegments[ii].FilmThickness, UnitsTypes.ShortLengths, true),
 							zoneNames[Math.Abs(AuxSegments[ii].HeaterId)]));
 					}
 				}

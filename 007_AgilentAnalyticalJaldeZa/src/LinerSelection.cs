@@ -151,7 +151,7 @@
             new InputDialogBox.Item() { Caption = Lookup18N.LUPart,  WidthIncrease = 1.5, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("PartNumber")},
             new InputDialogBox.Item() { Caption = string.Format("{0} ({1})", Lookup18N.LU_LotNumber, Lookup18N.Optional),  WidthIncrease = 1.5, MaxStringLength = DBAccess.GetSizeAttribute<GCLiner>("LotNumber")},
             new InputDialogBox.Item() { Caption = Lookup18N.DBMSG_gcSN, ReadOnly = true, TextValue = gcSN},
-            new InputDialogBox.Item() { Caption = Lookup18N.LUGC_LOCATION, ReadOnly = true, Unit = UnitsTypes.Integer, NumericValue = gcInlet },
+            new InputDialogBox.Item() { Caption = Lookup18N.LUGC_LOCATION, ReadOnly = true, Unit = UnitsTypes.Dimensionless, NumericValue = gcInlet },
           };
           // These are the same Item objects as dataGC[0] and dataGC[1], so AddInventoryItem can
           // read the part and lot numbers from dataGC whichever array was shown.
@@ -247,8 +247,8 @@
             new InputDialogBox.Item() { Caption = Lookup18N.Manufacturer,  MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("MfgrName")},
             new InputDialogBox.Item() { Caption = Lookup18N.Description, WidthIncrease = 3.0, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("Description")},
             new InputDialogBox.Item() { Caption = Lookup18N.LUKeywords, WidthIncrease = 3.0, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("Keywords")},
-            new InputDialogBox.Item() { Caption = Lookup18N.LUVolume.Replace("|", " "), Unit = UnitsTypes.Microliters, MinValue = 50.0, MaxValue = 1000.0, NumericValue = 500.0 },
-            new InputDialogBox.Item() { Caption = Lookup18N.LUID, Unit = UnitsTypes.Integer, UnitName = "mm", MinValue = 0.0, MaxValue = 5.0, NumericValue = 4.0 },
+            new InputDialogBox.Item() { Caption = Lookup18N.LUVolume.Replace("|", " "), Unit = UnitsTypes.Volume, MinValue = 50.0, MaxValue = 1000.0, NumericValue = 500.0 },
+            new InputDialogBox.Item() { Caption = Lookup18N.LUID, Unit = UnitsTypes.Dimensionless, UnitName = "mm", MinValue = 0.0, MaxValue = 5.0, NumericValue = 4.0 },
           };
 
           mnuCreateCatalog.Click += (s,e) =>

@@ -200,7 +200,7 @@ namespace Agilent.Analytical.JaldeZa {
         new Item {Caption = Lookup.Manufacturer, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("MfgrName")}, 
         new Item {Caption = Lookup.Description, WidthIncrease = 3, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("Description")}, 
         new Item {Caption = Lookup.LUKeywords, WidthIncrease = 3, MaxStringLength = DBAccess.GetSizeAttribute<GCItemType>("Keywords")},
-        new Item {Caption = Lookup.LUVolume.Replace("|", " "), Unit = UnitsTypes.uL, MinValue = .5, MaxValue = 1000, NumericValue = 10},
+        new Item {Caption = Lookup.LUVolume.Replace("|", " "), Unit = UnitsTypes.Volume, MinValue = .5, MaxValue = 1000, NumericValue = 10},
         new Item {Caption = Lookup.LUNeedle, WidthIncrease = 1.5, MaxStringLength = DBAccess.GetSizeAttribute<GCSyringeType>("Needle")} }; 
 			mnuCreateCatalog.Click += (s, e) => {
 			  // The loop repeats only while the user answers OK to the bad-part message. An empty
