@@ -119,7 +119,7 @@ namespace GC.Tests.ColumnDB
             Assert.Equal(1.5e-6, col.Film, 12);
             var liner = DBAccess.RetrieveIt("S-LIN") as LinerDef;
             Assert.Equal(("900", "4", "5"), (liner.Volume, liner.IDiam, liner.Unit_Quantity));
-            Assert.Equal("Cone", DBAccess.RetrieveSyringeDef("S-SYR").Keywords);
+            Assert.Equal("10", DBAccess.RetrieveSyringeDef("S-SYR").Volume);
             Assert.Equal(0, DBAccess.ImportXML(file));
         }
     }

@@ -128,7 +128,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal static bool IsRelation(PropertyDescriptor pd) => typeof(IList).IsAssignableFrom(pd.PropertyType) && pd.PropertyType != typeof(byte[]);
         internal IEnumerable<PropertyDescriptor> Relations => m_props.Cast<PropertyDescriptor>().Where(IsRelation);
-        internal object GetItem(int rowHandle) => rowHandle >= 0 && rowHandle < m_rows.Count ? m_list[m_rows[rowHandle]] : null;
+        internal object GetItem(int rowHandle) => m_list != null && rowHandle >= 0 && rowHandle < m_rows.Count && m_rows[rowHandle] < m_list.Count ? m_list[m_rows[rowHandle]] : null;
         internal void OnColumnsCleared() => RefreshData();
 
         PropertyDescriptor Descriptor(GridColumn c)
