@@ -133,7 +133,8 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { }
         public void EndInit() { }
-        public void ForceInitialize() { (m_mainView as ColumnView)?.RefreshData(); }
+        /// <summary>The data is bound when DataSource is set, so nothing is left to do here.</summary>
+        public void ForceInitialize() { }
 
         internal void ShowDetail(BaseView detail)
         {

@@ -368,8 +368,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.DefaultCellStyle.SelectionForeColor = Grid.DefaultCellStyle.ForeColor;
             }
             if (OptionsFind.AlwaysVisible && ParentView == null) GridControl?.ShowFindPanel(false);
+            // An open detail stays open (on the same inventory row) when its row is still shown.
+            object expanded = m_expandedItem >= 0 ? GetItem(GetRowHandle(m_expandedItem)) : null;
+            object detailItem = m_detail?.GetItem(m_detail.FocusedRowHandle);
             if (m_expandedItem >= 0) SetMasterRowExpanded(GridControl.InvalidRowHandle, false);
             base.RefreshData();
+            if (expanded == null) return;
+            for (int rh = 0; rh < RowCount; rh++)
+                if (ReferenceEquals(GetItem(rh), expanded))
+                {
+                    SetMasterRowExpanded(rh, true);
+                    for (int drh = 0; detailItem != null && drh < m_detail.RowCount; drh++)
+                        if (ReferenceEquals(m_detail.GetItem(drh), detailItem)) m_detail.FocusedRowHandle = drh;
+                    return;
+                }
         }
 
         protected override void BuildGridColumns()
