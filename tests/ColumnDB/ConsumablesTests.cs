@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GC.Tests.ColumnDB
 {
-    [Collection("ColumnDB")]
+    [Collection("WinForms")]
     public class ConsumablesTests
     {
         [Fact]
