@@ -6,51 +6,7 @@ namespace Agilent.Analytical.WS7890.Client {
     using System.ComponentModel;
     using System.Web.Services;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="GCDevice", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThresholdCrossedEventInfoArgs))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(MethodIndexParameter))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(MethodandIndex))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(ReadinessControl))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(LeaseTerms))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(KeyPressedEvent))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(InletStatus))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(EMF_ListType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(EMF_DescriptionListArgs))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DeviceInfo))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(DeviceControl))]
     public partial class GCDevice : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        private System.Threading.SendOrPostCallback GetCounterStatusOperationCompleted;
-
-        private System.Threading.SendOrPostCallback SetCounterStatusOperationCompleted;
-
-        private System.Threading.SendOrPostCallback ResetCounterOperationCompleted;
-
-        private System.Threading.SendOrPostCallback GetServiceStateOperationCompleted;
-
-        private System.Threading.SendOrPostCallback GetStatusEventsOperationCompleted;
-
-        private System.Threading.SendOrPostCallback SubscribeToDisplayOperationCompleted;
-
-        private System.Threading.SendOrPostCallback SubscribeToStatusOperationCompleted;
-
-        private System.Threading.SendOrPostCallback StoreLocalMethodOperationCompleted;
-
-        private System.Threading.SendOrPostCallback LoadLocalMethodOperationCompleted;
-
-        private System.Threading.SendOrPostCallback MSSPrepareSamplesOperationCompleted;
-
-        private System.Threading.SendOrPostCallback GetDiagnosticLogsInfoOperationCompleted;
-
-        private System.Threading.SendOrPostCallback TestCreateLogEntryOperationCompleted;
-
-        public RequestHeader RequestHeaderValue {
-            get;
-            set;
-        }
-        
         private void OnSetCounterConfigurationOperationCompleted(object arg) {
             if ((this.SetCounterConfigurationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -530,6 +486,68 @@ namespace Agilent.Analytical.WS7890.Client {
         public System.IAsyncResult BeginStageDiagnosticLog(StageDiagnosticLogRequest StageDiagnosticLogReq, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("StageDiagnosticLog", new object[] {
                         StageDiagnosticLogReq}, callback, asyncState);
+        }
+
+        public StageDiagnosticLogResponse EndStageDiagnosticLog(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((StageDiagnosticLogResponse)(results[0]));
+        }
+
+        public void StageDiagnosticLogAsync(StageDiagnosticLogRequest StageDiagnosticLogReq) {
+            this.StageDiagnosticLogAsync(StageDiagnosticLogReq, null);
+        }
+
+        public void StageDiagnosticLogAsync(StageDiagnosticLogRequest StageDiagnosticLogReq, object userState) {
+            if ((this.StageDiagnosticLogOperationCompleted == null)) {
+                this.StageDiagnosticLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnStageDiagnosticLogOperationCompleted);
+            }
+            this.InvokeAsync("StageDiagnosticLog", new object[] {
+                        StageDiagnosticLogReq}, this.StageDiagnosticLogOperationCompleted, userState);
+        }
+
+        private void OnStageDiagnosticLogOperationCompleted(object arg) {
+            if ((this.StageDiagnosticLogCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.StageDiagnosticLogCompleted(this, new StageDiagnosticLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#UnstageDiagnosticLog", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("UnstageDiagnosticLogResp", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public UnstageDiagnosticLogResponse UnstageDiagnosticLog([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] UnstageDiagnosticLogRequest UnstageDiagnosticLogReq) {
+            object[] results = this.Invoke("UnstageDiagnosticLog", new object[] {
+                        UnstageDiagnosticLogReq});
+            return ((UnstageDiagnosticLogResponse)(results[0]));
+        }
+
+        public System.IAsyncResult BeginUnstageDiagnosticLog(UnstageDiagnosticLogRequest UnstageDiagnosticLogReq, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("UnstageDiagnosticLog", new object[] {
+                        UnstageDiagnosticLogReq}, callback, asyncState);
+        }
+
+        public UnstageDiagnosticLogResponse EndUnstageDiagnosticLog(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((UnstageDiagnosticLogResponse)(results[0]));
+        }
+
+        public void UnstageDiagnosticLogAsync(UnstageDiagnosticLogRequest UnstageDiagnosticLogReq) {
+            this.UnstageDiagnosticLogAsync(UnstageDiagnosticLogReq, null);
+        }
+
+        public void UnstageDiagnosticLogAsync(UnstageDiagnosticLogRequest UnstageDiagnosticLogReq, object userState) {
+            if ((this.UnstageDiagnosticLogOperationCompleted == null)) {
+                this.UnstageDiagnosticLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUnstageDiagnosticLogOperationCompleted);
+            }
+            this.InvokeAsync("UnstageDiagnosticLog", new object[] {
+                        UnstageDiagnosticLogReq}, this.UnstageDiagnosticLogOperationCompleted, userState);
+        }
+
+        private void OnUnstageDiagnosticLogOperationCompleted(object arg) {
+            if ((this.UnstageDiagnosticLogCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.UnstageDiagnosticLogCompleted(this, new UnstageDiagnosticLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }

@@ -565,5 +565,496 @@ namespace Agilent.Analytical.WS7890.Client {
         public void GetEMF_WarningThresholdAsync(_EMF_ID_Type[] GetEMF_WarningThresholdRequest) {
             this.GetEMF_WarningThresholdAsync(GetEMF_WarningThresholdRequest, null);
         }
+
+        public void GetEMF_WarningThresholdAsync(_EMF_ID_Type[] GetEMF_WarningThresholdRequest, object userState) {
+            if ((this.GetEMF_WarningThresholdOperationCompleted == null)) {
+                this.GetEMF_WarningThresholdOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetEMF_WarningThresholdOperationCompleted);
+            }
+            this.InvokeAsync("GetEMF_WarningThreshold", new object[] {
+                        GetEMF_WarningThresholdRequest}, this.GetEMF_WarningThresholdOperationCompleted, userState);
+        }
+
+        private void OnGetEMF_WarningThresholdOperationCompleted(object arg) {
+            if ((this.GetEMF_WarningThresholdCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetEMF_WarningThresholdCompleted(this, new GetEMF_WarningThresholdCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetGuardChipInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetGuardChipInfoResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public GuardChipBarcodeData GetGuardChipInfo([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] GuardChipInfoRequest GetGuardChipInfoRequest) {
+            object[] results = this.Invoke("GetGuardChipInfo", new object[] {
+                        GetGuardChipInfoRequest});
+            return ((GuardChipBarcodeData)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetGuardChipInfo(GuardChipInfoRequest GetGuardChipInfoRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetGuardChipInfo", new object[] {
+                        GetGuardChipInfoRequest}, callback, asyncState);
+        }
+
+        public GuardChipBarcodeData EndGetGuardChipInfo(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((GuardChipBarcodeData)(results[0]));
+        }
+
+        public void GetGuardChipInfoAsync(GuardChipInfoRequest GetGuardChipInfoRequest) {
+            this.GetGuardChipInfoAsync(GetGuardChipInfoRequest, null);
+        }
+
+        public void GetGuardChipInfoAsync(GuardChipInfoRequest GetGuardChipInfoRequest, object userState) {
+            if ((this.GetGuardChipInfoOperationCompleted == null)) {
+                this.GetGuardChipInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetGuardChipInfoOperationCompleted);
+            }
+            this.InvokeAsync("GetGuardChipInfo", new object[] {
+                        GetGuardChipInfoRequest}, this.GetGuardChipInfoOperationCompleted, userState);
+        }
+
+        private void OnGetGuardChipInfoOperationCompleted(object arg) {
+            if ((this.GetGuardChipInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetGuardChipInfoCompleted(this, new GetGuardChipInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetHeadspace", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetHeadspaceResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public HeadspaceConfiguration GetHeadspace([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetHeadspaceRequest) {
+            object[] results = this.Invoke("GetHeadspace", new object[] {
+                        GetHeadspaceRequest});
+            return ((HeadspaceConfiguration)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetHeadspace(object GetHeadspaceRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetHeadspace", new object[] {
+                        GetHeadspaceRequest}, callback, asyncState);
+        }
+
+        public HeadspaceConfiguration EndGetHeadspace(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((HeadspaceConfiguration)(results[0]));
+        }
+
+        public void GetHeadspaceAsync(object GetHeadspaceRequest) {
+            this.GetHeadspaceAsync(GetHeadspaceRequest, null);
+        }
+
+        public void GetHeadspaceAsync(object GetHeadspaceRequest, object userState) {
+            if ((this.GetHeadspaceOperationCompleted == null)) {
+                this.GetHeadspaceOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetHeadspaceOperationCompleted);
+            }
+            this.InvokeAsync("GetHeadspace", new object[] {
+                        GetHeadspaceRequest}, this.GetHeadspaceOperationCompleted, userState);
+        }
+
+        private void OnGetHeadspaceOperationCompleted(object arg) {
+            if ((this.GetHeadspaceCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetHeadspaceCompleted(this, new GetHeadspaceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetHealthReport", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetHealthReportResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public HealthReport GetHealthReport([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] HealthReportRequest GetHealthReportRequest) {
+            object[] results = this.Invoke("GetHealthReport", new object[] {
+                        GetHealthReportRequest});
+            return ((HealthReport)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetHealthReport(HealthReportRequest GetHealthReportRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetHealthReport", new object[] {
+                        GetHealthReportRequest}, callback, asyncState);
+        }
+
+        public HealthReport EndGetHealthReport(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((HealthReport)(results[0]));
+        }
+
+        public void GetHealthReportAsync(HealthReportRequest GetHealthReportRequest) {
+            this.GetHealthReportAsync(GetHealthReportRequest, null);
+        }
+
+        public void GetHealthReportAsync(HealthReportRequest GetHealthReportRequest, object userState) {
+            if ((this.GetHealthReportOperationCompleted == null)) {
+                this.GetHealthReportOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetHealthReportOperationCompleted);
+            }
+            this.InvokeAsync("GetHealthReport", new object[] {
+                        GetHealthReportRequest}, this.GetHealthReportOperationCompleted, userState);
+        }
+
+        private void OnGetHealthReportOperationCompleted(object arg) {
+            if ((this.GetHealthReportCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetHealthReportCompleted(this, new GetHealthReportCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetHydrogenSensorInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetHydrogenSensorInfoResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public HydrogenSensorInfo GetHydrogenSensorInfo([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetHydrogenSensorInfoRequest) {
+            object[] results = this.Invoke("GetHydrogenSensorInfo", new object[] {
+                        GetHydrogenSensorInfoRequest});
+            return ((HydrogenSensorInfo)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetHydrogenSensorInfo(object GetHydrogenSensorInfoRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetHydrogenSensorInfo", new object[] {
+                        GetHydrogenSensorInfoRequest}, callback, asyncState);
+        }
+
+        public HydrogenSensorInfo EndGetHydrogenSensorInfo(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((HydrogenSensorInfo)(results[0]));
+        }
+
+        public void GetHydrogenSensorInfoAsync(object GetHydrogenSensorInfoRequest) {
+            this.GetHydrogenSensorInfoAsync(GetHydrogenSensorInfoRequest, null);
+        }
+
+        public void GetHydrogenSensorInfoAsync(object GetHydrogenSensorInfoRequest, object userState) {
+            if ((this.GetHydrogenSensorInfoOperationCompleted == null)) {
+                this.GetHydrogenSensorInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetHydrogenSensorInfoOperationCompleted);
+            }
+            this.InvokeAsync("GetHydrogenSensorInfo", new object[] {
+                        GetHydrogenSensorInfoRequest}, this.GetHydrogenSensorInfoOperationCompleted, userState);
+        }
+
+        private void OnGetHydrogenSensorInfoOperationCompleted(object arg) {
+            if ((this.GetHydrogenSensorInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetHydrogenSensorInfoCompleted(this, new GetHydrogenSensorInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetHydrogenSensorCalibrationInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetHydrogenSensorCalibrationInfoResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public HydrogenSensorCalibrationInfo GetHydrogenSensorCalibrationInfo([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetHydrogenSensorCalibrationInfoRequest) {
+            object[] results = this.Invoke("GetHydrogenSensorCalibrationInfo", new object[] {
+                        GetHydrogenSensorCalibrationInfoRequest});
+            return ((HydrogenSensorCalibrationInfo)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetHydrogenSensorCalibrationInfo(object GetHydrogenSensorCalibrationInfoRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetHydrogenSensorCalibrationInfo", new object[] {
+                        GetHydrogenSensorCalibrationInfoRequest}, callback, asyncState);
+        }
+
+        public HydrogenSensorCalibrationInfo EndGetHydrogenSensorCalibrationInfo(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((HydrogenSensorCalibrationInfo)(results[0]));
+        }
+
+        public void GetHydrogenSensorCalibrationInfoAsync(object GetHydrogenSensorCalibrationInfoRequest) {
+            this.GetHydrogenSensorCalibrationInfoAsync(GetHydrogenSensorCalibrationInfoRequest, null);
+        }
+
+        public void GetHydrogenSensorCalibrationInfoAsync(object GetHydrogenSensorCalibrationInfoRequest, object userState) {
+            if ((this.GetHydrogenSensorCalibrationInfoOperationCompleted == null)) {
+                this.GetHydrogenSensorCalibrationInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetHydrogenSensorCalibrationInfoOperationCompleted);
+            }
+            this.InvokeAsync("GetHydrogenSensorCalibrationInfo", new object[] {
+                        GetHydrogenSensorCalibrationInfoRequest}, this.GetHydrogenSensorCalibrationInfoOperationCompleted, userState);
+        }
+
+        private void OnGetHydrogenSensorCalibrationInfoOperationCompleted(object arg) {
+            if ((this.GetHydrogenSensorCalibrationInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetHydrogenSensorCalibrationInfoCompleted(this, new GetHydrogenSensorCalibrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetID", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetIDResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public InstrumentID GetID([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetIDRequest) {
+            object[] results = this.Invoke("GetID", new object[] {
+                        GetIDRequest});
+            return ((InstrumentID)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetID(object GetIDRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetID", new object[] {
+                        GetIDRequest}, callback, asyncState);
+        }
+
+        public InstrumentID EndGetID(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((InstrumentID)(results[0]));
+        }
+
+        public void GetIDAsync(object GetIDRequest) {
+            this.GetIDAsync(GetIDRequest, null);
+        }
+
+        public void GetIDAsync(object GetIDRequest, object userState) {
+            if ((this.GetIDOperationCompleted == null)) {
+                this.GetIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetIDOperationCompleted);
+            }
+            this.InvokeAsync("GetID", new object[] {
+                        GetIDRequest}, this.GetIDOperationCompleted, userState);
+        }
+
+        private void OnGetIDOperationCompleted(object arg) {
+            if ((this.GetIDCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetIDCompleted(this, new GetIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetInstrumentSchedule", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlArrayAttribute("InstrumentSchedule", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute("ScheduleEntry", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        public InstrumentScheduleEntryType[] GetInstrumentSchedule([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetInstrumentScheduleParameterType) {
+            object[] results = this.Invoke("GetInstrumentSchedule", new object[] {
+                        GetInstrumentScheduleParameterType});
+            return ((InstrumentScheduleEntryType[])(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetInstrumentSchedule(object GetInstrumentScheduleParameterType, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetInstrumentSchedule", new object[] {
+                        GetInstrumentScheduleParameterType}, callback, asyncState);
+        }
+
+        public InstrumentScheduleEntryType[] EndGetInstrumentSchedule(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((InstrumentScheduleEntryType[])(results[0]));
+        }
+
+        public void GetInstrumentScheduleAsync(object GetInstrumentScheduleParameterType) {
+            this.GetInstrumentScheduleAsync(GetInstrumentScheduleParameterType, null);
+        }
+
+        public void GetInstrumentScheduleAsync(object GetInstrumentScheduleParameterType, object userState) {
+            if ((this.GetInstrumentScheduleOperationCompleted == null)) {
+                this.GetInstrumentScheduleOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetInstrumentScheduleOperationCompleted);
+            }
+            this.InvokeAsync("GetInstrumentSchedule", new object[] {
+                        GetInstrumentScheduleParameterType}, this.GetInstrumentScheduleOperationCompleted, userState);
+        }
+
+        private void OnGetInstrumentScheduleOperationCompleted(object arg) {
+            if ((this.GetInstrumentScheduleCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetInstrumentScheduleCompleted(this, new GetInstrumentScheduleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetLinerInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetLinerInfoResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public LinerBarcodeData GetLinerInfo([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] LinerInfoRequest GetLinerInfoRequest) {
+            object[] results = this.Invoke("GetLinerInfo", new object[] {
+                        GetLinerInfoRequest});
+            return ((LinerBarcodeData)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetLinerInfo(LinerInfoRequest GetLinerInfoRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetLinerInfo", new object[] {
+                        GetLinerInfoRequest}, callback, asyncState);
+        }
+
+        public LinerBarcodeData EndGetLinerInfo(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((LinerBarcodeData)(results[0]));
+        }
+
+        public void GetLinerInfoAsync(LinerInfoRequest GetLinerInfoRequest) {
+            this.GetLinerInfoAsync(GetLinerInfoRequest, null);
+        }
+
+        public void GetLinerInfoAsync(LinerInfoRequest GetLinerInfoRequest, object userState) {
+            if ((this.GetLinerInfoOperationCompleted == null)) {
+                this.GetLinerInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetLinerInfoOperationCompleted);
+            }
+            this.InvokeAsync("GetLinerInfo", new object[] {
+                        GetLinerInfoRequest}, this.GetLinerInfoOperationCompleted, userState);
+        }
+
+        private void OnGetLinerInfoOperationCompleted(object arg) {
+            if ((this.GetLinerInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetLinerInfoCompleted(this, new GetLinerInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetLocalClock", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetLocalClockResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public LocalClockType GetLocalClock([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetLocalClockRequest) {
+            object[] results = this.Invoke("GetLocalClock", new object[] {
+                        GetLocalClockRequest});
+            return ((LocalClockType)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetLocalClock(object GetLocalClockRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetLocalClock", new object[] {
+                        GetLocalClockRequest}, callback, asyncState);
+        }
+
+        public LocalClockType EndGetLocalClock(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((LocalClockType)(results[0]));
+        }
+
+        public void GetLocalClockAsync(object GetLocalClockRequest) {
+            this.GetLocalClockAsync(GetLocalClockRequest, null);
+        }
+
+        public void GetLocalClockAsync(object GetLocalClockRequest, object userState) {
+            if ((this.GetLocalClockOperationCompleted == null)) {
+                this.GetLocalClockOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetLocalClockOperationCompleted);
+            }
+            this.InvokeAsync("GetLocalClock", new object[] {
+                        GetLocalClockRequest}, this.GetLocalClockOperationCompleted, userState);
+        }
+
+        private void OnGetLocalClockOperationCompleted(object arg) {
+            if ((this.GetLocalClockCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetLocalClockCompleted(this, new GetLocalClockCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetLog", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetLogResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public GetLogResponse GetLog([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] LogRequest GetLogRequest) {
+            object[] results = this.Invoke("GetLog", new object[] {
+                        GetLogRequest});
+            return ((GetLogResponse)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetLog(LogRequest GetLogRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetLog", new object[] {
+                        GetLogRequest}, callback, asyncState);
+        }
+
+        public GetLogResponse EndGetLog(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((GetLogResponse)(results[0]));
+        }
+
+        public void GetLogAsync(LogRequest GetLogRequest) {
+            this.GetLogAsync(GetLogRequest, null);
+        }
+
+        public void GetLogAsync(LogRequest GetLogRequest, object userState) {
+            if ((this.GetLogOperationCompleted == null)) {
+                this.GetLogOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetLogOperationCompleted);
+            }
+            this.InvokeAsync("GetLog", new object[] {
+                        GetLogRequest}, this.GetLogOperationCompleted, userState);
+        }
+
+        private void OnGetLogOperationCompleted(object arg) {
+            if ((this.GetLogCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetLogCompleted(this, new GetLogCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetMetadata", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetMetadataResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public Metadata GetMetadata([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetMetadataRequest) {
+            object[] results = this.Invoke("GetMetadata", new object[] {
+                        GetMetadataRequest});
+            return ((Metadata)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetMetadata(object GetMetadataRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetMetadata", new object[] {
+                        GetMetadataRequest}, callback, asyncState);
+        }
+
+        public Metadata EndGetMetadata(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((Metadata)(results[0]));
+        }
+
+        public void GetMetadataAsync(object GetMetadataRequest) {
+            this.GetMetadataAsync(GetMetadataRequest, null);
+        }
+
+        public void GetMetadataAsync(object GetMetadataRequest, object userState) {
+            if ((this.GetMetadataOperationCompleted == null)) {
+                this.GetMetadataOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetMetadataOperationCompleted);
+            }
+            this.InvokeAsync("GetMetadata", new object[] {
+                        GetMetadataRequest}, this.GetMetadataOperationCompleted, userState);
+        }
+
+        private void OnGetMetadataOperationCompleted(object arg) {
+            if ((this.GetMetadataCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetMetadataCompleted(this, new GetMetadataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetMethod", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetMethodResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public Method GetMethod([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetMethodRequest) {
+            object[] results = this.Invoke("GetMethod", new object[] {
+                        GetMethodRequest});
+            return ((Method)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetMethod(object GetMethodRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetMethod", new object[] {
+                        GetMethodRequest}, callback, asyncState);
+        }
+
+        public Method EndGetMethod(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((Method)(results[0]));
+        }
+
+        public void GetMethodAsync(object GetMethodRequest) {
+            this.GetMethodAsync(GetMethodRequest, null);
+        }
+
+        public void GetMethodAsync(object GetMethodRequest, object userState) {
+            if ((this.GetMethodOperationCompleted == null)) {
+                this.GetMethodOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetMethodOperationCompleted);
+            }
+            this.InvokeAsync("GetMethod", new object[] {
+                        GetMethodRequest}, this.GetMethodOperationCompleted, userState);
+        }
+
+        private void OnGetMethodOperationCompleted(object arg) {
+            if ((this.GetMethodCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetMethodCompleted(this, new GetMethodCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetMethodMetadata", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [return: System.Xml.Serialization.XmlElementAttribute("GetMethodMetadataResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public MethodMetadata GetMethodMetadata([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object GetMethodMetadataRequest) {
+            object[] results = this.Invoke("GetMethodMetadata", new object[] {
+                        GetMethodMetadataRequest});
+            return ((MethodMetadata)(results[0]));
+        }
+
+        public System.IAsyncResult BeginGetMethodMetadata(object GetMethodMetadataRequest, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("GetMethodMetadata", new object[] {
+                        GetMethodMetadataRequest}, callback, asyncState);
+        }
+
+        public MethodMetadata EndGetMethodMetadata(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((MethodMetadata)(results[0]));
+        }
     }
 }

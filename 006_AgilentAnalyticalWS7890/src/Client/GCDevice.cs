@@ -12,7 +12,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="GCDevice", Namespace="http://www.agilent.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="GCDevice", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThresholdCrossedEventInfoArgs))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MethodIndexParameter))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MethodandIndex))]
@@ -679,8 +679,8 @@ namespace Agilent.Analytical.WS7890.Client {
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#AddUserDefinedEMF", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("EMF_Data", Namespace="http://www.agilent.example/schemas/Analytical/Instrument/GC7890/2006/")]
-        public EMF AddUserDefinedEMF([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.example/schemas/Analytical/Instrument/GC7890/2006/")] UserDefinedEMF_ParameterArgs UserDefinedEMF_Parameter) {
+        [return: System.Xml.Serialization.XmlElementAttribute("EMF_Data", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public EMF AddUserDefinedEMF([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] UserDefinedEMF_ParameterArgs UserDefinedEMF_Parameter) {
             object[] results = this.Invoke("AddUserDefinedEMF", new object[] {
                         UserDefinedEMF_Parameter});
             return ((EMF)(results[0]));
@@ -717,8 +717,8 @@ namespace Agilent.Analytical.WS7890.Client {
         
         [System.Web.Services.Protocols.SoapHeaderAttribute("RequestHeaderValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#AlsAbort", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute("AlsAbortResponse", Namespace="http://www.agilent.example/schemas/Analytical/Instrument/GC7890/2006/")]
-        public object AlsAbort([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.example/schemas/Analytical/Instrument/GC7890/2006/")] object AlsAbortRequest) {
+        [return: System.Xml.Serialization.XmlElementAttribute("AlsAbortResponse", Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+        public object AlsAbort([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")] object AlsAbortRequest) {
             object[] results = this.Invoke("AlsAbort", new object[] {
                         AlsAbortRequest});
             return ((object)(results[0]));

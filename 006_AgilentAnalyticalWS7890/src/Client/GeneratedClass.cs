@@ -5,7 +5,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_ConfigurationFixedDetector {
         
         private PoP_DeviceInfo[] signalField;
@@ -61,7 +61,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_ConfigurationFixedPCM {
         
         private PoP_DeviceInfo ePCField;
@@ -93,7 +93,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_ConfigurationFixedValve {
         
         private bool configuredForGCField;
@@ -113,7 +113,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_ConfigurationFixedValveBox {
         
         private HeaterFixedInfo[] heaterField;
@@ -169,7 +169,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_ConfigurationFixedCryoFocus {
         
         private bool configuredForGCField;
@@ -201,7 +201,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class MSSInfo {
         
         private string modelField;
@@ -245,7 +245,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class AqmMSDConfiguration {
         
         private bool configuredForGCField;
@@ -265,7 +265,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class FixedOvenInfo {
         
         private string heaterHardwareTypeField;
@@ -297,7 +297,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GasifierFixedConfiguration {
         
         private bool configuredForGCField;
@@ -341,7 +341,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class HeadspaceFixedConfiguration {
         
         private HeadspaceType typeField;
@@ -397,7 +397,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class SelectorFixedConfiguration {
         
         private bool configuredForGCField;
@@ -441,7 +441,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class VariableConfiguration {
         
         private GC_InletInfo[] inletField;
@@ -779,7 +779,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class GC_InletInfo {
         
         private GasID gasField;
@@ -907,7 +907,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.vendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class VariableConfigurationDetector {
         
         private FPDFilterType[] fPDFiltersField;

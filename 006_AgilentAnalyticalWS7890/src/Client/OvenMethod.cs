@@ -6,7 +6,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.instrument.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class OvenMethod : ReadinessControl {
         
         private OvenMethodSetpoints setpointsField;
@@ -50,7 +50,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.instrument.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class OvenMethodSetpoints : CryoControl {
         
         private RampControl temperatureField;

@@ -11,7 +11,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class CounterEnable {
         
         private uint idField;
@@ -43,7 +43,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_Configuration {
         
         private GC_ConfigurationFixed fixedField;
@@ -75,7 +75,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_ConfigurationFixed {
         
         private FirmwareRevisionInfo fWRevisionField;
@@ -431,7 +431,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class FirmwareRevisionInfo {
         
         private string bootLoaderField;
@@ -499,7 +499,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSInfo {
         
         private ALSControllerInfo controllerField;
@@ -555,7 +555,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSControllerInfo {
         
         private string modelField;
@@ -611,7 +611,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSInjectorInfo {
         
         private ALSTurretInfo[] turretInfoField;
@@ -787,7 +787,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSTurretInfo {
         
         private int numberOfSamplesField;
@@ -819,7 +819,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSTrayInfo {
         
         private string modelField;
@@ -899,7 +899,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_ConfigurationFixedInlet : PoP_DeviceInfo {
         
         private HeaterFixedInfo heaterField;
@@ -1015,7 +1015,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class HeaterFixedInfo {
         
         private bool configuredForGCField;
@@ -1083,7 +1083,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GC_ConfigurationFixedInlet))]
     public class PoP_DeviceInfo {
         
@@ -1237,7 +1237,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class FlowTableRow {
         
         private uint channelField;
