@@ -44,6 +44,24 @@ namespace GC.Tests.WS7890
         }
 
         [Fact]
+        public void SupplementSettingsKeepTypedValuesThroughXml()
+        {
+            var supplement = new MethodSupplement { IqMethodSettings = new Settings() };
+            supplement.IqMethodSettings.SetValue("Sig1", "A4");
+            supplement.IqMethodSettings.SetValue("Rate1", 12.5);
+            supplement.IqMethodSettings.SetValue("Rate1", 20.5);
+            supplement.IqMethodSettings.SetValue("Gone", 1);
+            supplement.IqMethodSettings.Remove("Gone");
+
+            Settings back = Read<MethodSupplement>(Write(supplement)).IqMethodSettings;
+
+            Assert.Equal("A4", back.GetValue<string>("Sig1", string.Empty));
+            Assert.Equal(20.5, back.GetValue("Rate1", 0.0));
+            Assert.Null(back.GetValue("Gone"));
+            Assert.Equal(7, back.GetValue("Sig1", 7));
+        }
+
+        [Fact]
         public void BindingNamespaceIsTheNamespaceOfEverySchemaClass()
         {
             var binding = (WebServiceBindingAttribute)typeof(GCDevice)

@@ -909,6 +909,651 @@ namespace Agilent.Analytical.WS7890.Client {
         }
     }
 
+    // from Server/PeakDefinition.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class PeakDefinition {
+
+        private double retentionTimeField;
+
+        private double areaField;
+
+        private double heightField;
+
+        private double peakBaselineField;
+
+        private double startTimeField;
+
+        private double startHeightField;
+
+        private double startBaselineField;
+
+        private double endTimeField;
+
+        private double endHeightField;
+
+        private double endBaselineField;
+
+        private double peakWidthField;
+
+        private double theoreticalPlatesField;
+
+        private double peakResolutionField;
+
+        private double peakAsymmetryField;
+
+        private double peakVarianceField;
+
+        private double peakSkewField;
+
+        private double peakExcessField;
+
+        private double rMSNoiseField;
+
+        private string peakTypeField;
+
+        private string separationCodeStartField;
+
+        private string separationCodeEndField;
+
+        private string peakFlagsField;
+
+        private string baselineModelField;
+
+        private double baselineParam1Field;
+
+        private double baselineParam2Field;
+
+        private double baselineParam3Field;
+
+        private double baselineParam4Field;
+
+        private double baselineParam5Field;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double RetentionTime {
+            get {
+                return this.retentionTimeField;
+            }
+            set {
+                this.retentionTimeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double Area {
+            get {
+                return this.areaField;
+            }
+            set {
+                this.areaField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double Height {
+            get {
+                return this.heightField;
+            }
+            set {
+                this.heightField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakBaseline {
+            get {
+                return this.peakBaselineField;
+            }
+            set {
+                this.peakBaselineField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double StartTime {
+            get {
+                return this.startTimeField;
+            }
+            set {
+                this.startTimeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double StartHeight {
+            get {
+                return this.startHeightField;
+            }
+            set {
+                this.startHeightField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double StartBaseline {
+            get {
+                return this.startBaselineField;
+            }
+            set {
+                this.startBaselineField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double EndTime {
+            get {
+                return this.endTimeField;
+            }
+            set {
+                this.endTimeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double EndHeight {
+            get {
+                return this.endHeightField;
+            }
+            set {
+                this.endHeightField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double EndBaseline {
+            get {
+                return this.endBaselineField;
+            }
+            set {
+                this.endBaselineField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakWidth {
+            get {
+                return this.peakWidthField;
+            }
+            set {
+                this.peakWidthField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double TheoreticalPlates {
+            get {
+                return this.theoreticalPlatesField;
+            }
+            set {
+                this.theoreticalPlatesField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakResolution {
+            get {
+                return this.peakResolutionField;
+            }
+            set {
+                this.peakResolutionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakAsymmetry {
+            get {
+                return this.peakAsymmetryField;
+            }
+            set {
+                this.peakAsymmetryField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakVariance {
+            get {
+                return this.peakVarianceField;
+            }
+            set {
+                this.peakVarianceField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakSkew {
+            get {
+                return this.peakSkewField;
+            }
+            set {
+                this.peakSkewField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakExcess {
+            get {
+                return this.peakExcessField;
+            }
+            set {
+                this.peakExcessField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double RMSNoise {
+            get {
+                return this.rMSNoiseField;
+            }
+            set {
+                this.rMSNoiseField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string PeakType {
+            get {
+                return this.peakTypeField;
+            }
+            set {
+                this.peakTypeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string SeparationCodeStart {
+            get {
+                return this.separationCodeStartField;
+            }
+            set {
+                this.separationCodeStartField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string SeparationCodeEnd {
+            get {
+                return this.separationCodeEndField;
+            }
+            set {
+                this.separationCodeEndField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string PeakFlags {
+            get {
+                return this.peakFlagsField;
+            }
+            set {
+                this.peakFlagsField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType = "integer")]
+        public string BaselineModel {
+            get {
+                return this.baselineModelField;
+            }
+            set {
+                this.baselineModelField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double BaselineParam1 {
+            get {
+                return this.baselineParam1Field;
+            }
+            set {
+                this.baselineParam1Field = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double BaselineParam2 {
+            get {
+                return this.baselineParam2Field;
+            }
+            set {
+                this.baselineParam2Field = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double BaselineParam3 {
+            get {
+                return this.baselineParam3Field;
+            }
+            set {
+                this.baselineParam3Field = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double BaselineParam4 {
+            get {
+                return this.baselineParam4Field;
+            }
+            set {
+                this.baselineParam4Field = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double BaselineParam5 {
+            get {
+                return this.baselineParam5Field;
+            }
+            set {
+                this.baselineParam5Field = value;
+            }
+        }
+    }
+
+    // from Server/PeakEvaluationIntegrationSettings.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class PeakEvaluationIntegrationSettings {
+
+        private double areaRejectField;
+
+        private BaselineCorrectionMode baselineCorrectionField;
+
+        private ShoulderType bShoulderField;
+
+        private TangentSkimModeEnum tangentSkimModeField;
+
+        private double frontPeakSkimHeightRatioField;
+
+        private double heightRejectField;
+
+        private double peakToValleyRatioField;
+
+        private double peakWidthField;
+
+        private double skimValleyRatioField;
+
+        private double slopeSensitivityField;
+
+        private double tailPeakSkimHeightRatioField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double AreaReject {
+            get {
+                return this.areaRejectField;
+            }
+            set {
+                this.areaRejectField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public BaselineCorrectionMode BaselineCorrection {
+            get {
+                return this.baselineCorrectionField;
+            }
+            set {
+                this.baselineCorrectionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ShoulderType BShoulder {
+            get {
+                return this.bShoulderField;
+            }
+            set {
+                this.bShoulderField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public TangentSkimModeEnum TangentSkimMode {
+            get {
+                return this.tangentSkimModeField;
+            }
+            set {
+                this.tangentSkimModeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double FrontPeakSkimHeightRatio {
+            get {
+                return this.frontPeakSkimHeightRatioField;
+            }
+            set {
+                this.frontPeakSkimHeightRatioField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double HeightReject {
+            get {
+                return this.heightRejectField;
+            }
+            set {
+                this.heightRejectField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakToValleyRatio {
+            get {
+                return this.peakToValleyRatioField;
+            }
+            set {
+                this.peakToValleyRatioField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double PeakWidth {
+            get {
+                return this.peakWidthField;
+            }
+            set {
+                this.peakWidthField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double SkimValleyRatio {
+            get {
+                return this.skimValleyRatioField;
+            }
+            set {
+                this.skimValleyRatioField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double SlopeSensitivity {
+            get {
+                return this.slopeSensitivityField;
+            }
+            set {
+                this.slopeSensitivityField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double TailPeakSkimHeightRatio {
+            get {
+                return this.tailPeakSkimHeightRatioField;
+            }
+            set {
+                this.tailPeakSkimHeightRatioField = value;
+            }
+        }
+    }
+
+    // from Server/PeakEvaluationIntegrationTimedEvents.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class PeakEvaluationIntegrationTimedEvents {
+
+        private TimedIntegrationEventEnum eventField;
+
+        private double timeField;
+
+        private double valDoubleField;
+
+        private bool valBoolField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public TimedIntegrationEventEnum Event {
+            get {
+                return this.eventField;
+            }
+            set {
+                this.eventField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double Time {
+            get {
+                return this.timeField;
+            }
+            set {
+                this.timeField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public double ValDouble {
+            get {
+                return this.valDoubleField;
+            }
+            set {
+                this.valDoubleField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ValBool {
+            get {
+                return this.valBoolField;
+            }
+            set {
+                this.valBoolField = value;
+            }
+        }
+    }
+
+    // from Server/PeakEvaluationReferenceChromatogram.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class PeakEvaluationReferenceChromatogram {
+
+        private string idField;
+
+        private int versionField;
+
+        private ulong timestampField;
+
+        private string nameField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int Version {
+            get {
+                return this.versionField;
+            }
+            set {
+                this.versionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ulong Timestamp {
+            get {
+                return this.timestampField;
+            }
+            set {
+                this.timestampField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+    }
+
+    // from Server/PeakEvaluationSignalWarning.cs
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class PeakEvaluationSignalWarning {
+
+        private bool enableField;
+
+        private int percentageLimitField;
+
+        private PeakEvaluationSignalWarningSource sourceField;
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool Enable {
+            get {
+                return this.enableField;
+            }
+            set {
+                this.enableField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int PercentageLimit {
+            get {
+                return this.percentageLimitField;
+            }
+            set {
+                this.percentageLimitField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public PeakEvaluationSignalWarningSource Source {
+            get {
+                return this.sourceField;
+            }
+            set {
+                this.sourceField = value;
+            }
+        }
+    }
+
     // from ServerInterface/agilent.analytical.integration.web.services.gc7890.lib.dll.cs
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     [System.SerializableAttribute()]

@@ -161,7 +161,6 @@ namespace Agilent.Analytical.WS7890.Server {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public enum DeviceTypeID {
         None,
-        gctNone,
         TCD,
         FID,
         INLPTV,
@@ -218,6 +217,7 @@ namespace Agilent.Analytical.WS7890.Server {
         gctCCC,
         gctDeviceMSS5975T,
         INLPTV2RT,
+        IsXcd,
         OUTLET_EPC_QQQ,
         PDD,
         PFPD,
@@ -409,15 +409,16 @@ namespace Agilent.Analytical.WS7890.Server {
         SSL,
         Closed,
         SPLITLESS_FULL_VAPORIZATION,
-        sleep,
+        Sleep,
+        Purge,
         SPLIT_FULL_VAPORIZATION,
+        vent,
         VolatileIn,
         FLOW,
         preventilate,
         PurgedSplitless,
         SplitSplitless,
         SSL_CC,
-        vent,
         VolatileSplitless,
     }
 
@@ -426,6 +427,7 @@ namespace Agilent.Analytical.WS7890.Server {
     public enum InletSamplerEnum {
         ZSPLIT,
         gctMPS2,
+        Ptv_2_TD,
         SS1177,
     }
 
@@ -752,7 +754,6 @@ namespace Agilent.Analytical.WS7890.Server {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public enum ValveType {
-        none,
         notinstalled,
         SixPort8LoopGCxGC,
         mpv,
