@@ -38,7 +38,7 @@ using System.IO.Compression;
 
 namespace Agilent.Analytical.GC7890
 {
-	public static class Utility 
+	public static partial class Utility 
 	{
 		/// <summary>
 		/// This is also the cap that TotalRampTime applies.

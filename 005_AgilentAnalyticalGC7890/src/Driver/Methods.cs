@@ -312,7 +312,7 @@ namespace Agilent.Analytical.GC7890.Driver
             if (string.IsNullOrEmpty(ver))
             {
                 // very old driver, last release 3.4, 8/25/2013
-                return Agilent.Analytical.GC7890.Driver.u18N.VER_3_4;
+                return Agilent.Analytical.GC7890.u18N.VER_3_4;
             }
             // remove leading '7' to compare versions against Server7_x dlls
             if (ver.StartsWith("7.5") || ver.StartsWith("7.6") || ver.StartsWith("7.7") || ver.StartsWith("7.8") || ver.StartsWith("7.9"))
