@@ -1,7 +1,7 @@
 using Agilent.Analytical.Aqm.FlowCalculations;
-using WS7890 = Agilent.Analytical.WS7890.Client;
 namespace Agilent.Analytical.GC7890
 {
+    using WS7890 = Agilent.Analytical.WS7890.Client;
     /// <summary>
     /// This is a single shared calculator for the two-column pneumatics model. Column, trap, gas,
     /// temperature and setpoint state is collected through the setters, and GetValues applies it.

@@ -128,7 +128,7 @@ namespace Agilent.Analytical.GC7890
 
             switch (gcType)
             {
-                case GCType.GCType7890:
+                case GCType.MODEL_7890:
                     // The 7890 reports four inlets; callers must check the return value before
                     // trusting this count.
                     inletCount = 4;
@@ -153,7 +153,7 @@ namespace Agilent.Analytical.GC7890
         {
             // This must stay in step with the cases in GetInletsSupported, or a type could count
             // as supported yet report no inlets.
-            return gcType == GCType.GCType7890;
+            return gcType == GCType.MODEL_7890;
         }
     }
 

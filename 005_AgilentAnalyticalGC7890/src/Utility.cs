@@ -17,7 +17,7 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.MigrationInterface;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 
 using Column = Agilent.Analytical.JaldeZa.Column;
 
@@ -731,14 +731,14 @@ namespace Agilent.Analytical.GC7890
         public static double GetTimeInRun(Status status)
         {
             // The time is 0 unless the instrument is running or in post-run.
-            if (null == status || (status.RunState != RunStateEnum.PostRun && status.RunState != RunStateEnum.Run))
+            if (null == status || (status.RunState != RunStateEnum.POST_RUN && status.RunState != RunStateEnum.RUN))
                 return 0;
 
 			double startTime = status.StartTime.TotalMinutes;  // TimeInRun (deprecated in favor of StartTime) gives this value, but rounded to 3 digits
 			double dataTime = status.DataTime.TotalMinutes;    // WS7890 devices don't send back reporting times, but this gives us an approximation
 
             // In post-run the elapsed time is measured back from the start time to the data time.
-            if (status.RunState == RunStateEnum.PostRun)
+            if (status.RunState == RunStateEnum.POST_RUN)
                 return startTime - dataTime;
 
 			double stopTime = status.StopTime.TotalMinutes;  // Run has just started (internal StopTime = 0) or has stopped (StopTime = length of last run)
@@ -1496,10 +1496,10 @@ namespace Agilent.Analytical.GC7890
             Type ty = o1.GetType();
             if (ty == typeof(OnOffState))
             {
-                if ((OnOffState)o1 == OnOffState.Unknown)
-                    o1 = OnOffState.Off;
-                if ((OnOffState)o2 == OnOffState.Unknown)
-                    o2 = OnOffState.Off;
+                if ((OnOffState)o1 == OnOffState.UNKNOWN)
+                    o1 = OnOffState.OFF;
+                if ((OnOffState)o2 == OnOffState.UNKNOWN)
+                    o2 = OnOffState.OFF;
             }
             else if (ty == typeof(DetectorMethodSetpointsState))
             {
@@ -2090,8 +2090,8 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case PressureUnitsEnum.PSI: return EPressureUnits.PSI;
-                case PressureUnitsEnum.kPA: return EPressureUnits.kPa;
-                case PressureUnitsEnum.Bar: return EPressureUnits.bar;
+                case PressureUnitsEnum.KPA: return EPressureUnits.kPa;
+                case PressureUnitsEnum.BAR: return EPressureUnits.bar;
             }
             return EPressureUnits.bar;
         }
@@ -2101,10 +2101,10 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case EPressureUnits.PSI: return PressureUnitsEnum.PSI;
-                case EPressureUnits.kPa: return PressureUnitsEnum.kPA;
-                case EPressureUnits.bar: return PressureUnitsEnum.Bar;
+                case EPressureUnits.kPa: return PressureUnitsEnum.KPA;
+                case EPressureUnits.bar: return PressureUnitsEnum.BAR;
             }
-            return PressureUnitsEnum.Bar;
+            return PressureUnitsEnum.BAR;
         }
 
         /// <summary>
@@ -2458,14 +2458,14 @@ namespace Agilent.Analytical.GC7890
                 case ThermalZoneID.AuxA:
                     // Zone naming depends on the instrument model.
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
-                        return GCLists.PositionIds.Display(PositionID.AuxA);
+                        return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDEII))
-                        return GCLists.PositionIds.Display(PositionID.MSD1);
+                        return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     return GCLists.TAuxName.Display(id);
                 case ThermalZoneID.AuxB:
                     // Either model covered by IsModelRiptide gets the position name.
                     if (thisGC.IsModelRiptide())
-                        return GCLists.PositionIds.Display(PositionID.AuxB);
+                        return GCLists.PositionIds.Display(PositionID.USER_CONFIGURABLE);
                     return GCLists.TAuxName.Display(id);
             }
         }

@@ -26,9 +26,9 @@ namespace Agilent.Analytical.GC7890.Driver
         /// <value>The log entry category.</value>
         public Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory Category => m_category;
         /// <summary>
-        /// Defaults to Fault, so the message-only constructors still report a fault category.
+        /// Defaults to Error, so the message-only constructors still report an error category.
         /// </summary>
-        private Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory m_category = Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory.Fault;
+        private Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory m_category = Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory.Error;
         /// <summary>
         /// Gets the log entry English message.
         /// </summary>

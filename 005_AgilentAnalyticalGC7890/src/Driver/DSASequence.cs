@@ -23,7 +23,7 @@ namespace Agilent.Analytical.GC7890.Driver
         
         public DSASequenceEntry()
         {
-            m_status = EJobStatus.NotStarted;
+            m_status = EJobStatus.Idle;
             m_jobID = "";
             m_injectionInfo = new DSAInjectionInfo();
         }
@@ -42,13 +42,13 @@ namespace Agilent.Analytical.GC7890.Driver
 		}
 
 		/// <summary>
-		/// An entry taken from the interface always starts as NotStarted, under the job ID supplied
+		/// An entry taken from the interface always starts as Idle, under the job ID supplied
 		/// by the caller.
 		/// </summary>
 		public DSASequenceEntry(IRCSequenceEntry entry, string jobID)
 		{
 			m_jobID = jobID;
-			m_status = EJobStatus.NotStarted;
+			m_status = EJobStatus.Idle;
 			InjectionInfo = new DSAInjectionInfo(entry.InjectionInfo);
 			LineNumber = entry.LineNumber;
 			MethodId = entry.MethodId;

@@ -100,7 +100,7 @@ namespace Agilent.Analytical.GC7890.Driver
                                     string additionalInfo = string.Format(u18N.ResourceManager.GetString("SandwichLayerIsNotValid", System.Globalization.CultureInfo.InvariantCulture), strOtherVials[1], "L2");
                                     throw new ActivityLogEntryException(
                                         Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory.Error,
-                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.MethodDownload,
+                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.AbortRun,
                                         string.Format(u18N.SandwichLayerIsNotValid, strOtherVials[1], "L2"), additionalInfo);
                                 }
                                 // Only the first three ';' entries are used. "5;12;13;14" behaves
@@ -110,7 +110,7 @@ namespace Agilent.Analytical.GC7890.Driver
                                     string additionalInfo = string.Format(u18N.ResourceManager.GetString("SandwichLayerIsNotValid", System.Globalization.CultureInfo.InvariantCulture), strOtherVials[2], "L3");
                                     throw new ActivityLogEntryException(
                                         Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory.Error,
-                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.MethodDownload,
+                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.AbortRun,
                                         string.Format(u18N.SandwichLayerIsNotValid, strOtherVials[2], "L3"), additionalInfo);
                                 }
                             }
@@ -122,7 +122,7 @@ namespace Agilent.Analytical.GC7890.Driver
                                     string additionalInfo = string.Format(u18N.ResourceManager.GetString("SandwichLayerIsNotValid", System.Globalization.CultureInfo.InvariantCulture), strOtherVials[1], "L2");
                                     throw new ActivityLogEntryException(
                                         Agilent.RapidControl.Types.ExtendedLogEventArg.LogCategory.Error,
-                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.MethodDownload,
+                                        Agilent.RapidControl.Types.ExtendedLogEventArg.Action.AbortRun,
                                         string.Format(u18N.SandwichLayerIsNotValid, strOtherVials[1], "L2"), additionalInfo);
                                 }
                             }
@@ -622,10 +622,10 @@ namespace Agilent.Analytical.GC7890.Driver
         /// </summary>
         public RCBasicStates()
         {
-            ConnectionState = RapidControl.Types.EDeviceConnectionStates.Uninitialized;
-            ErrorState = RapidControl.Types.EDeviceErrorStates.NoError;
-            ReadyState = RapidControl.Types.EDeviceReadyStates.Uninitialized;
-            RunState = RapidControl.Types.EDeviceRunStates.Uninitialized;
+            ConnectionState = RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
+            ErrorState = RapidControl.Types.EDeviceErrorStates.eNoError;
+            ReadyState = RapidControl.Types.EDeviceReadyStates.eUnknown;
+            RunState = RapidControl.Types.EDeviceRunStates.eUnknown;
         }
 
         /// <summary>
@@ -668,7 +668,7 @@ namespace Agilent.Analytical.GC7890.Driver
             NotReadyInfo = nada;
             // A new instance reports the uninitialised text as its offline reason, matching
             // RCBasicStates' default.
-            OfflineInfo = new string[] { LocalizeConnectionState(RapidControl.Types.EDeviceConnectionStates.Uninitialized) };
+            OfflineInfo = new string[] { LocalizeConnectionState(RapidControl.Types.EDeviceConnectionStates.eNotInitialized) };
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace Agilent.Analytical.GC7890.Driver
         {
             // Only the Error state produces an entry, the localized ERROR text. Any other error
             // state gives an empty array.
-            ErrorInfo = (states.ErrorState == RapidControl.Types.EDeviceErrorStates.Error) ? new string[] { u18N.ERROR } : nada;
+            ErrorInfo = (states.ErrorState == RapidControl.Types.EDeviceErrorStates.eError) ? new string[] { u18N.ERROR } : nada;
             NotReadyInfo = notReadyResons.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             UpdateConnectionState(states.ConnectionState);
         }
@@ -724,10 +724,10 @@ namespace Agilent.Analytical.GC7890.Driver
         {
             switch (connectState)
             {
-                case RapidControl.Types.EDeviceConnectionStates.DriverOnline_DeviceMonitoring: return u18N.ST_OnlineMonitor;
-                case RapidControl.Types.EDeviceConnectionStates.Uninitialized: return u18N.DriverNotInititalized;
-                case RapidControl.Types.EDeviceConnectionStates.DriverOnline_DeviceOffline: return u18N.OFFLINE;
-                case RapidControl.Types.EDeviceConnectionStates.DriverOnline_DeviceOnline: return u18N.ONLINE;
+                case RapidControl.Types.EDeviceConnectionStates.eMonitor: return u18N.ST_OnlineMonitor;
+                case RapidControl.Types.EDeviceConnectionStates.eNotInitialized: return u18N.DriverNotInititalized;
+                case RapidControl.Types.EDeviceConnectionStates.eOffline: return u18N.OFFLINE;
+                case RapidControl.Types.EDeviceConnectionStates.eOnline: return u18N.ONLINE;
                 default: return u18N.UNKNOWN;
             }
         }

@@ -140,7 +140,7 @@ namespace Agilent.Analytical.GC7890.Driver
             double curTime = status.DataTime.TotalMinutes;
             switch (status.RunState)
             {
-                case ws7890.RunStateEnum.Idle:
+                case ws7890.RunStateEnum.IDLE:
                     // When Idle, a start later than the last stop means a run has begun but is not
                     // yet reported as running.
                     if (startTime > stopTime)  // this means run has started
@@ -149,7 +149,7 @@ namespace Agilent.Analytical.GC7890.Driver
                     }
                     else   // this means runtime is 0.0
                         return stopTime - startTime;
-                case ws7890.RunStateEnum.Running:
+                case ws7890.RunStateEnum.RUN:
                     // This measures from StopTime, not StartTime, while Running.
                     return curTime - stopTime;
             }

@@ -422,7 +422,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
             try
             {
                 string PtX;
-                if (state == OnOffState.On)
+                if (state == OnOffState.ON)
                 {
                     PtX = u18N.ON;
                 }
@@ -438,7 +438,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
                         PtX = PtX + "    " + PstrTmp;
                     }
                 }
-                return new ParameterType(id, units == UnitsTypes.None || state != OnOffState.On ? null : Units.DisplayUnits(units), PtX, nameOverride);
+                return new ParameterType(id, units == UnitsTypes.None || state != OnOffState.ON ? null : Units.DisplayUnits(units), PtX, nameOverride);
             }
             catch
             {

@@ -37,7 +37,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
             }
 
             List<ParameterType> newParms = new List<ParameterType>();
-            newParms.Add(new ParameterType { ID = "STATE", Name = u18N.SETPOINT,  Value = ramp.State == WS7890.Client.OnOffState.On ? u18N.ON : u18N.OFF });
+            newParms.Add(new ParameterType { ID = "STATE", Name = u18N.SETPOINT,  Value = ramp.State == WS7890.Client.OnOffState.ON ? u18N.ON : u18N.OFF });
             newParms.Add(new ParameterType { ID = "INITIAL", Name = u18N.INITIAL, Unit = valueUnits.DisplayUnits, Value = valueUnits.FormatDisplay( ramp.InitialValue, false ) });
             
             // A program exists only when the first segment has a positive rate. A first rate of
@@ -100,8 +100,8 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
             List<ParameterType> newParms = new List<ParameterType>();
             // A value of -1 tells ParameterOnOff to append no number after On. UnitsTypes.None
             // keeps the unit empty.
-            newParms.Add(ParameterType.ParameterOnOff("PE_EnableBaselineAttributes", bEnableBaseline ? WS7890.Client.OnOffState.On : WS7890.Client.OnOffState.Off, -1, UIShared.UnitsTypes.None));
-            newParms.Add(ParameterType.ParameterOnOff("PE_EnableAdvancedLimits", bAdvancedChecked ? WS7890.Client.OnOffState.On : WS7890.Client.OnOffState.Off, -1, UIShared.UnitsTypes.None));
+            newParms.Add(ParameterType.ParameterOnOff("PE_EnableBaselineAttributes", bEnableBaseline ? WS7890.Client.OnOffState.ON : WS7890.Client.OnOffState.OFF, -1, UIShared.UnitsTypes.None));
+            newParms.Add(ParameterType.ParameterOnOff("PE_EnableAdvancedLimits", bAdvancedChecked ? WS7890.Client.OnOffState.ON : WS7890.Client.OnOffState.OFF, -1, UIShared.UnitsTypes.None));
             this.Parameter = newParms.ToArray();
         }
 

@@ -9,7 +9,8 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
     using Agilent.Analytical.WS7890.Client;
 	using Agilent.Analytical.GC7890.GCModel.AuditTrail;
     using Agilent.Analytical.UIShared;
-    using Agilent.Analytical.UIShared.Units;
+    using static Agilent.Analytical.UIShared.Units;
+    using Utility = Agilent.Analytical.GC7890.Utility;
 
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 	[System.SerializableAttribute()]
