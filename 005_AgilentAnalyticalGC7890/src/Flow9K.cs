@@ -28,12 +28,12 @@ namespace Agilent.Analytical.GC7890
             // These are the defaults in effect until a caller sets them: constant-pressure inputs,
             // standard bus, FID on detector 1, no detector 2, argon carrier.
             Pneumatics = new AqmPneumaticSetpoints();
-            Mode = AqmPneumaticCalculationType.ConstantPressureInputs;
+            Mode = AqmPneumaticCalculationType.pressure_pressure;
             Temps = new AqmFlowTemperatures();
-            BusType = AqmBusType.Standard;
+            BusType = AqmBusType.simple_D1;
             Det1 = AqmDetType.FID;
-            Det2 = AqmDetType.None;
-            GasType = AqmGasType.Ar;
+            Det2 = AqmDetType.NO_DET;
+            GasType = AqmGasType.Argon;
         }
 
         public void SetColumn(int id, WS7890.GC_ColumnInfo info)
@@ -92,7 +92,7 @@ namespace Agilent.Analytical.GC7890
         {
             // Each Set…Pneumatics method sets the mode and only the inputs that mode uses. Fields
             // that mode does not use keep whatever a previous call stored.
-            Mode = AqmPneumaticCalculationType.ConstantPressureInputs;
+            Mode = AqmPneumaticCalculationType.pressure_pressure;
             Pneumatics.inlet_pressure = pInlet;
             Pneumatics.d1_pressure = pDet1;
             Pneumatics.d2_pressure = pDet2;
@@ -103,7 +103,7 @@ namespace Agilent.Analytical.GC7890
         {
             // Inlet pressure is given, and the second column is specified by flow instead of EPC
             // pressure.
-            Mode = AqmPneumaticCalculationType.CalculateColumn2Pressure;
+            Mode = AqmPneumaticCalculationType.pressure_flow;
             Pneumatics.inlet_pressure = pInlet;
             Pneumatics.d1_pressure = pDet1;
             Pneumatics.d2_pressure = pDet2;
@@ -113,7 +113,7 @@ namespace Agilent.Analytical.GC7890
         public void SetfpPneumatics(double fCol1, double pDet1, double pDet2, double pEpc)
         {
             // Column 1 flow is given in place of inlet pressure.
-            Mode = AqmPneumaticCalculationType.CalculateInletPressure;
+            Mode = AqmPneumaticCalculationType.flow_pressure;
             Pneumatics.column1_flow = fCol1;
             Pneumatics.d1_pressure = pDet1;
             Pneumatics.d2_pressure = pDet2;
@@ -122,7 +122,7 @@ namespace Agilent.Analytical.GC7890
 
         public void SetffPneumatics(double fCol1, double pDet1, double pDet2, double fCol2)
         {
-            Mode = AqmPneumaticCalculationType.ConstantFlowInputs;
+            Mode = AqmPneumaticCalculationType.flow_flow;
             Pneumatics.column1_flow = fCol1;
             Pneumatics.d1_pressure = pDet1;
             Pneumatics.d2_pressure = pDet2;
@@ -132,29 +132,28 @@ namespace Agilent.Analytical.GC7890
         public AqmFlowTemperatures Temps { get; set; }
         public void SetTemp(AqmZoneId zone, double value)
         {
-            // Zone IDs and temperature fields do not share names, for example TCD_HEATER writes
-            // TRAP. Keep these pairings as they are. Invalid, count and unlisted zones are ignored
-            // and leave Temps unchanged.
+            // Each zone writes the temperature field of the same name. The two ambient zones and
+            // unlisted values are ignored and leave Temps unchanged.
             switch (zone)
             {
-                case AqmZoneId.COLUMN_OVEN: Temps.COLUMN = value; break;
-                case AqmZoneId.COLUMN_CONNECTOR_1: Temps.COLUMN_CONNECTOR1 = value; break;
-                case AqmZoneId.COLUMN_CONNECTOR_2: Temps.COLUMN_CONNECTOR2 = value; break;
-                case AqmZoneId.COLUMN_SPARE_CONNECTOR: Temps.COLUMN_SPARE = value; break;
+                case AqmZoneId.COLUMN: Temps.COLUMN = value; break;
+                case AqmZoneId.COLUMN_CONNECTOR1: Temps.COLUMN_CONNECTOR1 = value; break;
+                case AqmZoneId.COLUMN_CONNECTOR2: Temps.COLUMN_CONNECTOR2 = value; break;
+                case AqmZoneId.COLUMN_SPARE: Temps.COLUMN_SPARE = value; break;
                 case AqmZoneId.D1_HEATER_A: Temps.D1_HEATER_A = value; break;
-                case AqmZoneId.D1_HEATER_B: Temps.D1_TAIL = value; break;
-                case AqmZoneId.D2_HEATER_A: Temps.D2_BUS = value; break;
-                case AqmZoneId.D2_HEATER_B: Temps.D2_HEATER_MSD_TRANSFER_LINE = value; break;
-                case AqmZoneId.D2_HEATER_C: Temps.D2_TAIL_MSD_BUS = value; break;
-                case AqmZoneId.D2_FPD_EMISSION_BLOCK_HEATER: Temps.FPD_EMISSION_BLOCK = value; break;
-                case AqmZoneId.GSV_LSV_TEMPERATURE_ZONE: Temps.GSV_LSV_AUX_ZONE = value; break;
-                case AqmZoneId.INLET_HEATER_A: Temps.INLET_PRT = value; break;
-                case AqmZoneId.INLET_HEATER_B: Temps.INLET_TC = value; break;
+                case AqmZoneId.D1_TAIL: Temps.D1_TAIL = value; break;
+                case AqmZoneId.D2_BUS: Temps.D2_BUS = value; break;
+                case AqmZoneId.D2_HEATER_MSD_TRANSFER_LINE: Temps.D2_HEATER_MSD_TRANSFER_LINE = value; break;
+                case AqmZoneId.D2_TAIL_MSD_BUS: Temps.D2_TAIL_MSD_BUS = value; break;
+                case AqmZoneId.FPD_EMISSION_BLOCK: Temps.FPD_EMISSION_BLOCK = value; break;
+                case AqmZoneId.GSV_LSV_AUX_ZONE: Temps.GSV_LSV_AUX_ZONE = value; break;
+                case AqmZoneId.INLET_PRT: Temps.INLET_PRT = value; break;
+                case AqmZoneId.INLET_TC: Temps.INLET_TC = value; break;
                 case AqmZoneId.LITTLE_BUS: Temps.LITTLE_BUS = value; break;
-                case AqmZoneId.LSV_THERMAL_BLOCK_HEATER: Temps.MAIN_BUS = value; break;
-                case AqmZoneId.TCD_HEATER: Temps.TRAP = value; break;
-                case AqmZoneId.INVALID_ZONE_ID:
-                case AqmZoneId.ZoneCount:
+                case AqmZoneId.MAIN_BUS: Temps.MAIN_BUS = value; break;
+                case AqmZoneId.TRAP: Temps.TRAP = value; break;
+                case AqmZoneId.ELECTRONICS_AMBIENT:
+                case AqmZoneId.SEPARATIONS_AMBIENT:
                 default: break;
             }
         }
@@ -166,8 +165,8 @@ namespace Agilent.Analytical.GC7890
         public AqmGasType GasType { get; set; }
         public static AqmGasType AqWSGas(WS7890.GasID id)
         {
-            // Unlike the UI mapping, a custom gas becomes AqmGasType.Undefined. None and unlisted
-            // values become AqmGasType.None.
+            // Unlike the UI mapping, a custom gas becomes AqmGasType.UNKNOWN_GAS. None and unlisted
+            // values become AqmGasType.UNKNOWN_GAS too.
             switch (id)
             {
                 case (WS7890.GasID.He):
@@ -177,22 +176,22 @@ namespace Agilent.Analytical.GC7890
                 case (WS7890.GasID.H2):
                     return AqmGasType.H2;
                 case (WS7890.GasID.Ar):
-                    return AqmGasType.Ar;
+                    return AqmGasType.Argon;
                 case (WS7890.GasID.CO2):
                     return AqmGasType.CO2;
                 case (WS7890.GasID.Air):
                     return AqmGasType.Air;
                 case (WS7890.GasID.Custom):
-                    return AqmGasType.Undefined;
+                    return AqmGasType.UNKNOWN_GAS;
                 case (WS7890.GasID.None):
                 default:
-                    return AqmGasType.None;
+                    return AqmGasType.UNKNOWN_GAS;
             }
         }
 
         public static WS7890.GasID WSAqGas(AqmGasType id)
         {
-            // Undefined maps back to Custom, so a custom gas round-trips through AqWSGas and
+            // UNKNOWN_GAS maps back to Custom, so a custom gas round-trips through AqWSGas and
             // WSAqGas.
             switch (id)
             {
@@ -202,15 +201,14 @@ namespace Agilent.Analytical.GC7890
                     return WS7890.GasID.N2;
                 case (AqmGasType.H2):
                     return WS7890.GasID.H2;
-                case (AqmGasType.Ar):
+                case (AqmGasType.Argon):
                     return WS7890.GasID.Ar;
                 case (AqmGasType.CO2):
                     return WS7890.GasID.CO2;
                 case (AqmGasType.Air):
                     return WS7890.GasID.Air;
-                case (AqmGasType.Undefined):
+                case (AqmGasType.UNKNOWN_GAS):
                     return WS7890.GasID.Custom;
-                case (AqmGasType.None):
                 default:
                     return WS7890.GasID.None;
             }

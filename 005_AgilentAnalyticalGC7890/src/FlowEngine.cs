@@ -14,8 +14,8 @@ namespace Agilent.Analytical.GC7890
         #region Convert GasID between WebServices and UI
         public static GasType UIWSGas(WS id)
         {
-            // Every service gas has a UI equivalent of the same name. WS.None and any value not
-            // listed here map to GasType.None.
+            // Every service gas has a UI equivalent of the same name. WS.None, WS.Custom and any value not
+            // listed here map to GasType.Unknown.
             switch (id)
             {
                 case (WS.He):
@@ -31,17 +31,17 @@ namespace Agilent.Analytical.GC7890
                 case (WS.Air):
                     return GasType.Air;
                 case (WS.Custom):
-                    return GasType.Custom;
+                    return GasType.Unknown;
                 case (WS.None):
                 default:
-                    return GasType.None;
+                    return GasType.Unknown;
             }
         }
 
         public static WS UIWSGas(GasType id)
         {
             // This is the inverse of the mapping above, so a known gas survives a round trip
-            // unchanged. GasType.None and any unlisted value come back as WS.None.
+            // unchanged. GasType.Unknown and any unlisted value come back as WS.None.
             switch (id)
             {
                 case (GasType.He):
@@ -56,9 +56,7 @@ namespace Agilent.Analytical.GC7890
                     return WS.CO2;
                 case (GasType.Air):
                     return WS.Air;
-                case (GasType.Custom):
-                    return WS.Custom;
-                case (GasType.None):
+                case (GasType.Unknown):
                 default:
                     return WS.None;
             }

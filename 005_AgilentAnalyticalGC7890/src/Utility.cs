@@ -2090,10 +2090,10 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case PressureUnitsEnum.PSI: return EPressureUnits.PSI;
-                case PressureUnitsEnum.KPA: return EPressureUnits.kPa;
-                case PressureUnitsEnum.BAR: return EPressureUnits.bar;
+                case PressureUnitsEnum.KPA: return EPressureUnits.KPA;
+                case PressureUnitsEnum.BAR: return EPressureUnits.BAR;
             }
-            return EPressureUnits.bar;
+            return EPressureUnits.BAR;
         }
 
         public static PressureUnitsEnum wsPU(EPressureUnits wspu)
@@ -2101,8 +2101,8 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case EPressureUnits.PSI: return PressureUnitsEnum.PSI;
-                case EPressureUnits.kPa: return PressureUnitsEnum.KPA;
-                case EPressureUnits.bar: return PressureUnitsEnum.BAR;
+                case EPressureUnits.KPA: return PressureUnitsEnum.KPA;
+                case EPressureUnits.BAR: return PressureUnitsEnum.BAR;
             }
             return PressureUnitsEnum.BAR;
         }
@@ -4923,7 +4923,7 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public static Agilent.Analytical.UIShared.QPInfo TorrUnits = new QPInfo
         {
-            UnitsType = UnitsTypes.QP_PRESSURE,
+            UnitsType = UnitsTypes.Pressure,
             DisplayMultiplier = 760.0 / FlowEngine.PNTP,
             DisplayOffset = 760.0,
             DisplayUnits = "Torr",

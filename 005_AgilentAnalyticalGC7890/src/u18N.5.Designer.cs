@@ -524,9 +524,9 @@ namespace Agilent.Analytical.GC7890 {
             }
         }
         
-        public static string Close {
+        public static System.Drawing.Bitmap Close {
             get {
-                return ResourceManager.GetString("Close", resourceCulture);
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("Close", resourceCulture);
             }
         }
         

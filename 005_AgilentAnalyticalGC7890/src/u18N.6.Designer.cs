@@ -38,9 +38,9 @@ namespace Agilent.Analytical.GC7890 {
             }
         }
         
-        public static string Open {
+        public static System.Drawing.Bitmap Open {
             get {
-                return ResourceManager.GetString("Open", resourceCulture);
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("Open", resourceCulture);
             }
         }
         
