@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.MassSpectrometry.Utility;
 using Microsoft.Win32;
 
 namespace Agilent.Analytical.GC7890

@@ -1,6 +1,4 @@
 using System;
-using Agilent.Chromatography.RapidControl.CustomCommands;
-using Agilent.AGC.ColumnDB;
 
 namespace Agilent.Analytical.GC7890
 {

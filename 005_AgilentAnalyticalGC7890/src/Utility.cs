@@ -760,7 +760,7 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public static bool IsRampedControl(ColumnFlowModeEnum mode)
         {
-            return (mode == ColumnFlowModeEnum.ProgrammedFlow) || (mode == ColumnFlowModeEnum.ProgrammedPressure);
+            return (mode == ColumnFlowModeEnum.ProgrammedFlow) || (mode == ColumnFlowModeEnum.PressureProgramming);
         }
 
         /// <summary>
@@ -1504,9 +1504,9 @@ namespace Agilent.Analytical.GC7890
             else if (ty == typeof(DetectorMethodSetpointsState))
             {
                 if ((DetectorMethodSetpointsState)o1 == DetectorMethodSetpointsState.UNKNOWN)
-                    o1 = DetectorMethodSetpointsState.OFF;
+                    o1 = DetectorMethodSetpointsState.Off;
                 if ((DetectorMethodSetpointsState)o2 == DetectorMethodSetpointsState.UNKNOWN)
-                    o2 = DetectorMethodSetpointsState.OFF;
+                    o2 = DetectorMethodSetpointsState.Off;
             }
 
 
@@ -4473,7 +4473,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Styles a ramp with the given color.
         /// </summary>
-        public static void SetAppearance(Ramp ramp, Color color)
+        public static void SetAppearance(RampTable ramp, Color color)
         {
             // They don't want lucid in 7890B/9000
             if (Lucid.NoLucid) 
@@ -4494,7 +4494,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Uses the default color.
         /// </summary>
-        public static void SetAppearance(Ramp ramp)
+        public static void SetAppearance(RampTable ramp)
         {
             // This uses the standard window color.
             SetAppearance(ramp, Lucid.AgWindow);
@@ -4527,8 +4527,8 @@ namespace Agilent.Analytical.GC7890
             foreach ( Control c in controls )
             {
                 // A Ramp is styled by the overload above.
-                if (c is Ramp)
-                    SetAppearance((Ramp)c);
+                if (c is RampTable)
+                    SetAppearance((RampTable)c);
                 else if ( c is DevExpress.XtraTab.XtraTabControl )
                     SetAppearance((DevExpress.XtraTab.XtraTabControl)c);
                 else

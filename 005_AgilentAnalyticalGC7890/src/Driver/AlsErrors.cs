@@ -2,7 +2,6 @@ namespace Agilent.Analytical.GC7890.Driver {
 
     using System;
 
-    using Agilent.Analytical.MethodMigration;
     using Agilent.Analytical.WS7890.Client;
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
-using AgUIShared.Resources;
-using AgGC7890WS;
 using Agilent.Analytical.WS7890.Client;
 
 namespace Agilent.Analytical.GC7890.Driver

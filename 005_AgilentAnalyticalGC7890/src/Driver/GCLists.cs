@@ -1,6 +1,5 @@
 namespace Agilent.Analytical.GC7890.Driver
 {
-    using Agilent.Analytical.GC7890.GCModel.MethodData;
 
     /// <summary>
     /// Values must stay in step with the injector's numbering, so do not renumber existing states.

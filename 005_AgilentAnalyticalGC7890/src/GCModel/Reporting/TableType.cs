@@ -75,21 +75,21 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
                                 ID = "RATE",
                                 Name =  u18N.RATE,
                                 Unit = rateUnits.DisplayUnits,
-                                Value = rateUnits.FormatDisplay(r.Rate)
+                                Value = rateUnits.FormatDisplay(r.Rate, false)
                             },
                             new ParameterType
                             {
                                 ID ="NEXT",
                                 Name = u18N.VALUE,
                                 Unit = valueUnits.DisplayUnits,
-                                Value = valueUnits.FormatDisplay(r.Next)
+                                Value = valueUnits.FormatDisplay(r.Next, false)
                             },
                             new ParameterType
                             {
                                 ID = "HOLD",
                                 Name = u18N.HOLD_TIME,
                                 Unit = TimeUnits.DisplayUnits,
-                                Value = TimeUnits.FormatDisplay(r.HoldTime)
+                                Value = TimeUnits.FormatDisplay(r.HoldTime, false)
                             }
                         }
                     });
