@@ -40,8 +40,8 @@ namespace Agilent.Analytical.GC7890
         {
             // A column with no inlet connection, or connected through Valve2Connect1, is treated
             // as inactive and contributes zero dimensions.
-            bool active = (info.InletConnection != WS7890.PneumaticConnectionEnum.None) &&
-                (info.InletConnection != WS7890.PneumaticConnectionEnum.Valve2Connect1);
+            bool active = (info.InletConnection != WS7890.PneumaticConnectionEnum.NONE) &&
+                (info.InletConnection != WS7890.PneumaticConnectionEnum.UNKNOWN);
 
             // Id 1 fills the col2 fields, and any other id fills the col1 fields.
             if (id == 1)

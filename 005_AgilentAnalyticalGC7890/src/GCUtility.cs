@@ -118,11 +118,11 @@ namespace Agilent.Analytical.GC7890
             // Every other connection falls back to the base naming.
             switch (connection)
             {
-                case PneumaticConnectionEnum.INLET1:
+                case PneumaticConnectionEnum.FRONT_INLET:
                     return u18N.INLET;
-                case PneumaticConnectionEnum.AQM_D1:
+                case PneumaticConnectionEnum.FRONT_DETECTOR:
                     return u18N.AQM_DetectorD1;
-                case PneumaticConnectionEnum.AQM_D2:
+                case PneumaticConnectionEnum.BACK_DETECTOR:
                     return u18N.AQM_DetectorD2;
                 default:
                     return base.ConnectionName(connection);
@@ -905,7 +905,7 @@ namespace Agilent.Analytical.GC7890
         /// <returns></returns>
         public override string ConnectionName(PneumaticConnectionEnum connection)
         {
-            if (connection == PneumaticConnectionEnum.INLET1)
+            if (connection == PneumaticConnectionEnum.FRONT_INLET)
                 return u18N.INLET;
             else
                 return base.ConnectionName(connection);

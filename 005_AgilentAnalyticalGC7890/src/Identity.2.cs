@@ -75,8 +75,8 @@ namespace Agilent.Analytical.GC7890
         {
             switch (connection)
             {
-                case PneumaticConnectionEnum.auxiliaryDetector1: return u18N.AUX_DETECTOR_1;
-                case PneumaticConnectionEnum.auxiliaryDetector2: return u18N.AUX_DETECTOR_2;
+                case PneumaticConnectionEnum.THIRD_DETECTOR: return u18N.AUX_DETECTOR_1;
+                case PneumaticConnectionEnum.FOURTH_DETECTOR: return u18N.AUX_DETECTOR_2;
                 default: return base.ConnectionName(connection);
             }
         }
@@ -664,8 +664,8 @@ namespace Agilent.Analytical.GC7890
         {
             switch (connection)
             {
-                case PneumaticConnectionEnum.auxiliaryDetector1: return u18N.AUX_DETECTOR_1;
-                case PneumaticConnectionEnum.auxiliaryDetector2: return u18N.AUX_DETECTOR_2;
+                case PneumaticConnectionEnum.THIRD_DETECTOR: return u18N.AUX_DETECTOR_1;
+                case PneumaticConnectionEnum.FOURTH_DETECTOR: return u18N.AUX_DETECTOR_2;
                 default: return base.ConnectionName(connection);
             }
         }

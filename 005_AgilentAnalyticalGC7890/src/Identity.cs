@@ -236,18 +236,18 @@ namespace Agilent.Analytical.GC7890
             // Hack: Our channel names and constant mapping harnass is obscure and requires an indirection after
             // null connections which is not really needed.  For naming purposes remap it here to make it easier
             // for users to understand.
-            if (connection is PneumaticConnectionEnum.SigNotUsed)
-                connection = PneumaticConnectionEnum.NotAssigned;
+            if (connection is PneumaticConnectionEnum.UNKNOWN)
+                connection = PneumaticConnectionEnum.NONE;
 
             switch (connection)
             {
-                case PneumaticConnectionEnum.INLET:
+                case PneumaticConnectionEnum.FRONT_INLET:
                     // When the model has only one inlet or detector, the generic name is used
                     // instead of a front or back position.
                     if (SupportsOnlyOneInlet())
                         return u18N.INLET;
                     break;
-                case PneumaticConnectionEnum.DETECTOR:
+                case PneumaticConnectionEnum.FRONT_DETECTOR:
                     if (SupportsOnlyOneDetector())
                         return u18N.DETECTOR;
                     break;

@@ -4824,7 +4824,7 @@ namespace Agilent.Analytical.GC7890
             {
                 for (int i = 0; i < v.Column.Length; i++)
                 {
-                    if (v.Column[i] != null && v.Column[i].OutletConnection == PneumaticConnectionEnum.SwitchedToMS)
+                    if (v.Column[i] != null && v.Column[i].OutletConnection == PneumaticConnectionEnum.VACUUM)
                     {
                         retVal.Add(i);
                     }
