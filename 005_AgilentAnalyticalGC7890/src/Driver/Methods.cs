@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-using Agilent.RapidControl.SupportedMethod;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types.DriverState;
 using Agilent.RapidControl.DriverStorageInterfaces;
 using ws7890 = Agilent.Analytical.WS7890.Client;
 
