@@ -169,13 +169,13 @@ namespace Agilent.Analytical.GC7890
             // values become AqmGasType.UNKNOWN_GAS too.
             switch (id)
             {
-                case (WS7890.GasID.He):
+                case (WS7890.GasID.Helium):
                     return AqmGasType.He;
-                case (WS7890.GasID.N2):
+                case (WS7890.GasID.Nitrogen):
                     return AqmGasType.N2;
-                case (WS7890.GasID.H2):
+                case (WS7890.GasID.Hydrogen):
                     return AqmGasType.H2;
-                case (WS7890.GasID.Ar):
+                case (WS7890.GasID.Argon):
                     return AqmGasType.Argon;
                 case (WS7890.GasID.CO2):
                     return AqmGasType.CO2;
@@ -196,13 +196,13 @@ namespace Agilent.Analytical.GC7890
             switch (id)
             {
                 case (AqmGasType.He):
-                    return WS7890.GasID.He;
+                    return WS7890.GasID.Helium;
                 case (AqmGasType.N2):
-                    return WS7890.GasID.N2;
+                    return WS7890.GasID.Nitrogen;
                 case (AqmGasType.H2):
-                    return WS7890.GasID.H2;
+                    return WS7890.GasID.Hydrogen;
                 case (AqmGasType.Argon):
-                    return WS7890.GasID.Ar;
+                    return WS7890.GasID.Argon;
                 case (AqmGasType.CO2):
                     return WS7890.GasID.CO2;
                 case (AqmGasType.Air):

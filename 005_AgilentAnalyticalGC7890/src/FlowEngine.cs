@@ -18,13 +18,13 @@ namespace Agilent.Analytical.GC7890
             // listed here map to GasType.Unknown.
             switch (id)
             {
-                case (WS.He):
+                case (WS.Helium):
                     return GasType.He;
-                case (WS.N2):
+                case (WS.Nitrogen):
                     return GasType.N2;
-                case (WS.H2):
+                case (WS.Hydrogen):
                     return GasType.H2;
-                case (WS.Ar):
+                case (WS.Argon):
                     return GasType.Ar;
                 case (WS.CO2):
                     return GasType.CO2;
@@ -45,13 +45,13 @@ namespace Agilent.Analytical.GC7890
             switch (id)
             {
                 case (GasType.He):
-                    return WS.He;
+                    return WS.Helium;
                 case (GasType.N2):
-                    return WS.N2;
+                    return WS.Nitrogen;
                 case (GasType.H2):
-                    return WS.H2;
+                    return WS.Hydrogen;
                 case (GasType.Ar):
-                    return WS.Ar;
+                    return WS.Argon;
                 case (GasType.CO2):
                     return WS.CO2;
                 case (GasType.Air):

@@ -58,7 +58,7 @@ namespace Agilent.Analytical.GC7890
         #region Helper Methods
 
         /// <summary>
-        /// Builds a detector maximum-flow key from fmtDetFlowLimit. Example: id 0, flow 3, GasID.He
+        /// Builds a detector maximum-flow key from fmtDetFlowLimit. Example: id 0, flow 3, GasID.Helium
         /// gives "idx_front_detector_makeup_line_max_He_flow". An unmapped argument never throws;
         /// it puts a "?id", "?flow" or "?gas" marker into the key, so callers get a key that names
         /// no real parameter rather than an exception.
@@ -114,13 +114,13 @@ namespace Agilent.Analytical.GC7890
                 case GasID.ArCH4:
                     s3 = "ArCH4";
                     break;
-                case GasID.H2:
+                case GasID.Hydrogen:
                     s3 = "H2";
                     break;
-                case GasID.He:
+                case GasID.Helium:
                     s3 = "He";
                     break;
-                case GasID.N2:
+                case GasID.Nitrogen:
                     s3 = "N2";
                     break;
                 case GasID.O2:
