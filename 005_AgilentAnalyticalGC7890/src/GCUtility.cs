@@ -1015,7 +1015,7 @@ namespace Agilent.Analytical.GC7890
         }
 
         // GC68xx detector there isn't a detector
-        public override ThermalZoneID GetLTMType() { return ThermalZoneID.Oven; }
+        public override ThermalZoneID GetLTMType() { return ThermalZoneID.MainOven; }
 
         /// <summary>
         /// The connection name used in tables and plug names.

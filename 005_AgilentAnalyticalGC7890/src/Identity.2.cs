@@ -405,7 +405,7 @@ namespace Agilent.Analytical.GC7890
 	
 	public override ThermalZoneID GetLTMType()
         {
-            return ThermalZoneID.TM_NONE;
+            return ThermalZoneID.Not_Installed;
         }
 
         public override bool SupportsRecoverableErrorsWSDL()

@@ -175,7 +175,7 @@ namespace Agilent.Analytical.GC7890
         public bool IsGCFeatureSupported(string xmlFeature) =>
                 SupportedFeatures is not null &&
                 SupportedFeatures.TryGetValue(xmlFeature, out FeatureSupported isSupported) &&
-                isSupported is FeatureSupported.SUPPORTED ||
+                isSupported is FeatureSupported.Supported ||
                 Utility.GetConfigSetting<bool>(xmlFeature, false); // If not set, returns false.
 
         /// <summary>

@@ -2455,14 +2455,14 @@ namespace Agilent.Analytical.GC7890
             {
                 default:
                     return GCLists.TAuxName.Display(id);
-                case ThermalZoneID.AuxA:
+                case ThermalZoneID.Aux:
                     // Zone naming depends on the instrument model.
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                         return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDEII))
                         return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     return GCLists.TAuxName.Display(id);
-                case ThermalZoneID.AuxB:
+                case ThermalZoneID.Aux2:
                     // Either model covered by IsModelRiptide gets the position name.
                     if (thisGC.IsModelRiptide())
                         return GCLists.PositionIds.Display(PositionID.USER_CONFIGURABLE);
@@ -4014,7 +4014,7 @@ namespace Agilent.Analytical.GC7890
                 IsGCModelNumber(GC78SeriesModelNumber.MODEL_RIPTIDEII))
                 return ThermalZoneID.Tco_FrontLTM;
             else
-                return ThermalZoneID.AuxC;
+                return ThermalZoneID.Aux3;
         }
 
 
@@ -4422,7 +4422,7 @@ namespace Agilent.Analytical.GC7890
             // A feature reported as supported qualifies, or an app setting named after it.
             return (m_dictSupportedFeatures != null &&
                        m_dictSupportedFeatures.TryGetValue(xmlFeature, out specialFeatureSupport) &&
-                           specialFeatureSupport == FeatureSupported.Enum_FeatureSupported_TRUE)
+                           specialFeatureSupport == FeatureSupported.Supported)
                    || GetConfigSetting<bool>(xmlFeature, false);
         }
 
@@ -4430,7 +4430,7 @@ namespace Agilent.Analytical.GC7890
         public static bool IsGCFeatureSupported(GCContextualMethod config, string xmlFeature)
         {
             // Default is false.
-            FeatureSupported specialFeatureSupport = FeatureSupported.Enum_FeatureSupported_FALSE;
+            FeatureSupported specialFeatureSupport = FeatureSupported.NotSupported;
 
             // The dictionary is rebuilt from the configuration's feature list on every call. An
             // app setting named after the feature can also force a true result.
@@ -4438,7 +4438,7 @@ namespace Agilent.Analytical.GC7890
             // Reported support, or the app setting.
             return (dParams != null &&
                     dParams.TryGetValue(xmlFeature, out specialFeatureSupport) &&
-                          specialFeatureSupport == FeatureSupported.Enum_FeatureSupported_TRUE)
+                          specialFeatureSupport == FeatureSupported.Supported)
                    || GetConfigSetting<bool>(xmlFeature, false);
         }
 

@@ -13,6 +13,12 @@ namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, ControlContainer }
 
+    /// <summary>The look and feel of a navigation bar, with its style.</summary>
+    public class NavBarLookAndFeel : UserLookAndFeel
+    {
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+    }
+
     public class NavBarGroupControlContainer : Panel
     {
     }
@@ -86,7 +92,7 @@ namespace DevExpress.XtraNavBar
 
         public NavBarGroupCollection Groups { get; }
         public BorderStyles BorderStyle { get; set; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public NavBarLookAndFeel LookAndFeel { get; } = new NavBarLookAndFeel();
         public int ShowHintInterval { get; set; }
         public object View { get; set; }
         public int ExplorerBarGroupInterval { get; set; }

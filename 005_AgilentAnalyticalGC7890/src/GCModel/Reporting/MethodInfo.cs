@@ -597,7 +597,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
 
         #region PeakEvaluationTable
 
-        public static RowType CreateBaselineAttributesRow(int i, string metric, double? min, double? max, string sigUnits, double? start, double? end)
+        public static RowType CreateBaselineAttributesRow(int i, string metric, double? min, double? max, string sigUnits, double? start = null, double? end = null)
         {
             var row = new RowType();
 
