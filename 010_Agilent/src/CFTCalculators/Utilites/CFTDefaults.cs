@@ -29,7 +29,7 @@ namespace CFTCalculators.Utilites {
             var sb = new StringBuilder();
             sb.AppendLine(CFTResources.ImportReportDescription);
             sb.AppendLine();
-            sb.AppendLine(" - " + string.Format(CFTResources.Imp_SetCarrierGas, GasIds.Display(GasID.GasHelium)));
+            sb.AppendLine(" - " + string.Format(CFTResources.Imp_SetCarrierGas, GasIds.Display(GasID.Helium)));
             sb.AppendLine(" - " + CFTResources.Imp_ImportedOven);
             // The inlet is the first restrictor with no Input.
             var inlet = model.Restrictors.FirstOrDefault(r => r.Input == null);

@@ -777,7 +777,7 @@ namespace CFTCalculators.Utilites
                     if(!isColumn)
                     {
                         dbColumnEx.NominalLength = dbColumnEx.ActualLength + total;
-                        dbColumnEx.CalibrationMode = CalibrationModeID.SoftwareMeasured;
+                        dbColumnEx.CalibrationMode = Agilent.Analytical.ColumnDB.CalibrationModeID.LENGTH_ONLY;
                     }
                     else
                     {

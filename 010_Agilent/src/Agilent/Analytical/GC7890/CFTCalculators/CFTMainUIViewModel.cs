@@ -1197,7 +1197,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     for (int idx = 0; idx < tableLength; idx++)
     {
       method.configuration.GCConfiguration.Variable.CFTDevice[idx] = new CFTDeviceVariableConfig();
-      method.configuration.GCConfiguration.Variable.CFTDevice[idx].CFTType = CFTTypeEnum.No_CFT_Type;
+      method.configuration.GCConfiguration.Variable.CFTDevice[idx].CFTType = CFTTypeEnum.Disabled;
     }
 
   }
@@ -1211,7 +1211,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
   {
     for (int i = 0; i < method.configuration.GCConfiguration.Variable.CFTDevice.Count(); i++)
     {
-      if (method.configuration.GCConfiguration.Variable.CFTDevice[i].CFTType == CFTTypeEnum.No_CFT_Type)
+      if (method.configuration.GCConfiguration.Variable.CFTDevice[i].CFTType == CFTTypeEnum.Disabled)
       {
         return i;
       }

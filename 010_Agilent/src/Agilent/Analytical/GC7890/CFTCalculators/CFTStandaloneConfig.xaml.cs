@@ -62,11 +62,11 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
             // None, Split/Splitless, PTV, MMI, SMIS/Large Volume, Pulsed PTV, MVI, and CIS.
             this._inletInfoList = new Collection<InletInfo>()
                                         {
-                                            new InletInfo(DeviceTypeID.NONE),
-                                            new InletInfo(DeviceTypeID.SPLIT_SPLITLESS),
+                                            new InletInfo(DeviceTypeID.None),
+                                            new InletInfo(DeviceTypeID.INLSPLIT),
                                             new InletInfo(DeviceTypeID.CIS),
                                             new InletInfo(DeviceTypeID.MMI),
-                                            new InletInfo(DeviceTypeID.PTV),
+                                            new InletInfo(DeviceTypeID.INLPTV),
                                             new InletInfo(DeviceTypeID.PULSED_PTV),
                                             new InletInfo(DeviceTypeID.SMIS_LARGE),
                                             new InletInfo(DeviceTypeID.MVI),

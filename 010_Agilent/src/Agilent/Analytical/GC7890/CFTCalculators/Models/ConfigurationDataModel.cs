@@ -650,7 +650,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                         GasID.Helium => GasType.He,
                         GasID.Hydrogen => GasType.H2,
                         GasID.Nitrogen => GasType.N2,
-                        GasID.Ultrapure => GasType.UltraHighPurityHelium,
+                        GasID.Ultrapure => GasType.He,
                         GasID.Argon => GasType.Ar,
                         _ => GasType.Unknown
                     };
@@ -883,9 +883,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                 case DetectorSelectionType.OTHER:
                     return DeviceTypeID.OTHER;
 
-                // MSD and UNKNOWN have no device type and both map to DeviceTypeID.UNKNOWN.
+                // MSD and UNKNOWN have no device type and both map to DeviceTypeID.Unknown.
                 default:
-                    return DeviceTypeID.UNKNOWN;
+                    return DeviceTypeID.Unknown;
             }
         }
 
@@ -1058,7 +1058,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
 
         private static DetectorSelectionType GetDetectorType(GC_ConfigurationFixedDetector fixedConfig, out bool isDual)
         {
-            DeviceTypeID type = DeviceTypeID.UNKNOWN;
+            DeviceTypeID type = DeviceTypeID.Unknown;
 
             // currently supports only zone #1
             object[] detectorArray = fixedConfig.Signal;

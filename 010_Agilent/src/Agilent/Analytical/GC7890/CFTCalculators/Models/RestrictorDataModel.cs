@@ -373,8 +373,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             _columnControlMode = new ColumnControlModeInfo();
             ColumnControlModeList = new List<ColumnControlModeInfo>()
             {
-                new ColumnControlModeInfo(ColumnFlowModeEnum.ConstFlow),
-                new ColumnControlModeInfo(ColumnFlowModeEnum.ConstAveLinearVelocity)
+                new ColumnControlModeInfo(ColumnFlowModeEnum.ConstantFlow),
+                new ColumnControlModeInfo(ColumnFlowModeEnum.LinearVelocity)
             };
 
             _isTwoByTwoInlet2 = isTwoByTwoInlet2;
@@ -442,7 +442,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     FlowToDetector.IsUsed = false;
                     if (isPassive2Way)
                         MakeupFlow.IsUsed = false;
-                    _columnControlMode.Type = ColumnFlowModeEnum.ConstFlow;
+                    _columnControlMode.Type = ColumnFlowModeEnum.ConstantFlow;
                     _columnControlModeUsed = true;
                     HoldupTime.Enabled = false;
 
@@ -474,7 +474,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     NodePressure.IsUsed = false;
                     MakeupFlow.IsUsed = false;
                     HoldupTime.Enabled = false;
-                    _columnControlMode.Type = ColumnFlowModeEnum.ConstFlow;
+                    _columnControlMode.Type = ColumnFlowModeEnum.ConstantFlow;
                 }
                 else
                 {
@@ -507,7 +507,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     // marks the control mode as used.
                     if (_cftType != CFTSplitterType.Passive2Way && _index == 0)
                     {
-                        _columnControlMode.Type = ColumnFlowModeEnum.ConstFlow;
+                        _columnControlMode.Type = ColumnFlowModeEnum.ConstantFlow;
                         _columnControlModeUsed = true;
                     }
 
@@ -544,7 +544,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                     FlowToDetector.IsUsed = false;
                     MakeupFlow.IsUsed = false;
                     HoldupTime.Enabled = false;
-                    _columnControlMode.Type = ColumnFlowModeEnum.ConstFlow;
+                    _columnControlMode.Type = ColumnFlowModeEnum.ConstantFlow;
                     _columnControlModeUsed = true;
                 }
             }
@@ -819,7 +819,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         {
             // The default Type is Undefined, which matches neither entry in RestrictorDataModel's
             // ColumnControlModeList.
-            _type = ColumnFlowModeEnum.Undefined;
+            _type = ColumnFlowModeEnum.Unused;
         }
 
         public ColumnControlModeInfo(ColumnFlowModeEnum type)

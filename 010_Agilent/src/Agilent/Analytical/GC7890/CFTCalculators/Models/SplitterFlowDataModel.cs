@@ -2031,7 +2031,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
             using (var gc = new GasChromatograph(gcMethodData))
             {
                 // Update MSD
-                ThermalZoneID defaults = ThermalZoneID.Oven;
+                ThermalZoneID defaults = ThermalZoneID.MainOven;
                 if (_configurationDataModel.HasMSDSelected)
                 {
                     // The transfer-line temperature goes to a separate MSD zone when the
@@ -2059,7 +2059,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                                     _msdDataModel.Temperature.Value;
                                 // The aux zone IDs are taken as consecutive from Aux1, so heater i
                                 // maps to Aux1 + i.
-                                defaults = ThermalZoneID.Aux1 + i;
+                                defaults = ThermalZoneID.Aux + i;
                                 break;
                             }
                         }
