@@ -5,10 +5,10 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.UIShared;
-using WS7890 = Agilent.Analytical.WS7890.Client;
 
 namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 {
+    using WS7890 = Agilent.Analytical.WS7890.Client;
     /// <summary>
     /// Dialog that asks for a name and a primary counter, then raises AddUserDefinedEMF and closes.
     /// It closes only after the name passes both the character check and the duplicate check.

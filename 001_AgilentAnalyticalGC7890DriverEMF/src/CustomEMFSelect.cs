@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Agilent.Analytical.GC7890;
-using WS7890 = Agilent.Analytical.WS7890.Client;
 
 namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 {
+    using WS7890 = Agilent.Analytical.WS7890.Client;
     /// <summary>
     /// Checklist of counters for the custom reset action. Ok saves the checked ones; Cancel saves
     /// nothing.

@@ -298,7 +298,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                 switch (cri.Type)
                 {
-                    case ControlResponseItemType._GetEMFStatus:
+                    case ControlResponseItemType.GetEMFStatus:
                         // A status response is accepted only while a status request is marked
                         // outstanding. Responses that arrive after the flag was cleared are logged
                         // and dropped.
@@ -355,7 +355,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
                         break;
 
-                    case ControlResponseItemType._SetEMFWarningThreshold:
+                    case ControlResponseItemType.SetEMFWarningThreshold:
                         Boolean result = Utility.GetFromXml<Boolean>(cri.Response);
                         if (!result)
                         {
@@ -363,7 +363,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             MessageBox.Show("Calling SetEMFWarningThreshold returned negative response.");
                         }
                         break;
-                    case ControlResponseItemType._GetTimeFormatData:
+                    case ControlResponseItemType.GetGCTimeZone:
                         {
                             // A default instance is created first. If parsing throws
                             // InvalidOperationException, that default is kept and its Offset is
@@ -388,7 +388,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             }
                         }
                         break;
-                    case ControlResponseItemType._GetGCSN_NickName:
+                    case ControlResponseItemType.GetHWText:
                         IdValue<string> nickname = Utility.GetFromXml<IdValue<string>>(cri.Response);
                         // A missing id or value ends handling silently. An id that does not start
                         // with "gc.sn" in any letter case is treated as unsolicited and throws to
@@ -413,7 +413,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             throw new UnSolicitedResponseException();
                         }
                         break;
-                    case ControlResponseItemType._GetEMF_MetaData:
+                    case ControlResponseItemType.GetEMFMetaData:
                         // The metadata is reset first, so an empty response leaves an empty list
                         // and the screen is not updated.
                         this.m_MetaData = new ListHolder<_EMF_MetaData>();
@@ -442,7 +442,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                         break;
 
-                    case ControlResponseItemType._GetGCContextualMethod:
+                    case ControlResponseItemType.GetMethod:
                         GCContextualMethod gcMeth = Utility.GetFromXml<GCContextualMethod>(cri.Response);
                         // gcMeth and its configuration are dereferenced without a null check. The
                         // screen receives the values only when it exists and a GC configuration is
@@ -459,7 +459,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
                         break;
 
-                    case ControlResponseItemType._CheckForGCOwnership:
+                    case ControlResponseItemType.HasOwnership:
                         m_hasOwnership = Utility.GetFromXml<Boolean>(cri.Response);
                         if (m_EMFScreen != null)
                         {
@@ -469,11 +469,11 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                     // These response types need no handling here and are accepted silently. Any
                     // type not listed throws UnSolicitedResponseException.
-                    case ControlResponseItemType._GetSignalLoggingStatus:
-                    case ControlResponseItemType._StartSignalLogging:
-                    case ControlResponseItemType._StopSignalLogging:
-                    case ControlResponseItemType._ConfigureSignalLogging:
-                    case ControlResponseItemType._Void:
+                    case ControlResponseItemType.GetSignalLoggingStatus:
+                    case ControlResponseItemType.StartSignalLogging:
+                    case ControlResponseItemType.StopSignalLogging:
+                    case ControlResponseItemType.ConfigureSignalLogging:
+                    case ControlResponseItemType.Unknown:
                         break;
                     default:
                         tsEMF.TraceEvent(TraceEventType.Warning, 0, "Unsolicited response received. Throwing UnSolicitedResponseException.. (" + xmlResponse + ")");
@@ -555,7 +555,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             tsEMF.TraceEvent(TraceEventType.Information, 0, "Generating EMF Status request.");
 
                             ControlRequestItem cri = new ControlRequestItem();
-                            cri.Type = ControlRequestItemType._GetEMFStatus;
+                            cri.Type = ControlRequestItemType.GetEMFStatus;
                             // This movement of StatusRequestSent=true here is relevant. Do not move it around.
                             // executing StatusRequestSent=true & useless OnRequestResponse(cri) in parallel is what this arrangement avoids.
                             StatusRequestSent = true;
@@ -588,7 +588,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             using (new ScopeTracer(tsEMF, "HandleDefaultthresholdRequest"))
             {
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._SetEMFDefaultThreshold;
+                cri.Type = ControlRequestItemType.SetDefaultThreshold;
                 cri.ParamsXml = Utility.PutToXml(valueArg);
                 QueueRequestResponse(cri);
             }
@@ -605,7 +605,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             using (new ScopeTracer(tsEMF, "HandleSetWaringThresholdRequest"))
             {
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._SetEMFWarningThreshold;
+                cri.Type = ControlRequestItemType.SetEMFWarningThreshold;
                 EMF_ThresholdParameterArgsListHolder eventArgsLH = new EMF_ThresholdParameterArgsListHolder(new EMF_ThresholdParameterArgs[] { valueArgs });
                 cri.ParamsXml = Utility.PutToXml(eventArgsLH);
                 QueueRequestResponse(cri);
@@ -617,7 +617,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             using (new ScopeTracer(tsEMF, "HandleSetErrorThresholdRequest"))
             {
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._SetEMFErrorThreshold;
+                cri.Type = ControlRequestItemType.SetEMFErrorThreshold;
                 EMF_ThresholdParameterArgsListHolder eventArgsLH = new EMF_ThresholdParameterArgsListHolder(new EMF_ThresholdParameterArgs[] { valueArgs });
                 cri.ParamsXml = Utility.PutToXml(eventArgsLH);
                 QueueRequestResponse(cri);
@@ -630,7 +630,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
 
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._RegisterUserDefinedEMF;
+                cri.Type = ControlRequestItemType.AddUserDefinedEMF;
                 UserDefinedEMF_ParameterArgs eventArgs = new UserDefinedEMF_ParameterArgs();
                 eventArgs.Description = NameArg;
                 // The counter type is sent as the decimal text of its integer value.
@@ -645,7 +645,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             using (new ScopeTracer(tsEMF, "HandleAddUserDefinedEMFRequest"))
             {
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._DeregisterUserDefinedEMF;
+                cri.Type = ControlRequestItemType.RemoveUserDefinedEMF;
                 // Only the counter's Id is sent to deregister it.
                 cri.ParamsXml = Utility.PutToXml(userDefinedEMFArg.Id);
                 QueueRequestResponse(cri);
@@ -657,7 +657,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             using (new ScopeTracer(tsEMF, "HandleResetEMFRequest"))
             {
                 ControlRequestItem cri = new ControlRequestItem();
-                cri.Type = ControlRequestItemType._ResetEMF;
+                cri.Type = ControlRequestItemType.ResetEMF;
                 // Only the ID is sent to reset a counter, and ValueArg is not used.
                 cri.ParamsXml = Utility.PutToXml(IDArg);
                 QueueRequestResponse(cri);
@@ -671,7 +671,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         {
             tsEMF.TraceEvent(TraceEventType.Verbose, 0, "EMF Update requested by UI. Calling GenerateEMFStatusRequest.");
             ControlRequestItem cri = new ControlRequestItem();
-            cri.Type = ControlRequestItemType._GetEMFStatus;
+            cri.Type = ControlRequestItemType.GetEMFStatus;
             cri.ParamsXml = String.Empty;
             // The flag is set and then left set until the status response clears it. While it is
             // set, timer ticks skip, so a refresh and a poll are never outstanding together.
@@ -695,7 +695,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             //Instantiate an instance and send the ControlRequest. Make note of these variables: "type", "paramsxml"
             ControlRequestItem cri = new ControlRequestItem();
-            cri.Type = ControlRequestItemType._GetGCSN_NickName;
+            cri.Type = ControlRequestItemType.GetHWText;
             cri.ParamsXml = "GC.SN";
             // Requests in this method go out synchronously through OnRequestResponse on this pool
             // thread. The serial number can only be set in time if the host answers within the
@@ -712,17 +712,17 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // The same request object is reused for each request. Type and ParamsXml are
             // overwritten in turn, which works only because each send serializes the object before
             // the next change.
-            cri.Type = ControlRequestItemType._GetGCContextualMethod;
+            cri.Type = ControlRequestItemType.GetMethod;
             cri.ParamsXml = String.Empty;
             OnRequestResponse(cri);
 
-            cri.Type = ControlRequestItemType._GetEMF_MetaData;
+            cri.Type = ControlRequestItemType.GetEMFMetaData;
             OnRequestResponse(cri);
 
-            cri.Type = ControlRequestItemType._CheckForGCOwnership;
+            cri.Type = ControlRequestItemType.HasOwnership;
             OnRequestResponse(cri);
 
-            cri.Type = ControlRequestItemType._GetTimeFormatData;
+            cri.Type = ControlRequestItemType.GetGCTimeZone;
             OnRequestResponse(cri);
 
             // The interval is in seconds and defaults to 60. A value in the EMFFrequency setting

@@ -1144,7 +1144,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // setEMFxmlOnUIThread restores it when m_CursorChanged is set.
             this.Cursor = Cursors.WaitCursor;
             UserAction ua = new UserAction();
-            ua.ActionType = ControlRequestItemType.SetWarningThreshold;
+            ua.ActionType = ControlRequestItemType.SetEMFWarningThreshold;
             ua.ID = arg.ID;
             ua.TimeStamp = DateTime.Now;
             ua.Value = arg.Value;
@@ -1172,7 +1172,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         {
             this.Cursor = Cursors.WaitCursor;
             UserAction ua = new UserAction();
-            ua.ActionType = ControlRequestItemType.SetErrorThreshold;
+            ua.ActionType = ControlRequestItemType.SetEMFErrorThreshold;
             ua.ID = arg.ID;
             ua.TimeStamp = DateTime.Now;
             ua.Value = arg.Value;

@@ -1,4 +1,3 @@
-using Agilent.Analytical.Diagnostics.UserInterface;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -6,7 +6,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
     using System.Drawing.Drawing2D;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
-    using Agilent.Analytical.GC7890.Utility;
+    using static Agilent.Analytical.GC7890.Utility;
 
     /// <summary>
     /// EMFReportTable contains the table format info
@@ -327,7 +327,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             bool tempB1 = false;
             // Only major version 6 and later (Vista onward) is queried, so the UxTheme call is
             // never made on earlier systems.
-            if (Environment.OSVersion.Version.Major > 5)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major > 5)
             {
                 tempB1 = IsThemeActive();
             }

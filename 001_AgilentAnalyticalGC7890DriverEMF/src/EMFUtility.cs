@@ -7,12 +7,6 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.WS7890.Client;
-using Cerberus.CommonLib;
-using Cerberus.CommonLib.Schema.UIShared;
-using Cerberus.UI.Utility.UserControls;
-using Cerberus.UI.Utility.UserControls.SortTreeView;
-using Cerberus.UI.Utility.Utility;
-using RapidControlIF;
 
 namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 {
@@ -270,7 +264,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("GoldSeal.Injections")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Gold_Seal_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.GoldSeal_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Liner_O_Ring.Injections")) {
@@ -278,19 +272,19 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("SplitVentTrap.Injections")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.SplitVent_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.SplitVentTrap_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("TopWeldmentO_Ring.Injections")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Top_Weldment_O_Ring_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.TopWeldmentO_Ring_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("ColumnAdapterSilverSeal.Injections")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Seal_Nut_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.ColumnAdapterSilverSeal_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("TeflonFerrule.Injections")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Teflon_Cap_Ferrule_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.TeflonFerrule_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Septumless_Head.Injections")) {
@@ -298,19 +292,19 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Inlet_Cryo_Cooling_Cycles")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Cryo_Cooling_Cycles).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.Inlet_Cryo_Cooling_Cycles).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("GoldSeal.Age")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Gold_Seal_Change_Date).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.GoldSeal_Age).ToString();
           EMF_ID.Type = _EMF_Type.Time;
         }
         else if (resourceIDArg.Contains("Liner_Age")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Liner_Change_Date).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.Liner_Age).ToString();
           EMF_ID.Type = _EMF_Type.Time;
         }
         else if (resourceIDArg.Contains("O_ring.Age")) {
-          EMF_ID.EMF_ID = ((int)Inlet_EMF.Top_Weldment_O_Ring_Change_Date).ToString();
+          EMF_ID.EMF_ID = ((int)Inlet_EMF.O_ring_Age).ToString();
           EMF_ID.Type = _EMF_Type.Time;
         }
         }
@@ -318,7 +312,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
       // Bead.BaselineOffset have to be checked before shorter ones that also match them.
       if (EMF_ID.EMF_ID == null && device == Device_Enum.Front_Detector) {
         if (resourceIDArg.Contains("CollectorAssembly.Injections")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Collector_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.CollectorAssembly_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Jet.Injections")) {
@@ -326,27 +320,27 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Ignitor.On")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Ignitor_OnTime).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Ignitor_On).ToString();
           EMF_ID.Type = _EMF_Type.Duration;
         }
         else if (resourceIDArg.Contains("SwitchingSolenoid.On")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Switching_Solenoid_On_Time).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.SwitchingSolenoid_On).ToString();
           EMF_ID.Type = _EMF_Type.Duration;
         }
         else if (resourceIDArg.Contains("Filament.On")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Filament_On_Time).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Filament_On).ToString();
           EMF_ID.Type = _EMF_Type.Duration;
         }
         else if (resourceIDArg.Contains("InsertLiner.Injections")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Insert_Liner_Injections_On).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.InsertLiner_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("TimeSinceWipeTest")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Time_Since_Last_Wipe_Test).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.TimeSinceWipeTest).ToString();
           EMF_ID.Type = _EMF_Type.Time;
         }
         else if (resourceIDArg.Contains("Bead.Injections")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_Rod_Injections).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Ceramics.Injections")) {
@@ -354,63 +348,63 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Bead.BaselineOffset")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_Voltage_Offset).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_BaselineOffset).ToString();
           EMF_ID.Type = _EMF_Type.Current;
         }
         else if (resourceIDArg.Contains("Bead.BaselineVoltage")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_Baseline_Level).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_BaselineVoltage).ToString();
           EMF_ID.Type = _EMF_Type.Current;
         }
         else if (resourceIDArg.Contains("Bead.IntegralOfCurrent")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_Charge).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_IntegralOfCurrent).ToString();
           EMF_ID.Type = _EMF_Type.Current;
         }
         else if (resourceIDArg.Contains("Bead.On")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_On_Time).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Bead_On).ToString();
           EMF_ID.Type = _EMF_Type.Duration;
         }
 
         else if (resourceIDArg.Contains("Ignitor.Injections")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Ignitor_Cycles).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.Ignitor_Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("PhotomultiplierTube.On")) {
-          EMF_ID.EMF_ID = ((int)Detector_EMF.Photomultiplier_Tube_On_Time).ToString();
+          EMF_ID.EMF_ID = ((int)Detector_EMF.PhotomultiplierTube_On).ToString();
           EMF_ID.Type = _EMF_Type.Duration;
         }
         }
       if (EMF_ID.EMF_ID == null && device == Device_Enum.Column1) {
         if (resourceIDArg.Contains("Injections")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Injections).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("OvenCycles")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.OvenCycles).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
 
         }
         else if (resourceIDArg.Contains("Length")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Length).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Run_Count")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Run_Count).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Time_over_programmed_Max")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Time_over_programmed_Max).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Time_over_Max_temperature")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Time_over_Max_temperature).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Max_applied_temperature")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.Max_applied_temperature).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("On_time")) {
-          EMF_ID.EMF_ID = ((int)Column_EMF.Column_Age).ToString();
+          EMF_ID.EMF_ID = ((int)Column_EMF.On_time).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
       }
@@ -424,11 +418,11 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Syringe.Age")) {
-          EMF_ID.EMF_ID = ((int)Injector_EMF.Syringe_Change_Date).ToString();
+          EMF_ID.EMF_ID = ((int)Injector_EMF.Syringe_Age).ToString();
           EMF_ID.Type = _EMF_Type.Time;
         }
         else if (resourceIDArg.Contains("TotalPlungerMoves")) {
-          EMF_ID.EMF_ID = ((int)Injector_EMF.Total_Plunger_Moves).ToString();
+          EMF_ID.EMF_ID = ((int)Injector_EMF.TotalPlungerMoves).ToString();
           EMF_ID.Type = _EMF_Type.Integer;
         }
 
@@ -443,7 +437,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           EMF_ID.Type = _EMF_Type.Integer;
         }
         else if (resourceIDArg.Contains("Max_Temperature")) {
-          EMF_ID.EMF_ID = ((int)Valve_EMF.Maxium_Temperature).ToString();
+          EMF_ID.EMF_ID = ((int)Valve_EMF.Valve_Max_Temperature).ToString();
           EMF_ID.Type = _EMF_Type.Current;
         }
       }
@@ -463,8 +457,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
     public static string[] getLogEntryFromRequest(ControlRequestItem request, Identity thisGC) {
       string[] logMessage = new string[] { string.Empty };
       switch (request.Type) {
-      case ControlRequestItemType.GC_SetEMFWarning_list:
-      case ControlRequestItemType.GC_SetEMF_ErrorSIL_List:
+      case ControlRequestItemType.SetEMFWarningThreshold:
+      case ControlRequestItemType.SetEMFErrorThreshold:
         EMF_ThresholdParameterArgsListHolder holder = Utility.GetFromXml<EMF_ThresholdParameterArgsListHolder>(request.ParamsXml);
 
         if (holder != null) {
@@ -516,10 +510,10 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // A disabled threshold is logged without a value, even though ValueString was computed
             // above.
             if (arg.Enable) {
-              logMessage[messageIndex] = String.Format(EMFUtility.ThresholdSet_LogMessage, request.Type == ControlRequestItemType.GC_SetEMFWarning_list ? EMFUtility.Warning : EMFUtility.ErrorThreshold, ValueString, getDeviceName(arg.ID.Device_ID, arg.ID.Device_ID_Label, thisGC) + " " + getEMFName(arg.ID.Device_ID, arg.ID.EMF_ID, arg.ID.EMF_ID_Label));
+              logMessage[messageIndex] = String.Format(EMFUtility.ThresholdSet_LogMessage, request.Type == ControlRequestItemType.SetEMFWarningThreshold ? EMFUtility.Warning : EMFUtility.ErrorThreshold, ValueString, getDeviceName(arg.ID.Device_ID, arg.ID.Device_ID_Label, thisGC) + " " + getEMFName(arg.ID.Device_ID, arg.ID.EMF_ID, arg.ID.EMF_ID_Label));
             }
             else {
-              logMessage[messageIndex] = String.Format(EMFUtility.ThresholdDisabled_LogMessage, request.Type == ControlRequestItemType.GC_SetEMFWarning_list ? EMFUtility.Warning : EMFUtility.ErrorThreshold, getDeviceName(arg.ID.Device_ID, arg.ID.Device_ID_Label, thisGC) + " " + getEMFName(arg.ID.Device_ID, arg.ID.EMF_ID, arg.ID.EMF_ID_Label));
+              logMessage[messageIndex] = String.Format(EMFUtility.ThresholdDisabled_LogMessage, request.Type == ControlRequestItemType.SetEMFWarningThreshold ? EMFUtility.Warning : EMFUtility.ErrorThreshold, getDeviceName(arg.ID.Device_ID, arg.ID.Device_ID_Label, thisGC) + " " + getEMFName(arg.ID.Device_ID, arg.ID.EMF_ID, arg.ID.EMF_ID_Label));
             }
             // The index stops at the last slot, so it cannot run past the array even when the list
             // holds only one item.
@@ -531,7 +525,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
 
         break;
-      case ControlRequestItemType.GC_ResetEMF:
+      case ControlRequestItemType.ResetEMF:
         // A null result from GetFromXml is dereferenced right away in the next line, so ParamsXml
         // must hold a valid _EMF_ID_Type.
         _EMF_ID_Type ID = Utility.GetFromXml<_EMF_ID_Type>(request.ParamsXml);

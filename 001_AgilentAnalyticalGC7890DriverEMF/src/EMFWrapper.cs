@@ -4,7 +4,6 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.Driver.EMFNameSpace;
 using Agilent.Analytical.GC7890;
 using System.Diagnostics;
-using Agilent.Analytical.GC7890.Driver.Source.FormatData.Setting;
 
 namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 {
@@ -131,7 +130,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 // The parse only checks Device_ID against Device_Enum and traces a warning when it
                 // does not match. The name below is built whatever the outcome.
-                EMFWrapper.Device_Enum curDevice = (EMFWrapper.Device_Enum)Enum.Parse(typeof(EMFWrapper.Device_Enum), this.Id.Device_ID);
+                Device_Enum curDevice = (Device_Enum)Enum.Parse(typeof(Device_Enum), this.Id.Device_ID);
             }
             catch (ArgumentNullException)
             {

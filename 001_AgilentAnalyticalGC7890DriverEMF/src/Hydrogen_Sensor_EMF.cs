@@ -5,8 +5,9 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
     public enum Hydrogen_Sensor_EMF
     {
         /// <summary>
-        /// The only item for this device; starts at 1.
+        /// Items start at 1.
         /// </summary>
-        OnTimeSinceCalibration = 1
+        OnTimeSinceCalibration = 1,
+        MotorRotations = 2
     }
 }

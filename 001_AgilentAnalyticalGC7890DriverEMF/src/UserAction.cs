@@ -97,7 +97,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             switch (m_ActionType)
             {
-                case ControlRequestItemType.ePutEMFIsThresholdActive:
+                case ControlRequestItemType.SetEMFErrorThreshold:
                     // Device name and counter name joined with a space become the first format
                     // argument.
                     string eAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +                                                 
@@ -109,7 +109,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                                                             EMFUtility.ErrorThreshold + " " + EMFUtility.Threshold, 
                                                                             strValue);
                     break;
-                case ControlRequestItemType.ePutEMFIsThresholdActiveWarning:
+                case ControlRequestItemType.SetEMFWarningThreshold:
                     string wAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                 EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     // Same format as the error threshold line, with only the threshold label
@@ -119,14 +119,14 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                                                             EMFUtility.Warning + " " + EMFUtility.Threshold, 
                                                                             strValue);
                     break;
-                case ControlRequestItemType.eSetEMFReset:
+                case ControlRequestItemType.ResetEMF:
                     string resetAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                  EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     actionString = string.Format(EMFUtility.UserActionReport_ResetAction,
                                                                             resetAction,
                                                                             EMFUtilityClass.getEMFPrintValue(Value, ID));
                     break;
-                case ControlRequestItemType.ePutEMFThresholdToDefault:
+                case ControlRequestItemType.SetDefaultThreshold:
                     string defThresholdAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                                 EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     actionString = string.Format(EMFUtility.UserActionReport_SetDefaultThresholdAction,
