@@ -764,7 +764,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             // The metadata key is built from the device and counter ids; a counter
                             // with no entry makes the dictionary lookup throw.
                             metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                            value = value + " " + metaData.LocalizedUnits(EMFUtility.Injection_Unit);
+                            value = value + " " + EMFDisplay.LocalizedUnits(metaData, EMFUtility.Injection_Unit);
 
                             // The threshold number format follows whichever field is specified on
                             // the counter's current value, not on the threshold itself.
@@ -786,7 +786,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                     warningValue = emf.Value.StringValue;
 
                                 metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                                warningValue = warningValue + " " + metaData.LocalizedUnits(EMFUtility.Injection_Unit);
+                                warningValue = warningValue + " " + EMFDisplay.LocalizedUnits(metaData, EMFUtility.Injection_Unit);
                             }
 
                             if (emf.ErrorThreshold != null && emf.ErrorThreshold.Enable)
@@ -807,7 +807,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                     serviceDueValue = emf.Value.StringValue;
 
                                 metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                                serviceDueValue = serviceDueValue + " " + metaData.LocalizedUnits(EMFUtility.Injection_Unit);
+                                serviceDueValue = serviceDueValue + " " + EMFDisplay.LocalizedUnits(metaData, EMFUtility.Injection_Unit);
                             }
                         }
                         else if (
@@ -831,7 +831,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                 value = emf.Value.StringValue;
 
                             metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                            value = value + " " + metaData.LocalizedUnits(string.Empty);
+                            value = value + " " + EMFDisplay.LocalizedUnits(metaData, string.Empty);
 
                             if (emf.WarningThreshold != null && emf.WarningThreshold.Enable)
                             {
@@ -851,7 +851,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                     warningValue = emf.Value.StringValue;
 
                                 metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                                warningValue = warningValue + " " + metaData.LocalizedUnits(string.Empty);
+                                warningValue = warningValue + " " + EMFDisplay.LocalizedUnits(metaData, string.Empty);
                             }
 
                             if (emf.ErrorThreshold != null && emf.ErrorThreshold.Enable)
@@ -872,7 +872,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                     serviceDueValue = emf.Value.StringValue;
 
                                 metaData = MetaData[EMFWrapper.generateHashCode(emf.Id.Device_ID, emf.Id.EMF_ID)];
-                                serviceDueValue = serviceDueValue + " " + metaData.LocalizedUnits(string.Empty);
+                                serviceDueValue = serviceDueValue + " " + EMFDisplay.LocalizedUnits(metaData, string.Empty);
                             }
                         }
 

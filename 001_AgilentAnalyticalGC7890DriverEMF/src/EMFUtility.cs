@@ -798,7 +798,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
     /// Sets all three representations from one double. The integer fields are marked specified only
     /// when the value fits them.
     /// </summary>
-    public static void SetAllValues(_EMF_ValueType target, double value) {
+    public static void SetAllValues(this _EMF_ValueType target, double value) {
       target.DoubleValue = value;
       target.DoubleValueSpecified = true;
       SetUintValue(target, value);
