@@ -59,7 +59,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
           // A null entry stored for a device is also kept, because the replacement is skipped when
           // compareEv is null.
-          if ((compareEv != null) && (compareEv.ThresholdType != _ThresholdType.Error))
+          if ((compareEv != null) && (compareEv.ThresholdType != _ThresholdType.ERROR))
           {
             deviceEMFMap[ev.EMF.Device_ID] = ev;
           }
@@ -91,13 +91,13 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
           // An Error threshold writes a per-device line at once, while a Warning only raises a
           // flag that leads to one shared line after the loop.
           switch (ev.ThresholdType) {
-          case (_ThresholdType.Error):
+          case (_ThresholdType.ERROR):
             {
               isWarningPresent = true;
               sb.AppendLine(String.Format(u18N.EMF_StatusWarning, deviceName));
             }
             break;
-          case(_ThresholdType.Warning):
+          case(_ThresholdType.WARNING):
             {
               isDuePresent = true;
             }

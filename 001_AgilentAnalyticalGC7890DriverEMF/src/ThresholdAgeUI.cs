@@ -234,7 +234,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                     switch (this.Type)
                     {
-                        case _ThresholdType.Warning:
+                        case _ThresholdType.WARNING:
 
                             // Enabling a warning proposes the error limit if one exists. Otherwise
                             // it proposes the enabled warning plus 20%, and failing that the
@@ -256,7 +256,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                             break;
 
-                        case _ThresholdType.Error:
+                        case _ThresholdType.ERROR:
 
                             // Enabling an error proposes the warning limit if one exists.
                             // Otherwise it proposes the enabled error minus 20%, and failing that

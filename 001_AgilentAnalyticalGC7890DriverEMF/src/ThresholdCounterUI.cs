@@ -171,7 +171,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                         switch (this.m_type)
                         {
-                            case _ThresholdType.Warning:
+                            case _ThresholdType.WARNING:
 
                                 // An enabled warning proposes the error limit if that is not below
                                 // it, or else the warning plus 20%. For example, warning 500 and
@@ -197,7 +197,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                 break;
 
 
-                            case _ThresholdType.Error:
+                            case _ThresholdType.ERROR:
                                 // An enabled error proposes the warning limit if that is not above
                                 // it, or else the error minus 20%. For example, error 1000 and
                                 // warning 1200 give 800.

@@ -208,7 +208,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             // Enabling the warning limit starts from the error limit if that has a
                             // value. Otherwise it adds 20% to an enabled warning limit, or to the
                             // current EMF value.
-                            case _ThresholdType.Warning:
+                            case _ThresholdType.WARNING:
                                 /* Now determine actual logic. I need to determine the value for the new Threshold.
                                  * I really need to have a sensible value to push in as the new threshold. Windows
                                  * implementation does not provide this. So I'm going to try something myself.
@@ -237,7 +237,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             // Enabling the error limit starts from the warning limit if that has a
                             // value. Otherwise it takes 20% off an enabled error limit, or adds
                             // 20% to the current EMF value.
-                            case _ThresholdType.Error:
+                            case _ThresholdType.ERROR:
                                 /* Now determine actual logic. I need to determine the value for the new Threshold.
                                  * I really need to have a sensible value to push in as the new threshold. Windows
                                  * implementation does not provide this. So I'm going to try something myself.
