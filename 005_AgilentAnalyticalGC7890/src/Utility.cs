@@ -17,7 +17,7 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.MigrationInterface;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 
 using Column = Agilent.Analytical.JaldeZa.Column;
 
@@ -38,7 +38,7 @@ using System.IO.Compression;
 
 namespace Agilent.Analytical.GC7890
 {
-	public static class Utility 
+	public static partial class Utility 
 	{
 		/// <summary>
 		/// This is also the cap that TotalRampTime applies.
@@ -731,14 +731,14 @@ namespace Agilent.Analytical.GC7890
         public static double GetTimeInRun(Status status)
         {
             // The time is 0 unless the instrument is running or in post-run.
-            if (null == status || (status.RunState != RunStateEnum.PostRun && status.RunState != RunStateEnum.Run))
+            if (null == status || (status.RunState != RunStateEnum.POST_RUN && status.RunState != RunStateEnum.RUN))
                 return 0;
 
 			double startTime = status.StartTime.TotalMinutes;  // TimeInRun (deprecated in favor of StartTime) gives this value, but rounded to 3 digits
 			double dataTime = status.DataTime.TotalMinutes;    // WS7890 devices don't send back reporting times, but this gives us an approximation
 
             // In post-run the elapsed time is measured back from the start time to the data time.
-            if (status.RunState == RunStateEnum.PostRun)
+            if (status.RunState == RunStateEnum.POST_RUN)
                 return startTime - dataTime;
 
 			double stopTime = status.StopTime.TotalMinutes;  // Run has just started (internal StopTime = 0) or has stopped (StopTime = length of last run)
@@ -760,7 +760,7 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public static bool IsRampedControl(ColumnFlowModeEnum mode)
         {
-            return (mode == ColumnFlowModeEnum.ProgrammedFlow) || (mode == ColumnFlowModeEnum.ProgrammedPressure);
+            return (mode == ColumnFlowModeEnum.ProgrammedFlow) || (mode == ColumnFlowModeEnum.PressureProgramming);
         }
 
         /// <summary>
@@ -1496,17 +1496,17 @@ namespace Agilent.Analytical.GC7890
             Type ty = o1.GetType();
             if (ty == typeof(OnOffState))
             {
-                if ((OnOffState)o1 == OnOffState.Unknown)
-                    o1 = OnOffState.Off;
-                if ((OnOffState)o2 == OnOffState.Unknown)
-                    o2 = OnOffState.Off;
+                if ((OnOffState)o1 == OnOffState.UNKNOWN)
+                    o1 = OnOffState.OFF;
+                if ((OnOffState)o2 == OnOffState.UNKNOWN)
+                    o2 = OnOffState.OFF;
             }
             else if (ty == typeof(DetectorMethodSetpointsState))
             {
                 if ((DetectorMethodSetpointsState)o1 == DetectorMethodSetpointsState.UNKNOWN)
-                    o1 = DetectorMethodSetpointsState.OFF;
+                    o1 = DetectorMethodSetpointsState.Off;
                 if ((DetectorMethodSetpointsState)o2 == DetectorMethodSetpointsState.UNKNOWN)
-                    o2 = DetectorMethodSetpointsState.OFF;
+                    o2 = DetectorMethodSetpointsState.Off;
             }
 
 
@@ -2090,10 +2090,10 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case PressureUnitsEnum.PSI: return EPressureUnits.PSI;
-                case PressureUnitsEnum.kPA: return EPressureUnits.kPa;
-                case PressureUnitsEnum.Bar: return EPressureUnits.bar;
+                case PressureUnitsEnum.KPA: return EPressureUnits.KPA;
+                case PressureUnitsEnum.BAR: return EPressureUnits.BAR;
             }
-            return EPressureUnits.bar;
+            return EPressureUnits.BAR;
         }
 
         public static PressureUnitsEnum wsPU(EPressureUnits wspu)
@@ -2101,10 +2101,10 @@ namespace Agilent.Analytical.GC7890
             switch (wspu)
             {
                 case EPressureUnits.PSI: return PressureUnitsEnum.PSI;
-                case EPressureUnits.kPa: return PressureUnitsEnum.kPA;
-                case EPressureUnits.bar: return PressureUnitsEnum.Bar;
+                case EPressureUnits.KPA: return PressureUnitsEnum.KPA;
+                case EPressureUnits.BAR: return PressureUnitsEnum.BAR;
             }
-            return PressureUnitsEnum.Bar;
+            return PressureUnitsEnum.BAR;
         }
 
         /// <summary>
@@ -2455,17 +2455,17 @@ namespace Agilent.Analytical.GC7890
             {
                 default:
                     return GCLists.TAuxName.Display(id);
-                case ThermalZoneID.AuxA:
+                case ThermalZoneID.Aux:
                     // Zone naming depends on the instrument model.
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
-                        return GCLists.PositionIds.Display(PositionID.AuxA);
+                        return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDEII))
-                        return GCLists.PositionIds.Display(PositionID.MSD1);
+                        return GCLists.PositionIds.Display(PositionID.MSD_TRANSFER_LINE);
                     return GCLists.TAuxName.Display(id);
-                case ThermalZoneID.AuxB:
+                case ThermalZoneID.Aux2:
                     // Either model covered by IsModelRiptide gets the position name.
                     if (thisGC.IsModelRiptide())
-                        return GCLists.PositionIds.Display(PositionID.AuxB);
+                        return GCLists.PositionIds.Display(PositionID.USER_CONFIGURABLE);
                     return GCLists.TAuxName.Display(id);
             }
         }
@@ -4014,7 +4014,7 @@ namespace Agilent.Analytical.GC7890
                 IsGCModelNumber(GC78SeriesModelNumber.MODEL_RIPTIDEII))
                 return ThermalZoneID.Tco_FrontLTM;
             else
-                return ThermalZoneID.AuxC;
+                return ThermalZoneID.Aux3;
         }
 
 
@@ -4422,7 +4422,7 @@ namespace Agilent.Analytical.GC7890
             // A feature reported as supported qualifies, or an app setting named after it.
             return (m_dictSupportedFeatures != null &&
                        m_dictSupportedFeatures.TryGetValue(xmlFeature, out specialFeatureSupport) &&
-                           specialFeatureSupport == FeatureSupported.Enum_FeatureSupported_TRUE)
+                           specialFeatureSupport == FeatureSupported.Supported)
                    || GetConfigSetting<bool>(xmlFeature, false);
         }
 
@@ -4430,7 +4430,7 @@ namespace Agilent.Analytical.GC7890
         public static bool IsGCFeatureSupported(GCContextualMethod config, string xmlFeature)
         {
             // Default is false.
-            FeatureSupported specialFeatureSupport = FeatureSupported.Enum_FeatureSupported_FALSE;
+            FeatureSupported specialFeatureSupport = FeatureSupported.NotSupported;
 
             // The dictionary is rebuilt from the configuration's feature list on every call. An
             // app setting named after the feature can also force a true result.
@@ -4438,7 +4438,7 @@ namespace Agilent.Analytical.GC7890
             // Reported support, or the app setting.
             return (dParams != null &&
                     dParams.TryGetValue(xmlFeature, out specialFeatureSupport) &&
-                          specialFeatureSupport == FeatureSupported.Enum_FeatureSupported_TRUE)
+                          specialFeatureSupport == FeatureSupported.Supported)
                    || GetConfigSetting<bool>(xmlFeature, false);
         }
 
@@ -4473,7 +4473,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Styles a ramp with the given color.
         /// </summary>
-        public static void SetAppearance(Ramp ramp, Color color)
+        public static void SetAppearance(RampTable ramp, Color color)
         {
             // They don't want lucid in 7890B/9000
             if (Lucid.NoLucid) 
@@ -4494,7 +4494,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Uses the default color.
         /// </summary>
-        public static void SetAppearance(Ramp ramp)
+        public static void SetAppearance(RampTable ramp)
         {
             // This uses the standard window color.
             SetAppearance(ramp, Lucid.AgWindow);
@@ -4527,8 +4527,8 @@ namespace Agilent.Analytical.GC7890
             foreach ( Control c in controls )
             {
                 // A Ramp is styled by the overload above.
-                if (c is Ramp)
-                    SetAppearance((Ramp)c);
+                if (c is RampTable)
+                    SetAppearance((RampTable)c);
                 else if ( c is DevExpress.XtraTab.XtraTabControl )
                     SetAppearance((DevExpress.XtraTab.XtraTabControl)c);
                 else
@@ -4824,7 +4824,7 @@ namespace Agilent.Analytical.GC7890
             {
                 for (int i = 0; i < v.Column.Length; i++)
                 {
-                    if (v.Column[i] != null && v.Column[i].OutletConnection == PneumaticConnectionEnum.SwitchedToMS)
+                    if (v.Column[i] != null && v.Column[i].OutletConnection == PneumaticConnectionEnum.VACUUM)
                     {
                         retVal.Add(i);
                     }
@@ -4923,7 +4923,7 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public static Agilent.Analytical.UIShared.QPInfo TorrUnits = new QPInfo
         {
-            UnitsType = UnitsTypes.QP_PRESSURE,
+            UnitsType = UnitsTypes.Pressure,
             DisplayMultiplier = 760.0 / FlowEngine.PNTP,
             DisplayOffset = 760.0,
             DisplayUnits = "Torr",
