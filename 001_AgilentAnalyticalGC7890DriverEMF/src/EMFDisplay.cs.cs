@@ -183,7 +183,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 {
                     // CUSTOM and ENUM match no branch, so no editor is built and the "not
                     // specified" label stays visible.
-                    if ((EMF.Id.Type == _EMF_Type.INT) || (EMF.Id.Type == _EMF_Type.UINT) || (EMF.Id.Type == _EMF_Type.BYTE))
+                    if ((EMF.Id.Type == _EMF_Type.Integer) || (EMF.Id.Type == _EMF_Type.UINT) || (EMF.Id.Type == _EMF_Type.BYTE))
                     {
                         this.m_WarningUIInterface = new ThresholdCounterUI(EMF, m_bHasOwnership, _ThresholdType.WARNING); 
                     }
@@ -195,7 +195,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                     {
                         this.m_WarningUIInterface = new ThresholdAgeUI(EMF, m_bHasOwnership, _ThresholdType.WARNING);
                     }
-                    else if (EMF.Id.Type == _EMF_Type.SPAN)
+                    else if (EMF.Id.Type == _EMF_Type.Duration)
                     {
                         this.m_WarningUIInterface = new ThresholdTimeSpanUI(EMF, m_bHasOwnership, EMF.WarningThreshold, _ThresholdType.WARNING);
                     }
@@ -232,7 +232,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                 if ((supportsError) && null != EMF.ErrorThreshold)
                 {
-                    if ((EMF.Id.Type == _EMF_Type.INT) || (EMF.Id.Type == _EMF_Type.UINT) || (EMF.Id.Type == _EMF_Type.BYTE))
+                    if ((EMF.Id.Type == _EMF_Type.Integer) || (EMF.Id.Type == _EMF_Type.UINT) || (EMF.Id.Type == _EMF_Type.BYTE))
                     {
                         this.m_ErrorUIInterface = new ThresholdCounterUI(EMF, m_bHasOwnership, _ThresholdType.ERROR); 
                     }
@@ -244,7 +244,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                     {
                         this.m_ErrorUIInterface = new ThresholdAgeUI(EMF, m_bHasOwnership, _ThresholdType.ERROR);
                     }
-                    else if (EMF.Id.Type == _EMF_Type.SPAN)
+                    else if (EMF.Id.Type == _EMF_Type.Duration)
                     {
                         this.m_ErrorUIInterface = new ThresholdTimeSpanUI(EMF, m_bHasOwnership, EMF.ErrorThreshold, _ThresholdType.ERROR);
                     }
@@ -416,12 +416,12 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 {
                     switch (EMF.Id.Type)
                     {
-                        case _EMF_Type.INT:
+                        case _EMF_Type.Integer:
                             EMFValueProgressBar.ErrorLimit = EMF.ErrorThreshold.Value.IntValue;
                             break;
 
                         case _EMF_Type.AGE:
-                        case _EMF_Type.SPAN:
+                        case _EMF_Type.Duration:
                             EMFValueProgressBar.ErrorLimit = (int)EMF.ErrorThreshold.Value.UIntValue;
                             break;
 
@@ -439,12 +439,12 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 {
                     switch (EMF.Id.Type)
                     {
-                        case _EMF_Type.INT:
+                        case _EMF_Type.Integer:
                             EMFValueProgressBar.WarningLimit = EMF.WarningThreshold.Value.IntValue;
                             break;
 
                         case _EMF_Type.AGE:
-                        case _EMF_Type.SPAN:
+                        case _EMF_Type.Duration:
                             EMFValueProgressBar.WarningLimit = (int)EMF.WarningThreshold.Value.UIntValue;
                             break;
 
@@ -491,7 +491,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                 switch (EMF.Id.Type)
                 {
-                    case _EMF_Type.INT:
+                    case _EMF_Type.Integer:
                     case _EMF_Type.UINT:
                     case _EMF_Type.BYTE:
                         val = EMF.Value.IntValue.ToString();
@@ -512,7 +512,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         unt = timeAbbr ?? EMFUtility.Unspecified;
                         break;
 
-                    case _EMF_Type.SPAN:
+                    case _EMF_Type.Duration:
                         {
                             TimeSpan lastSpan = new TimeSpan(0, 0, 0);
                             lastSpan = TimeSpanExtention.getTimeSpanFromUInt(lastSpan, EMF.Value.UIntValue);
@@ -640,7 +640,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 switch (EMF.Id.Type)
                 {
-                    case _EMF_Type.INT:
+                    case _EMF_Type.Integer:
                     case _EMF_Type.UINT:
 
                         if (typeArg == _ThresholdType.WARNING)
@@ -693,7 +693,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
                         break;
 
-                    case _EMF_Type.SPAN:
+                    case _EMF_Type.Duration:
                         if (typeArg == _ThresholdType.WARNING)
                         {
                             if ((EMF.ErrorThreshold != null) && (EMF.ErrorThreshold.Enable) && (null != EMF.ErrorThreshold.Value) &&
@@ -773,7 +773,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             switch (EMF.Id.Type)
             {
-                case _EMF_Type.INT:
+                case _EMF_Type.Integer:
                 case _EMF_Type.UINT:
                 case _EMF_Type.BYTE:
                     if (null != EMF.MetaData && null != EMF.MetaData.MaxValue && EMF.MetaData.MaxValue.IntValueSpecified)
@@ -820,7 +820,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
                     break;
 
-                case _EMF_Type.SPAN:
+                case _EMF_Type.Duration:
                     if (null != EMF.MetaData && null != EMF.MetaData.MaxValue && EMF.MetaData.MaxValue.UIntValueSpecified)
                     {
                         if (valueArg.UIntValue > EMF.MetaData.MaxValue.UIntValue)
@@ -998,7 +998,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         {
             // Every 5000 ms only AGE and SPAN are redrawn, because the AGE text depends on the
             // current clock.
-            if ((EMF.Id.Type == _EMF_Type.AGE) || (EMF.Id.Type == _EMF_Type.SPAN))
+            if ((EMF.Id.Type == _EMF_Type.AGE) || (EMF.Id.Type == _EMF_Type.Duration))
             {
                 invokeRefreshUIOnUIThread(null);
             }

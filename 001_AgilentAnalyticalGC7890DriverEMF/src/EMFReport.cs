@@ -742,9 +742,9 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
 
                         else if (
-                            emf.Id.Type == _EMF_Type.Int ||
-                            emf.Id.Type == _EMF_Type.UInt ||
-                            emf.Id.Type == _EMF_Type.Double)
+                            emf.Id.Type == _EMF_Type.Integer ||
+                            emf.Id.Type == _EMF_Type.UINT ||
+                            emf.Id.Type == _EMF_Type.FLOAT)
                         {
                             if (emf.Value.DoubleValueSpecified)
                             {

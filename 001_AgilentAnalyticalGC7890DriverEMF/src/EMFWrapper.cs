@@ -397,7 +397,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             lessthan = (threshold < emfvalue) ? this.WarningThreshold.Due : true;
                         }
                         break;
-                    case _EMF_Type._PPAge:
+                    case _EMF_Type.AGE:
                         if (this.Value.IntValueSpecified && this.WarningThreshold.Value.IntValueSpecified)
                         {
                             // The stored int is read as seconds since 1970-01-01. The threshold is
@@ -409,14 +409,14 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                 lessthan = false;
                         }
                         break;
-                    case _EMF_Type._PPDateTime: 
+                    case _EMF_Type.DateTimeSinceReset: 
                         // For DateTime counters the int values are compared directly. The check
                         // fails when the threshold int is below the value int and Due is not set.
                         if (this.Value.IntValueSpecified && this.WarningThreshold.Value.IntValueSpecified &&
                             this.WarningThreshold.Value.IntValue < this.Value.IntValue && !this.WarningThreshold.Due)
                             lessthan = false;
                         break;
-                    case _EMF_Type._PPTimeSpan:
+                    case _EMF_Type.Duration:
                         if (EMFUtilityClass.TryGetValue(this.Value, out emfvalue) && EMFUtilityClass.TryGetValue(this.WarningThreshold, out threshold))
                         {
                             lessthan = (threshold < emfvalue) ? this.WarningThreshold.Due : true;
@@ -445,7 +445,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             lessthan = (threshold < emfvalue) ? this.ErrorThreshold.Due : true;
                         }
                         break;
-                    case _EMF_Type._PPAge:
+                    case _EMF_Type.AGE:
                         if (this.Value.IntValueSpecified && this.ErrorThreshold.Value.IntValueSpecified)
                         {
                             DateTime val = (new DateTime(1970, 1, 1)).AddSeconds(this.Value.IntValue);
@@ -454,12 +454,12 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                 lessthan = false;
                         }
                         break;
-                    case _EMF_Type._PPDateTime:
+                    case _EMF_Type.DateTimeSinceReset:
                         if (this.Value.IntValueSpecified && this.ErrorThreshold.Value.IntValueSpecified &&
                             this.ErrorThreshold.Value.IntValue < this.Value.IntValue && !this.ErrorThreshold.Due)
                             lessthan = false;
                         break;
-                    case _EMF_Type._PPTimeSpan:
+                    case _EMF_Type.Duration:
                         if (EMFUtilityClass.TryGetValue(this.Value, out emfvalue) && EMFUtilityClass.TryGetValue(this.ErrorThreshold, out threshold))
                         {
                             lessthan = (threshold < emfvalue) ? this.ErrorThreshold.Due : true;
@@ -508,7 +508,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
                         break;
 
-                    case _EMF_Type._PPAge:
+                    case _EMF_Type.AGE:
                         if (this.Value != null && this.Value.IntValueSpecified)
                         {
                             TimeSpan diff = DateTime.Now.ToUniversalTime() - new DateTime(1970, 1, 1);
@@ -530,7 +530,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             tsEMF.TraceEvent(TraceEventType.Error,0,this.EMFName() + " - Althought of type Age, either Value field was null or intValue was not specified. Returning -1 for ProgressBarValue.");
                         }
                         break;
-                    case _EMF_Type._PPDateTime:
+                    case _EMF_Type.DateTimeSinceReset:
                         if (this.Value != null)
                         {
 
@@ -551,8 +551,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             tsEMF.TraceEvent(TraceEventType.Error, 0,this.EMFName() + " - Although of type TimeSpan, intValue was not specified. Returning -1 for ProgressBarValue.");
                         }
                         break;
-                    case _EMF_Type._PPTimeSpan:
-                    case _EMF_Type._PPTime:
+                    case _EMF_Type.Duration:
+                    case _EMF_Type.Time:
                         // The order is int, then uint, then double. The double is truncated toward
                         // zero, so 12.9 gives 12.
                         if (this.Value != null && this.Value.IntValueSpecified)
@@ -572,7 +572,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             tsEMF.TraceEvent(TraceEventType.Error,0,this.EMFName() + " - Although of type TimeSpan, intValue was not specified. Returning -1 for ProgressBarValue.");
                         }
                         break;
-                    case _EMF_Type._PPString:
+                    case _EMF_Type.STRING:
                         if (this.Value != null && this.Value.IntValueSpecified)
                         {
                             return this.Value.IntValue;
@@ -613,15 +613,15 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                     case _EMF_Type._PPCounter:
                     case _EMF_Type._PPRemainingCounter:
                         return valueToReturn;
-                    case _EMF_Type._PPAge:
+                    case _EMF_Type.AGE:
                         return valueToReturn;
-                    case _EMF_Type._PPDateTime:
+                    case _EMF_Type.DateTimeSinceReset:
                         return valueToReturn;
-                    case _EMF_Type._PPTime:
+                    case _EMF_Type.Time:
                         return valueToReturn;
-                    case _EMF_Type._PPTimeSpan:
+                    case _EMF_Type.Duration:
                         return valueToReturn;
-                    case _EMF_Type._PPString:
+                    case _EMF_Type.STRING:
                         return valueToReturn;
 
                     default:
@@ -710,7 +710,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             return this.ProgressBarValue + 1 + ((this.ProgressBarValue/100)*20);
                         }
                         break;
-                    case _EMF_Type._PPAge:
+                    case _EMF_Type.AGE:
                         if (this.ErrorThreshold != null && this.ErrorThreshold.Enable && this.ErrorThreshold.Value != null)
                         {
                             // For Age, a threshold is used only when both it and the counter value
@@ -765,7 +765,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             return this.ProgressBarValue + 1 + ((this.ProgressBarValue / 100) * 20);
                         }
                         break;
-                    case _EMF_Type._PPDateTime:
+                    case _EMF_Type.DateTimeSinceReset:
                         if (this.ErrorThreshold != null && this.ErrorThreshold.Enable && this.ErrorThreshold.Value != null)
                         {
                             if (this.ErrorThreshold.Due)
@@ -805,8 +805,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             return this.ProgressBarValue + 1 + ((this.ProgressBarValue / 100) * 20);
                         }
                         break;
-                    case _EMF_Type._PPTimeSpan:
-                    case _EMF_Type._PPTime:
+                    case _EMF_Type.Duration:
+                    case _EMF_Type.Time:
                         if (this.ErrorThreshold != null && this.ErrorThreshold.Enable && this.ErrorThreshold.Value != null)
                         {
                             if (this.ErrorThreshold.Due)
@@ -861,7 +861,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         }
                         break;
 
-                    case _EMF_Type._PPString:
+                    case _EMF_Type.STRING:
                         // String counters have no threshold limit, so the maximum is always the
                         // value plus 1 plus 20 percent. For example, 40 gives 49.
                         return this.ProgressBarValue + 1 + ((this.ProgressBarValue / 100) * 20);

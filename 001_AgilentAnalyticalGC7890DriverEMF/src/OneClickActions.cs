@@ -97,7 +97,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 // A column gets a button only when its inlet end is connected (neither DEFAULT nor
                 // NONE) and it is not locked.
-                if ((m_gcConfiguration.Variable.Column[i].InletConnection != PneumaticConnectionEnum.DEFAULT) && (m_gcConfiguration.Variable.Column[i].InletConnection != PneumaticConnectionEnum.NONE))
+                if ((m_gcConfiguration.Variable.Column[i].InletConnection != PneumaticConnectionEnum.UNKNOWN) && (m_gcConfiguration.Variable.Column[i].InletConnection != PneumaticConnectionEnum.NONE))
                 {
                     // Locked counts only when LockedSpecified is true; an unspecified flag is
                     // treated as unlocked.

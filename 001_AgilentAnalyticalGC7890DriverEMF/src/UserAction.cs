@@ -63,9 +63,9 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 // formats Value through getEMFPrintValue instead.
                 switch (ID.Type)
                 {
-                    case _EMF_Type.AbsoluteTime:
-                    case _EMF_Type.IntegerData:
-                    case _EMF_Type.FloatingPointData:
+                    case _EMF_Type.Time:
+                    case _EMF_Type.Integer:
+                    case _EMF_Type.FLOAT:
                         // The first specified field wins, in the order int, unsigned int, double;
                         // if none is specified the value stays empty.
                         if (Value.IntValueSpecified)
@@ -75,7 +75,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         else if (Value.DoubleValueSpecified)
                             strValue = Value.DoubleValue.ToString();
                         break;
-                    case _EMF_Type.RelativeTime:
+                    case _EMF_Type.Duration:
                         // The stored seconds go through getTimeSpanFromUInt because they can
                         // exceed the int range that the TimeSpan constructor takes.
                         strValue = (new TimeSpan()).getTimeSpanFromUInt(Value.UIntValue).ToReadableString();
