@@ -46,10 +46,13 @@ namespace GC.Tests.EMF
                 tabs.SelectedTab = (TabPage)EmfHost.All(tabs).OfType<TabPage>().Single(p => EmfHost.All(p).Contains(septum));
                 Ui.Get<Button>(septum, "HideCtrl").PerformClick();
 
-                // A new warning threshold typed into the counter's editor.
+                // A new warning threshold typed into the counter's editor; one above the error
+                // threshold (300) is refused with a message and sends nothing.
                 var warning = EmfHost.All(Ui.Get<GroupBox>(septum, "WarningGrpBxLbl")).OfType<ThresholdCounterUI>().Single();
-                Ui.Get<TextBox>(warning, "ThresholdValueText").Text = "250";
                 int n = host.Count;
+                Ui.Get<TextBox>(warning, "ThresholdValueText").Text = "350";
+                Ui.Answering("OK", () => Ui.Get<Button>(warning, "setThresholdBtn").PerformClick());
+                Ui.Get<TextBox>(warning, "ThresholdValueText").Text = "250";
                 Ui.Get<Button>(warning, "setThresholdBtn").PerformClick();
                 var args = Utility.GetFromXml<EMF_ThresholdParameterArgsListHolder>(host.WaitFor(ControlRequestItemType.SetEMFWarningThreshold, n).ParamsXml).List.Single();
                 Assert.Equal(new object[] { "1", "1", 250, true }, new object[] { args.ID.Device_ID, args.ID.EMF_ID, args.Value.IntValue, args.Enable });
@@ -70,6 +73,9 @@ namespace GC.Tests.EMF
                 n = host.Count;
                 Ui.Call(link, "AddEMF_Lable_LinkClicked", null, null);
                 var add = Ui.Get<AddUserDefEMFUI>(link, "m_userUI");
+                Ui.Get<TextBox>(add, "EMFNameText").Text = "Guard-column";
+                Ui.Answering("OK", () => Ui.Get<Button>(add, "AddButton").PerformClick());
+                Assert.True(add.Visible);
                 Ui.Get<TextBox>(add, "EMFNameText").Text = "Guard column";
                 Ui.Get<Button>(add, "AddButton").PerformClick();
                 var added = Utility.GetFromXml<UserDefinedEMF_ParameterArgs>(host.WaitFor(ControlRequestItemType.AddUserDefinedEMF, n).ParamsXml);
