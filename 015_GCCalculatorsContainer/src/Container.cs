@@ -16,6 +16,7 @@ namespace GCCalculatorsContainer
         internal static readonly Dictionary<CalculatorEnum, Func<Control>> Calculators = new Dictionary<CalculatorEnum, Func<Control>>
         {
             { CalculatorEnum.VaporVolume, () => new GC_Calculator_Tools.VaporCalc { IsStandAlone = true } },
+            { CalculatorEnum.MethodTranslator, () => new GC_Calculator_Tools.MethodTranslator() },
             { CalculatorEnum.PressureFlow, () => new GC_Calculator_Tools.PressureFlowCalc() },
             { CalculatorEnum.ElimRate, () => new SolventVentCalculator.SolventVentCalc() },
         };

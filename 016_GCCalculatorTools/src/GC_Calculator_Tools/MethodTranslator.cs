@@ -131,8 +131,8 @@ namespace GC_Calculator_Tools
                     Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[2, 0].Value ?? (Double)0), UnitsTypes.Temperature));
 
                 fourCol(strFourColFmtStr, Properties.Resources.rpt_InitialHoldTime,
-                    Units.RawToFormat((double)(dgvTemperatureProgram[3, 0].Value ?? (Double)0), UnitsTypes.MinuteTimeSpan),
-                    Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[3, 0].Value ?? (Double)0), UnitsTypes.MinuteTimeSpan));
+                    Units.RawToFormat((double)(dgvTemperatureProgram[3, 0].Value ?? (Double)0), UnitsTypes.Time),
+                    Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[3, 0].Value ?? (Double)0), UnitsTypes.Time));
                 blankLine("");
 
                 // Ramps start at row 1. The row count of this grid drives the loop, so
@@ -152,8 +152,8 @@ namespace GC_Calculator_Tools
                         Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[2, i].Value ?? (Double)0), UnitsTypes.Temperature));
 
                     fourCol(strFourColFmtStr, "   " + Properties.Resources.rpt_HoldTime,
-                        Units.RawToFormat((double)(dgvTemperatureProgram[3, i].Value ?? (Double)0), UnitsTypes.MinuteTimeSpan),
-                        Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[3, i].Value ?? (Double)0), UnitsTypes.MinuteTimeSpan));
+                        Units.RawToFormat((double)(dgvTemperatureProgram[3, i].Value ?? (Double)0), UnitsTypes.Time),
+                        Units.RawToFormat((double)(compareToThis.dgvTemperatureProgram[3, i].Value ?? (Double)0), UnitsTypes.Time));
                 }
                 fourCol(strFourColFmtStr, Properties.Resources.rpt_TotalRunTime, ctrlTotalRunTime.Text, compareToThis.ctrlTotalRunTime.Text);
 
@@ -164,8 +164,6 @@ namespace GC_Calculator_Tools
             //*************************************************************************//
             private string GetModeString(Mode mode)
             {
-                // Mode.FastAnalysis is not handled here and throws, even though it is part of the
-                // enum.
                 switch (mode)
                 {
                     case (Mode.None):
@@ -174,6 +172,8 @@ namespace GC_Calculator_Tools
                         return ("Translate");
                     case (Mode.Efficiency):
                         return ("Best Efficiency");
+                    case (Mode.FastAnalysis):
+                        return ("Fast Analysis");
                     default:
                         throw new ArgumentOutOfRangeException("mode");
                 }
