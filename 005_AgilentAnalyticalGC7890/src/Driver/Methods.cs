@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-using Agilent.RapidControl.SupportedMethod;
 using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types.DriverState;
 using Agilent.RapidControl.DriverStorageInterfaces;
 using ws7890 = Agilent.Analytical.WS7890.Client;
 
@@ -140,7 +138,7 @@ namespace Agilent.Analytical.GC7890.Driver
             double curTime = status.DataTime.TotalMinutes;
             switch (status.RunState)
             {
-                case ws7890.RunStateEnum.Idle:
+                case ws7890.RunStateEnum.IDLE:
                     // When Idle, a start later than the last stop means a run has begun but is not
                     // yet reported as running.
                     if (startTime > stopTime)  // this means run has started
@@ -149,7 +147,7 @@ namespace Agilent.Analytical.GC7890.Driver
                     }
                     else   // this means runtime is 0.0
                         return stopTime - startTime;
-                case ws7890.RunStateEnum.Running:
+                case ws7890.RunStateEnum.RUN:
                     // This measures from StopTime, not StartTime, while Running.
                     return curTime - stopTime;
             }
@@ -312,7 +310,7 @@ namespace Agilent.Analytical.GC7890.Driver
             if (string.IsNullOrEmpty(ver))
             {
                 // very old driver, last release 3.4, 8/25/2013
-                return Agilent.Analytical.GC7890.Driver.u18N.VER_3_4;
+                return Agilent.Analytical.GC7890.u18N.VER_3_4;
             }
             // remove leading '7' to compare versions against Server7_x dlls
             if (ver.StartsWith("7.5") || ver.StartsWith("7.6") || ver.StartsWith("7.7") || ver.StartsWith("7.8") || ver.StartsWith("7.9"))
