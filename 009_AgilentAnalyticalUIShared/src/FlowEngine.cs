@@ -681,14 +681,14 @@ namespace Agilent.Analytical.UIShared {
 			double pCube1 = (ops1.Pin * ops1.Pin * ops1.Pin) - (ops1.Pout * ops1.Pout * ops1.Pout);
 
 			//viscosity Factor. Scale the viscosity offset
-			double visFactor = Viscosity(ops1.c.T, ops1.c.gas) /
-				Viscosity(ops2.c.T, ops2.c.gas);
+			double visFactor = Viscosity(ops2.c.T, ops2.c.gas) /
+				Viscosity(ops1.c.T, ops1.c.gas);
 
 			//inner diameter factor
-			double ldFactor = (ops1.c.D - 2 * ops1.c.t) / (ops2.c.D - 2 * ops2.c.t);
+			double ldFactor = (ops2.c.D - 2 * ops2.c.t) / (ops1.c.D - 2 * ops1.c.t);
 
 			//In order to compute P2, we need to know P1', so calculate
-			ops2.Pin = Math.Sqrt(lpRadical1 * visFactor * (ops1.c.L / ops2.c.L) /
+			ops2.Pin = Math.Sqrt(lpRadical1 * visFactor * (ops2.c.L / ops1.c.L) /
 				(ldFactor * ldFactor * ldFactor) +
 				ops2.Pout * ops2.Pout);
 			//Inverting the flow equation for pin. see memo
@@ -703,7 +703,7 @@ namespace Agilent.Analytical.UIShared {
 			// length and diameter ratios. The gain then combines the pressure terms with the
 			// length and film ratios.
 			double gain_factor = lpRadical2 * pCube1 / (ldFactor * pCube2 * lpRadical1) *
-				ldFactor / (ops1.c.L / ops2.c.L) / (ops1.c.t / ops2.c.t);
+				ldFactor / (ops2.c.L / ops1.c.L) / (ops2.c.t / ops1.c.t);
 
 			//Puts the adjusted pressure back to gage
 			ops2.Pin -= PNTP;

@@ -170,7 +170,7 @@ namespace GC_Calculator_Tools
                     FlowEngine.SpeedupFactor(ops1, ref ops2, ref gain, FlowEngine.ENSpeedupTarget.PInlet);
                     break;
                 case Mode.Translate:
-                    gain = TranslationGain(ops1, ops2);
+                    gain = FlowEngine.GainFactor(ops1, ops2);
                     FlowEngine.SpeedupFactor(ops1, ref ops2, ref gain, FlowEngine.ENSpeedupTarget.PInlet);
                     break;
                 default:
@@ -198,19 +198,6 @@ namespace GC_Calculator_Tools
             translated.ctrlColumnCapacity.Value = translated.dColumnCapacity;
         }
 
-        /// <summary>
-        /// Speed gain of a plain translation, the one that keeps the flow per column diameter
-        /// (FlowEngine.GainFactor). GainFactor takes its column ratios (viscosity, length,
-        /// diameter, film) as second over first, the inverse of its pressures, so each condition
-        /// is handed in with the other's column.
-        /// </summary>
-        private static double TranslationGain(FlowEngine.COPCON ops1, FlowEngine.COPCON ops2)
-        {
-            FlowEngine.COPP column1 = ops1.c;
-            ops1.c = ops2.c;
-            ops2.c = column1;
-            return FlowEngine.GainFactor(ops1, ops2);
-        }
 
         /// <summary>
         /// The flow up to the highest inlet pressure (Units.PressureUnits.MaxValue) at which the
