@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.Aqm.FlowCalculations;

@@ -6,21 +6,15 @@ using System.Drawing.Design;
 using System.Collections.Generic;
 
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.Units;
-using Agilent.Analytical.Plot.PlotData;
-using Agilent.Analytical.UI.DataUtility;
-using Agilent.Analytical.Utility;
+using static Agilent.Analytical.UIShared.Units;
 
 using Agilent.Analytical.WS7890.Client;
 
-using Agilent.Analytical.GC7890.GCModel.Validator;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 
 using Agilent.Analytical.JaldeZa;
 
-using WSMetadata = Agilent.Analytical.GC7890.GCModel.WSMetadata;
-using TheRBControl = Agilent.Analytical.GC7890.GCModel.GasChromatograph.TheRBControl;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -46,6 +40,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         public static int MinPctSample = 1;
         public static int MaxPctGap = 10;
         public static int MinPctGap = 0;
+        /// <summary>Tower positions: front and back.</summary>
+        public const int FrontS = 0, BackS = 1;
 
         public static double SYRINGE_VOLUME_RANGE_MIN => WSMetadata.Extensions.ALS.SyringVolumeMinimum;
 

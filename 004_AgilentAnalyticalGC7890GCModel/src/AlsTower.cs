@@ -60,6 +60,10 @@ namespace Agilent.Analytical.GC7890.GCModel {
         /// <summary>Method configuration of the ALS</summary>
         public Client.ALSInjectorControl Method { get; set; }
 
+        /// <summary>Not installed without a present tower; offline while a present tower is not mounted.</summary>
+        public EInstalledState InstallState =>
+            Config == null || !Config.Present ? EInstalledState.NotInstalled : Config.Mounted ? EInstalledState.Installed : EInstalledState.Offline;
+
 
         /// <summary>
         /// Convenience property: checks the box.

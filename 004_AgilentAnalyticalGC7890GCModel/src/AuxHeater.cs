@@ -1,6 +1,5 @@
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.ManualRapidRegen;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using System;
@@ -11,7 +10,6 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Text;
-using Agilent.Analytical.GC7890.GC7890_Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

@@ -6,7 +6,6 @@ namespace Agilent.Analytical.GC7890.GCModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Text;
-    using AgilentIQ18N;
 
     using Agilent.Analytical.WS7890.Client;
     using Agilent.Analytical.GC7890.GCModel.Reporting;

@@ -1,8 +1,7 @@
 using Agilent.Analytical.Aqm.FlowCalculations;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 using Agilent.Analytical.WS7890.Client;
-using RapidControlIF;
 using System;
 using System.Text;
 

@@ -1,10 +1,7 @@
-using Agilent.Analytical.AgGC7890Utility;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.HPCAP;
-using Agilent.Analytical.GC7890.I18N;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using System;
@@ -773,7 +770,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         #region Format_One_Param  ( old )
         //WINCAC Translation Manager Exception 
-        public static string Format_One_Param( string label, object value, string unit )
+        public static string Format_One_Param( string label, object value, string unit = null )
         {
             string sRet = null;
 
@@ -957,8 +954,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return retval;
             GasChromatograph.ListAccumulate( retval, AuditTrailEntryType.CompareOnOffSetpoints( rampName, a.State, b.State ) );
 
-            int alen = Agilent.Analytical.GC7890.GCModel.Utility.GetActualRampLength( a ),
-                blen = Agilent.Analytical.GC7890.GCModel.Utility.GetActualRampLength( b );
+            int alen = Agilent.Analytical.GC7890.Utility.GetActualRampLength( a ),
+                blen = Agilent.Analytical.GC7890.Utility.GetActualRampLength( b );
 
             // Compare initial and intermediaries
             double initHold = a.InitialHoldTime, bInitHold = b.InitialHoldTime;

@@ -9,7 +9,7 @@ namespace Agilent.Analytical.GC7890.GCModel
    using Agilent.Analytical.GC7890.GCModel.AuditTrail;
    using Agilent.Analytical.GC7890.GCModel.Reporting;
    using Agilent.Analytical.GC7890.Driver;
-   using Agilent.Analytical.GC7890.Utility;
+   using static Agilent.Analytical.GC7890.Utility;
 
    #region class GCDetector
 

@@ -6,7 +6,7 @@ using my = Agilent.Analytical.GC7890.GCModel.Properties.Resources;
 using ws = Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

@@ -1,8 +1,8 @@
 #define TRACE
 
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.FlowEngine;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.FlowEngine;
+using static Agilent.Analytical.UIShared.Units;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
@@ -17,7 +17,6 @@ using System.Windows.Forms;
 
 using ParameterType = Agilent.Analytical.GC7890.GCModel.Reporting.ParameterType;
 
-using WSMetadata = WS7890.Metadata;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

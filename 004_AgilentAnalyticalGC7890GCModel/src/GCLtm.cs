@@ -5,7 +5,6 @@ using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
-using RapidControlIF;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

@@ -10,9 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Metadata;
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using WSMetadata;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

@@ -3,10 +3,7 @@ using System.CodeDom.Compiler;
 using System.Resources;
 using System.Security.Permissions;
 
-using Agilent.Analytical.GC7890.Utility;
-using Agilent.Analytical.GC7890.OCX;
-using Agilent.Analytical.DB.GC;
-using Agilent.Analytical.DB;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 

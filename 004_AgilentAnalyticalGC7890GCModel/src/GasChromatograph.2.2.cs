@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using Agilent.Analytical.WS7890.Client;
 using System.Diagnostics;
 using Agilent.Analytical.GC7890.Driver;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.GC7890.MSS;
-using Agilent.Analytical.UIShared.Valve;
 using System.Xml.Serialization;
-using FlowCalculations;
-using RapidControlIF;
 using Agilent.Analytical.GC7890.DataHelper;
 using Agilent.RapidControl.CommonTypes;
 using Agilent.RapidControl.DataInterfaces;
@@ -62,6 +59,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
         }
 
+#if GASCHROMATOGRAPH_2_2_REPEATS // MSS, Selector and SamplerConfiguration are built from GasChromatograph.cs
         /// <summary>
         /// Accesses the MINISampleStation component of the model GC
         /// </summary>
@@ -84,6 +82,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// May be null. GetInjectorInfo then lists no GC injectors.
         /// </summary>
         public ALSInfo SamplerConfiguration { get; set; }
+#endif
 
         #endregion Properties and its Methods
 

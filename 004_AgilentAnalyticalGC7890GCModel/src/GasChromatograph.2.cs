@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 using Aqm = Agilent.Analytical.Aqm;
-using Agilent.Analytical.DeviceControl.Gc;
 using Agilent.Analytical.GC7890.MSS;
 using CDS = Agilent.Analytical.DeviceControl.Cds;
 

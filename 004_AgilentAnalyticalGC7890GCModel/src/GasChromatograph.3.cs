@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.WS7890.Client;
 using System.Collections;
-using Agilent.Analytical.GC7890.WS;
 using Agilent.Analytical.Aqm.FlowCalculations;
 
 

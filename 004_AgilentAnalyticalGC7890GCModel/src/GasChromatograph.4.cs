@@ -4,8 +4,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
-using AgControlModuleHelpers;
-using AgFlowCalculations;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.GC7890.GCModel.Reporting;

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Agilent.Analytical.GCDB;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 
 using ListChangedEventArgs = System.ComponentModel.ListChangedEventArgs;
 using Agilent.Analytical.ColumnDB;
-using RapidControl;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 
 namespace Agilent.Analytical.GC7890.GCModel

@@ -1,12 +1,9 @@
-using Agilent.AcuteData.GCMDI;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
-using Agilent.Analytical.GCv2;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using AgUIShared;
 using Driver78xx = Agilent.Analytical.GC7890.GCModel.Driver78xx;
 using System;
 using System.Collections.Generic;
@@ -23,7 +20,6 @@ using System.Web.Script.Serialization;
 using GC2G = Agilent.Analytical.WS7890.Client.GCConfiguration;
 using AG_CONFIG = Agilent.Analytical.WS7890.Client.Settings;
 using GCModelException = Agilent.Analytical.WS7890.Client.GCModelException;
-using Agilent.Analytical.GC7890.Utility.Events;
 using Agilent.MassSpectrometry.Utility;
 
 

@@ -4,18 +4,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GCDB.v6._1;
-using Agilent.Analytical.UIShared.v6._1.Client;
-using Agilent.Analytical.GC7890.GCModel.CrossModule;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.RODB;
-using Agilent.Analytical.Method;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.GCModel;
 using System.Linq;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 
 namespace Agilent.Analytical.GC7890.GCModel

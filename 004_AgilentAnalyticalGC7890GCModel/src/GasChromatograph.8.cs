@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Agilent.Analytical.WS7890.Client;
-using Agilent.UIShared.DB;
 using Agilent.Analytical.GC7890.GCModel;
 
 namespace Agilent.Analytical.GC7890.GCModel

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
-using Agilent.Analytical.GCMethodTypes;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.WS7890.Client.MethodEditorClient;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

@@ -1,8 +1,7 @@
 using Agilent.Analytical.GC7890.MSS;
 using Agilent.Analytical.WS7890.Client;
 using System;
-using static Agilent.Analytical.GC7890.GCModel.Base;
-using static Agilent.Analytical.GC7890.GCModel.Base.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

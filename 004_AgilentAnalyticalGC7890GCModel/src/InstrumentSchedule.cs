@@ -4,9 +4,7 @@ using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 #if UIWPF
 #else
-using Agilent.UIShared.Prototypes;
 using UIMessageBox = System.Windows.Forms.MessageBox;
-using Agilent.UIShared.Controls;
 #endif
 
 namespace Agilent.Analytical.GC7890.GCModel

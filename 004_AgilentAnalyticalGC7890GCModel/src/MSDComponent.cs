@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using AgGCDrv;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

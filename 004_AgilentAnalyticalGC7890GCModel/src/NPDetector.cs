@@ -6,7 +6,6 @@ using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 #if !UIWPF
-using Agilent.UIShared.Prototypes;
 #endif
 
 namespace Agilent.Analytical.GC7890.GCModel

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.Analytical.GC7890.CommonLib.DOTNET;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.SQ;
-using Agilent.Analytical.GC7890.GCModel.Utility;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.WSMetadata.Extensions;
 using GC_ConfigurationFixedInlet = Agilent.Analytical.WS7890.Client.GC_ConfigurationFixedInlet;
 using GC_InletInfo = Agilent.Analytical.WS7890.Client.GC_InletInfo;
 using IGC_Configuration = Agilent.Analytical.WS7890.Client.GC_Configuration;

@@ -6,7 +6,6 @@ using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using WSMetadata;
 
 using GasID = Agilent.Analytical.WS7890.Client.GasID;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;

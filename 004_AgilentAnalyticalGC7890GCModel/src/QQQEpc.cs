@@ -5,8 +5,6 @@ namespace Agilent.Analytical.GC7890.GCModel
    using System.Linq;
    using System.Text;
 
-   using Reporting = Agilent.Analytical.GC7890.GCModel.Reporting;
-   using AuditTrail = Agilent.Analytical.GC7890.GCModel.AuditTrail;
    using WSMetadata = Agilent.Analytical.WS7890.Client;
 
    public class QQQEpc : GCGasSource

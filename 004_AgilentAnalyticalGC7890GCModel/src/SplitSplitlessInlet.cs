@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 
 namespace Agilent.Analytical.GC7890.GCModel

@@ -3,7 +3,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 	using System;
 	using System.Collections.Generic;
 	using Agilent.Analytical.UIShared;
-	using Agilent.Analytical.UIShared.Units;
+	using static Agilent.Analytical.UIShared.Units;
 	using WSC = Agilent.Analytical.WS7890.Client;
 
 	public class XCDetector : GCDetector

@@ -4,11 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GC7890.GCModel.Properties;
 using System.ComponentModel;
-using Agilent.Analytical.GC7890.u18N;
+using static Agilent.Analytical.GC7890.u18N;
 using System.IO;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -65,7 +64,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             SetModel(gcType);
             // Starts at the highest known WSDL version. The text, edited or not, is passed through
             // as the last argument of SynthesizeWSDLConfiguration.
-            this.txtWsdlDate.Text = Utility.Utility.HighestKnownWsdlVersion;
+            this.txtWsdlDate.Text = Utility.HighestKnownWsdlVersion;
         }
         private void SetModel(string model)
         {
@@ -268,7 +267,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (null == gccm)
                 return null;
             else
-                return Utility.Utility.PutToXml(gccm);
+                return Utility.PutToXml(gccm);
         }
         /// <summary>
         /// The primary entry point for this dialog, as used by other apps that use this.
@@ -292,7 +291,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case DialogResult.Ignore:
                         return GasChromatograph.SynthesizeWSDLConfiguration(); // Using the null versions
                     case DialogResult.Yes:
-                        return Utility.Utility.GetFromXml<GCContextualMethod>(gcDlg.m_xmlFile);
+                        return Utility.GetFromXml<GCContextualMethod>(gcDlg.m_xmlFile);
                     case DialogResult.OK:
                         break;
                     default:

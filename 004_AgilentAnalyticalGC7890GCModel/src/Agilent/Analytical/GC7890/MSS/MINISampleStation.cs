@@ -1,7 +1,6 @@
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.WS7890.Client.GCDB;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

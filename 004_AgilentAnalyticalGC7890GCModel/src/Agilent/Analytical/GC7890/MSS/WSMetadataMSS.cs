@@ -1,4 +1,3 @@
-using Agilent.Analytical.WsKit.Utility;
 
 namespace Agilent.Analytical.GC7890.MSS {
     /// <summary>

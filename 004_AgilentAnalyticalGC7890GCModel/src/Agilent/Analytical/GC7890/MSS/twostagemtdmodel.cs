@@ -6,7 +6,6 @@ using System.Text;
 using System.Xml.Serialization;
 
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GC7890.MSS.mss;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
