@@ -101,7 +101,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             };
             // On a 6850-model instrument the AIB temperature range is replaced by the 68xx
             // detector limits. When the instrument is unknown, the AIB metadata range stays.
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType._6850) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6850) == true)
                 Get68xxDetectorTemperatureLimits(min, max);
             m_mins = min;
             m_maxs = max;

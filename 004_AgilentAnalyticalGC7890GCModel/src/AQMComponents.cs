@@ -346,8 +346,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 		public void AssureConsistentConnectionPoints(VariableConfiguration cfg)
 		{
 			//temporary fix until the configurations can be trusted to be consistent on default
-			var bp1 = PneumaticConnectionEnum.NA;
-			var bp2 = PneumaticConnectionEnum.NA;
+			var bp1 = PneumaticConnectionEnum.NONE;
+			var bp2 = PneumaticConnectionEnum.NONE;
 
 			var gs = new List<GCGasSource>(theGC.Psds);
 			if (theGC.QQQ != null)
@@ -359,11 +359,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 				switch (cp)
 				{
 					case ConnectionPointEnum.BackPressureInlet:
-						if (bp1 == PneumaticConnectionEnum.NA)
+						if (bp1 == PneumaticConnectionEnum.NONE)
 							bp1 = g.ConnectionId(subs);
 						break;
 					case ConnectionPointEnum.BackPressureOutlet:
-						if (bp2 == PneumaticConnectionEnum.NA)
+						if (bp2 == PneumaticConnectionEnum.NONE)
 							bp2 = g.ConnectionId(subs);
 						break;
 				}
@@ -418,7 +418,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if (epc != null)
 				return epc.ConnectionId(2);
 
-			return PneumaticConnectionEnum.NA;
+			return PneumaticConnectionEnum.NONE;
 		}
 
 		/// <summary>
@@ -473,7 +473,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				}
 				else
 				{
-					method.GC.ColConnectorOvenTrack = OnOffState.Off;
+					method.GC.ColConnectorOvenTrack = OnOffState.OFF;
 					method.GC.ColConnectorOvenTrackSpecified = false;
 				}
 				if (method.GC.Detector == null)
@@ -581,7 +581,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if (method.GC.ColConnectorOvenTrackSpecified)
 				ColConnectorOvenTrack = method.GC.ColConnectorOvenTrack;
 			else
-				ColConnectorOvenTrack = OnOffState.Off;
+				ColConnectorOvenTrack = OnOffState.OFF;
 			if (method.GC.Detector != null)
 				DetMethod = method.GC.Detector;
 			if (method.GC.Inlet != null)
@@ -764,7 +764,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			// and this instrument lacks support for it. Only the On value is flagged.
 			if (!identity.SupportsColConnectorOvenTrack() && methGC.method.GC.ColConnectorOvenTrackSpecified)
 			{
-				if (methGC.method.GC.ColConnectorOvenTrack == OnOffState.On)
+				if (methGC.method.GC.ColConnectorOvenTrack == OnOffState.ON)
 				{
 					sb.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS, u18N.AQM_COLCONNECTORTEMPMODE, u18N.TRACK_OVEN, u18N.UNSUPPORTED, null));
 					passed += GasChromatograph.InvokeAutoResolution;
@@ -946,9 +946,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if (thisGC.SupportsColConnectorOvenTrack() && otherGC.SupportsColConnectorOvenTrack())
 			{
 				resolvedMethod.ColConnectorOvenTrack = loadedMethod.ColConnectorOvenTrack;
-				if (resolvedMethod.ColConnectorOvenTrack == OnOffState.Undefined)
+				if (resolvedMethod.ColConnectorOvenTrack == OnOffState.UNKNOWN)
 				{
-					resolvedMethod.ColConnectorOvenTrack = OnOffState.Off;
+					resolvedMethod.ColConnectorOvenTrack = OnOffState.OFF;
 				}
 				resolvedMethod.ColConnectorOvenTrackSpecified = true;
 			}
@@ -962,7 +962,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <param name="methodToResolve">the <see cref="GCContextualMethod"/> to resolve into a version addressing interface differences</param>
 		public static void AutoResolveColConnector(GCContextualMethod methodToResolve)
 		{
-			methodToResolve.method.GC.ColConnectorOvenTrack = OnOffState.Off;
+			methodToResolve.method.GC.ColConnectorOvenTrack = OnOffState.OFF;
 			methodToResolve.method.GC.ColConnectorOvenTrackSpecified = false;
 		}
 
@@ -1023,12 +1023,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// force *ColConnectorOvenTrack values to default if not set.
 				if (thisGCsupportsColConnectorOvenTrack && !otherGCsupportsColConnectorOvenTrack)
 				{
-					if (ColConnectorOvenTrack == OnOffState.Undefined) ColConnectorOvenTrack = OnOffState.Off;
-					if (ColConnectorOvenTrack == OnOffState.On)
+					if (ColConnectorOvenTrack == OnOffState.UNKNOWN) ColConnectorOvenTrack = OnOffState.OFF;
+					if (ColConnectorOvenTrack == OnOffState.ON)
 					{
 						AuditTrailEntryType t = new AuditTrailEntryType
 						{
-							Operation = OperationEnum.Delete,
+							Operation = OperationEnum.Deleted,
 							AuditTrailText = string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.AQM_COLCONNECTORTEMPMODE)
 						};
 						results.Add(t);
@@ -1036,30 +1036,30 @@ namespace Agilent.Analytical.GC7890.GCModel
 				}
 				else if (!thisGCsupportsColConnectorOvenTrack && otherGCsupportsColConnectorOvenTrack)
 				{
-					if (gc.ColConnectorOvenTrack == OnOffState.Undefined) gc.ColConnectorOvenTrack = OnOffState.Off;
-					if (gc.ColConnectorOvenTrack == OnOffState.On)
+					if (gc.ColConnectorOvenTrack == OnOffState.UNKNOWN) gc.ColConnectorOvenTrack = OnOffState.OFF;
+					if (gc.ColConnectorOvenTrack == OnOffState.ON)
 					{
 						AuditTrailEntryType t = new AuditTrailEntryType
 						{
-							Operation = OperationEnum.Add,
+							Operation = OperationEnum.Added,
 							AuditTrailText = string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.AQM_COLCONNECTORTEMPMODE,
-								gc.ColConnectorOvenTrack == OnOffState.On ? u18N.TRACK_OVEN : u18N.DEFAULT)
+								gc.ColConnectorOvenTrack == OnOffState.ON ? u18N.TRACK_OVEN : u18N.DEFAULT)
 						};
 						results.Add(t);
 					}
 				}
 				else if (thisGCsupportsColConnectorOvenTrack && otherGCsupportsColConnectorOvenTrack)
 				{
-					if (ColConnectorOvenTrack == OnOffState.Undefined) ColConnectorOvenTrack = OnOffState.Off;
-					if (gc.ColConnectorOvenTrack == OnOffState.Undefined) gc.ColConnectorOvenTrack = OnOffState.Off;
+					if (ColConnectorOvenTrack == OnOffState.UNKNOWN) ColConnectorOvenTrack = OnOffState.OFF;
+					if (gc.ColConnectorOvenTrack == OnOffState.UNKNOWN) gc.ColConnectorOvenTrack = OnOffState.OFF;
 					if (ColConnectorOvenTrack != gc.ColConnectorOvenTrack)
 					{
 						AuditTrailEntryType t = new AuditTrailEntryType
 						{
-							Operation = OperationEnum.Change,
+							Operation = OperationEnum.Changed,
 							AuditTrailText = string.Format(u18N.FMT_AUDIT_TRAIL_CHANGED, u18N.AQM_COLCONNECTORTEMPMODE,
-								ColConnectorOvenTrack == OnOffState.On ? u18N.TRACK_OVEN : u18N.DEFAULT,
-								gc.ColConnectorOvenTrack == OnOffState.On ? u18N.TRACK_OVEN : u18N.DEFAULT)
+								ColConnectorOvenTrack == OnOffState.ON ? u18N.TRACK_OVEN : u18N.DEFAULT,
+								gc.ColConnectorOvenTrack == OnOffState.ON ? u18N.TRACK_OVEN : u18N.DEFAULT)
 						};
 						results.Add(t);
 					}
@@ -1138,7 +1138,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				t.Parameter[0] = new ParameterType();
 				t.Parameter[0].ID = "AQM_COLCONNECTOROVENTRACK";
 				t.Parameter[0].Name = u18N.AQM_COLCONNECTORTEMPMODE;
-				t.Parameter[0].Value = (ColConnectorOvenTrack == OnOffState.On ? u18N.TRACK_OVEN : u18N.DEFAULT);
+				t.Parameter[0].Value = (ColConnectorOvenTrack == OnOffState.ON ? u18N.TRACK_OVEN : u18N.DEFAULT);
 			}
 			t.Section = sections.ToArray();
 			return t;
@@ -1232,7 +1232,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			parameters.Add(ParameterType.ParameterOnOff(u18N.AQM_BUSTEMPERATURE, m_busMethod[0].MainZone.State, m_busMethod[0].MainZone.InitialValue, UnitsTypes.Temperature, null));
 
 			// The bus mode is reported only while the main zone is On.
-			if (m_busMethod[0].MainZone.State == OnOffState.On)
+			if (m_busMethod[0].MainZone.State == OnOffState.ON)
                 parameters.Add(new ParameterType(u18N.AQM_BUS_TEMPERATURE_MODE, null, GCLists.BusControlModes.Display(MainBusControlMode)));
 
 			t.Parameter = parameters.ToArray();
@@ -1551,7 +1551,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if (idItems[3] != "state")
 				return double.MinValue;
 
-			OnOffState s= OnOffState.Undefined;
+			OnOffState s= OnOffState.UNKNOWN;
 			switch (idItems[2])
 			{
 				case "main":
@@ -1567,7 +1567,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					return double.MinValue;
 			}
 
-			return (s == OnOffState.On) ? 1 : 0;
+			return (s == OnOffState.ON) ? 1 : 0;
 		}
 
 		/// <summary>
@@ -1591,7 +1591,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						switch (idItems[3])
 						{
 							case "state":
-								return TrapMethod[0].Zone.State == OnOffState.On ? 1 : 0;
+								return TrapMethod[0].Zone.State == OnOffState.ON ? 1 : 0;
 							case "setpoint":
 								return TrapMethod[0].Zone.InitialValue;
 						}
@@ -1750,7 +1750,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					switch (idItems[3])
 					{
 						case "state":
-							TrapMethod[0].Zone.State = (value == 0.0) ? OnOffState.Off : OnOffState.On;
+							TrapMethod[0].Zone.State = (value == 0.0) ? OnOffState.OFF : OnOffState.ON;
 							return true;
 						case "setpoint":
 							TrapMethod[0].Zone.InitialValue = value;
@@ -1780,7 +1780,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 				if (idItems[3] == "state")
 				{
-					OnOffState t = (value != 0.0) ? OnOffState.On : OnOffState.Off;
+					OnOffState t = (value != 0.0) ? OnOffState.ON : OnOffState.OFF;
 
 					switch (idItems[2])
 					{
@@ -1828,8 +1828,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// </summary>
 		protected override void GetConfigMetadata()
 		{
-			MethodGC minGC = m_mins = theGC.ContextualMethod.configuration.Metadata.Minimum.GC;
-			MethodGC maxGC = m_maxs = theGC.ContextualMethod.configuration.Metadata.Maximum.GC;
+			MethodGC minGC = (MethodGC)(m_mins = theGC.ContextualMethod.configuration.Metadata.Minimum.GC);
+			MethodGC maxGC = (MethodGC)(m_maxs = theGC.ContextualMethod.configuration.Metadata.Maximum.GC);
 
 			FixMetaRamp(minGC.Trap[0].Zone, 0, false);
 			FixMetaRamp(minGC.Bus[0].D2Zone, 0, false);
@@ -1978,7 +1978,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// </summary>
 		protected override void GetDefaultMetadata()
 		{
-			WS7890.Client.MethodGC minGC = m_mins = MakeAQMMethod();
+			WS7890.Client.MethodGC minGC = (WS7890.Client.MethodGC)(m_mins = MakeAQMMethod());
 			minGC.Trap[0].Zone = GasChromatograph.MakeRampLimiter(0, 0);
 			minGC.Bus[0].D2Zone = GasChromatograph.MakeRampLimiter(0, 0);
 			minGC.Bus[0].LittleZone = GasChromatograph.MakeRampLimiter(0, 0);
@@ -1992,7 +1992,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			minGC.Detector[0].Setpoints.DetectorTail = GasChromatograph.MakeRampLimiter(0, 0);	
 			minGC.Detector[1].Setpoints.DetectorTail = GasChromatograph.MakeRampLimiter(0, 0);
 
-			WS7890.Client.MethodGC maxGC = m_maxs = MakeAQMMethod();
+			WS7890.Client.MethodGC maxGC = (WS7890.Client.MethodGC)(m_maxs = MakeAQMMethod());
 			maxGC.Trap[0].Zone = GasChromatograph.MakeRampLimiter(450, 300);
 			maxGC.Bus[0].D2Zone = GasChromatograph.MakeRampLimiter(450, Units.TemperatureChangeUnits.MaxValue);
 			maxGC.Bus[0].LittleZone = GasChromatograph.MakeRampLimiter(450, Units.TemperatureChangeUnits.MaxValue);

@@ -911,16 +911,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     string errorAction;
                     switch (m_theGC.ContextualMethod.supplement.AlsErrorAction)
                     {
-                        case SequenceAction.Abort:
+                        case SequenceAction.ABORT:
                             errorAction = u18N.ALS_ERROR_ABORT;
                             break;
-                        case SequenceAction.Continue:
+                        case SequenceAction.CONTINUE:
                             errorAction = u18N.ALS_ERROR_CONTINUE;
                             break;
-                        case SequenceAction.Pause:
+                        case SequenceAction.PAUSE:
                             errorAction = u18N.ALS_ERROR_PAUSE;
                             break;
-                        case SequenceAction.Skip:
+                        case SequenceAction.SKIP:
                             errorAction = u18N.ALS_ERROR_SKIP;
                             break;
                         default:
@@ -966,7 +966,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (info.TrayChiller != null)
             {
                 list.Add(ParameterType.ParameterOnOff("TRAY_CHILLER_ENABLED", info.TrayChiller.Enable));
-                if (info.TrayChiller.Enable == OnOffState.On)
+                if (info.TrayChiller.Enable == OnOffState.ON)
                 {
                     list.Add(new ParameterType("TRAY_CHLLER_TEMP", UnitsTypes.Temp, (double)info.TrayChiller.TargetTemp));
                     list.Add(new ParameterType("TRAY_CHILLER_RANGE", UnitsTypes.Temp, (double)info.TrayChiller.ErrorBand));
@@ -1358,15 +1358,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (methodConfigV.BarcodeReader != null && gcConfigV.BarcodeReader != null)
                     {
                         // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                        if (methodConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither)
-                            methodConfigV.BarcodeReader.EnableChecksum = OnOffState.Selected;
-                        if (gcConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither)
-                            gcConfigV.BarcodeReader.EnableChecksum = OnOffState.Selected;
+                        if (methodConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN)
+                            methodConfigV.BarcodeReader.EnableChecksum = OnOffState.OFF;
+                        if (gcConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN)
+                            gcConfigV.BarcodeReader.EnableChecksum = OnOffState.OFF;
                         if (methodConfigV.BarcodeReader.EnableChecksum != gcConfigV.BarcodeReader.EnableChecksum)
                         {
                             itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
-                                u18N.BCR_CHECKSUM, methodConfigV.BarcodeReader.EnableChecksum == OnOffState.On ? u18N.ON : u18N.OFF,
-                                gcConfigV.BarcodeReader.EnableChecksum == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                u18N.BCR_CHECKSUM, methodConfigV.BarcodeReader.EnableChecksum == OnOffState.ON ? u18N.ON : u18N.OFF,
+                                gcConfigV.BarcodeReader.EnableChecksum == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                             checkCount++;
                         }
                         // Rover trays compare symbology; all other cases, including a symbology
@@ -1382,47 +1382,47 @@ namespace Agilent.Analytical.GC7890.GCModel
                         else
                         {   // Symbology checkboxes are not applicable for Rover
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.Enable2Of5 = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.Enable2Of5 = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.Enable2Of5 = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.Enable2Of5 = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.Enable2Of5 != gcConfigV.BarcodeReader.Enable2Of5)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_2of5, 
-                                    methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
 
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.Enable3Of9 = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.Enable3Of9 = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.Enable3Of9 = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.Enable3Of9 = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.Enable3Of9 != gcConfigV.BarcodeReader.Enable3Of9)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_3of9,
-                                    methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
 
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.EnableUPC == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.EnableUPC = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.EnableUPC == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.EnableUPC = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.EnableUPC = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.EnableUPC = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.EnableUPC != gcConfigV.BarcodeReader.EnableUPC)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_UPC,
-                                    methodConfigV.BarcodeReader.EnableUPC == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.EnableUPC == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.EnableUPC == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.EnableUPC == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
                         }
@@ -1437,19 +1437,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (methodConfigV.TrayChiller != null && gcConfigV.TrayChiller != null)
                 {
-                    if (methodConfigV.TrayChiller.Enable == OnOffState.Neither)
-                        methodConfigV.TrayChiller.Enable = OnOffState.Selected;
-                    if (gcConfigV.TrayChiller.Enable == OnOffState.Neither)
-                        gcConfigV.TrayChiller.Enable = OnOffState.Selected;
+                    if (methodConfigV.TrayChiller.Enable == OnOffState.UNKNOWN)
+                        methodConfigV.TrayChiller.Enable = OnOffState.OFF;
+                    if (gcConfigV.TrayChiller.Enable == OnOffState.UNKNOWN)
+                        gcConfigV.TrayChiller.Enable = OnOffState.OFF;
                     if (methodConfigV.TrayChiller.Enable != gcConfigV.TrayChiller.Enable)
                     {
                         itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                             u18N.TRAY_CHILLER_ENABLED, 
-                            methodConfigV.TrayChiller.Enable == OnOffState.On ? u18N.ON : u18N.OFF, 
-                            gcConfigV.TrayChiller.Enable == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                            methodConfigV.TrayChiller.Enable == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                            gcConfigV.TrayChiller.Enable == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                         checkCount++;
                     }
-                    else if (methodConfigV.TrayChiller.Enable == OnOffState.On)
+                    else if (methodConfigV.TrayChiller.Enable == OnOffState.ON)
                     {
                         if (methodConfigV.TrayChiller.TargetTemp != gcConfigV.TrayChiller.TargetTemp)
                         {
@@ -1736,12 +1736,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (cfgMethLoaded.injmodeSpecified)
                     cfgMethResolved.injmode = cfgMethLoaded.injmode;
-                cfgMethResolved.Fan = OnOffState.Selected;       // Don't ask me why.  This is how it was implemented.
+                cfgMethResolved.Fan = OnOffState.OFF;       // Don't ask me why.  This is how it was implemented.
             }
             else if (towerModel == OTHER_TOWER || towerModel == OLDER_TOWER || towerModel == SMALL_WONDER_TOWER)
             {
-                cfgMethResolved.Fan = (cfgMethLoaded.Fan == OnOffState.Neither) ?
-                    OnOffState.Selected : cfgMethLoaded.Fan;
+                cfgMethResolved.Fan = (cfgMethLoaded.Fan == OnOffState.UNKNOWN) ?
+                    OnOffState.OFF : cfgMethLoaded.Fan;
             }
             // No other contents of Method.Supplement apply to us
         }
@@ -1916,14 +1916,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                         resolvedConfigV.BarcodeReader.BCRSymbol = loadedConfigV.BarcodeReader.BCRSymbol;
 
                         // No hardcoded checksum
-                    resolvedConfigV.BarcodeReader.Enable2Of5 = (loadedConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.Enable2Of5;
-                    resolvedConfigV.BarcodeReader.Enable3Of9 = (loadedConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.Enable3Of9;
-                    resolvedConfigV.BarcodeReader.EnableChecksum = (loadedConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.EnableChecksum;
-                    resolvedConfigV.BarcodeReader.EnableUPC = (loadedConfigV.BarcodeReader.EnableUPC == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.EnableUPC;
+                    resolvedConfigV.BarcodeReader.Enable2Of5 = (loadedConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.Enable2Of5;
+                    resolvedConfigV.BarcodeReader.Enable3Of9 = (loadedConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.Enable3Of9;
+                    resolvedConfigV.BarcodeReader.EnableChecksum = (loadedConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.EnableChecksum;
+                    resolvedConfigV.BarcodeReader.EnableUPC = (loadedConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.EnableUPC;
                 }
             }
         }

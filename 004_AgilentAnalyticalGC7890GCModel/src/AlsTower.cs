@@ -470,8 +470,8 @@ namespace Agilent.Analytical.GC7890.GCModel {
                 #endregion
                 if (!spotTower) {
                     #region Ballistic heating
-                    if (!m_theGC.ThisGC.IsGCModelNumber(GCType.HP_5891))
-                        reportparameters.Add(new ParameterType("TOWER_FAN", Method.Fan == Client.OnOffState.On ? u18N.ON : u18N.OFF, false));
+                    if (!m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850))
+                        reportparameters.Add(new ParameterType("TOWER_FAN", Method.Fan == Client.OnOffState.ON ? u18N.ON : u18N.OFF, false));
                     #endregion
                 } else {
                     #region Spot Sampler Injections

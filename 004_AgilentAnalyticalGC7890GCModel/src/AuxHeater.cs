@@ -208,7 +208,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // Run-time events exist only on the G3110B6850 model, and never for hidden heaters
                 // or cryo valve box / ValveBox2 zones.
-                if (!theGC.ThisGC.IsGCModelNumber(GCType.G3110B6850) || HideHeater)
+                if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) || HideHeater)
                 {
                     return false;
                 }
@@ -504,7 +504,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 : GCLists.SignalModuleIds.Display(moduleId);
 
             // G3072 passes 4096 as the tree width argument; all other models pass 0.
-            var wid = theGC.ThisGC.IsGCModelNumber(GCType.G3072) ? (uint)4096 : (uint)0;
+            var wid = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? (uint)4096 : (uint)0;
 
             GTreeNode<SignalSourceInfo> tree = GasChromatograph.CreateZoneHeaterTree(text
                 , moduleId
@@ -571,7 +571,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (idItems[3])
                 {
                     case "state":
-                        return (m_hhMethod.Temperature.State == OnOffState.On ? 1 : 0);
+                        return (m_hhMethod.Temperature.State == OnOffState.ON ? 1 : 0);
                     case "setpoint":
                         return m_hhMethod.Temperature.InitialValue;
                 }
@@ -632,7 +632,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     case "state":
                         // Any nonzero value turns the zone on; only exactly 0 turns it off.
-                        m_hhMethod.Temperature.State = (value == 0 ? OnOffState.Off : OnOffState.On);
+                        m_hhMethod.Temperature.State = (value == 0 ? OnOffState.OFF : OnOffState.ON);
                         break;
                     case "setpoint":
                         m_hhMethod.Temperature.InitialValue = value;
@@ -824,12 +824,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // The detailed cryo lines appear only when cryo is on; otherwise only the on/off state
             // and cryo type are listed.
-            if (m_auxHMethod.CryoSetpoints.UseCryo == OnOffState.On)
+            if (m_auxHMethod.CryoSetpoints.UseCryo == OnOffState.ON)
             {
                 OnOffState onOffState;
                 if (m_auxHMethod.CryoSetpoints.CryoSaverSpecified)
                 {
-                    onOffState = (m_auxHMethod.CryoSetpoints.CryoSaver == OnOffState.On) ? OnOffState.On : OnOffState.Off;
+                    onOffState = (m_auxHMethod.CryoSetpoints.CryoSaver == OnOffState.ON) ? OnOffState.ON : OnOffState.OFF;
                     ret.Add(ParameterType.ParameterOnOff("CRYO_SAVER", onOffState));
                 }
 
@@ -837,11 +837,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // hold time was specified.
                 if (m_variableConfig.Type == PositionID.ValveBox2)
                 {
-                    onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.On : OnOffState.Off;
+                    onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.ON : OnOffState.OFF;
                     ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Minutes));
                 }
 
-                onOffState = m_auxHMethod.CryoSetpoints.ColdTrapTempSpecified ? OnOffState.On : OnOffState.Off;
+                onOffState = m_auxHMethod.CryoSetpoints.ColdTrapTempSpecified ? OnOffState.ON : OnOffState.OFF;
                 ret.Add(ParameterType.ParameterOnOff("CRYO_COLDTRAPTEMP", onOffState, m_auxHMethod.CryoSetpoints.ColdTrapTemp, UnitsTypes.Celsius));
 
                 ret.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_auxHMethod.CryoSetpoints.QuickCool));
@@ -934,7 +934,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             , GCLists.PositionIds.Display(gcOneV.Type)));
                         // A type change on G3072 adds only 1, while other models treat it as a
                         // change that cannot be made.
-                        if (identity.IsGCModelNumber(GCType.G3072))
+                        if (identity.IsGCModelNumber(GCType.MODEL_68xx))
                         {
                             oneErrors += 1;
                         }
@@ -1049,7 +1049,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // On G3456, resolved aux zone 0 takes inlet 0's temperature when the loaded
                     // inlet 0 is configured. The loaded method must have an inlet 0 with
                     // setpoints, as nothing here guards against a null.
-                    if (thisGC.IsGCModelNumber(GCType.G3456) &&
+                    if (thisGC.IsGCModelNumber(GCType.MODEL_9000) &&
                         i == 0 &&
                         resolvedObj.configuration.GCConfiguration.Fixed.AuxHeater[0].ConfiguredForGC &&
                         loadedObj.configuration.GCConfiguration.Fixed.Inlet[0] != null &&
@@ -1138,7 +1138,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // On 7693 compatible instruments, the valve box
             // and AED usage cannot be changed.  Usage in GCMS
             // is always mandatory.
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.G3072))
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 return true;
             }
@@ -1188,7 +1188,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // G3072 uses its own limits: first the IQ custom limits (heater 1 uses Aux2 keys,
             // every other id uses Aux1 keys), then per-model fixed tables.
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType.G3072) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_68xx) == true)
             {
                 var lims = Id == 1
                     ? new {MinT = IQ.Aux2MinT, MaxT = IQ.Aux2MaxT, MaxRate = IQ.Aux2MaxRate}
@@ -1209,7 +1209,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         ? osml
                         : DefaultMaximumRampRate;
                 }
-                else if (theGC?.ThisGC?.IsGCModelNumber(GCType.G6890) == true)
+                else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
                 {
                     switch (VariableAuxT.Type)
                     {

@@ -46,7 +46,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// The electrometer name is used only when a GC is attached and confirms the 6890 model; a
 		/// null GC or model check falls back to the base name.
 		/// </summary>
-		public override string DetectorTypeName => this.theGC?.ThisGC?.IsGCModelNumber(GCType.GC6890) == true
+		public override string DetectorTypeName => this.theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true
 			? u18N.IQ_Electrometer
 			: base.DetectorTypeName;
 
@@ -99,7 +99,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			// Default limits come from FID metadata; on a confirmed 6890 they are then adjusted by
 			// the 68xx limits.
 			ExtractDefaultMetadata(WSMetadata.Supplier.Current.Detector.FID);
-			if (this.theGC?.ThisGC?.IsGCModelNumber(GCType.GC6890) == true)
+			if (this.theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
 			{
 				Get68xxDetectorLimits(m_mins as WSC.DetectorMethodSetpoints,
 					m_maxs as WSC.DetectorMethodSetpoints);

@@ -108,7 +108,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // Null-safe chain that falls back to GenericGC, which none of the branches below
                 // match, so the base limits are left in place.
-                GCType gcType = theGC?.ThisGC?.ThisGCType ?? GCType.GenericGC;
+                GCType gcType = theGC?.ThisGC?.ThisGCType ?? GCType.MODEL_NONE;
 
                 WS7890.Client.RampControl mins = (m_mins as WS7890.Client.InletMethod)?.Setpoints?.Temperature;
                 WS7890.Client.RampControl maxs = (m_maxs as WS7890.Client.InletMethod)?.Setpoints?.Temperature;
@@ -117,10 +117,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // touched.
                 if (mins != null && maxs != null)
                 {
-                    if (gcType == GCType.GC8860 || gcType == GCType.GC8890)
+                    if (gcType == GCType.MODEL_8860 || gcType == GCType.MODEL_8890)
                     {
                         double min, max;
-                        if (gcType == GCType.GC8860)
+                        if (gcType == GCType.MODEL_8860)
                         {
                             // With LIN2 cryo the 8860 lower limit drops from -20 to -30. A missing
                             // cryo setting counts as COLID, which gives -20.

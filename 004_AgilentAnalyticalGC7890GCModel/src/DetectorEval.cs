@@ -176,9 +176,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
 
                 if (this.CAMethod?.Signal?[0]?.Parameters == null)
-                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.ADD, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.CA_SETPOINTS, null)));
+                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.CA_SETPOINTS, null)));
                 else if (otherComponent?.CAMethod?.Signal?[0]?.Parameters == null)
-                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.DELETE, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.CA_SETPOINTS, null)));
+                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.CA_SETPOINTS, null)));
                 else
                 {
                     // Only the first signal of each side is compared.

@@ -180,9 +180,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			// The 6890 test sits inside the 7890 test, so it is reached only when the GC reports
 			// both model numbers, and it then caps the maximum temperature at the 6890 value.
-			if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_7890) == true)
+			if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7890) == true)
 			{
-				if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_6890) == true)
+				if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
 					{ maxs.Temperature = Utilities.MaximumGCTemp6890; }
 
 				// Get68xxDetectorLimits runs after the ECD defaults are set and may overwrite them
@@ -214,7 +214,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			{
 				// The micro name is used only on a 7890; other models show the base type name
 				// whatever IsMicro returns.
-				if((theGC.ThisGC.IsGCModelNumber(GCType.GC_7890)) && IsMicro)
+				if((theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890)) && IsMicro)
 					{ return u18N.uECD; }
 				else
 					{ return base.DetectorTypeName; }

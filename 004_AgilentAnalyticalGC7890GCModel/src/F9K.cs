@@ -25,8 +25,8 @@ namespace Agilent.Analytical.GC7890.GCModel {
 				// Only the flow bits are tracked per column; 'F' means flow-controlled and 'P'
 				// means pressure-controlled. 'H' is never set here, only by the holdup and
 				// velocity setters.
-				mode1 = (value & AqmPneumaticCalculationType.AQM_PNEUMATIC_CALC_COLUMN1_FLOW) != 0 ? 'F' : 'P';
-				mode2 = (value & AqmPneumaticCalculationType.AQM_PNEUMATIC_CALC_COLUMN2_FLOW) != 0 ? 'F' : 'P';
+				mode1 = (value & AqmPneumaticCalculationType.flow_pressure) != 0 ? 'F' : 'P';
+				mode2 = (value & AqmPneumaticCalculationType.pressure_flow) != 0 ? 'F' : 'P';
 			}
 		}
 		private AqmFlowTemperatures m_degC;
@@ -36,7 +36,7 @@ namespace Agilent.Analytical.GC7890.GCModel {
 			// and read back at time 0, so this setter needs GC to have been assigned first.
 			set { this.m_degC = F9K.GetFlowTemperatures(this.m_thermalEngine.CalculateThermalParameters(F9K.GetThermalParameters(value), false)); }
 		}
-		private AqmGasType m_gas = AqmGasType.AQM_GAS_TYPE_HE;
+		private AqmGasType m_gas = AqmGasType.He;
 		private AqmGasType Gas {
 			get { return m_gas; }
 			set {
@@ -69,7 +69,7 @@ namespace Agilent.Analytical.GC7890.GCModel {
 		private char mode2;
 
 		public F9K() {
-			this.CalcMode = AqmPneumaticCalculationType.AQM_PNEUMATIC_CALC_COLUMN1_PRESSURE_COLUMN2_PRESSURE;
+			this.CalcMode = AqmPneumaticCalculationType.pressure_pressure;
 		}
 
 		public GasChromatograph GC {
@@ -448,7 +448,7 @@ namespace Agilent.Analytical.GC7890.GCModel {
 		/// <param name="isFlow">true for flow; false for pressure</param>
 		public static AqmPneumaticCalculationType SetCalcMode(ref AqmPneumaticCalculationType calc, int col, bool isFlow) {
 			int aqmCalcDef = (int)calc;
-			int flowBit = col == 1 ? (int)AqmPneumaticCalculationType.AQM_PNEUMATIC_CALC_COLUMN1_FLOW : (int)AqmPneumaticCalculationType.AQM_PNEUMATIC_CALC_COLUMN2_FLOW;
+			int flowBit = col == 1 ? (int)AqmPneumaticCalculationType.flow_pressure : (int)AqmPneumaticCalculationType.pressure_flow;
 			// Only the chosen column's flow bit changes; every other bit in calc is kept.
 			if (isFlow) aqmCalcDef |= flowBit; else aqmCalcDef &= ~flowBit;
 			calc = (AqmPneumaticCalculationType)aqmCalcDef;

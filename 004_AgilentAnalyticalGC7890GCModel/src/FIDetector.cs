@@ -153,7 +153,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			{
 				((DetectorMethodSetpoints)m_maxs).Temperature = 425;
 			}
-			else if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_7890) == true)
+			else if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7890) == true)
 			{ Get68xxDetectorLimits(m_mins as DetectorMethodSetpoints,m_maxs as DetectorMethodSetpoints); }
 		}
 	}

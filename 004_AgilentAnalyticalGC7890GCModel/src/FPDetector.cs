@@ -171,8 +171,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 					// the two report lines stay apart.
 					ParameterType tempType = ParameterType.ParameterOnOff(@"PHOTO_MULT_HV",
 					                                                      (m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled)
-					                                                      ? OnOffState.On
-					                                                      : OnOffState.Off,
+					                                                      ? OnOffState.ON
+					                                                      : OnOffState.OFF,
 					                                                      -1,UnitsTypes.None);
 					tempType.ID = tempType.ID + @" 2";
 					tempType.Name = tempType.Name + @" 2";
@@ -205,19 +205,19 @@ namespace Agilent.Analytical.GC7890.GCModel
 					{
 						ListAccumulate(entries,
 						               AuditTrailEntryType.CompareOnOffSetpoints(NameX() + @" " + u18N.PHOTO_MULT_HV + @" 2",
-						                                                         (m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? OnOffState.On : OnOffState.Off,
-						                                                         (that.m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? OnOffState.On : OnOffState.Off
+						                                                         (m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? OnOffState.ON : OnOffState.OFF,
+						                                                         (that.m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? OnOffState.ON : OnOffState.OFF
 						                                                        )
 						              );
 					}
 					// This detector is dual and the other is not, so the second photomultiplier is
 					// recorded as deleted.
 					if(m_isDual && (! that.m_isDual)) // deleted
-						{ entries.Add(new AuditTrailEntryType(OperationEnum.deleted,string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,NameX() + @" " + u18N.PHOTO_MULT_HV + @" 2"))); }
+						{ entries.Add(new AuditTrailEntryType(OperationEnum.Deleted,string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,NameX() + @" " + u18N.PHOTO_MULT_HV + @" 2"))); }
 					// The other detector is dual and this one is not, so the second
 					// photomultiplier is recorded as added with the other detector's on/off state.
 					if((! m_isDual) && that.m_isDual) // added
-						{ entries.Add(new AuditTrailEntryType(OperationEnum.added,string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,NameX() + @" " + u18N.PHOTO_MULT_HV + @" 2",(that.m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? u18N.ON : u18N.OFF))); }
+						{ entries.Add(new AuditTrailEntryType(OperationEnum.Added,string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,NameX() + @" " + u18N.PHOTO_MULT_HV + @" 2",(that.m_method.Setpoints.State == DetectorMethodSetpointsState.Enabled) ? u18N.ON : u18N.OFF))); }
 				}
 			}
 			return entries;
@@ -253,7 +253,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				((DetectorMethodSetpoints)m_mins).Temperature2 = WSMetadata.Extensions.FPD_Plus.EmisionBlockTemps.Minimum;
 				((DetectorMethodSetpoints)m_maxs).Temperature2 = WSMetadata.Extensions.FPD_Plus.EmisionBlockTemps.Maximum;
 			}
-			else if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_7890) == true)
+			else if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7890) == true)
 			{ Get68xxDetectorLimits(m_mins as DetectorMethodSetpoints,m_maxs as DetectorMethodSetpoints); }
 		}
 	}

@@ -104,11 +104,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // On EPX 8890, module 0 takes its channel names and module name from the instrument's
             // connection names. This overrides the names set in the constructor and any panel
             // labels applied earlier.
-            if(theGC.ThisGC.IsGCModelNumber(GCType.EPX_8890) && Id == 0)
+            if(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_A) && Id == 0)
             {
-                m_channelNames[0] = theGC.ConnectionName(PneumaticConnectionEnum.Aux1_1_EPC);
-                m_channelNames[1] = theGC.ConnectionName(PneumaticConnectionEnum.Aux1_2_EPC);
-                m_channelNames[2] = theGC.ConnectionName(PneumaticConnectionEnum.Aux1_3_EPC);
+                m_channelNames[0] = theGC.ConnectionName(PneumaticConnectionEnum.AUX_PRESSURE_1);
+                m_channelNames[1] = theGC.ConnectionName(PneumaticConnectionEnum.AUX_PRESSURE_2);
+                m_channelNames[2] = theGC.ConnectionName(PneumaticConnectionEnum.AUX_PRESSURE_3);
 
                 Name = u18N.AUXEPC;
             }
@@ -208,9 +208,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 name = ChannelName(cx);
                 if (cx >= this.NumberOfChannels && cx < that.NumberOfChannels)
-                    ret.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, name, string.Empty)));
+                    ret.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, name, string.Empty)));
                 if (cx < this.NumberOfChannels && cx >= that.NumberOfChannels && cx >= this.NumberOfChannels && cx < that.NumberOfChannels)
-                    ret.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, name)));
+                    ret.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, name)));
                 if (cx < this.NumberOfChannels && cx < that.NumberOfChannels)
                 {    // compare as strings so we can difference connection kits
                     // Description includes the gas name, so a gas change appears here as a change
@@ -308,7 +308,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public override void SetState(int channel, OnOffState state)
         {
             // An unspecified state is ignored. A channel with no pressure ramp is left unchanged.
-            if (state != OnOffState._Unspecified)
+            if (state != OnOffState.UNKNOWN)
                 if (m_auxMethod[channel].Pressure != null)
                     m_auxMethod[channel].Pressure.State = state;
         }
@@ -320,7 +320,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
 
             // With no pressure ramp the channel reports Off.
-            return OnOffState.Off; // controller default
+            return OnOffState.OFF; // controller default
         }
         #endregion
         #region viewmodel-supporting public functions
@@ -389,7 +389,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // An unspecified state inherits the current channel's state. This must run before the
             // assignment below, because GetState reads the ramp that is about to be replaced.
-            if ((null != ramp) && (ramp.State == OnOffState._Unspecified))
+            if ((null != ramp) && (ramp.State == OnOffState.UNKNOWN))
             {
                 ramp.State = GetState(channel);
             }
@@ -419,18 +419,18 @@ namespace Agilent.Analytical.GC7890.GCModel
             // connection enum values being contiguous and ordered module by module. For example,
             // id 2 and channel 1 give chan 7, which is Aux1_1_EPC + 7.
             int chan = m_id * (int)NumberOfChannels + channel;    // id can be 0..2
-            return (PneumaticConnectionEnum)((int)PneumaticConnectionEnum.Aux1_1_EPC + chan);
+            return (PneumaticConnectionEnum)((int)PneumaticConnectionEnum.AUX_PRESSURE_1 + chan);
         }
         public override bool HasConnectionId(PneumaticConnectionEnum id)
         {
             switch (m_id)
             {
                 case 0:
-                    return id == PneumaticConnectionEnum.Aux1_1_EPC || id == PneumaticConnectionEnum.Aux1_2_EPC || id == PneumaticConnectionEnum.Aux1_3_EPC;
+                    return id == PneumaticConnectionEnum.AUX_PRESSURE_1 || id == PneumaticConnectionEnum.AUX_PRESSURE_2 || id == PneumaticConnectionEnum.AUX_PRESSURE_3;
                 case 1:
-                    return id == PneumaticConnectionEnum.Aux2_1_EPC || id == PneumaticConnectionEnum.Aux2_2_EPC || id == PneumaticConnectionEnum.Aux2_3_EPC;
+                    return id == PneumaticConnectionEnum.AUX_PRESSURE_4 || id == PneumaticConnectionEnum.AUX_PRESSURE_5 || id == PneumaticConnectionEnum.AUX_PRESSURE_6;
                 case 2:
-                    return id == PneumaticConnectionEnum.Aux3_1_EPC || id == PneumaticConnectionEnum.Aux3_2_EPC || id == PneumaticConnectionEnum.Aux3_3_EPC;
+                    return id == PneumaticConnectionEnum.AUX_PRESSURE_7 || id == PneumaticConnectionEnum.AUX_PRESSURE_8 || id == PneumaticConnectionEnum.AUX_PRESSURE_9;
                 default:
                     return false;
             }
@@ -467,7 +467,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return null; // a better solution than driving an exception 
             }
 
-            bool isEPX = m_theGC.ThisGC.IsGCModelNumber(GCType.EPX_8890);
+            bool isEPX = m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_A);
             string name = isEPX ? u18N.AUXEPC : GCLists.SignalModuleIds.Display(id);
             List<GTreeNode<SignalSourceInfo>> branches = new List<GTreeNode<SignalSourceInfo>>();
             // This is the first number shown in each subsystem label. Non-EPX module 0 yields
@@ -483,7 +483,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 // On EPX the pneumatics index is offset by 4096, so EPX channel 0 maps to 4096.
                 // Other models use the plain channel index.
-                uint index = m_theGC.ThisGC.IsGCModelNumber(GCType.EPX_8890) ? (uint)ix + 4096u : ix;
+                uint index = m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_A) ? (uint)ix + 4096u : ix;
                 branches.Add(GasChromatograph.CreatePneumaticsTree(subc, id, SignalSourceSubSystemID.Pnuematics, index, m_theGC.IsEPX));
             }
 
@@ -541,19 +541,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                             }
 
                             OnOffState methHeConsCtrl = (methConfigV.APC[ip].Channel[j].HeConsControlledSpecified == true) ?
-                            methConfigV.APC[ip].Channel[j].HeConsControlled : OnOffState._Unspecified;
+                            methConfigV.APC[ip].Channel[j].HeConsControlled : OnOffState.UNKNOWN;
 
                             OnOffState gcHeConsCtrl = (gcConfigV.APC[ip].Channel[j].HeConsControlledSpecified == true) ?
-                            gcConfigV.APC[ip].Channel[j].HeConsControlled : OnOffState._Unspecified;
+                            gcConfigV.APC[ip].Channel[j].HeConsControlled : OnOffState.UNKNOWN;
 
                             // patch for change in convention
-                            if (methHeConsCtrl == OnOffState._Unspecified)
+                            if (methHeConsCtrl == OnOffState.UNKNOWN)
                             {
-                                methHeConsCtrl = OnOffState.Off;
+                                methHeConsCtrl = OnOffState.OFF;
                             }
-                            if (gcHeConsCtrl == OnOffState._Unspecified)
+                            if (gcHeConsCtrl == OnOffState.UNKNOWN)
                             {
-                                gcHeConsCtrl = OnOffState.Off;
+                                gcHeConsCtrl = OnOffState.OFF;
                             }
 
                             if (methHeConsCtrl != gcHeConsCtrl)
@@ -593,7 +593,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return;
 
             // For GC8 models no connections are added and nothing is merged.
-            if (thisGC.IsGCModelNumber(GCType.GC8))
+            if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                 return;
 
             for (int i = 0; i < resolvedObj.configuration.GCConfiguration.Fixed.APC.Length; i++)
@@ -610,19 +610,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                     switch (i)
                     {
                         case 0:
-                            connections.Add(PneumaticConnectionEnum.Aux1_1_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux1_2_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux1_3_EPC);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_1);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_2);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_3);
                             break;
                         case 1:
-                            connections.Add(PneumaticConnectionEnum.Aux2_1_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux2_2_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux2_3_EPC);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_4);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_5);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_6);
                             break;
                         case 2:
-                            connections.Add(PneumaticConnectionEnum.Aux3_1_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux3_2_EPC);
-                            connections.Add(PneumaticConnectionEnum.Aux3_3_EPC);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_7);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_8);
+                            connections.Add(PneumaticConnectionEnum.AUX_PRESSURE_9);
                             break;
                     }
 

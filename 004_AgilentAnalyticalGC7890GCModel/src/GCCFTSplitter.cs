@@ -49,7 +49,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			// A splitter driven from another pressure source is named after that source. Only
 			// column-driven splitters use their type name, and disabled or AFT ones fall back to
 			// their own connection name.
-			if( m_cfg.ActivePressure != PneumaticConnectionEnum.COL )
+			if( m_cfg.ActivePressure != PneumaticConnectionEnum.NONE )
 				return theGC.ConnectionName( m_cfg.ActivePressure );
 
 			if( m_cfg.CFTType != CFTTypeEnum.Disabled && m_cfg.CFTType != CFTTypeEnum.AFT )
@@ -102,8 +102,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 			m_cfg = config.Variable.CFTDevice?[ m_id ] ?? new CFTDeviceVariableConfig();
 			// NM means no source was set, so the splitter takes its pressure from its own column.
 			// Later checks compare against COL, not NM.
-			if( m_cfg.ActivePressure == PneumaticConnectionEnum.NM ) // not defined, so the connection is for the corresponding column
-				m_cfg.ActivePressure = PneumaticConnectionEnum.COL;
+			if( m_cfg.ActivePressure == PneumaticConnectionEnum.UNKNOWN ) // not defined, so the connection is for the corresponding column
+				m_cfg.ActivePressure = PneumaticConnectionEnum.NONE;
 		}
 		public override void ImportFromContract( Method method )
 		{
@@ -201,7 +201,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			ps.Add( new ParameterType( "TYPE", GCLists.CFTTypes.Display( m_cfg.CFTType ), false ) );
 			// SOURCE is listed only for a non-column source, so a switch to or from COL shows up
 			// as an added or removed parameter.
-			if( m_cfg.ActivePressure != PneumaticConnectionEnum.COL )
+			if( m_cfg.ActivePressure != PneumaticConnectionEnum.NONE )
 				ps.Add( new ParameterType( "SOURCE", GCLists.ConnectionIds.Display( m_cfg.ActivePressure ), false ) );
 
 			section.Parameter = ps.ToArray();
@@ -236,7 +236,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					if( KeyValuePair.Value?.VariableConfig?.CFTType != null )
 					{
 						if( KeyValuePair.Value?.VariableConfig?.CFTType != CFTTypeEnum.Disabled )
-							entries.Add( new AuditTrailEntryType( OperationEnum.DELETED, string.Format( u18N.FMT_AUDIT_TRAIL_DELETED, u18N.PRESENT ) ) );
+							entries.Add( new AuditTrailEntryType( OperationEnum.Deleted, string.Format( u18N.FMT_AUDIT_TRAIL_DELETED, u18N.PRESENT ) ) );
 					}
 				}
 			}
@@ -276,7 +276,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						if( thisArray[ i ].Value?.VariableConfig?.CFTType != null )
 						{
 							if( thisArray[ i ].Value?.VariableConfig?.CFTType != CFTTypeEnum.Disabled )
-								entries.Add( new AuditTrailEntryType( OperationEnum.DELETED, string.Format( u18N.FMT_AUDIT_TRAIL_NAMED_UNPURGED_SPLITTER, i + 1 ) ) );
+								entries.Add( new AuditTrailEntryType( OperationEnum.Deleted, string.Format( u18N.FMT_AUDIT_TRAIL_NAMED_UNPURGED_SPLITTER, i + 1 ) ) );
 						}
 					}
 					else
@@ -345,8 +345,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 					if( !sameType || !sameSrc )
 					{
 						report.AppendLine( string.Format( u18N.FMT_CONSISTENCY_CHECK_PARAMS, u18N.CFTDevice + string.Format( " {0}", i + 1 )
-							, otherGC.ConnectionName( mthConfigV.CFTDevice[ i ].ActivePressure == PneumaticConnectionEnum.COL ? ( PneumaticConnectionEnum ) ( ( int ) PneumaticConnectionEnum.C1 + i ) : mthConfigV.CFTDevice[ i ].ActivePressure )
-							, theGC.ConnectionName( gcConfigV.CFTDevice[ i ].ActivePressure == PneumaticConnectionEnum.COL ? ( PneumaticConnectionEnum ) ( ( int ) PneumaticConnectionEnum.C1 + i ) : gcConfigV.CFTDevice[ i ].ActivePressure ), null ) );
+							, otherGC.ConnectionName( mthConfigV.CFTDevice[ i ].ActivePressure == PneumaticConnectionEnum.NONE ? ( PneumaticConnectionEnum ) ( ( int ) PneumaticConnectionEnum.CFT_1 + i ) : mthConfigV.CFTDevice[ i ].ActivePressure )
+							, theGC.ConnectionName( gcConfigV.CFTDevice[ i ].ActivePressure == PneumaticConnectionEnum.NONE ? ( PneumaticConnectionEnum ) ( ( int ) PneumaticConnectionEnum.CFT_1 + i ) : gcConfigV.CFTDevice[ i ].ActivePressure ), null ) );
 						score += 1;
 					}
 				}
@@ -374,14 +374,14 @@ namespace Agilent.Analytical.GC7890.GCModel
 			using( GasChromatograph gc = new GasChromatograph( resolvedObj ) )
 			{
 				getConnections = gc.GetAuxPressureConnections();
-				getConnections.Add( PneumaticConnectionEnum.COL );
+				getConnections.Add( PneumaticConnectionEnum.NONE );
 			}
 			if( resolvedConfig.CFTDevice == null )
 				resolvedConfig.CFTDevice = new CFTDeviceVariableConfig[ loadedConfig.CFTDevice.Length ];
 			for( int i = 0; i < loadedConfig.CFTDevice.Length; i++ )
 			{
 				if( resolvedConfig.CFTDevice[ i ] == null )
-					resolvedConfig.CFTDevice[ i ] = new CFTDeviceVariableConfig() { ActivePressure = PneumaticConnectionEnum.COL, ActivePressureSpecified = true };
+					resolvedConfig.CFTDevice[ i ] = new CFTDeviceVariableConfig() { ActivePressure = PneumaticConnectionEnum.NONE, ActivePressureSpecified = true };
 				if( loadedConfig.CFTDevice[ i ] != null )
 				{
 					// A loaded setting is copied only for AFT devices or when its source exists on

@@ -114,57 +114,57 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // invalid. The method's setpoint on the inlet source is used instead.
                 switch (m_config[col].InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         // Indexing assumes the method has at least as many Inlet, AuxPressure and
                         // PCM entries as the connection number implies.
                         retVal = method.Inlet[0].Setpoints.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         retVal = method.Inlet[1].Setpoints.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux1:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_1:
                         retVal = method.AuxPressure[0].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux2:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_2:
                         retVal = method.AuxPressure[1].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux3:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_3:
                         retVal = method.AuxPressure[2].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux4:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_4:
                         retVal = method.AuxPressure[3].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux5:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_5:
                         retVal = method.AuxPressure[4].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux6:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_6:
                         retVal = method.AuxPressure[5].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux7:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_7:
                         retVal = method.AuxPressure[6].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux8:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_8:
                         retVal = method.AuxPressure[7].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux9:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_9:
                         retVal = method.AuxPressure[8].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
                         retVal = method.PCM[0].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
                         retVal = method.PCM[0].ChannelB.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
                         retVal = method.PCM[1].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
                         retVal = method.PCM[1].ChannelB.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
                         retVal = method.PCM[2].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
                         retVal = method.PCM[2].ChannelB.Pressure.InitialValue;
                         break;
                     default:
@@ -233,55 +233,55 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // only the first one.
                 switch (m_config[col].InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         method.Inlet[0].Setpoints.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         method.Inlet[1].Setpoints.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux1:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_1:
                         method.AuxPressure[0].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux2:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_2:
                         method.AuxPressure[1].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux3:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_3:
                         method.AuxPressure[2].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux4:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_4:
                         method.AuxPressure[3].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux5:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_5:
                         method.AuxPressure[4].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux6:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_6:
                         method.AuxPressure[5].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux7:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_7:
                         method.AuxPressure[6].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux8:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_8:
                         method.AuxPressure[7].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux9:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_9:
                         method.AuxPressure[8].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
                         method.PCM[0].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
                         method.PCM[0].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
                         method.PCM[1].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
                         method.PCM[1].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
                         method.PCM[2].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
                         method.PCM[2].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
                     default:
@@ -458,7 +458,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // A column counts as defined exactly when it has an inlet connection. None and Unknown
             // both mean absent.
-            return PneumaticConnectionEnum.None != info.InletConnection && PneumaticConnectionEnum.Unknown != info.InletConnection;
+            return PneumaticConnectionEnum.NONE != info.InletConnection && PneumaticConnectionEnum.UNKNOWN != info.InletConnection;
         }
 
         /// <summary>
@@ -686,9 +686,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // On this model the outlet pressure comes only from the vent check or the stored
                 // IqPout. The connection types below are not consulted.
-                if (theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 {
-                    if (info.OutletConnection == PneumaticConnectionEnum.BFVent)
+                    if (info.OutletConnection == PneumaticConnectionEnum.VACUUM)
                         return -FlowEngine.PNTP;
                     else if (info.IqPoutSpecified == true)
                         return info.IqPout;
@@ -697,18 +697,18 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 switch (info.OutletConnection)
                 {
-                    case PneumaticConnectionEnum.BFVent:
+                    case PneumaticConnectionEnum.VACUUM:
                         return -FlowEngine.PNTP;
-                    case PneumaticConnectionEnum.None:
+                    case PneumaticConnectionEnum.NONE:
                         // No outlet connection means the column vents at the instrument-wide
                         // outlet pressure setting.
                         return m_theGC.OutletPressure;
-                    case PneumaticConnectionEnum.Unknown:
+                    case PneumaticConnectionEnum.UNKNOWN:
                         return 0;
-                    case PneumaticConnectionEnum.MS:
-                    case PneumaticConnectionEnum.Detector1:
-                    case PneumaticConnectionEnum.Detector2:
-                    case PneumaticConnectionEnum.Detector3:
+                    case PneumaticConnectionEnum.FOURTH_DETECTOR:
+                    case PneumaticConnectionEnum.FRONT_DETECTOR:
+                    case PneumaticConnectionEnum.BACK_DETECTOR:
+                    case PneumaticConnectionEnum.THIRD_DETECTOR:
                         GCDetector det = theGC.DetectorAt(info.OutletConnection);
                         // A detector outlet uses its nominal operating pressure, falling back to
                         // the instrument outlet pressure when no detector is found.
@@ -1212,7 +1212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             PFV.Temperature = status.Oven.Actual;
 		    double time = Driver.DriverSupport.GetStatusRunTime(status);
 		    // During preparation the run time is negated, so pre-run times are negative.
-		    if(status.RunState==RunStateEnum.PreparationRun)
+		    if(status.RunState==RunStateEnum.PRE_RUN)
 			    time = -time;
             PFV.time = time;
             return GetPneumatics('P', ref PFV, info);
@@ -1718,7 +1718,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // A Disabled state means "unchanged", so the existing on/off state is kept
                     // before the ramp replaces the setpoint.
-                    if (OnOffState.Disabled == ramp.State)
+                    if (OnOffState.UNKNOWN == ramp.State)
                         ramp.State = m_method[columnIndex].Setpoints.Flow.State;
                     m_method[columnIndex].Setpoints.Flow = ramp;
                     m_method[columnIndex].Setpoints.Mode = mode;
@@ -1727,7 +1727,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // the column won't necessarily take its flow state from the source, since source
             // on/off state overrides.
-            if (OnOffState.Disabled != ramp.State)
+            if (OnOffState.UNKNOWN != ramp.State)
             {
                 if (isSet)
                     m_method[columnIndex].Setpoints.Flow.State = ramp.State;
@@ -1785,10 +1785,10 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns><b>true</b> iff the connection is associated with a CFT device.</returns>
         public static bool IsCFTDevice(PneumaticConnectionEnum connection)
         {
-            return connection == PneumaticConnectionEnum.SMV1 ||
-                   connection == PneumaticConnectionEnum.SMV2 ||
-                   connection == PneumaticConnectionEnum.SMV3 ||
-                   connection == PneumaticConnectionEnum.SMV4;
+            return connection == PneumaticConnectionEnum.CFT_1 ||
+                   connection == PneumaticConnectionEnum.CFT_2 ||
+                   connection == PneumaticConnectionEnum.CFT_3 ||
+                   connection == PneumaticConnectionEnum.CFT_4;
         }
 
         #endregion
@@ -1831,7 +1831,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             for (int column = 0; column < m_theGC.ThisGC.MaxColumns; ++column)
                 result.AddRange(CompareColumns(column, otherGC, softConfigOnly));
 
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(
                                                      u18N.ColumnOutletPressure,
                                                      theGC.OutletPressure,
@@ -1848,7 +1848,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             SectionType c = new SectionType { ID = "COLUMN", Name = u18N.COLUMN };
 
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 c.Parameter = new[]{new ParameterType("ColumnOutletPressure", UnitsTypes.kPa,theGC.OutletPressure)};
 
             List<SectionType> containedSections = new List<SectionType>();
@@ -1890,13 +1890,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!thisPresent && otherPresent)
             {
                 var contents = other.ReportColumnParametersX(column).ToSingleLineFormattedString();
-                result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.COLUMN, contents)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.COLUMN, contents)));
                 return result;
             }
 
             if (thisPresent && !otherPresent)
             {
-                result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId)));
                 return result;
             }
 
@@ -2019,10 +2019,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GCLtm otherLtm = other.theGC.LtmAt(column);
 
                 if (null == thisLtm && null != otherLtm)
-                    result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, thisId + " " + u18N.LTM, string.Empty)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, thisId + " " + u18N.LTM, string.Empty)));
 
                 if (null != thisLtm && null == otherLtm)
-                    result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId + " " + u18N.LTM)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId + " " + u18N.LTM)));
 
                 if (null != thisLtm && null != otherLtm)
                     result.AddRange(thisLtm.CompareLtm(thisId, otherLtm, softConfigOnly));
@@ -2032,7 +2032,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private string Format68xxColumnOutletPressure(GC_ColumnInfo info)
         {
-            return info.OutletConnection == PneumaticConnectionEnum.BFVent ? 
+            return info.OutletConnection == PneumaticConnectionEnum.VACUUM ? 
             u18N.VACUUM : UIShared.Units.PressureUnits.FormatDisplay(ColumnOutletPressure(info), true);
         }
         /// <summary>
@@ -2055,7 +2055,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             myParameters.AddRange(FormatColumNewX(m_config[columnNumber]));
             myParameters.AddRange(FormatConnectionsX(m_config[columnNumber], theGC));
 
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 myParameters.Add(new ParameterType("ColumnOutletPressure",(Format68xxColumnOutletPressure(m_config[columnNumber])), false));
 
 
@@ -2139,7 +2139,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     sb.AppendLine(string.Format("{0}: {1}", u18N.IN, source.Description(source.GetChannel(info.InletConnection))));
 
                 sb.AppendFormat("{0}: {1}", u18N.OUT, gc.ConnectionName(info.OutletConnection));
-                if (info.OutletConnection == PneumaticConnectionEnum.None)
+                if (info.OutletConnection == PneumaticConnectionEnum.NONE)
                     sb.AppendFormat(" (@ {0})", Units.RawToFormat(gc.OutletPressure, UnitsTypes.kPa, true, null));
                 else
                 {
@@ -2559,7 +2559,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns>The calibration summary, formatted for display.</returns>
         public string SummarizeCalibration(GC_ColumnInfo info)
         {
-            if (info.InletConnection == PneumaticConnectionEnum.None
+            if (info.InletConnection == PneumaticConnectionEnum.NONE
              || (info.CalibrationMode == CalibrationModeID.Off ||  info.CalibrationMode == CalibrationModeID.Unknown))
                 return string.Empty;
 
@@ -2584,8 +2584,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             return !string.IsNullOrEmpty(info.Name)
                 || !string.IsNullOrEmpty(info.SerialNumber)
                 || !string.IsNullOrEmpty(info.Type)
-                || PneumaticConnectionEnum.None != info.InletConnection
-                || PneumaticConnectionEnum.None != info.OutletConnection
+                || PneumaticConnectionEnum.NONE != info.InletConnection
+                || PneumaticConnectionEnum.NONE != info.OutletConnection
                 || 0 < info.NominalDiameter && 0 < info.NominalLength;
         }
 
@@ -2601,7 +2601,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<GTreeNode<SignalSourceInfo>> columns = new List<GTreeNode<SignalSourceInfo>>();
             // The signal index starts at 4096 on this model and at 0 otherwise. It is raised
             // before use, so the first column gets 4097 or 1.
-            uint p3 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.Dragon)?4096:0);
+            uint p3 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx)?4096:0);
         
             for (int colId = 0; colId < m_config.Length; colId++)
             {
@@ -2639,7 +2639,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID.Actual),
                             Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID.Actual, P3 = p3 }
                         });
-                        if(!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                        if(!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                         {
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
@@ -2650,7 +2650,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (GCLtm.IsLTMColumn(info) && !theGC.ThisGC.IsModelRiptide())
                             elems.Add(CreateLTMIIHeaterTree(string.Format("{0} ({1})", GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnOven),u18N.LTM), p0, p3));
                         else
-                        if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                        if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                             elems.Add(new GTreeNode<SignalSourceInfo>
                             {
                                 Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnOven),
@@ -2807,7 +2807,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         bool UpdateColumnRelatedInfo(int id, PneumaticConnectionEnum inlet, double value, char flowMode)
         {
-            if (inlet == PneumaticConnectionEnum.Unknown || inlet == PneumaticConnectionEnum.None)
+            if (inlet == PneumaticConnectionEnum.UNKNOWN || inlet == PneumaticConnectionEnum.NONE)
                 return false;
             // Value is interpreted according to flowMode. The result is written back to the ramp
             // as flow or pressure to match the column's mode.
@@ -2973,16 +2973,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 // These small integers are a fixed outward code list. Every other
                                 // outlet maps to 4.
-                                case PneumaticConnectionEnum.MS:
+                                case PneumaticConnectionEnum.FOURTH_DETECTOR:
                                     itemValue = 0;
                                     break;
-                                case PneumaticConnectionEnum.Detector1:
+                                case PneumaticConnectionEnum.FRONT_DETECTOR:
                                     itemValue = 1;
                                     break;
-                                case PneumaticConnectionEnum.BFVent:
+                                case PneumaticConnectionEnum.VACUUM:
                                     itemValue = 2;
                                     break;
-                                case PneumaticConnectionEnum.HeSensPlus:
+                                case PneumaticConnectionEnum.AED:
                                     itemValue = 3;
                                     break;
                                 default:
@@ -2997,19 +2997,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                             switch (inletConn)
                             {
                                 // Fixed outward code list for inlets. Every other inlet maps to 5.
-                                case PneumaticConnectionEnum.EPC1:
+                                case PneumaticConnectionEnum.FRONT_INLET:
                                     itemValue = 0;
                                     break;
-                                case PneumaticConnectionEnum.EPC2:
+                                case PneumaticConnectionEnum.BACK_INLET:
                                     itemValue = 1;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux1:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_1:
                                     itemValue = 2;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux2:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_2:
                                     itemValue = 3;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux3:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_3:
                                     itemValue = 4;
                                     break;
                                 default:
@@ -3619,9 +3619,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             string a = aSeg_present ? DisplaySegment(aSeg) : null;
             string b = bSeg_present ? DisplaySegment(bSeg) : null;
             if (!aSeg_present)
-                result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, label, b)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, label, b)));
             else if (!bSeg_present)
-                result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED_1, label, a)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED_1, label, a)));
             else
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(label, a, b, StringComparison.CurrentCulture));
         }
@@ -3805,7 +3805,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     var a = info.OutletConnection;
                     if(theGC.Source(info.OutletConnection)==null)
-                        a = PneumaticConnectionEnum.None;
+                        a = PneumaticConnectionEnum.NONE;
                     if(!network[info.InletConnection].Contains(a))
                         network[info.InletConnection].Add(a);
                 }
@@ -3823,17 +3823,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (path.Contains(node))
                 return node;
             path.Add(node);
-            if (node == PneumaticConnectionEnum.None)
-                return PneumaticConnectionEnum.None;
+            if (node == PneumaticConnectionEnum.NONE)
+                return PneumaticConnectionEnum.NONE;
             // Recursive depth-first search. The shared path list keeps every visited node, not
             // only the current branch.
             foreach (PneumaticConnectionEnum fwdNode in network[node])
             {
                 PneumaticConnectionEnum conn = TracesBack(network, fwdNode, path);
-                if (conn != PneumaticConnectionEnum.None)
+                if (conn != PneumaticConnectionEnum.NONE)
                     return conn;
             }
-            return PneumaticConnectionEnum.None;
+            return PneumaticConnectionEnum.NONE;
         }
 
         private string PathToString(List<PneumaticConnectionEnum> path)
@@ -3854,7 +3854,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             try
             {
                 List<List<PneumaticConnectionEnum>> errs = new List<List<PneumaticConnectionEnum>>();
-                PneumaticConnectionEnum conn = PneumaticConnectionEnum.None;
+                PneumaticConnectionEnum conn = PneumaticConnectionEnum.NONE;
                 do
                 {
                     Dictionary<PneumaticConnectionEnum, List<PneumaticConnectionEnum>> network = CreateNetwork(configs);
@@ -3862,17 +3862,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         List<PneumaticConnectionEnum> path = new List<PneumaticConnectionEnum>();
                         conn = TracesBack(network, node, path);
-                        if (conn != PneumaticConnectionEnum.None)
+                        if (conn != PneumaticConnectionEnum.NONE)
                         {
                             rep.Append(u18N.CircularFlowPath).AppendLine(PathToString(path));
                             // The cycle is broken by sending the closing column to no outlet
                             // (mutating configs), then the network is rebuilt and searched again.
                             for (int i = 0; i < configs.Length; i++)
                                 if (configs[i].OutletConnection == conn && path.Contains(configs[i].InletConnection))
-                                    configs[i].OutletConnection = PneumaticConnectionEnum.None;
+                                    configs[i].OutletConnection = PneumaticConnectionEnum.NONE;
                             break;
                         }
-                        else if (!path.Contains(PneumaticConnectionEnum.None))
+                        else if (!path.Contains(PneumaticConnectionEnum.NONE))
                         {
                             bool isNewPath = true;
                             int pathToReplace = -1;
@@ -3900,7 +3900,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 errs.Add(path);
                         }
                     }
-                } while (conn != PneumaticConnectionEnum.None);
+                } while (conn != PneumaticConnectionEnum.NONE);
                 for (int i = 0; i < errs.Count; i++)
                 {
                     // A leading carriage return keeps the report non-empty before the first
@@ -3978,10 +3978,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (connection.Value <= 0)
                     {
                         rep.Append(connectionStr);
-                        if (connection.Key != PneumaticConnectionEnum.MS)
+                        if (connection.Key != PneumaticConnectionEnum.FOURTH_DETECTOR)
                             break;
                         var dest = theGC.SplitDestination();
-                        if (dest == PneumaticConnectionEnum.None)
+                        if (dest == PneumaticConnectionEnum.NONE)
                             break;
                         rep.Append(";").Append(localize ? theGC.ConnectionName(dest) : dest.ToString());
                         break;
@@ -4010,7 +4010,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedColumnMethod.DeterminesReadiness    = loadedColumnMethod.DeterminesReadiness;
             resolvedColumnMethod.Setpoints.Mode         = loadedColumnMethod.Setpoints.Mode;
             resolvedColumnMethod.Setpoints.Flow         = loadedColumnMethod.Setpoints.Flow;
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Pegasus)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE)
                 || (IsLTM(resolvedColumn) && null!=loadedOven))
             {
                 resolvedColumnMethod.LTM.Temperature        = loadedOven.Setpoints.Temperature;
@@ -4266,7 +4266,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                         coluName + " " + u18N.OUT,
                                                         thisOutlet, otherOutlet,
                                                         StringComparison.CurrentCulture));
-            if(theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 string thisString = Format68xxColumnOutletPressure(a);
                 string otherString = otherGC.GCColumns.Format68xxColumnOutletPressure(b);
@@ -4352,10 +4352,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 switch (info.InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         id = theGC.InletAt(0).TDXferLineZone;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         id = theGC.InletAt(1).TDXferLineZone;
                         break;
                     default:
@@ -4382,9 +4382,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 switch (info.InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         return theGC.InletAt(0).HasTDXferLine;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         return theGC.InletAt(1).HasTDXferLine;
                     default:
                         break;

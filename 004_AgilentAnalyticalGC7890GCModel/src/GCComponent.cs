@@ -435,7 +435,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The base class has no pneumatic channel, so it reports Unknown and
             // GetConnectedColumn's default of -1 follows.
-            return PneumaticConnectionEnum.Unknown; // == 27
+            return PneumaticConnectionEnum.NONE; // == 27
         }
 
         /// <summary>
@@ -703,7 +703,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             try
             {
                 string enabled;
-                if(state == OnOffState.On)
+                if(state == OnOffState.ON)
                 {
                     enabled = u18N.ON;
                 }
@@ -1020,7 +1020,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             if(ramp != null)
             {
-                ret.Add( new ParameterType( rampName + " " + u18N.PROGRAM, null, ( ramp.State == OnOffState.On ? u18N.ON : u18N.OFF), null ) );
+                ret.Add( new ParameterType( rampName + " " + u18N.PROGRAM, null, ( ramp.State == OnOffState.ON ? u18N.ON : u18N.OFF), null ) );
                 // A ramp with no steps, or whose first step has rate 0, is shown as a single
                 // constant setpoint instead of a program with a header.
                 if(ramp.Ramp == null || ramp.Ramp.Length == 0 || ramp.Ramp[0].Rate == 0)
@@ -1107,7 +1107,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             try
             {
                 string enabled;
-                if(state == OnOffState.On)
+                if(state == OnOffState.ON)
                 {
                     enabled = u18N.ON;
                 }
@@ -1212,7 +1212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The exclusion entry is reported only when the flag is off and the GC is not a CTO
             // model. Otherwise null is returned, so callers must allow for null.
-            if (!determinesReadinessFlag && !theGC.ThisGC.IsGCModelNumber(GCType.Cto))
+            if (!determinesReadinessFlag && !theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 return new ParameterType { ID = "ExcludeFromReadiness", Name = u18N.FMT_ExcludeFromReadinessName, Value = u18N.FMT_ExcludeFromReadiness };  // Don't override if CTO
             return null;
         }

@@ -474,7 +474,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
 
          // A detector with no pneumatic connection, or only a pressure sensor, has no column.
-         if (connectionId != PneumaticConnectionEnum.NONE_28_0 && connectionId != PneumaticConnectionEnum.AUXPRESSURESENSOR)
+         if (connectionId != PneumaticConnectionEnum.NONE && connectionId != PneumaticConnectionEnum.UNKNOWN)
          {
             for (int i = 0; i < this.theGC.GCColumns.ColumnConfiguration.Length; i++)
             {
@@ -483,7 +483,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   PneumaticConnectionEnum r = theGC.GCColumns.ColumnConfiguration[i].InletConnection;
                   // Only columns fed by a real inlet count. If several columns end at this
                   // detector, the first one fed by a real inlet wins.
-                  if (r != PneumaticConnectionEnum.NONE_28_0 && r != PneumaticConnectionEnum.AUXPRESSURESENSOR)
+                  if (r != PneumaticConnectionEnum.NONE && r != PneumaticConnectionEnum.UNKNOWN)
                   {
                      return i;
                   }
@@ -574,21 +574,21 @@ namespace Agilent.Analytical.GC7890.GCModel
          // types in the aux positions.
          if (this.IsSignalOnly || m_type == DeviceTypeID.HEATER)
          {
-            return PneumaticConnectionEnum.NONE_28_0;
+            return PneumaticConnectionEnum.NONE;
          }
 
          switch (this.m_id)
          {
             case (int)GasChromatograph.Positions.FrontDetector:
-               return PneumaticConnectionEnum.FRONTDETFID;
+               return PneumaticConnectionEnum.FRONT_DETECTOR;
             case (int)GasChromatograph.Positions.BackDetector:
-               return PneumaticConnectionEnum.BACKDETFID;
+               return PneumaticConnectionEnum.BACK_DETECTOR;
             case (int)GasChromatograph.Positions.Aux1Detector:
-               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE_28_0 : PneumaticConnectionEnum.AUXDET1FID;
+               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE : PneumaticConnectionEnum.THIRD_DETECTOR;
             case (int)GasChromatograph.Positions.Aux3Detector:
-               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE_28_0 : PneumaticConnectionEnum.AUXDET2FID;
+               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE : PneumaticConnectionEnum.FOURTH_DETECTOR;
             default:
-               return PneumaticConnectionEnum.NONE_28_0;
+               return PneumaticConnectionEnum.NONE;
          }
       }
 
@@ -805,14 +805,14 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (attr1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              u18N.BR_SETPOINTS + " {" + this.NameX() + "}", null)));
             return lst;
          }
          else if (attr2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              u18N.BR_SETPOINTS + " {" + this.NameX() + "}", null)));
             return lst;
@@ -829,10 +829,10 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!Utility.UseDataSystemRecoverableErrors())
          {
             SequenceActionEnum action01 = (m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline != null) ?
-                                          m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction : SequenceActionEnum.LOG;
+                                          m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction : SequenceActionEnum.CONTINUE;
             SequenceActionEnum action02 = (o.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline != null)
                ? o.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction
-               : SequenceActionEnum.LOG;
+               : SequenceActionEnum.CONTINUE;
             if (action01 != action02)
             {
                lst.ListAccumulate(AuditTrailEntryType.CompareStringSetpoints(
@@ -868,13 +868,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (IB1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_INITIAL_BASELINE_SETPOINTS, string.Empty)));
          }
          else if (IB2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_INITIAL_BASELINE_SETPOINTS, string.Empty)));
          }
@@ -902,13 +902,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (FB1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_FINAL_BASELINE_SETPOINTS, string.Empty)));
          }
          else if (FB2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_FINAL_BASELINE_SETPOINTS, string.Empty)));
          }
@@ -947,22 +947,22 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else if (tw1 == null)
             {
-               lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                              pre + u18N.BR_TIME_WINDOW_START,
                                                              tw2[0].Start.ToString() + " " + u18N.minute)));
-               lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                              pre + u18N.BR_TIME_WINDOW_END,
                                                              tw2[0].End.ToString() + " " + u18N.minute)));
             }
             else if (tw2 == null)
             {
-               lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                                                              pre + u18N.BR_TIME_WINDOW_START,
                                                              tw1[0].Start.ToString() + " " + u18N.minute)));
-               lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                                                              pre + u18N.BR_TIME_WINDOW_END,
                                                              tw1[0].End.ToString() + " " + u18N.minute)));
@@ -970,13 +970,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (PA1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_PEAK_ANALYSIS_SETPOINTS, string.Empty)));
          }
          else if (PA2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_PEAK_ANALYSIS_SETPOINTS, string.Empty)));
          }
@@ -1215,9 +1215,9 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          PneumaticConnectionEnum connectionId = this.ConnectionId();
          // A detector with no connection is named as if it were at the front FID connection.
-         if (connectionId == PneumaticConnectionEnum.NONE_28_0)
+         if (connectionId == PneumaticConnectionEnum.NONE)
          {
-            connectionId = PneumaticConnectionEnum.FRONTDETFID;
+            connectionId = PneumaticConnectionEnum.FRONT_DETECTOR;
          }
 
          return string.Format(u18N.FMT_LOCATION_MODULE, this.theGC.ConnectionName(connectionId), this.DetectorTypeName);
@@ -1433,7 +1433,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   // heater was just deleted
                   if (this.HasHeater && !o.HasHeater)
                   {
-                     lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                     lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                         String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                           NameX() + " " + u18N.HEATER)));
                   }
@@ -1444,7 +1444,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      // temperature comes from this method's setpoints.
                      ParameterType pt = ParameterType.ParameterOnOff((u18N.HEATER),
                         o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.TEMP, null);
-                     lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                     lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                         String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                           NameX() + " " + u18N.HEATER, pt.Value + pt.Unit)));
                      if (this is FPDetector)
@@ -1454,7 +1454,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                            string temp2 = Agilent.Analytical.UIShared.Units.RawToFormat(
                                                                   m_method.Setpoints.Temperature2, UnitsTypes.TEMP);
-                           lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                           lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                            String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                                          NameX() + " " + fpd.Zone2HeaterDescription, temp2)));
                         }
@@ -1494,7 +1494,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             st.Name = this.theGC.ThisGC.DetectorNameAt(this.m_id);
             st.ID = "DETECTOR " + (this.m_id + 1).ToString();
             string signaltype;
-            if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE) == true)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) == true)
             {
                signaltype = this.Name;
             }
@@ -1680,8 +1680,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
          // One compensated channel on the first model type, two on the second, and four otherwise.
          // They are numbered from 1.
-         int colCompCount = theGC.ThisGC.IsGCModelNumber(GCType.BELLOWS_AND_A_HALF) ? 1
-                            : theGC.ThisGC.IsGCModelNumber(GCType.ONE_AND_A_HALF_TYPE_1) ? 2
+         int colCompCount = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) ? 1
+                            : theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890) ? 2
                             : 4;
 
          for (int i = 1; i <= colCompCount; i++)
@@ -1733,7 +1733,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (HasHeater)
          {
             // Channel partner GCs pass 0x1000 as the zone 1 channel, and other GCs pass 0.
-            uint attr1Channel = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE) ? 0x1000 : 0);
+            uint attr1Channel = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000 : 0);
             tree.Add(GasChromatograph.CreateZoneHeaterTree(
                         GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.HEATER_ZONE1), position, attr1Channel));
          }
@@ -1817,7 +1817,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public virtual void AddGasTree(List<GTreeNode<SignalSourceInfo>> items, SignalSourceModuleID detModule, GCLists.DetectorFlows gasStream)
       {
          uint signalChannel = (uint)gasStream;
-         if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE))
+         if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
          {
             // Channel partner GCs offset the channel by 0x1000. The same channel is used for both
             // the pressure and the flow branch.
@@ -2228,17 +2228,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (gcConfigF.Detector[i].Signal[0].TypeID == DeviceTypeID.TCD)
                         {
                            OnOffState methConsCtrl = methConfigV.Detector[i].HeConsControlledSpecified ?
-                                                     methConfigV.Detector[i].HeConsControlled : OnOffState.NONE_0;
+                                                     methConfigV.Detector[i].HeConsControlled : OnOffState.UNKNOWN;
                            OnOffState GCConsCtrl = gcConfigV.Detector[i].HeConsControlledSpecified ?
-                                                   gcConfigV.Detector[i].HeConsControlled : OnOffState.NONE_0;
+                                                   gcConfigV.Detector[i].HeConsControlled : OnOffState.UNKNOWN;
 
                            // An unspecified helium conservation state is treated as OFF on both
                            // sides. So "unspecified" versus "OFF" is not reported as a mismatch.
-                           if (methConsCtrl == OnOffState.NONE_0)
+                           if (methConsCtrl == OnOffState.UNKNOWN)
                            {
                               methConsCtrl = OnOffState.OFF;
                            }
-                           if (GCConsCtrl == OnOffState.NONE_0)
+                           if (GCConsCtrl == OnOffState.UNKNOWN)
                            {
                               GCConsCtrl = OnOffState.OFF;
                            }
@@ -2454,7 +2454,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          // Channel partner GCs take their limits from the defaults plus IQ flow limits. They do
          // not use the method's min/max metadata or the hardware flow table.
-         if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE))
+         if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
          {
             GetDefaultMetadata();
             // This cast relies on GetDefaultMetadata having filled m_maxs with a

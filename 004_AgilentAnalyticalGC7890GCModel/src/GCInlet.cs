@@ -537,11 +537,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // G3148 models and the split Zen inlet show no septum purge. G0076 models and the
             // split Zen inlet show no total flow.
-            return theGC.ThisGC.IsGCModelNumber(GCType.G3148) || TypeId == DeviceTypeID.INLSPLIT;
+            return theGC.ThisGC.IsGCModelNumber(GCType.MODEL_9000) || TypeId == DeviceTypeID.INLSPLIT;
         }
         protected bool SuppressTotalFlow()
         {
-            return theGC.ThisGC.IsGCModelNumber(GCType.G0076) || TypeId == DeviceTypeID.INLSPLIT;
+            return theGC.ThisGC.IsGCModelNumber(GCType.MODEL_9000) || TypeId == DeviceTypeID.INLSPLIT;
         }
 
         //*****************************************************
@@ -579,7 +579,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // non-switchable records nothing.
             if (!InletPurgeIsSwitchable() && other.InletPurgeIsSwitchable())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), u18N.SEPTUM_PURGE_MODE),
                         other.m_inletControl.Setpoints.SeptumPurgeSwitching ? u18N.SWITCHED : u18N.STANDARD)));
             }
@@ -594,13 +594,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (myTest == OnOffState.ON || otherTest == OnOffState.ON)
                 {
-                    SequenceActionEnum myAction = m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.DO_NOTHING : m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
-                    SequenceActionEnum otherAction = other.m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.DO_NOTHING : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
+                    SequenceActionEnum myAction = m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.CONTINUE : m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
+                    SequenceActionEnum otherAction = other.m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.CONTINUE : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
 
                     // If this side's test is off, the other side's test is on. The action is
                     // reported as newly set.
                     if (myTest == OnOffState.OFF) // otherTest must be checked off
-                        list.Add(new AuditTrailEntryType(OperationEnum.MODIFIED,
+                        list.Add(new AuditTrailEntryType(OperationEnum.Changed,
                             string.Format(u18N.FMT_AUDIT_TRAIL_ADDED_1,
                                             string.Format("{0} {1}", ConnectionX(), u18N.INLET_LEAK_TEST_ACTION),
                                             GCLists.SequenceActions.Display(otherAction))));
@@ -750,9 +750,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (IsSplitMode() && !other.IsSplitMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_RATIO))));
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_FLOW))));
             }
             if (!IsSplitMode() && other.IsSplitMode())
@@ -761,9 +761,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // ratio.
                 var splitRatio = new ParameterType("SPLIT_RATIO", ":1", other.m_inletControl.Setpoints.Operation.SplitRatio.ToString());
                 var splitFlow = new ParameterType("SPLIT_FLOW", UnitsTypes.FLOW, other.GetSplitFlow());
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), splitRatio.Name), splitRatio.Value + splitRatio.Unit)));
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), splitFlow.Name), splitFlow.Value + splitFlow.Unit)));
             }
 
@@ -778,7 +778,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (IsPulsedMode() && !other.IsPulsedMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                         string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE))));
             }
@@ -786,7 +786,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 var otherPulse = new ParameterType("INJ_PULSE_PRESSURE", other.m_inletControl.Setpoints.Operation.PulsePressure,
                     UnitsTypes.PRESSURE, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE), otherPulse.Value + otherPulse.Unit)));
             }
@@ -801,7 +801,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (IsSplitlessMode() && !other.IsSplitlessMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                         string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT))));
             }
@@ -809,7 +809,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 var otherVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", other.m_inletControl.Setpoints.Operation.PurgeFlow,
                         UnitsTypes.FLOW, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT), otherVent.Value + otherVent.Unit)));
             }
@@ -843,7 +843,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     foreach (ParameterType item in parms)
                     {
-                        list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                        list.Add(new AuditTrailEntryType(OperationEnum.Added,
                             string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                 string.Format("{0} {1}", ConnectionX(), item.Name), item.Value + item.Unit)));
                     }
@@ -1117,7 +1117,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             SetControlMode(channel, mode);
             // Preserve the current state across method loads
-            if (ramp != null && ramp.State == OnOffState.NA)
+            if (ramp != null && ramp.State == OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             m_inletControl.Setpoints.Pressure = ramp;
         }
@@ -1127,7 +1127,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // NA is ignored, so a method without a state cannot switch the inlet. Total-flow and
             // pressure states are kept equal.
-            if (state == OnOffState.NA)
+            if (state == OnOffState.UNKNOWN)
                 return;
             m_inletControl.Setpoints.TotalFlowState = state;
             if (m_inletControl.Setpoints.Pressure != null)
@@ -1205,9 +1205,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (m_id)
             {
-                case 0: return PneumaticConnectionEnum.E_INL_F;
-                case 1: return PneumaticConnectionEnum.E_INL_B;
-                default: return PneumaticConnectionEnum.UNDEFINED;
+                case 0: return PneumaticConnectionEnum.FRONT_INLET;
+                case 1: return PneumaticConnectionEnum.BACK_INLET;
+                default: return PneumaticConnectionEnum.NONE;
             }
         }
 
@@ -1239,7 +1239,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             var inlet = InletSignalModuleId(Id);
             // G1530 signals use a channel base offset. With that base the septum-purge branches
             // are omitted.
-            uint channelP0 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.G1530) ? 0x1000 : 0);
+            uint channelP0 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000 : 0);
 
             var branches = new List<GTreeNode<SignalSourceInfo>>();
             // A Zen purged packed inlet on an EPX has no pressure-actual branch.
@@ -1319,19 +1319,19 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The septum purge setpoint is recomputed from pressure before the column flow update,
             // so later total-flow arithmetic sees the pressure-dependent purge.
-            if (theGC.ThisGC.IsGCModelNumber(GCType.G1530))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 Method.Setpoints.SeptumPurgeFlow = this.GetSeptumPurgeFlow(pressure);
             UpdateColumnFlow(0, pressure);
         }
 
         public virtual bool SupportsMultipleInjections()
         {
-            return !theGC.ThisGC.IsGCModelNumber(GCType.G1530);
+            return !theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx);
         }
 
         public double GetSeptumPurgeFlow(double pInlet)
         {
-            if (theGC.ThisGC.IsGCModelNumber(GCType.G1530) == false)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) == false)
             {
                 // On other models the configured septum purge flow counts only while the purge is
                 // on. Otherwise it contributes 0.
@@ -1492,7 +1492,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Runs after every case above. The front inlet total is always reduced by the MSS
             // supplement flow, so the same call must not be repeated or the supplement would be
             // subtracted twice.
-            if (theGC != null && this.ConnectionId(0) == PneumaticConnectionEnum.E_INL_F
+            if (theGC != null && this.ConnectionId(0) == PneumaticConnectionEnum.FRONT_INLET
             && theGC.MSS != null)
             {
                 // Previous rows have been updated; must now subtract MSS supplement
@@ -1848,12 +1848,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                                 null));
                         }
                     }
-                    var mHeCons = methConfigV.Inlet[i].HeConsControlledSpecified ? methConfigV.Inlet[i].HeConsControlled : OnOffState.NA;
-                    var gHeCons = gcConfigV.Inlet[i].HeConsControlledSpecified ? gcConfigV.Inlet[i].HeConsControlled : OnOffState.NA;
+                    var mHeCons = methConfigV.Inlet[i].HeConsControlledSpecified ? methConfigV.Inlet[i].HeConsControlled : OnOffState.UNKNOWN;
+                    var gHeCons = gcConfigV.Inlet[i].HeConsControlledSpecified ? gcConfigV.Inlet[i].HeConsControlled : OnOffState.UNKNOWN;
                     // Unspecified helium conservation is treated as OFF, so unspecified against
                     // OFF is not reported as a difference.
-                    if (mHeCons == OnOffState.NA) mHeCons = OnOffState.OFF; // separate the exhaust from NA to display
-                    if (gHeCons == OnOffState.NA) gHeCons = OnOffState.OFF;
+                    if (mHeCons == OnOffState.UNKNOWN) mHeCons = OnOffState.OFF; // separate the exhaust from NA to display
+                    if (gHeCons == OnOffState.UNKNOWN) gHeCons = OnOffState.OFF;
                     if (mHeCons != gHeCons)
                     {
                         if (!bIgnoreGases) ++numLocalIssues;
@@ -2343,7 +2343,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             a.Setpoints.Operation.VentPressure = m.Pressures.Minimum;
             b.Setpoints.Operation.VentPressure = m.Pressures.Maximum;
             double inletMaxPressure = m.Pressures.Maximum;
-            if (m_theGC.ThisGC.IsGCModelNumber(GCType.G1530) && m_theGC.ContextualMethod.configuration.IqConfigSettings != null)
+            if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) && m_theGC.ContextualMethod.configuration.IqConfigSettings != null)
             {
                 // G1530 can override the maximum inlet pressure per inlet from IQ settings. The
                 // metadata maximum is the default.

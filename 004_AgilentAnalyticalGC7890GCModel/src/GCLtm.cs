@@ -324,7 +324,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				{
 					case "state":
 						// The state is encoded as 1 for On and 0 for any other state.
-						return m_method.LTM.Temperature.State == OnOffState.On ? 1 : 0;
+						return m_method.LTM.Temperature.State == OnOffState.ON ? 1 : 0;
 					case "setpoint":
 						return m_method.LTM.Temperature.InitialValue;
 				}
@@ -379,7 +379,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				switch (idItems[3])
 				{
 					// Any nonzero value turns the zone on; only exactly 0.0 turns it off.
-					case "state": m_method.LTM.Temperature.State = (value == 0.0) ? OnOffState.Off : OnOffState.On;
+					case "state": m_method.LTM.Temperature.State = (value == 0.0) ? OnOffState.OFF : OnOffState.ON;
 						return true;
 					case "setpoint": m_method.LTM.Temperature.InitialValue = value; return true;
 				}

@@ -266,7 +266,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     foreach (var cryoParam in cryoParams)
                     {
                         //only add/remove for these subitems.
-                        itemsToReport.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.OVEN + " " + cryoParam.Name, cryoParam.Value + cryoParam.Unit)));
+                        itemsToReport.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.OVEN + " " + cryoParam.Name, cryoParam.Value + cryoParam.Unit)));
                     }
                 }
             }
@@ -349,7 +349,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return null;
 
             // HS models get 0x1000 as the ordering value, other models get 0.
-            uint order = theGC.ThisGC.IsGCModelNumber(GCType.HS) ? 0x1000U : 0U;
+            uint order = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000U : 0U;
 
             return GasChromatograph.CreateZoneHeaterTree(GCLists.SignalModuleIds.Display(SignalSourceModuleID.S16440_60000), SignalSourceModuleID.S16440_60000, order);
         }
@@ -1038,7 +1038,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             OvenMethodSetpoints minMethod, maxMethod;
 
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.SQM1) == true))
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6850) == true))
             {
                 GC68xxCustomLimits limits = Get6850OvenTempLimits();
                 minMethod = MakeOvenMethod(limits.Minimum, 0);
@@ -1052,7 +1052,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 maxMethod.UseTemp = 55;
                 maxMethod.Timeout = 120;
             }
-            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.ASCENTUM) == true)
+            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
             {
                 // LN2 cryo allows -80. Anything else, including a missing configuration (treated
                 // as CO2), gives -60.

@@ -42,17 +42,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             cfgVar.ChannelB = new AgW.GC_PCMInfoChannelB();
             cfgVar.ChannelB.Gas = AgW.GasID.Hydrogen;
             cfgVar.ChannelB.Name = "PCM" + i.ToString() + "-B";
-            cfgVar.ChannelB.ControlMode = AgW.PressureControlModeID.pressure;
+            cfgVar.ChannelB.ControlMode = AgW.PressureControlModeID.FORWARD_PRESSURE;
             mth.ChannelA = new AgW.PCMModuleControlChannelA();
             mth.ChannelA.DeterminesReadiness = true;
             mth.ChannelA.Setpoints = new AgW.PCMModuleControlChannelASetpoints();
-            mth.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.pressure;
+            mth.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.FORWARD_PRESSURE;
             // Channel A starts on with an initial value of 2.0 and a second value of 0.0. Channel
             // B below starts on with 98000.0 and 0.0.
-            mth.ChannelA.Setpoints.Pneumatics = GasChromatograph.MakeRampControl(2.0, 0.0, AgW.OnOffState.on);
+            mth.ChannelA.Setpoints.Pneumatics = GasChromatograph.MakeRampControl(2.0, 0.0, AgW.OnOffState.ON);
             mth.ChannelB = new AgW.PCMModuleControlChannelB();
             mth.ChannelB.DeterminesReadiness = true;
-            mth.ChannelB.Pressure = GasChromatograph.MakeRampControl(98000.0, 0.0, AgW.OnOffState.on);
+            mth.ChannelB.Pressure = GasChromatograph.MakeRampControl(98000.0, 0.0, AgW.OnOffState.ON);
         }
 
         public GCPcmInlet(
@@ -324,17 +324,17 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             switch (m_PcmInfo.ChannelB.ControlMode)
             {
-                case AgW.PressureControlModeID.back_pressure:
+                case AgW.PressureControlModeID.BACK_PRESSURE:
                     mode = u18N.BACK_PRESSURE;
                     break;
-                case AgW.PressureControlModeID.flow:
+                case AgW.PressureControlModeID.FORWARD_FLOW:
                     mode = u18N.FORWARD_FLOW;
                     break;
-                case AgW.PressureControlModeID.pressure:
+                case AgW.PressureControlModeID.FORWARD_PRESSURE:
                     mode = u18N.FORWARD_PRESSURE;
                     break;
                 // Unknown and unlisted modes give an empty string.
-                case AgW.PressureControlModeID.unknown: default:
+                case AgW.PressureControlModeID.UNKNOWN: default:
                     break;
             }
             return mode;
@@ -376,7 +376,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // An unknown state means "leave as is". A method missing any part on the path is
             // silently left alone.
-            if (state == AgW.OnOffState.unknown) return;
+            if (state == AgW.OnOffState.UNKNOWN) return;
             try
             {
                 if (channel == 0)
@@ -399,7 +399,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             catch (NullReferenceException) { }
             // A channel whose method parts are missing reads as off.
-            return AgW.OnOffState.off;
+            return AgW.OnOffState.OFF;
         }
 
         public override void SetControlMode(int channel, AgW.ColumnFlowModeEnum mode)
@@ -408,13 +408,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             // configuration; see AuxControlMode.
             if (channel == 0)
                 m_pcmMethod.ChannelA.Setpoints.Mode =
-                    Utility.IsFlowControl(mode) ? AgW.PressureControlModeID.flow : AgW.PressureControlModeID.pressure;
+                    Utility.IsFlowControl(mode) ? AgW.PressureControlModeID.FORWARD_FLOW : AgW.PressureControlModeID.FORWARD_PRESSURE;
         }
 
         public override AgW.ColumnFlowModeEnum GetControlMode(int channel)
         {
             if (channel == 0)
-                return (m_pcmMethod.ChannelA.Setpoints.Mode != AgW.PressureControlModeID.flow) ?
+                return (m_pcmMethod.ChannelA.Setpoints.Mode != AgW.PressureControlModeID.FORWARD_FLOW) ?
                     AgW.ColumnFlowModeEnum.pressure : AgW.ColumnFlowModeEnum.flow;
             return base.GetControlMode(channel);
         }
@@ -516,7 +516,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return m_PcmInfo.ChannelB.HeConsControlled;
                 default:
                     VerifyChannel(channel);
-                    return AgW.OnOffState.unknown;
+                    return AgW.OnOffState.UNKNOWN;
             }
         }
 
@@ -563,19 +563,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM1_A : AgW.PneumaticConnectionEnum.PCM1_B;
+                         AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B;
                 case 1:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM2_A : AgW.PneumaticConnectionEnum.PCM2_B;
+                         AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B;
                 case 2:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM3_A : AgW.PneumaticConnectionEnum.PCM3_B;
+                         AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B;
                 case 3:  return (channel == 0) ?
-                             AgW.PneumaticConnectionEnum.PCM4_A : AgW.PneumaticConnectionEnum.PCM4_B;
+                             AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_B;
                 default:
                     break;
             }
-            return AgW.PneumaticConnectionEnum.Unknown;
+            return AgW.PneumaticConnectionEnum.NONE;
         }
 
         public override bool HasConnectionId(AgW.PneumaticConnectionEnum id)
@@ -583,17 +583,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             switch (m_id)
             {
                 case 0:
-                    return (id == AgW.PneumaticConnectionEnum.PCM1_A ||
-                        id == AgW.PneumaticConnectionEnum.PCM1_B );
+                    return (id == AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A ||
+                        id == AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B );
                 case 1:
-                    return (id == AgW.PneumaticConnectionEnum.PCM2_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM2_B );
+                    return (id == AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B );
                 case 2:
-                    return (id == AgW.PneumaticConnectionEnum.PCM3_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM3_B);
+                    return (id == AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B);
                 case 3:
-                    return (id == AgW.PneumaticConnectionEnum.PCM4_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM4_B);
+                    return (id == AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_B);
                 default:
                     return false;
             }
@@ -614,7 +614,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // A ramp control without ramp steps counts as a programmed, single-value setpoint
                 // rather than a ramp.
                 bool haveRamp = pneu != null && pneu.Ramp != null;
-                if (m_pcmMethod.ChannelA.Setpoints.Mode == AgW.PressureControlModeID.flow)
+                if (m_pcmMethod.ChannelA.Setpoints.Mode == AgW.PressureControlModeID.FORWARD_FLOW)
                     mode = haveRamp ? AgW.ColumnFlowModeEnum.flow_ramped : AgW.ColumnFlowModeEnum.flow_programmed;
                 else
                     mode = haveRamp ? AgW.ColumnFlowModeEnum.pressure_ramped : AgW.ColumnFlowModeEnum.pressure_programmed; 
@@ -640,14 +640,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (ramp == null) return;
             // A ramp with an unknown state takes on the channel's current on/off state, which is
             // off when it cannot be read.
-            if (ramp.State == AgW.OnOffState.unknown)
+            if (ramp.State == AgW.OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             if (channel == 0)
             {
                 // Setting a ramp on channel A forces pressure mode and keeps the plain pressure
                 // setpoint equal to the ramp's initial value. The mode argument is not used.
                 m_pcmMethod.ChannelA.Setpoints.Pneumatics = ramp;
-                m_pcmMethod.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.pressure;
+                m_pcmMethod.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.FORWARD_PRESSURE;
                 m_pcmMethod.ChannelA.Setpoints.Pressure = ramp.InitialValue;
             }
             else
@@ -846,10 +846,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // An unspecified setting compares as unknown, so unspecified against specified
                     // off is still a difference here.
                     AgW.OnOffState methChannelAHeConsControlled = ((methConfigV.PCM[j].ChannelA.HeConsControlledSpecified) ?
-                        methConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.unknown);
+                        methConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     AgW.OnOffState gcChannelAHeConsControlled = ((gcConfigV.PCM[j].ChannelA.HeConsControlledSpecified) ?
-                        gcConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.unknown);
+                        gcConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     if (methChannelAHeConsControlled != gcChannelAHeConsControlled)
                     {
@@ -865,22 +865,22 @@ namespace Agilent.Analytical.GC7890.GCModel
                     }
 
                     AgW.OnOffState methChannelBHeConsControlled = ((methConfigV.PCM[j].ChannelB.HeConsControlledSpecified) ?
-                        methConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.unknown);
+                        methConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     AgW.OnOffState gcChannelBHeConsControlled = ((gcConfigV.PCM[j].ChannelB.HeConsControlledSpecified) ?
-                        gcConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.unknown);
+                        gcConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     // Only channel B treats "not specified" as off. An unspecified channel B
                     // therefore matches an explicit off. On channel A, unknown and off still count
                     // as different.
-                    if (methChannelBHeConsControlled == AgW.OnOffState.unknown)
+                    if (methChannelBHeConsControlled == AgW.OnOffState.UNKNOWN)
                     {
-                        methChannelBHeConsControlled = AgW.OnOffState.off;
+                        methChannelBHeConsControlled = AgW.OnOffState.OFF;
                     }
 
-                    if (gcChannelBHeConsControlled == AgW.OnOffState.unknown)
+                    if (gcChannelBHeConsControlled == AgW.OnOffState.UNKNOWN)
                     {
-                        gcChannelBHeConsControlled = AgW.OnOffState.off;
+                        gcChannelBHeConsControlled = AgW.OnOffState.OFF;
                     }
 
                     if (methChannelBHeConsControlled != gcChannelBHeConsControlled)
@@ -933,7 +933,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // NOTE!  This block must preced any attempt to access PCM[n] for any n.
             // Don't mess with this block of code; GC8890 doesn't have PCMs.
-            if (thisGC.IsGCModelNumber(GCType.GC8890)) return;
+            if (thisGC.IsGCModelNumber(GCType.MODEL_8890)) return;
 
             for (int i = 0; i < resolvedObj.configuration.GCConfiguration.Fixed.PCM.Length; i++)
             {
@@ -952,16 +952,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     switch (i)
                     {
                         case 0:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM1_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM1_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B);
                             break;
                         case 1:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM2_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM2_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B);
                             break;
                         case 2:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM3_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM3_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B);
                             break;
                     }
                     // PCM?[i] guards a null array but not a shorter one. An index past its end is

@@ -135,7 +135,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // of valves before this valve is stored.
             if (method.GC.Valve == null)
             {
-                theGC.ThisGC.IsGCModelNumber(GCType.gcValve);
+                theGC.ThisGC.IsGCModelNumber(GCType.MODEL_ALL);
                 method.GC.Valve = Utility.NewArray<ValveMethod>(theGC.ThisGC.MaxValves);
             }
             // A valve whose index does not fit the array is not exported.
@@ -225,7 +225,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // the report shows.
                 if (Type == ValveType.mpv &&
                     thatGCValve.Type == ValveType.mpv &&
-                    m_theGC.ThisGC.IsGCModelNumber(GCType.ddBackup | GCType.gcMPVDriver))
+                    m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
                 {
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareIntSetpoints(valveLabel, (int)m_method.MultipositionValve.Position, (int)thatGCValve.m_method.MultipositionValve.Position));
                 }
@@ -358,7 +358,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     case ValveType.mpv:
                         // MPV position is reported only on instruments that drive the MPV.
-                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.ddBackup | GCType.gcMPVDriver))
+                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
                             parameters.Add(new Reporting.ParameterType("POSITION", System.Convert.ToString(m_method.MultipositionValve.Position), false, null));
 
                         parameters.Add(new Reporting.ParameterType("VALVE_BCD_INPUT", null, (m_variableConfig.BCDInverted == true) ? u18N.INVERTED : u18N.NOT_INVERTED, null));
@@ -413,7 +413,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         // For other valves the setpoint is the initial state as 1 for on and 0 for
                         // anything else.
-                        return ((m_method.InitialState == OnOffState.on) ? 1 : 0);
+                        return ((m_method.InitialState == OnOffState.ON) ? 1 : 0);
                     }
                 }
             }
@@ -452,7 +452,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     else
                     {
                         // Any nonzero value turns the valve on; only exactly 0 turns it off.
-                        m_method.InitialState = (value != 0) ? OnOffState.on : OnOffState.off;
+                        m_method.InitialState = (value != 0) ? OnOffState.ON : OnOffState.OFF;
                         return (true);
                     }
                 }
@@ -567,7 +567,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         public static void ResolveValve(GCContextualMethod resolvedObj, GCContextualMethod loadedObj, Identity thisGC)
         {
-            if (thisGC.IsGCModelNumber(GCType.gcDB))
+            if (thisGC.IsGCModelNumber(GCType.MODEL_9000))
                 return;
 
             // the valve configuration arrays may be missing when the method was created with default values
@@ -600,7 +600,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 // A loaded initial state of notinstalled is written as off, so the
                                 // resolved method always holds a state the valve can take.
-                                resolvedObj.method.GC.Valve[i].InitialState = (loadedObj.method.GC.Valve[i].InitialState == OnOffState.notinstalled) ? OnOffState.off : loadedObj.method.GC.Valve[i].InitialState;
+                                resolvedObj.method.GC.Valve[i].InitialState = (loadedObj.method.GC.Valve[i].InitialState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedObj.method.GC.Valve[i].InitialState;
                                 // The loaded sub-settings win, but a missing one in the loaded
                                 // method keeps the resolved value, so GSV or MPV settings are
                                 // never cleared by a method that lacks them.
@@ -619,7 +619,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // whatever fields were already copied.
             try
             {
-                if (thisGC.IsGCModelNumber(GCType.gcDB))
+                if (thisGC.IsGCModelNumber(GCType.MODEL_9000))
                     return;
 
                 if (resolvedObj.configuration.GCConfiguration.Fixed.ValveBox != null && resolvedObj.configuration.GCConfiguration.Fixed.ValveBox.ConfiguredForGC &&
@@ -634,8 +634,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     resolvedObj.method.GC.ValveBox.DeterminesReadinessSpecified = true;
 
-                    resolvedObj.method.GC.ValveBox.HeaterState = (loadedObj.method.GC.ValveBox.HeaterState == OnOffState.notinstalled)
-                        ? OnOffState.off
+                    resolvedObj.method.GC.ValveBox.HeaterState = (loadedObj.method.GC.ValveBox.HeaterState == OnOffState.UNKNOWN)
+                        ? OnOffState.OFF
                         : loadedObj.method.GC.ValveBox.HeaterState;
 
                     // Temperature is copied only when both sides specify it, so an unspecified

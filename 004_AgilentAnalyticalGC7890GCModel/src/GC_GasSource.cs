@@ -29,7 +29,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		{
 			// Pneumatic_Else and the zero value both mean no real connection, so they never match
 			// a column even if a column configuration also holds that value.
-			if (connectionId == WS7890.Client.PneumaticConnectionEnum.Pneumatic_Else || (int)connectionId == 0)
+			if (connectionId == WS7890.Client.PneumaticConnectionEnum.NONE || (int)connectionId == 0)
 				return -1;
 			for (int j = 0; j < theGC.GCColumns.ColumnConfiguration.Length; j++)
 			{
@@ -162,9 +162,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 							// other state.
 							switch (GetState(channel))
 							{
-								case WS7890.Client.OnOffState.OnOffState_Off:
+								case WS7890.Client.OnOffState.OFF:
 									return (0.0);
-								case WS7890.Client.OnOffState.OnOffState_On:
+								case WS7890.Client.OnOffState.ON:
 									return (1.0);
 								default:
 									return (-1.0);
@@ -223,8 +223,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 							// Any nonzero value, including NaN or a negative number, switches the
 							// channel on.
 							SetState(channel, (value == 0.0)
-								? WS7890.Client.OnOffState.OnOffState_Off
-								: WS7890.Client.OnOffState.OnOffState_On);
+								? WS7890.Client.OnOffState.OFF
+								: WS7890.Client.OnOffState.ON);
 							return true;
 						default:
 							break;

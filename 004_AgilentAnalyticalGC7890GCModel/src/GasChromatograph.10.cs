@@ -117,10 +117,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (trayOption != EAlsOptionsX.None) {
                 als.Tray = new ALSVariableInfoTray() {
                     BarcodeReader = new ALSBarcodeReaderInfo() {
-                        Enable2Of5 = OnOffState.Off,
-                        Enable3Of9 = OnOffState.Off,
-                        EnableChecksum = OnOffState.Off,
-                        EnableUPC = OnOffState.Off
+                        Enable2Of5 = OnOffState.OFF,
+                        Enable3Of9 = OnOffState.OFF,
+                        EnableChecksum = OnOffState.OFF,
+                        EnableUPC = OnOffState.OFF
                     },
                     TrayChiller = new AlsTrayChillerInfo() {
                         TargetTemp = 10,
@@ -167,7 +167,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         public static ALSInjectorInfo MakeAlsInjector(int id, int option) {
             ALSInjectorInfo inj = new ALSInjectorInfo() {
-                NumberOfSampleStops = NumberOfStops._3_vials_per_filler,
+                NumberOfSampleStops = NumberOfStops.SIX,
                 CompatibleWithTray = true,
                 SyringeCarriage = 0,
                 SyringeCarriageSpecified = true,
@@ -177,7 +177,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             switch ((EAlsOptionsX)option) {
                 case EAlsOptionsX.Older:
                     inj.Model = AlsComponent.OTHER_TOWER;
-                    inj.NumberOfSampleStops = NumberOfStops._1_0;
+                    inj.NumberOfSampleStops = NumberOfStops.FIFTY;
                     inj.TurretMaxSamples = 3;
                     inj.SyringeCarriageSpecified = false;
                     // The older tower has no turret array, so its entry is cleared; the SpotRover,
@@ -232,7 +232,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             inj.Model = bSpot ? AlsComponent.SPOT_TOWER : AlsComponent.OTHER_TOWER;
             inj.ManufacturingID = "Man42";
             inj.FirmwareRev = "FW0.0";
-            inj.NumberOfSampleStops = bSpot ? NumberOfStops._3_vials_per_filler : NumberOfStops._1_0;
+            inj.NumberOfSampleStops = bSpot ? NumberOfStops.SIX : NumberOfStops.FIFTY;
             inj.TurretMaxSamples = bSpot ? 3 : 8;
             inj.SyringeVolume = 10;
             inj.CompatibleWithTray = true;
@@ -248,7 +248,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         public static ALSInjectorControl MakeAlsInjectorControl(int option) {
             ALSInjectorControl result = new ALSInjectorControl();
-            result.Fan = OnOffState.On;
+            result.Fan = OnOffState.ON;
             result.Sample = Utility.NewArray<DrawControl>(3);
             for (int i = 0; i < result.Sample.Length; i++) {
                 result.Sample[i].DepthOffset = 0;
@@ -305,7 +305,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // slots with 1 or 1 + 2, so it must run after this block.
                     config.Fixed.Inlet[i].TypeFlags = 2;
                 }
-                if (identity.IsGCModelNumber(GCType.G3440A)) {
+                if (identity.IsGCModelNumber(GCType.MODEL_NEXUS)) {
                     double fixedF0 = 20; // Arbitrary
                     config.Fixed.Inlet[i].Septum_dFdPs = new double[] { fixedF0, fixedF0, fixedF0, fixedF0 }; // These are turbo inlet values
                     config.Fixed.Inlet[i].Septum_F0s = new double[] { 2000, 2000, 2000, 2000 };
@@ -317,13 +317,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 method.GC.Inlet[i].Setpoints.Operation.SplitRatio = 1;
                 // This pressure ramp is the default for every inlet; the SS, CSS and UltraInert
                 // cases replace it with a 0 ramp rate.
-                method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 2, OnOffState.Off, null);
+                method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 2, OnOffState.OFF, null);
                 switch (inletIds[i]) {
                     case DeviceTypeID.PTV:
                         config.Fixed.Inlet[i].TypeID = DeviceTypeID.PTV;
                         config.Variable.Inlet[i].Gas = GasID.Nitrogen;
-                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.On;
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 0, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.ON;
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 0, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.COCTrackOven = true;
                         break;
                     case DeviceTypeID.CTC:
@@ -331,22 +331,22 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Fixed.Inlet[i].CryoPresent = true;
                         config.Variable.Inlet[i].Gas = GasID.Nitrogen;
                         config.Variable.Inlet[i].CryoType = CryoTypeID.LN2;
-                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.Flow;
+                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.FLOW;
                         method.GC.Inlet[i].Setpoints.Cryo = MakeCryo(10);
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         break;
                     case DeviceTypeID.EPCSplitSplitless:
                         config.Fixed.Inlet[i].TypeID = DeviceTypeID.EPCSplitSplitless;
                         config.Variable.Inlet[i].Gas = GasID.Helium;
-                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.Flow;
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.FLOW;
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         break;
                     case DeviceTypeID.EPCMMI:
                         config.Fixed.Inlet[i].TypeID = DeviceTypeID.EPCMMI;
                         config.Variable.Inlet[i].Gas = GasID.Helium;
-                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.Pressure;
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.ControlMode = PneumaticControlMode.PRESSURE;
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         break;
                     case DeviceTypeID.VCC:
                         config.Fixed.Inlet[i].TypeID = DeviceTypeID.VCC;
@@ -356,7 +356,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Variable.Inlet[i].CryoType = (i == 0) ? CryoTypeID.LN2 : CryoTypeID.CO2;
                         method.GC.Inlet[i].Setpoints.Cryo = MakeCryo(10);
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(130, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(130, 5, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.ThermalEquilibrationTime = 0;
                         method.GC.Inlet[i].Setpoints.ThermalEquilibrationTimeSpecified = hasThermalEquilibrationTime;
                         break;
@@ -376,7 +376,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL;
                         method.GC.Inlet[i].Setpoints.Operation.SplitRatio = 15;
                         method.GC.Inlet[i].Setpoints.Operation.PurgeFlow = 20;
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.ThermalEquilibrationTime = 0;
                         method.GC.Inlet[i].Setpoints.ThermalEquilibrationTimeSpecified = hasThermalEquilibrationTime;
                         break;
@@ -397,10 +397,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                             config.Variable.Inlet[i].Sampler = inletSamplers[i];
                             config.Variable.Inlet[i].SamplerSpecified = true;
                         }
-                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.Off;
+                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.OFF;
                         method.GC.Inlet[i].Setpoints.SeptumPurgeFlow = 2;
-                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.Off, null);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.OFF, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL;
                         method.GC.Inlet[i].Setpoints.Operation.SplitRatio = 15;
@@ -413,10 +413,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                             config.Variable.Inlet[i].Sampler = inletSamplers[i];
                             config.Variable.Inlet[i].SamplerSpecified = true;
                         }
-                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.Off;
+                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.OFF;
                         method.GC.Inlet[i].Setpoints.SeptumPurgeFlow = 2;
-                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.Off, null);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.OFF, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL;
                         method.GC.Inlet[i].Setpoints.Operation.SplitRatio = 15;
@@ -431,10 +431,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                             config.Fixed.Inlet[i].TypeFlags = (uint)((isEPX) ? 1 + 2 : 1);
                         }
                         config.Variable.Inlet[i].Gas = GasID.Helium;
-                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.On;
+                        method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.ON;
                         method.GC.Inlet[i].Setpoints.SeptumPurgeFlow = 0;
-                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.Off, null);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 0, OnOffState.OFF, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 100, OnOffState.OFF, null);
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL;
                         method.GC.Inlet[i].Setpoints.Operation.SplitRatio = 15;
@@ -446,7 +446,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         method.GC.Inlet[i].DeterminesReadiness = false;
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL;
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         break;
                     case DeviceTypeID.HotSplitter:
                         // HotSplitter is stored as PreConfiguredPI and differs from it only in the
@@ -456,7 +456,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         method.GC.Inlet[i].DeterminesReadiness = false;
                         method.GC.Inlet[i].Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SSL_CC;
                         method.GC.Inlet[i].Setpoints.GasSaver = MakeGasSaver(20);
-                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.Off, null);
+                        method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(122, 5, OnOffState.OFF, null);
                         break;
                     default:
                         config.Fixed.Inlet[i].ConfiguredForGC = false;
@@ -466,7 +466,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
         }
         private static InletGasSaverControl MakeGasSaver(double flow) {
-            return new InletGasSaverControl() { State = OnOffState.On, Time = 0, Flow = flow };
+            return new InletGasSaverControl() { State = OnOffState.ON, Time = 0, Flow = flow };
         }
         private static CryoControl MakeCryo(double timeout) {
             return new CryoControl() { Timeout = timeout };
@@ -501,15 +501,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                 method.GC.Detector[1].DeterminesReadiness = true;
                 method.GC.Detector[1].Setpoints = new DetectorMethodSetpoints() {
                     Temperature = 150,
-                    Electronics = OnOffState.Off,
-                    Flame = OnOffState.Off,
+                    Electronics = OnOffState.OFF,
+                    Flame = OnOffState.OFF,
                     State = DetectorMethodSetpointsState.Off,
-                    Heater = OnOffState.Off,
-                    Utility = OnOffState.Off,
+                    Heater = OnOffState.OFF,
+                    Utility = OnOffState.OFF,
                     UtilityFlow = 5,
-                    Fuel = OnOffState.Off,
+                    Fuel = OnOffState.OFF,
                     FuelFlow = 10,
-                    Makeup = OnOffState.Off,
+                    Makeup = OnOffState.OFF,
                     MakeupFlow = 20,
                     ConstantTotalFlow = false
                 };

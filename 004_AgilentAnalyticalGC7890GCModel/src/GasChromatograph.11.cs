@@ -63,16 +63,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Variable.Detector[i].MakeupGas = GasID.Nitrogen;
 
                         method.GC.Detector[i].DeterminesReadiness = false;
-                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.MakeupFlow = 20;
                         // Only the second uECD (index 1) on a G3072A gets the extra EPC flag value
                         // 4 and a utility flow of 10. This assigns TypeFlags rather than OR-ing
                         // into it, so any flags set earlier on that EPC are replaced.
-                        if (identity.IsGCModelNumber(GCType.G3072A) && i == 1)
+                        if (identity.IsGCModelNumber(GCType.MODEL_68xx) && i == 1)
                         {
                             config.Fixed.Detector[i].EPC.TypeFlagsSpecified = true;
                             config.Fixed.Detector[i].EPC.TypeFlags = 4;
-                            method.GC.Detector[i].Setpoints.Utility = OnOffState.StateOn;
+                            method.GC.Detector[i].Setpoints.Utility = OnOffState.ON;
                             method.GC.Detector[i].Setpoints.UtilityFlow = 10;
                         }
                         break;
@@ -84,17 +84,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Variable.Detector[i].LitOffset = 12.1;
 
                         method.GC.Detector[i].DeterminesReadiness = true;
-                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.StateOn;
-                        method.GC.Detector[i].Setpoints.Flame = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.ON;
+                        method.GC.Detector[i].Setpoints.Flame = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.State = DetectorMethodSetpointsState.Off;
-                        method.GC.Detector[i].Setpoints.Heater = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Heater = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.Temperature = 150;
-                        method.GC.Detector[i].Setpoints.Utility = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Utility = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.UtilityFlow = 5;
-                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.FuelFlow = 10;
                         method.GC.Detector[i].Setpoints.ConstantTotalFlow = true;
-                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.MakeupFlow = 20;
                         break;
 
@@ -117,16 +117,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                         method.GC.Detector[i].Setpoints.Temperature2Specified = (detectorIds[i] == DeviceTypeID.DualTCD);
                         method.GC.Detector[i].Setpoints.Temperature2 = 150;
                         method.GC.Detector[i].Setpoints.Temperature = 150;
-                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.StateOn;
-                        method.GC.Detector[i].Setpoints.Flame = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.ON;
+                        method.GC.Detector[i].Setpoints.Flame = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.State = DetectorMethodSetpointsState.Off;
-                        method.GC.Detector[i].Setpoints.Heater = OnOffState.StateOn;
-                        method.GC.Detector[i].Setpoints.Utility = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Heater = OnOffState.ON;
+                        method.GC.Detector[i].Setpoints.Utility = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.UtilityFlow = 5;
-                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.FuelFlow = 10;
                         method.GC.Detector[i].Setpoints.ConstantTotalFlow = true;
-                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.MakeupFlow = 20;
                         break;
 
@@ -140,28 +140,28 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Variable.Detector[i].UtilityGas = (detectorIds[i] == DeviceTypeID.DualMSD) ? GasID.Gas4 : GasID.CarrierPrimary;
                         
                         method.GC.Detector[i].DeterminesReadiness = true;
-                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.StateOn;
-                        method.GC.Detector[i].Setpoints.Flame = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.ON;
+                        method.GC.Detector[i].Setpoints.Flame = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.State = DetectorMethodSetpointsState.Off;
-                        method.GC.Detector[i].Setpoints.Heater = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Heater = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.Temperature = 150;
-                        method.GC.Detector[i].Setpoints.Utility = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Utility = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.UtilityFlow = 25;
-                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Fuel = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.FuelFlow = 10;
                         method.GC.Detector[i].Setpoints.ConstantTotalFlow = true;
-                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.MakeupFlow = 50;
                         method.GC.Detector[i].Setpoints.XCD = new XCDSetpoints()
                         {
-                            BurnerState = OnOffState.StateOff,
+                            BurnerState = OnOffState.OFF,
                             BurnerTemperature = 200,
-                            Ozonizer = OnOffState.StateOff,
+                            Ozonizer = OnOffState.OFF,
                             Gas4Flow = 4,
-                            Gas4FlowState = OnOffState.StateOff,
-                            PMTCoolerState = OnOffState.StateOff,
+                            Gas4FlowState = OnOffState.OFF,
+                            PMTCoolerState = OnOffState.OFF,
                             PMTCoolerTemperature = 20,
-                            Pump = OnOffState.StateOff,
+                            Pump = OnOffState.OFF,
                             TargetBurnerPressure = (detectorIds[i] == DeviceTypeID.MSD) 
                                                         ? 0.5 * FlowEngine.PNTP
                                                         : 0.15 * FlowEngine.PNTP
@@ -187,13 +187,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Variable.Detector[i].MakeupGas = GasID.Gas5;
 
                         method.GC.Detector[i].DeterminesReadiness = true;
-                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Electronics = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.State = DetectorMethodSetpointsState.On;
-                        method.GC.Detector[i].Setpoints.Heater = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Heater = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.Temperature = 150;
-                        method.GC.Detector[i].Setpoints.Utility = OnOffState.StateOn;
+                        method.GC.Detector[i].Setpoints.Utility = OnOffState.ON;
                         method.GC.Detector[i].Setpoints.UtilityFlow = 5;
-                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.StateOff;
+                        method.GC.Detector[i].Setpoints.Makeup = OnOffState.OFF;
                         break;
                 }
 
@@ -267,7 +267,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         ValveType.Other,
                         ValveType.TenPort4LoopRipTide
                     },
-                MSSConfigEnum.HIE_STATIC, null, null );
+                MSSConfigEnum.HeadSpace, null, null );
         }
 
         /// <summary>
@@ -305,16 +305,16 @@ namespace Agilent.Analytical.GC7890.GCModel
             bool valveBox, bool gcXgc, bool spot, bool ripTide, bool tagColumns,
             bool BBoard, bool mss)
         {
-            ValveType[] spectralSynthOptions = new ValveType[(int)ESynthFlags.NumValveFlags];
-            if (valveBox) spectralSynthOptions[(int)ESynthFlags.HasVValve] = ValveType.SixPort8LoopGCxGC;
-            if (gcXgc) spectralSynthOptions[(int)ESynthFlags.HasVGC1] = ValveType.SixPort8LoopGCxGC;
-            if(spectralSynthOptions[(int)ESynthFlags.HasVGC2] != ValveType.None)
-                spectralSynthOptions[(int)ESynthFlags.HasVGC2] = ValveType.GCxGCModulator + (spot ? 8 : 0);
-            if (ripTide) spectralSynthOptions[(int)ESynthFlags.HasVGC3] = ValveType.SixPort8LoopGCxGC;
-            if (tagColumns) spectralSynthOptions[(int)ESynthFlags.HasVColumns] = ValveType.SixPort8LoopGCxGC;
+            ValveType[] spectralSynthOptions = new ValveType[(int)ESynthFlags.OptionCount];
+            if (valveBox) spectralSynthOptions[(int)ESynthFlags.ValveBox] = ValveType.SixPort8LoopGCxGC;
+            if (gcXgc) spectralSynthOptions[(int)ESynthFlags.GCxGC] = ValveType.SixPort8LoopGCxGC;
+            if(spectralSynthOptions[(int)ESynthFlags.AlsOptions] != ValveType.None)
+                spectralSynthOptions[(int)ESynthFlags.AlsOptions] = ValveType.GCxGCModulator + (spot ? 8 : 0);
+            if (ripTide) spectralSynthOptions[(int)ESynthFlags.Riptide] = ValveType.SixPort8LoopGCxGC;
+            if (tagColumns) spectralSynthOptions[(int)ESynthFlags.ColumnTags] = ValveType.SixPort8LoopGCxGC;
 
             return SynthesizeWSDLConfiguration(inletIds, DetectorIds, TAuxs, APCs, PCMs,
-                spectralSynthOptions, MSSConfigEnum.HIE_STATIC, null, null);
+                spectralSynthOptions, MSSConfigEnum.HeadSpace, null, null);
         }
 
         /// <summary>

@@ -308,7 +308,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (!m_CFTSplitters.TryGetValue((int)connForFlowCalc - (int)PneumaticConnectionEnum.CFT_1, out GCCFTSplitter splitter))
                     return Source(connForFlowCalc);
                 CFTDeviceVariableConfig cfg = splitter.VariableConfig;
-                if (cfg != null && cfg.ActivePressure != PneumaticConnectionEnum.COL)
+                if (cfg != null && cfg.ActivePressure != PneumaticConnectionEnum.NONE)
                 {
                     connForFlowCalc = cfg.ActivePressure;
                     continue;

@@ -210,10 +210,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                     VariableConfiguration methodVar = superMethod.configuration.GCConfiguration.Variable;
                     GC_ConfigurationFixed gcFixed = gcConn.GCConfiguration.Fixed;
                     VariableConfiguration gcVar = gcConn.GCConfiguration.Variable;
-                    bool mthAlsFIPresent = (methFixed.ALS.FrontInjector.Present == 1);
-                    bool mthAlsBIPresent = (methFixed.ALS.BackInjector.Present == 1);
-                    bool gcAlsFIPresent = (gcFixed.ALS.FrontInjector.Present == 1);
-                    bool gcAlsBIPresent = (gcFixed.ALS.BackInjector.Present == 1);
+                    bool mthAlsFIPresent = (methFixed.ALS.FrontInjector.Present);
+                    bool mthAlsBIPresent = (methFixed.ALS.BackInjector.Present);
+                    bool gcAlsFIPresent = (gcFixed.ALS.FrontInjector.Present);
+                    bool gcAlsBIPresent = (gcFixed.ALS.BackInjector.Present);
                     IgnoreConfigDiffs = ignoreConfigDiffs ? EUseMethod.None : (EUseMethod)Utility.GetConfigSetting<int>("MethodResolution", -1);
                     // The "MethodResolution" setting stores items that the method may overwrite,
                     // so the value is inverted to get the items to ignore. When ignoreConfigDiffs
@@ -271,7 +271,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                             consistency += CheckPrepRunConsistency(gcIdentity, superMethod, gcConn, stringBuilder);
                                             break;
                                         case 11:
-                                            if (gcIdentity.IsGCModelNumber(GCType.IDS_G3452A))
+                                            if (gcIdentity.IsGCModelNumber(GCType.MODEL_7820))
                                             {
                                                 // The maximum oven temperature is checked only on
                                                 // the G3452A model.
@@ -558,8 +558,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if ((info.HeaterID != ThermalZoneID.COLUMN1_HEATER)
                    && (info.HeaterID != ThermalZoneID.MODULE1_COLUMN_HEATER)
                    && (info.HeaterID != ThermalZoneID.MODULE2_COLUMN_HEATER)
-                   && (info.InletConnection != PneumaticConnectionEnum.SIGNAL1PneCon_5)
-                   && (info.InletConnection != PneumaticConnectionEnum.SIGNAL2PneCon_5))
+                   && (info.InletConnection != PneumaticConnectionEnum.FRONT_INLET)
+                   && (info.InletConnection != PneumaticConnectionEnum.BACK_INLET))
                     continue;
 
                 GCGasSource s = Source(info.InletConnection);

@@ -241,11 +241,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 apcMth[0].DeterminesReadiness = true;
                 // Each channel gets its own distinct pressure setpoint (100000, 101000, 102000),
                 // so the three channels can be told apart in the output.
-                apcMth[0].Pressure = MakeRampControl(100000, 0, OnOffState.Off, null);
+                apcMth[0].Pressure = MakeRampControl(100000, 0, OnOffState.OFF, null);
                 apcMth[1].DeterminesReadiness = true;
-                apcMth[1].Pressure = MakeRampControl(101000, 0, OnOffState.Off, null);
+                apcMth[1].Pressure = MakeRampControl(101000, 0, OnOffState.OFF, null);
                 apcMth[2].DeterminesReadiness = true;
-                apcMth[2].Pressure = MakeRampControl(102000, 0, OnOffState.Off, null);
+                apcMth[2].Pressure = MakeRampControl(102000, 0, OnOffState.OFF, null);
             }
         }
 

@@ -335,7 +335,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // splitter 0 is shown as "CFT device 1" and gets connection CFT_0_SPLIT + 0.
                     m_CFTSplitters.Add(pneumSetNumber, 
                         new GCCFTSplitter(pneumSetNumber, string.Format("{0} {1}", u18N.CFTDevice, pneumSetNumber + 1),
-                            (PneumaticConnectionEnum)(PneumaticConnectionEnum.CFT_0_SPLIT + pneumSetNumber)));
+                            (PneumaticConnectionEnum)(PneumaticConnectionEnum.CFT_1 + pneumSetNumber)));
                     m_parts.Add(m_CFTSplitters[pneumSetNumber]);
                 }
             }
@@ -447,18 +447,18 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case BusType.SPLIT:
                     case BusType.SIGNAL_SEPARATION_MS_WITH_FID:
                         // These bus types split to the D1 side.
-                        return PneumaticConnectionEnum.AUXBFR1; // D1
+                        return PneumaticConnectionEnum.FRONT_DETECTOR; // D1
                     case BusType.SIGNAL_SEPARATION_MS_NO_FID:
                     case BusType.SIGNAL_SEPARATION_FID_WITH_MS:
                     case BusType.SIGNAL_SEPARATION_MSAUX:
                         // These bus types split to the D2 side.
-                        return PneumaticConnectionEnum.AUXBFR14; // D2
+                        return PneumaticConnectionEnum.BACK_DETECTOR; // D2
                     default: break;
                 }
             }
             // With no AQM part, or a bus type that does not split, the destination falls back to
             // PURGE1.
-            return PneumaticConnectionEnum.PURGE1;
+            return PneumaticConnectionEnum.NONE;
         }
 
         private void SetAqmDetectorPressure(ref Aqm.FlowCalculations.AqmPneumaticSetpoints pneum)
@@ -601,14 +601,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // than being converted to a pressure.
                     switch (m_PCMs[0].PcmMethod.ChannelA.Setpoints.Mode)
                     {
-                        case PressureControlModeID.PRESSURE:
-                        case PressureControlModeID.INLET_COLUMN_PNEUMATICS:
+                        case PressureControlModeID.FORWARD_PRESSURE:
+                        case PressureControlModeID.BACK_PRESSURE:
                             {
                                 pneum.epc_pressure = FlowEngine.PNTP +
                                     m_PCMs[0].GetPressureAt(0, atTime);
                                 break;
                             }
-                        case PressureControlModeID.PNEUMATICS:
+                        case PressureControlModeID.FORWARD_FLOW:
                             {
                                 pneum.epc_flow = ValueAt(m_PCMs[0].PcmMethod.ChannelA.Setpoints.Pneumatics, atTime);
                                 break;
@@ -621,7 +621,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         m_PSDs[0].GetPressureAt(0, atTime);
                 }
                 else if (m_qqq != null && m_qqq.TypeId == DeviceTypeID.OUTLET_EPC_QQQ && 
-                    m_qqq.GetConnectedColumn(PneumaticConnectionEnum.PNEU1) >= 0)
+                    m_qqq.GetConnectedColumn(PneumaticConnectionEnum.QQQBF) >= 0)
                 {
                     pneum.epc_pressure = FlowEngine.PNTP + 
                         m_qqq.GetPressureAt((int)MassFiltChannelType.D2_CHOPPER, atTime);
@@ -756,14 +756,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // setpoint, the same way BuildAqmPneumatics reads it.
                     switch (m_PCMs[0].PcmMethod.ChannelA.Setpoints.Mode)
                     {
-                        case PressureControlModeID.PRESSURE:
-                        case PressureControlModeID.INLET_COLUMN_PNEUMATICS:
+                        case PressureControlModeID.FORWARD_PRESSURE:
+                        case PressureControlModeID.BACK_PRESSURE:
                         {
                             m_PCMs[0].PcmMethod.ChannelA.Setpoints.Pneumatics.InitialValue = aqm.epc_pressure -
                                 FlowEngine.PNTP;
                             break;
                         }
-                        case PressureControlModeID.PNEUMATICS:
+                        case PressureControlModeID.FORWARD_FLOW:
                         {
                             m_PCMs[0].PcmMethod.ChannelA.Setpoints.Pneumatics.InitialValue = aqm.epc_flow;
                             break;
@@ -775,7 +775,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     m_PSDs[0].Method.Pressure.InitialValue = aqm.epc_pressure - FlowEngine.PNTP;
                 }
                 else if (m_qqq != null && m_qqq.TypeId == DeviceTypeID.OUTLET_EPC_QQQ &&
-                    m_qqq.GetConnectedColumn(PneumaticConnectionEnum.PNEU1) >= 0)
+                    m_qqq.GetConnectedColumn(PneumaticConnectionEnum.QQQBF) >= 0)
                 {
                     m_qqq.Q3Method.BFPressure.InitialValue = aqm.epc_pressure - FlowEngine.PNTP;
                 }

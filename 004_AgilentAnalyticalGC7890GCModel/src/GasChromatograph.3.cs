@@ -51,25 +51,25 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // An empty position maps to AQM_DET_NONE, as does any detector type not listed below.
             if ( d == null )
-                return AqmDetType.AQM_DET_NONE;
+                return AqmDetType.NO_DET;
             switch ( d.TypeId )
             {
                 case DeviceTypeID.DevtypeIDECD:
-                    return AqmDetType.AQM_DET_ECD;
+                    return AqmDetType.ECD;
                 case DeviceTypeID.DevtypeIDTCD:
-                    return AqmDetType.AQM_DET_TCD;
+                    return AqmDetType.TCD;
                 case DeviceTypeID.DevtypeIDFID:
-                    return AqmDetType.AQM_DET_FID;
+                    return AqmDetType.FID;
                 case DeviceTypeID.DevtypeIDFPD:
-                    return AqmDetType.AQM_DET_FPD;
+                    return AqmDetType.FPD;
                 case DeviceTypeID.DevtypeIDPFPD:
-                    return AqmDetType.AQM_DET_PFPD;
+                    return AqmDetType.FPD_II;
                 case DeviceTypeID.DevtypeIDNPD:
-                    return AqmDetType.AQM_DET_NPD;
+                    return AqmDetType.NPD;
                 case DeviceTypeID.DevtypeIDMSD:
-                    return AqmDetType.AQM_DET_MSD;
+                    return AqmDetType.MSD_DET;
                 case DeviceTypeID.DevtypeIDAED:
-                    return AqmDetType.AQM_DET_AED;
+                    return AqmDetType.DET_AED;
                 // These detector types share the no-calculation flow model.
                 case DeviceTypeID.DevtypeIDTOFD:
                 case DeviceTypeID.DevtypeIDEimas:
@@ -77,7 +77,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return AqmDetType.AQM_DET_NOC;
             }
 
-            return AqmDetType.AQM_DET_NONE;
+            return AqmDetType.NO_DET;
         }
 
 
@@ -302,16 +302,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                 default:
                     break;
                 case MethodSupplement.OverlappedInjectionMode.Off:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.Off;
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.OFF;
                     break;
                 case MethodSupplement.OverlappedInjectionMode.defaultData:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.On;
-                    IntuvoOverlapSettings.OverlapMode = OverlapModeEnum.Default;
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
+                    IntuvoOverlapSettings.OverlapMode = OverlapModeEnum.AFTER_PREV_INJECTION;
                     break;
                 case MethodSupplement.OverlappedInjectionMode.on:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.On;
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
                     double dmode = ContextualMethod.supplement.overlappedInjectionDelay;
-                    IntuvoOverlapSettings.OverlapMode = (dmode >= 0) ? OverlapModeEnum.DelayAfter : OverlapModeEnum.DelayBefore;
+                    IntuvoOverlapSettings.OverlapMode = (dmode >= 0) ? OverlapModeEnum.AFTER_END_OF_RUN : OverlapModeEnum.BEFORE_END_OF_RUN;
                     // A stored delay of exactly -MinOverlapDelay is the marker written for a zero
                     // delay-before, so it is turned back into 0. This mirrors
                     // SynchronizeSupplementWithOverlap.
@@ -539,7 +539,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // If the flag was not specified in the method, the value becomes Unknown rather than
             // Off.
             if ( ThisGC.SupportsNexusStyleMethodChangesDuringRun () )
-                AllowRunTimeDownload = method.GC.AllowMethodDownloadDuringRunSpecified ? method.GC.AllowMethodDownloadDuringRun : OnOffState.Unknown;
+                AllowRunTimeDownload = method.GC.AllowMethodDownloadDuringRunSpecified ? method.GC.AllowMethodDownloadDuringRun : OnOffState.UNKNOWN;
         }
 
         /// <summary>
@@ -555,22 +555,22 @@ namespace Agilent.Analytical.GC7890.GCModel
             if ( ContextualMethod.supplement == null )
                 return;
 
-            if ( IntuvoOverlapSettings.OverlapOnOff == OnOffState.On )
+            if ( IntuvoOverlapSettings.OverlapOnOff == OnOffState.ON )
             {
                 double delay = IntuvoOverlapSettings.OverlapTime;
                 switch ( IntuvoOverlapSettings.OverlapMode )
                 {
                     default:
                         break;
-                    case OverlapModeEnum.Default:
+                    case OverlapModeEnum.AFTER_PREV_INJECTION:
                         ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.defaultData;
                         ContextualMethod.supplement.overlappedInjectionDelay = 0;
                         break;
-                    case OverlapModeEnum.DelayAfter:
+                    case OverlapModeEnum.AFTER_END_OF_RUN:
                         ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
                         ContextualMethod.supplement.overlappedInjectionDelay = delay;
                         break;
-                    case OverlapModeEnum.DelayBefore:
+                    case OverlapModeEnum.BEFORE_END_OF_RUN:
                         ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
                         // A delay-before of zero can't be stored as -0, because that would read
                         // back as delay-after, so MinOverlapDelay is stored in its place.

@@ -172,7 +172,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         resource.Add(new ParameterType("DriverVersion"      , string.Empty, DriverSupport.GetFileVersionAttribute()));
                         // Manufacturing and boot loader firmware revisions are listed only for
                         // 7890B-series instruments.
-                        if (ThisGC.IsGCModelNumber(GCType._7890BGCSeries))
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_7890B))
                         {
                                 resource.Add(new ParameterType("CR_Version"     , "", m_context.configuration.GCConfiguration.Fixed.FWRevision.Manufacturing));
                                 resource.Add(new ParameterType("CR_bootLoader"  , "", m_context.configuration.GCConfiguration.Fixed.FWRevision.BootLoader));

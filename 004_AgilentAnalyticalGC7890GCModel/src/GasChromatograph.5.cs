@@ -117,7 +117,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 					// IQ rows have no position column, because on that model the event kind comes
 					// from Position.
-					if (this.ThisGC.IsGCModelNumber(GCType.IQ))
+					if (this.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
 					{
 						for (int evidx = 0; evidx < this.RunEvents.Length; evidx++)
 						{
@@ -191,7 +191,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			switch (rte.Type)
 			{
 				case EventType.RESERVED:
-					if (identity.IsGCModelNumber(GCType.IQ))
+					if (identity.IsGCModelNumber(GCType.MODEL_68xx))
 						blankRteSetpoint = RTEFormattedEventTypeIQ(rte) + ": " + RTEFormattedSetpoint(identity, rte);
 					else
 						blankRteSetpoint = string.Format("{0}[{1}]: {2}", GCLists.EventName.Display(rte.Type), rte_position(identity, rte.Position, rte.Type), RTEFormattedSetpoint(identity, rte));
@@ -236,20 +236,20 @@ namespace Agilent.Analytical.GC7890.GCModel
 			var rteEvent = (IqRteEvent) v.Position;
 			switch (rteEvent)
 			{
-				case IqRteEvent.RF_OR_SIGNAL_ZERO_1:
+				case IqRteEvent.SIGNAL_1_ZERO:
 					{
 						// This event code is shared. When its value is one of the signal zero on
 						// or off codes, it is reported as signal zero 1 rather than its own name;
 						// any other value falls through to the shared display below.
 						if (IsRteSignalZeroOnOff(v.Value))
-							return GCLists.IqRteEvents.Display(IqRteEvent.SIGNAL_ZERO_1);
+							return GCLists.IqRteEvents.Display(IqRteEvent.EVNT_SIGNAL_1_ZERO_ON_OFF);
 						break;
 					}
-				case IqRteEvent.BACKFLUSH_OR_SIGNAL_ZERO_2:
+				case IqRteEvent.SIGNAL_2_ZERO:
 
 					{
 						if (IsRteSignalZeroOnOff(v.Value))
-							return GCLists.IqRteEvents.Display(IqRteEvent.SIGNAL_ZERO_2);
+							return GCLists.IqRteEvents.Display(IqRteEvent.EVNT_SIGNAL_2_ZERO_ON_OFF);
 						break;
 					}
 			}
@@ -276,13 +276,13 @@ namespace Agilent.Analytical.GC7890.GCModel
 					return v.Value == 0.0
 						? GCLists.OffOn[0]
 						: GCLists.OffOn[1];
-				case IqRteEvent.SIGNAL_ZERO_1:
-				case IqRteEvent.SIGNAL_ZERO_2:
+				case IqRteEvent.EVNT_SIGNAL_1_ZERO_ON_OFF:
+				case IqRteEvent.EVNT_SIGNAL_2_ZERO_ON_OFF:
 					// Signal zero treats any negative value as off and zero or above as on, unlike
 					// the on/off events above, where only exactly 0.0 means off.
 					return v.Value < 0 ? GCLists.OffOn[0] : GCLists.OffOn[1];
-				case IqRteEvent.RF_OR_SIGNAL_ZERO_1:
-				case IqRteEvent.BACKFLUSH_OR_SIGNAL_ZERO_2:
+				case IqRteEvent.SIGNAL_1_ZERO:
+				case IqRteEvent.SIGNAL_2_ZERO:
 
 					// The order here matters. The off and on codes are checked first, and only a
 					// value that matches neither is shown as a number scaled by RteSignalScaling.
@@ -306,8 +306,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 						return string.Empty;
 					}
 
-				case IqRteEvent.AUX_TEMP1_ON_OFF_SETPOINT:
-				case IqRteEvent.AUX_TEMP2_ON_OFF_SETPOINT:
+				case IqRteEvent.AUX_1_TEMP:
+				case IqRteEvent.AUX_2_TEMP:
 					// NaN or a temperature that AuxHeater treats as off is shown as OFF rather
 					// than as a temperature.
 					var value = (double) v.Value;
@@ -315,25 +315,25 @@ namespace Agilent.Analytical.GC7890.GCModel
 						? GCLists.OnOffIds.Display(OnOffState.OFF)
 						: Units.TemperatureUnits.FormatDisplay(v.Value, true);
 
-				case IqRteEvent.CH1_STATUS:
-				case IqRteEvent.CH2_STATUS:
-				case IqRteEvent.CH3_STATUS:
+				case IqRteEvent.AUX_3_PRESSURE:
+				case IqRteEvent.AUX_4_PRESSURE:
+				case IqRteEvent.AUX_5_PRESSURE:
 					return Units.PressureUnits.FormatDisplay(v.Value, true);
 
-				case IqRteEvent.ANALOG1_OUT:
-				case IqRteEvent.ANALOG2_OUT:
+				case IqRteEvent.SIGNAL_1_DEF:
+				case IqRteEvent.SIGNAL_2_DEF:
 					return GCLists.IqSigSources.Display((IqSigSource)v.Value);
 
 				// These events carry no setpoint shown in reports.
-				case IqRteEvent.NOTSET:
+				case IqRteEvent.NULL_EVENT:
 				case IqRteEvent.AUX_TEMP1_RAMP_RATE_ATSETPOINT:
 				case IqRteEvent.AUX_TEMP1_RAMP_RATE_BEFORE_RUN:
 				case IqRteEvent.AUX_TEMP1_RAMP_RATE_DURING_RUN:
 				case IqRteEvent.AUX_TEMP2_RAMP_RATE_ATSETPOINT:
 				case IqRteEvent.AUX_TEMP2_RAMP_RATE_BEFORE_RUN:
 				case IqRteEvent.AUX_TEMP2_RAMP_RATE_DURING_RUN:
-				case IqRteEvent.ADC1_RANGE:
-				case IqRteEvent.ADC2_RANGE:
+				case IqRteEvent.SIGNAL_1_RANGE:
+				case IqRteEvent.SIGNAL_2_RANGE:
 				case IqRteEvent.ADC3_RANGE:
 				case IqRteEvent.ADC4_RANGE:
 					return string.Empty;
@@ -358,7 +358,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						case EventType.RESERVED:
 							// Reserved events carry IQ event codes only on the IQ model. Other
 							// models show the module message as it stands.
-							blankRteSetpoint = identity?.IsGCModelNumber(GCType.IQ) == true ? RTEFormattedSetpointIq(identity, v) : v.ModuleMsg;
+							blankRteSetpoint = identity?.IsGCModelNumber(GCType.MODEL_68xx) == true ? RTEFormattedSetpointIq(identity, v) : v.ModuleMsg;
 							break;
 						case EventType.ELCD:
 						case EventType.VALVE:
@@ -588,11 +588,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 				string note = string.Format("{0} #{1}: ", u18N.SIGNAL, i + 1);
 				if (i >= left.Section.Length)
 				{
-					atlist.Add(new Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType(OperationEnum.ADD, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, note, right.Section[i].ToSingleLineFormattedString())));
+					atlist.Add(new Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, note, right.Section[i].ToSingleLineFormattedString())));
 				}
 				if (i >= right.Section.Length)
 				{
-					atlist.Add(new Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType(OperationEnum.DELETE, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, note)));
+					atlist.Add(new Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, note)));
 				}
 				if ((i < left.Section.Length) && (i < right.Section.Length))
 				{

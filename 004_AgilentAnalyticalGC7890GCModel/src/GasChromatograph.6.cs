@@ -70,7 +70,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         DriverSignalSpecification sigspec = new DriverSignalSpecification(signal, true, null);
                         // On a GC8860, the specification is refreshed from the supplement for this
                         // index before the data rate and name are derived from it.
-                        if (ThisGC.IsGCModelNumber(GCType.GC8860) == true)
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) == true)
                         {
                             sigspec.GetFromSupplemment(signalIndex, ContextualMethod.supplement);
                         }
@@ -145,7 +145,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						// must be at least as long as the loop range reaches.
 						paramsReportSignal.Add(new ParameterType(ParamIds.SAVE, null, ContextualMethod.supplement.signalIsSaved[signalIndex] ? u18N.ON : u18N.OFF, null));
                         paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RATE, u18N.HERTZ, Convert.ToString(dataRate), null));
-                        if (ThisGC.IsGCModelNumber(GCType.GC8860) == true)
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) == true)
                         {
                             AG_CONFIG IqMethodSettings = ContextualMethod.supplement.IqMethodSettings;
                             // Only two IQ setting pairs exist. Index 0 reads the Sig1 keys, and
@@ -543,7 +543,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public string DescribeSignal(SignalSourceModuleID id)
         {
             // On a GC8860, AUXEPC gets a fixed name before the general switch runs.
-            if (ThisGC.IsGCModelNumber(GCType.GC8860) && (SignalSourceModuleID.AUXEPC == id))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) && (SignalSourceModuleID.AUXEPC == id))
             {
                 return u18N.AUXEPC;
             }
@@ -648,7 +648,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     parameters.Add(ParameterType.ParameterOnOff("MODULATION_ENABLED", m_GCxGCValve.Enabled));
                 }
-                if (ThisGC.IsGCModelNumber(GCType.GC6850))
+                if (ThisGC.IsGCModelNumber(GCType.MODEL_6850))
                 {
                     parameters.Add(ParameterType.ParameterOnOff("VALVE_IDLE_STATE", m_GCxGCValve.ValveIdleState));
                 }

@@ -40,7 +40,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // read as Off.
                 if (a.EnabledSpecified)
                 {
-                    OnOffState bEnabled = b.EnabledSpecified ? b.Enabled : OnOffState.Off;
+                    OnOffState bEnabled = b.EnabledSpecified ? b.Enabled : OnOffState.OFF;
                     ListAccumulate(changes, AuditTrailEntryType.CompareOnOffSetpoints(u18N.VALVE_GCxGC + " " + u18N.MODULATION_ENABLED, a.Enabled, bEnabled));
                 }
                 ListAccumulate(changes, AuditTrailEntryType.CompareOnOffSetpoints(u18N.VALVE_GCxGC + " " + u18N.VALVE_IDLE_STATE, a.ValveIdleState, b.ValveIdleState));
@@ -196,7 +196,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On G3072 the IQ id is written into the SSI. Signals built with a plain
             // SignalSourceInfo initializer, such as RemoteReadyPackets, skip this step.
-            if (ThisGC.IsGCModelNumber(GCType.G3072))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 DriverSignalSpecification.PutIqIdInSSI(ret);
             }
@@ -215,7 +215,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // G3072 trees start directly with detector nodes. Other models get a leading "None"
             // entry that pruning always keeps.
-            if (!ThisGC.IsGCModelNumber(GCType.G3072))
+            if (!ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 tree.Add(new GTreeNode<SignalSourceInfo> { Text = GCLists.SignalModuleIds.Display(SignalSourceModuleID.None) });
 
             // With no detectors the tree holds at most the "None" entry, and no aux signals or
@@ -224,7 +224,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return tree;
 
             GTreeNode<SignalSourceInfo> augBranch = new GTreeNode<SignalSourceInfo>();
-            if (!ThisGC.IsGCModelNumber(GCType.G3072))
+            if (!ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 
                 tree.Add(augBranch);
@@ -243,7 +243,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         tree.AddRange(detectorSignalTree);
                 }
             }
-            if (ThisGC.IsGCModelNumber(GCType.G3072))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 if (haveSignals)
                 {

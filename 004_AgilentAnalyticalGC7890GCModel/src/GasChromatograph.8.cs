@@ -520,17 +520,17 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		switch (conn)
 		{
 			default: return null;
-			case PneumaticConnectionEnum.FRONT_APC_S0:
-			case PneumaticConnectionEnum.FRONT_APC_S1:
-			case PneumaticConnectionEnum.FRONT_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_1:
+			case PneumaticConnectionEnum.AUX_PRESSURE_2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_3:
 				return ApcAt(0);
-			case PneumaticConnectionEnum.BACK_APC_S0:
-			case PneumaticConnectionEnum.BACK_APC_S1:
-			case PneumaticConnectionEnum.BACK_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_4:
+			case PneumaticConnectionEnum.AUX_PRESSURE_5:
+			case PneumaticConnectionEnum.AUX_PRESSURE_6:
 				return ApcAt(1);
-			case PneumaticConnectionEnum.AUX_APC_S0:
-			case PneumaticConnectionEnum.AUX_APC_S1:
-			case PneumaticConnectionEnum.AUX_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_7:
+			case PneumaticConnectionEnum.AUX_PRESSURE_8:
+			case PneumaticConnectionEnum.AUX_PRESSURE_9:
 				return ApcAt(2);
 		}
 	}
@@ -572,13 +572,13 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		switch (conn)
 		{
 			default: return null;
-			case PneumaticConnectionEnum.FRONT_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC1:
 				return PsdAt(0);
-			case PneumaticConnectionEnum.BACK_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC2:
 				return PsdAt(1);
-			case PneumaticConnectionEnum.BACKFLUSH_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC3:
 				return PsdAt(2);
-			case PneumaticConnectionEnum.SECONDARY_BACKFLUSH_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC4:
 				return PsdAt(3);
 		}
 	}
@@ -638,20 +638,20 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 			default:
 				return null;
 
-			case PneumaticConnectionEnum.AUX_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
 				return PcmAt(0);
 
-			case PneumaticConnectionEnum.AUX2_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX2_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
 				return PcmAt(1);
 
-			case PneumaticConnectionEnum.AUX3_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX3_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
 				return PcmAt(2);
 
-			case PneumaticConnectionEnum.AUX4_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX4_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_D_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_D_CHANNEL_B:
                 return PcmAt(3);
 		}
 	}
@@ -745,7 +745,7 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 				retval = DetectorAt(PneumaticConnectionEnum.BACK_DETECTOR);
 				break;
 			case "aux":
-				retval = DetectorAt(PneumaticConnectionEnum.AUX_DETECTOR);
+				retval = DetectorAt(PneumaticConnectionEnum.THIRD_DETECTOR);
 				break;
 		}
 		return retval;

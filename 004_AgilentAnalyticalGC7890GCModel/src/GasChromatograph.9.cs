@@ -67,7 +67,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case "auxp":
                         // Only on Covaris, and only for "present", do aux pressure channels
                         // report; every other auxp query returns double.MinValue.
-                        if (ThisGC.IsGCModelNumber(GCType.Covaris) && item_ids[2] == "present")
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_7890B) && item_ids[2] == "present")
                         {
                             itemValue = 0;
                             // Aux pressure channels 3 to 5 are all reported as present exactly
@@ -235,13 +235,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case "cs78xxcolumnsrcitems":
                         itemValue = 1; // COLSUI_MAIN & SECOND
                         // 6890 and 6850 report 0 here; every other model reports 1.
-                        if (ThisGC.Is6890() || ThisGC.IsGCModelNumber(GCType.Gc6850))
+                        if (ThisGC.Is6890() || ThisGC.IsGCModelNumber(GCType.MODEL_6850))
                         {
                             itemValue = 0;
                         }
                         break;
                     case "cssupportedaboutyourgc":
-                        if (ThisGC.Is6890() || ThisGC.IsGCModelNumber(GCType.Gc6850))
+                        if (ThisGC.Is6890() || ThisGC.IsGCModelNumber(GCType.MODEL_6850))
                         {
                             itemValue = 1;
                         }
@@ -257,7 +257,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         itemValue = 1; // TRUE, supports Retention Time Locking. Note that some GC/Signal combinations will result in the appropriate RTL UI not being displayed.
                         break;
                     case "csbackflushwizardsupported":
-                        itemValue = (ThisGC.IsGCModelNumber(GCType.Mini) ? 1 : 0); // FALSE for 7890B, TRUE for Mini since it has backflush
+                        itemValue = (ThisGC.IsGCModelNumber(GCType.MODEL_9000) ? 1 : 0); // FALSE for 7890B, TRUE for Mini since it has backflush
                         break;
                     case "cs7890targetmethod":
                     case "cs7890targetmethodtype":
@@ -274,7 +274,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         else if (ThisGC.IsNexusA() || ThisGC.IsNexusE()) itemValue = 8890;
                         else if (ThisGC.IsTitan()) itemValue = 8850;
                         else if (ThisGC.Is6890()) itemValue = 6890;
-                        else if (ThisGC.IsGCModelNumber(GCType.Gc6850)) itemValue = 6850;
+                        else if (ThisGC.IsGCModelNumber(GCType.MODEL_6850)) itemValue = 6850;
                         else itemValue = 7890;
                         break;
                     case "csrtlmaxcolumns":
@@ -402,7 +402,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                         break;
                     case "icf":
-                        if (ThisGC.IsGCModelNumber(GCType.Covaris))
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_7890B))
                         {
                             if (item_ids[1].StartsWith("col1") || item_ids[1].StartsWith("col2"))
                             {
@@ -484,7 +484,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                             itemValue = "6890";
                         }
-                        else if (ThisGC.IsGCModelNumber(GCType.Gc6850))
+                        else if (ThisGC.IsGCModelNumber(GCType.MODEL_6850))
                         {
                             itemValue = "6850";
                         }
@@ -735,7 +735,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case "gc":
                         if (item_ids[1] == "signalpref")
                         {
-                            if (ThisGC.IsGCModelNumber(GCType.Covaris))
+                            if (ThisGC.IsGCModelNumber(GCType.MODEL_7890B))
                             {
                                 // ignore, Covaris has no 7820 first sample prefs.
                                 return false;
@@ -926,7 +926,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             switch (idItem)
             {
-                case "idle": return this.m_GCxGCValve.ValveIdleState == OnOffState.On ? 1 : 0;
+                case "idle": return this.m_GCxGCValve.ValveIdleState == OnOffState.ON ? 1 : 0;
                 case "delay": return this.m_GCxGCValve.DelayTime;
                 case "period": return this.m_GCxGCValve.ModulationTime;
                 case "sample": return this.m_GCxGCValve.SampleTime;
@@ -947,7 +947,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             switch (idItem)
             {
                 // Any non-zero value switches idle to On; only exactly 0 switches it Off.
-                case "idle": this.m_GCxGCValve.ValveIdleState = (value == 0) ? OnOffState.Off : OnOffState.On; return true;
+                case "idle": this.m_GCxGCValve.ValveIdleState = (value == 0) ? OnOffState.OFF : OnOffState.ON; return true;
                 case "delay": this.m_GCxGCValve.DelayTime = value; return true;
                 case "period": this.m_GCxGCValve.ModulationTime = value; return true;
                 case "sample": this.m_GCxGCValve.SampleTime = value; return true;

@@ -207,9 +207,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (conn)
             {
-                case PneumaticConnectionEnum.InletA:
+                case PneumaticConnectionEnum.FRONT_INLET:
                     return InletAt(0);
-                case PneumaticConnectionEnum.InletB:
+                case PneumaticConnectionEnum.BACK_INLET:
                     return InletAt(1);
                 default:
                     return null;
@@ -246,13 +246,13 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (conn)
             {
-                case PneumaticConnectionEnum.DetectorA:
+                case PneumaticConnectionEnum.FRONT_DETECTOR:
                     return DetectorAt(0);
-                case PneumaticConnectionEnum.DetectorB:
+                case PneumaticConnectionEnum.BACK_DETECTOR:
                     return DetectorAt(1);
-                case PneumaticConnectionEnum.DetectorC:
+                case PneumaticConnectionEnum.THIRD_DETECTOR:
                     return DetectorAt(2);
-                case PneumaticConnectionEnum.MSD:
+                case PneumaticConnectionEnum.FOURTH_DETECTOR:
                     return DetectorAt(3);
                 // Positions 0 to 2 are the front detectors and position 3 is the MSD, matching
                 // GCDetectorAt and SetAoSignalSources.
@@ -528,11 +528,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On these models the first zone is shown under a sampler name instead of its heater
             // name.
-            if ( ThisGC.IsGCModelNumber(GCType.GC_8697) )
+            if ( ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_A) )
             {
                 ZoneHeaterNames[0] =GCLists.PositionIds.Display(PositionID.Front_Headspace_Sampler);
             }
-            else if( ThisGC.IsGCModelNumber(GCType.GC_8680) )
+            else if( ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_E) )
             {
                 ZoneHeaterNames[0] =GCLists.PositionIds.Display(PositionID.Enhanced_Headspace);
             }
@@ -769,7 +769,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 else if (resolvedObj.method.GC.GCxGCValve.EnabledSpecified)
                 {
-                    resolvedObj.method.GC.GCxGCValve.Enabled = OnOffState.Off;
+                    resolvedObj.method.GC.GCxGCValve.Enabled = OnOffState.OFF;
                 }                
             }
         }
@@ -928,48 +928,48 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (connection)
                 {
                     // The numbers beside each case are the enum values of the connection.
-                    case PneumaticConnectionEnum.Aux1ChA://12
-                    case PneumaticConnectionEnum.Aux1ChB://13
-                    case PneumaticConnectionEnum.Aux1ChC://14
+                    case PneumaticConnectionEnum.AUX_PRESSURE_1://12
+                    case PneumaticConnectionEnum.AUX_PRESSURE_2://13
+                    case PneumaticConnectionEnum.AUX_PRESSURE_3://14
                         return m_APCs[0];
-                    case PneumaticConnectionEnum.Aux2ChA://15
-                    case PneumaticConnectionEnum.Aux2ChB://16
-                    case PneumaticConnectionEnum.Aux2ChC://17
+                    case PneumaticConnectionEnum.AUX_PRESSURE_4://15
+                    case PneumaticConnectionEnum.AUX_PRESSURE_5://16
+                    case PneumaticConnectionEnum.AUX_PRESSURE_6://17
                         return m_APCs[1];
-                    case PneumaticConnectionEnum.Aux3ChA://18
-                    case PneumaticConnectionEnum.Aux3ChB://19
-                    case PneumaticConnectionEnum.Aux3ChC://20
+                    case PneumaticConnectionEnum.AUX_PRESSURE_7://18
+                    case PneumaticConnectionEnum.AUX_PRESSURE_8://19
+                    case PneumaticConnectionEnum.AUX_PRESSURE_9://20
                         return m_APCs[2];
-                    case PneumaticConnectionEnum.InletA:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         return m_inlets[0];
-                    case PneumaticConnectionEnum.InletB:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         return m_inlets[1];
-                    case PneumaticConnectionEnum.Pcm1ChA://6
-                    case PneumaticConnectionEnum.Pcm1ChB://7
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_A://6
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_B://7
                         return m_PCMs[0];
-                    case PneumaticConnectionEnum.Pcm2ChA://8
-                    case PneumaticConnectionEnum.Pcm2ChB://9
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_A://8
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_B://9
                         return m_PCMs[1];
-                    case PneumaticConnectionEnum.Pcm3ChA://10
-                    case PneumaticConnectionEnum.Pcm3ChB://11
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_A://10
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_B://11
                         return m_PCMs[2];
-                    case PneumaticConnectionEnum.Pcm4ChA://34
-                    case PneumaticConnectionEnum.Pcm4ChB://35
+                    case PneumaticConnectionEnum.PCM_D_CHANNEL_A://34
+                    case PneumaticConnectionEnum.PCM_D_CHANNEL_B://35
                         return m_PCMs[3];
-                    case PneumaticConnectionEnum.FlowMod:
+                    case PneumaticConnectionEnum.QQQBF:
                         return m_qqq;
-                    case PneumaticConnectionEnum.PSD1:
+                    case PneumaticConnectionEnum.PSDEPC1:
                         return m_PSDs[0];
-                    case PneumaticConnectionEnum.PSD2:
+                    case PneumaticConnectionEnum.PSDEPC2:
                         return m_PSDs[1];
-                    case PneumaticConnectionEnum.PSD3:
+                    case PneumaticConnectionEnum.PSDEPC3:
                         return m_PSDs[2];
-                    case PneumaticConnectionEnum.PSD4:
+                    case PneumaticConnectionEnum.PSDEPC4:
                         return m_PSDs[3];
-                    case PneumaticConnectionEnum.Cft1ChA:
-                    case PneumaticConnectionEnum.Cft1ChB:
-                    case PneumaticConnectionEnum.Cft1ChC:
-                    case PneumaticConnectionEnum.Cft1ChD:
+                    case PneumaticConnectionEnum.CFT_1:
+                    case PneumaticConnectionEnum.CFT_2:
+                    case PneumaticConnectionEnum.CFT_3:
+                    case PneumaticConnectionEnum.CFT_4:
                         {
                             // Splitter channels take their gas from the upstream unpurged source;
                             // with no source they default to methane.
@@ -979,7 +979,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 g = src.Gas(src.GetChannel(connForFlowCalc));
                             // Splitter index is the offset from Cft1ChA, so the four CFT cases
                             // must stay contiguous in the enum.
-                            GCCFTSplitter cs = m_CFTSplitters[(int)connection - (int)PneumaticConnectionEnum.Cft1ChA];
+                            GCCFTSplitter cs = m_CFTSplitters[(int)connection - (int)PneumaticConnectionEnum.CFT_1];
                             cs.SetGas(g, 0);
                             return cs;
                         }

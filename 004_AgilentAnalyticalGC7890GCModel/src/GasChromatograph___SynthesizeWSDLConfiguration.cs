@@ -14,7 +14,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// therefore needs at least 22 entries. TAuxs needs three entries and APCs at least three.
         /// </summary>
         public static GCContextualMethod SynthesizeWSDLConfiguration(DeviceTypeID[] inletIds, DeviceTypeID[] DetectorIds, PositionID[] TAuxs,
-            bool[] APCs, bool[] PCMs, ValveType[] valves, MSSConfigEnum msstype = MSSConfigEnum.NoMSS, InletSamplerEnum[] inletSamplers = null, string wsdlDate = null)
+            bool[] APCs, bool[] PCMs, ValveType[] valves, MSSConfigEnum msstype = MSSConfigEnum.UNKNOWN, InletSamplerEnum[] inletSamplers = null, string wsdlDate = null)
         {
             // The model name follows flag precedence: the first flag found set wins, so reordering
             // this chain changes which model a flag combination produces. Under Riptide, TAuxs[0]
@@ -50,13 +50,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 con.Fixed.Gasifier = new GasifierFixedConfiguration { ConfiguredForGC = true };
                 con.Variable.Gasifier = new GasifierVariableConfiguration { };
-                meth.GC.Gasifier = new GasifierMethod { DeterminesReadiness = true, PurgeOnOff = OnOffState.On, PurgeTime = 0, TransferLineOnOff = OnOffState.On, TransferLineTemperature = 100, VaporizerOnOff = OnOffState.On, VaporizerTemperature = 42 };
+                meth.GC.Gasifier = new GasifierMethod { DeterminesReadiness = true, PurgeOnOff = OnOffState.ON, PurgeTime = 0, TransferLineOnOff = OnOffState.ON, TransferLineTemperature = 100, VaporizerOnOff = OnOffState.ON, VaporizerTemperature = 42 };
             }
             if (IsOptionSet(valves, ESynthFlags.Selector))
             {
                 con.Fixed.Selector = new SelectorFixedConfiguration { ConfiguredForGC = true };
                 con.Variable.Selector = new SelectorVariableConfiguration { };
-                meth.GC.Selector = new SelectorMethod { DeterminesReadiness = true, LoadOnOff = OnOffState.On, LoadTime = 1.0, EquilibriumOnOff = OnOffState.On, EquilibriumTime = 0.1, PurgeOnOff = OnOffState.On, PurgeTime = 5, PurgeAt = 0.5 };
+                meth.GC.Selector = new SelectorMethod { DeterminesReadiness = true, LoadOnOff = OnOffState.ON, LoadTime = 1.0, EquilibriumOnOff = OnOffState.ON, EquilibriumTime = 0.1, PurgeOnOff = OnOffState.ON, PurgeTime = 5, PurgeAt = 0.5 };
             }
             // This stays false for every model that is not a 9000; it is passed on to
             // CreateFeatures.
@@ -77,7 +77,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Rebuilt after the firmware revision is set, so that every later model check reads
             // the configuration that includes it.
             ident = Identity.Create(config);
-            if (ident.IsGCModelNumber(GCType.KGC))
+            if (ident.IsGCModelNumber(GCType.MODEL_ALL))
                 config.Features = CreateFeatures(ident.IsNexus(), hasModularInlet);
 
             if (WantMethodKBLock)
@@ -90,18 +90,18 @@ namespace Agilent.Analytical.GC7890.GCModel
             // a real valve type.
             MakeHS(unchecked((int)valves[21]), config);
 
-            con.Variable.Oven = new OvenInfo { Type = OvenType.Forced, Voltage = ACVoltageID.vac200To250Volts, MaximumTemperature = 325 };
+            con.Variable.Oven = new OvenInfo { Type = OvenType.REGULAR, Voltage = ACVoltageID.vac200To250Volts, MaximumTemperature = 325 };
 
             // The 7820 gets CO2 cryo; every other model gets the CM3056BC type.
             con.Fixed.CryoType = ident.Is7820() ? CryoTypeID.CO2 : CryoTypeID.CM3056BC;
 
             // The default oven program starts at 35 with a hold of 1 and then runs two ramp
             // segments. The 7820B MS branches further down reset its initial value and hold time.
-            meth.GC.Oven = new OvenMethod { Setpoints = new OvenMethodSetpoints { Temperature = MakeRampControl(35, 1, OnOffState.Standby, MakeRampSegment(40, 1, 5), MakeRampSegment(50, 2, 10)) } };
+            meth.GC.Oven = new OvenMethod { Setpoints = new OvenMethodSetpoints { Temperature = MakeRampControl(35, 1, OnOffState.OFF, MakeRampSegment(40, 1, 5), MakeRampSegment(50, 2, 10)) } };
             meth.GC.Oven.DeterminesReadiness = true;
             meth.GC.Oven.Setpoints.EquilibrationTime = 1;
             meth.GC.PostRunHoldTime = 0;
-            meth.GC.Oven.Setpoints.UseCryo = OnOffState.On;
+            meth.GC.Oven.Setpoints.UseCryo = OnOffState.ON;
 
             // Three aux heater slots always exist, matching the three TAuxs entries read by the
             // loop.
@@ -142,8 +142,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                             // index in the same way as the aux zones: 11 for slot 0, 22 for slot
                             // 1, 33 for slot 2.
                             if (ident.Is9000())
-                                meth.GC.MSD.Bus = MakeRampControl(11 * (x + 1), 100, OnOffState.Standby);
-                            meth.GC.MSD.TransferLine = MakeRampControl(11 * (x + 1), 100, OnOffState.Standby);
+                                meth.GC.MSD.Bus = MakeRampControl(11 * (x + 1), 100, OnOffState.OFF);
+                            meth.GC.MSD.TransferLine = MakeRampControl(11 * (x + 1), 100, OnOffState.OFF);
                             meth.GC.MSD.DeterminesReadiness = false;
                             meth.GC.MSD.DeterminesReadinessSpecified = true;
                             continue;
@@ -165,7 +165,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 // Aux zone setpoints are 11, 22 and 33 for slots 0 to 2, which keeps each zone
                 // distinguishable in tests.
-                meth.GC.AuxThermalZone[x].Temperature = MakeRampControl(11 * (x + 1), 100, OnOffState.Standby);
+                meth.GC.AuxThermalZone[x].Temperature = MakeRampControl(11 * (x + 1), 100, OnOffState.OFF);
                 meth.GC.AuxThermalZone[x].DeterminesReadiness = true;
                 meth.GC.AuxThermalZone[x].CryoSetpoints = new CryoControl();
             }
@@ -210,19 +210,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             // matching detector if that detector exists, and to None otherwise.
             if (inletIds.Length != 0 && inletIds[0] != DeviceTypeID.NullType)
             {
-                con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.Inlet1;
-                con.Variable.Column[0].OutletConnection = DetectorIds.Length != 0 && DetectorIds[0] != DeviceTypeID.NullType ? PneumaticConnectionEnum.Det1 : PneumaticConnectionEnum.None;
+                con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
+                con.Variable.Column[0].OutletConnection = DetectorIds.Length != 0 && DetectorIds[0] != DeviceTypeID.NullType ? PneumaticConnectionEnum.FRONT_DETECTOR : PneumaticConnectionEnum.NONE;
                 SetupColumnTag(con.Variable.Column[0], IsOptionSet(valves, ESynthFlags.ColumnTags));
             }
             if (inletIds.Length > 1 && inletIds[1] != DeviceTypeID.NullType)
             {
-                con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.Inlet2;
-                con.Variable.Column[1].OutletConnection = DetectorIds.Length > 1 && DetectorIds[1] != DeviceTypeID.NullType ? PneumaticConnectionEnum.Det2 : PneumaticConnectionEnum.None;
+                con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.BACK_INLET;
+                con.Variable.Column[1].OutletConnection = DetectorIds.Length > 1 && DetectorIds[1] != DeviceTypeID.NullType ? PneumaticConnectionEnum.BACK_DETECTOR : PneumaticConnectionEnum.NONE;
                 SetupColumnTag(con.Variable.Column[1], IsOptionSet(valves, ESynthFlags.ColumnTags));
             }
             // Device counters are built only for this model number. All twelve share the same
             // thresholds: service is due at 42 and the unit is disabled at 50.
-            if (ident.IsGCModelNumber(GCType.AQMS))
+            if (ident.IsGCModelNumber(GCType.MODEL_9000))
             {
                 // The following are all DEVICE counters
 
@@ -362,7 +362,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On the 7820B, column 0 is heated by aux zone 8. The MS variants further down replace
             // this with zone 7.
-            if (ident.IsGCModelNumber(GCType.GC7820B))
+            if (ident.IsGCModelNumber(GCType.MODEL_7820))
                 con.Variable.Column[0].HeaterID = ThermalZoneID.AuxiliaryZone8;
 
             // ALS
@@ -379,7 +379,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 con.Fixed.GCxGCValve.ConfiguredForGC = true; ;
 
                 meth.GC.GCxGCValve = new GCxGCValveMethod();
-                meth.GC.GCxGCValve.ValveIdleState = OnOffState.Standby;
+                meth.GC.GCxGCValve.ValveIdleState = OnOffState.OFF;
                 meth.GC.GCxGCValve.ModulationTime = 4560.0;
                 meth.GC.GCxGCValve.SampleTime = 789.0;
                 meth.GC.GCxGCValve.DelayTime = 1230.0;
@@ -401,7 +401,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 meth.GC.ValveBox = new ValveBoxMethod();
                 meth.GC.ValveBox.DeterminesReadiness = true;
                 meth.GC.ValveBox.DeterminesReadinessSpecified = true;
-                meth.GC.ValveBox.HeaterState = OnOffState.Standby;
+                meth.GC.ValveBox.HeaterState = OnOffState.OFF;
                 meth.GC.ValveBox.Temperature = 34.5;
                 meth.GC.ValveBox.TemperatureSpecified = true;
             }
@@ -460,14 +460,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (APCs[4])
                         con.Variable.QQQ.BFChannel = new ChannelType { Name = string.Empty, Gas = GasID.Helium, ConnectionPointSpecified = ident.Is9000(), ConnectionPoint = ConnectionPointEnum.Pre };
 
-                    meth.GC.QQQ = new QQQMethod { DeterminesReadiness = true, StateHe = OnOffState.Standby, FlowHe = 1.1, StateN2Ar = OnOffState.Standby, FlowN2Ar = 1.2 };
+                    meth.GC.QQQ = new QQQMethod { DeterminesReadiness = true, StateHe = OnOffState.OFF, FlowHe = 1.1, StateN2Ar = OnOffState.OFF, FlowN2Ar = 1.2 };
                     if (APCs[4])
-                        meth.GC.QQQ.BFPressure = MakeRampControl(100000, 0, 100000, OnOffState.Standby, null);
+                        meth.GC.QQQ.BFPressure = MakeRampControl(100000, 0, 100000, OnOffState.OFF, null);
                 }
             }
 
             // Dual Source PSD EPC modules
-            if (ident.IsGCModelNumber(GCType.KGC) && APCs.Length > 5)
+            if (ident.IsGCModelNumber(GCType.MODEL_ALL) && APCs.Length > 5)
             {
                 // Flags from index 5 onward map one-to-one to PSD EPC modules: seven flags give
                 // two modules, driven by APCs[5] and APCs[6]. A module whose flag is false keeps
@@ -486,19 +486,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                         con.Variable.PSDEPC[i].Name = string.Empty;
                         con.Variable.PSDEPC[i].ConnectionPointSpecified = true;
                         con.Variable.PSDEPC[i].ConnectionPoint = ConnectionPointEnum.Pre;
-                        meth.GC.PSDEPC[i].Purge = OnOffState.Standby;
+                        meth.GC.PSDEPC[i].Purge = OnOffState.OFF;
                         meth.GC.PSDEPC[i].PurgeFlow = 3;
-                        meth.GC.PSDEPC[i].Pressure = MakeRampControl(100000, 0, 100000, OnOffState.Standby);
+                        meth.GC.PSDEPC[i].Pressure = MakeRampControl(100000, 0, 100000, OnOffState.OFF);
                     }
                 }
             }
 
             // The helium conservation module is added only for Nexus models that have the flag
             // set.
-            if (ident.IsGCModelNumber(GCType.NexusGC) && IsOptionSet(valves, ESynthFlags.HeCons))
+            if (ident.IsGCModelNumber(GCType.MODEL_NEXUS) && IsOptionSet(valves, ESynthFlags.HeCons))
             {
                 con.Fixed.HeliumConservationModule = new PoP_DeviceInfo { ConfiguredForGC = true, Address = 1, EEPROMRevCode = 0, FWRevCode = 0, TypeID = DeviceTypeID.HeCons };
-                meth.GC.HeliumConservationModule = new HeConsModuleMethod { HeliumValve = OnOffState.Standby, NitrogenValve = OnOffState.On };
+                meth.GC.HeliumConservationModule = new HeConsModuleMethod { HeliumValve = OnOffState.OFF, NitrogenValve = OnOffState.ON };
             }
 
             // The sample station may replace or extend both the configuration and the method,
@@ -512,14 +512,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             // column 0 split into an aux zone 4 inlet segment and an aux zone 7 main heater with
             // an LTM program. The oven starts at 0 with no hold, and aux zones 0 and 1 become
             // isothermal at 195 and 210.
-            if (ident.IsGCModelNumber(GCType.GC7820B))
+            if (ident.IsGCModelNumber(GCType.MODEL_7820))
             {
                 if (TAuxs[0] == PositionID.AexysMS)
                 {
                     con.Fixed.ALS.BackInjector.Present = false;
                     con.Fixed.ALS.Tray.Present = false;
 
-                    con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.None;
+                    con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.NONE;
                     con.Variable.Column[0].HeaterID = ThermalZoneID.AuxiliaryZone7;
                     con.Variable.Column[0].InSegment = new ColumnSegment();
                     con.Variable.Column[0].InSegment.HeaterID = ThermalZoneID.AuxiliaryZone4;
@@ -527,7 +527,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     con.Variable.Column[0].InSegment.NominalLength = 1;
 
                     meth.GC.Column[0].LTM = new ColumnMethodLTM();
-                    meth.GC.Column[0].LTM.Temperature = MakeRampControl(200, 5, OnOffState.Standby);
+                    meth.GC.Column[0].LTM.Temperature = MakeRampControl(200, 5, OnOffState.OFF);
                     meth.GC.Oven.Setpoints.Temperature.InitialHoldTime = 0;
                     meth.GC.Oven.Setpoints.Temperature.InitialValue = 0;
                     meth.GC.AuxThermalZone[0].Temperature.Ramp = null;
@@ -540,7 +540,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     con.Fixed.ALS.BackInjector.Present = false;
                     con.Fixed.ALS.Tray.Present = false;
 
-                    con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.None;
+                    con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.NONE;
                     con.Variable.Column[0].HeaterID = ThermalZoneID.AuxiliaryZone7;
                     con.Variable.Column[0].InSegment = new ColumnSegment();
                     con.Variable.Column[0].InSegment.HeaterID = ThermalZoneID.AuxiliaryZone4;
@@ -548,7 +548,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     con.Variable.Column[0].InSegment.NominalLength = 1;
 
                     meth.GC.Column[0].LTM = new ColumnMethodLTM();
-                    meth.GC.Column[0].LTM.Temperature = MakeRampControl(200, 5, OnOffState.Standby);
+                    meth.GC.Column[0].LTM.Temperature = MakeRampControl(200, 5, OnOffState.OFF);
                     meth.GC.Oven.Setpoints.Temperature.InitialHoldTime = 0;
                     meth.GC.Oven.Setpoints.Temperature.InitialValue = 0;
                     meth.GC.AuxThermalZone[0].Temperature.Ramp = null;
@@ -561,7 +561,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // Outside the 9000 and the 7820B, only the GC2010 reads the hydrogen sensor flag.
                 // The value and its specified flag are set together.
-                if (ident.IsGCModelNumber(GCType.GC2010))
+                if (ident.IsGCModelNumber(GCType.MODEL_7890B))
                 {
                     if (IsOptionSet(valves, ESynthFlags.H2Sensor))
                         con.Fixed.HydrogenSensorPresent = con.Fixed.HydrogenSensorPresentSpecified = true;
@@ -577,15 +577,15 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 aBusConfig[0].Type = valves[10];
                 var type = aBusConfig[0].Type;
-                var loc = PneumaticConnectionEnum.Bus1Loc;
+                var loc = PneumaticConnectionEnum.PCM_A_CHANNEL_A;
                 // The bus outlet defaults to Bus1Loc. PSD EPC modules take priority over a QQQ
                 // backflush, and the first PSD module takes priority over the second.
                 if (con.Fixed.PSDEPC != null)
                 {
-                    if (con.Fixed.PSDEPC[0] != null) loc = PneumaticConnectionEnum.BusToPSDEPC1Loc;
-                    else if (con.Fixed.PSDEPC[1] != null) loc = PneumaticConnectionEnum.BusToPSDEPC2Loc;
+                    if (con.Fixed.PSDEPC[0] != null) loc = PneumaticConnectionEnum.PSDEPC1;
+                    else if (con.Fixed.PSDEPC[1] != null) loc = PneumaticConnectionEnum.PSDEPC2;
                 }
-                else if (con.Fixed.QQQ != null && con.Fixed.QQQ.TypeID == DeviceTypeID.QQQ_BF) loc = PneumaticConnectionEnum.BusToBFLoc;
+                else if (con.Fixed.QQQ != null && con.Fixed.QQQ.TypeID == DeviceTypeID.QQQ_BF) loc = PneumaticConnectionEnum.QQQBF;
                 // This switch rewires columns 0 and 1 after the generic inlet and detector wiring
                 // above, so it must stay after that wiring. Bus types not listed here only move
                 // the inlet of column 1 to Bus1Loc.
@@ -595,8 +595,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case BusType.S_Backflush:
                     case BusType.Y_Dual_Source_PSD_Backflush:
                         con.Variable.Column[0].OutletConnection = loc;
-                        con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.Bus1Loc; // they have two connectors and use res in between
-                        con.Variable.Column[1].OutletConnection = type == BusType.Y_Dual_Source_PSD_Backflush ? PneumaticConnectionEnum.Det2 : type == BusType.R_Dual_Restrictor ? PneumaticConnectionEnum.Det1 : PneumaticConnectionEnum.Bus2Loc;
+                        con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.PCM_A_CHANNEL_A; // they have two connectors and use res in between
+                        con.Variable.Column[1].OutletConnection = type == BusType.Y_Dual_Source_PSD_Backflush ? PneumaticConnectionEnum.BACK_DETECTOR : type == BusType.R_Dual_Restrictor ? PneumaticConnectionEnum.FRONT_DETECTOR : PneumaticConnectionEnum.FOURTH_DETECTOR;
                         // The restriction's outlet copies the outlet of column 1 that was just
                         // chosen, so the two always agree.
                         aBusConfig[0].BackflushRestriction = new BackflushRestrictionConfig { InletConnection = loc, OutletConnection = con.Variable.Column[1].OutletConnection };
@@ -606,28 +606,28 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case BusType.Z_Neon_Het_Source_PSD:
                         con.Variable.Column[0].OutletConnection = loc;
                         con.Variable.Column[1].InletConnection = loc;
-                        con.Variable.Column[1].OutletConnection = type == BusType.Z_Neon_Het_Source_PSD ? PneumaticConnectionEnum.Det2 : type == BusType.P_8890_Backflush ? PneumaticConnectionEnum.Det1 : PneumaticConnectionEnum.Bus2Loc;
+                        con.Variable.Column[1].OutletConnection = type == BusType.Z_Neon_Het_Source_PSD ? PneumaticConnectionEnum.BACK_DETECTOR : type == BusType.P_8890_Backflush ? PneumaticConnectionEnum.FRONT_DETECTOR : PneumaticConnectionEnum.FOURTH_DETECTOR;
                         break;
                     case BusType.C_TwoColumn_Det1_Fore:
-                        con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.Inlet1;
-                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.Det2;
+                        con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
+                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.BACK_DETECTOR;
                         break;
                     case BusType.B_TwoColumn_Det2_Fore:
-                        con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.Inlet1;
-                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.Bus2Loc;
+                        con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
+                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.FOURTH_DETECTOR;
                         break;
                     case BusType.V_BaxterValve:
-                        con.Variable.Column[0].InletConnection = con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.Inlet1;
-                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.Det1;
-                        con.Variable.Column[1].OutletConnection = PneumaticConnectionEnum.Det2;
+                        con.Variable.Column[0].InletConnection = con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
+                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.FRONT_DETECTOR;
+                        con.Variable.Column[1].OutletConnection = PneumaticConnectionEnum.BACK_DETECTOR;
                         break;
                     case BusType.W_BaxterDiverter:
-                        con.Variable.Column[0].InletConnection = con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.Inlet1;
-                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.Det1;
-                        con.Variable.Column[1].OutletConnection = PneumaticConnectionEnum.Bus2Loc;
+                        con.Variable.Column[0].InletConnection = con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
+                        con.Variable.Column[0].OutletConnection = PneumaticConnectionEnum.FRONT_DETECTOR;
+                        con.Variable.Column[1].OutletConnection = PneumaticConnectionEnum.FOURTH_DETECTOR;
                         break;
                     default:
-                        con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.Bus1Loc;
+                        con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.PCM_A_CHANNEL_A;
                         break;
                 }
 
@@ -649,7 +649,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case BusType.F_MSD_Splitter:
                     case BusType.T_Helium_Het_Source_PSD:
                     case BusType.W_BaxterDiverter:
-                        var MSD = new MSDMethod { Bus = MakeRampControl(100, 2, OnOffState.Standby), TransferLine = MakeRampControl(105, 2, OnOffState.Standby) };
+                        var MSD = new MSDMethod { Bus = MakeRampControl(100, 2, OnOffState.OFF), TransferLine = MakeRampControl(105, 2, OnOffState.OFF) };
                         meth.GC.MSD = MSD;
                         con.Fixed.MSD = new AqmMSDConfiguration { ConfiguredForGC = true };
                         break;
@@ -682,24 +682,24 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     meth.GC.Detector[0].Setpoints.DetectorTail = new RampControl();
                     meth.GC.Detector[0].Setpoints.DetectorTail.InitialValue = 55.0;
-                    meth.GC.Detector[0].Setpoints.DetectorTail.State = OnOffState.Standby;
+                    meth.GC.Detector[0].Setpoints.DetectorTail.State = OnOffState.OFF;
                 }
                 if (DetectorIds[1] != DeviceTypeID.NullType)
                 {
                     meth.GC.Detector[1].Setpoints.DetectorTail = new RampControl();
                     meth.GC.Detector[1].Setpoints.DetectorTail.InitialValue = 100.0;
-                    meth.GC.Detector[1].Setpoints.DetectorTail.State = OnOffState.On;
+                    meth.GC.Detector[1].Setpoints.DetectorTail.State = OnOffState.ON;
                 }
                 // The ramps use distinct values per zone, in the 100s, 200s, 300s and 400s, so
                 // each zone can be told apart in tests.
-                meth.GC.Trap[0].Zone = MakeRampControl(101, 0.1, OnOffState.Standby, MakeRampSegment(102, 2.2, 0.2), MakeRampSegment(103, 3.3, 0.3), MakeRampSegment(104, 4.4, 0.4));
-                meth.GC.Column[0].ColumnConnector = MakeRampControl(201, 0.11, OnOffState.Standby, MakeRampSegment(202, 2.22, 0.22), MakeRampSegment(203, 3.33, 0.33), MakeRampSegment(204, 4.44, 0.44));
-                meth.GC.Column[1].ColumnConnector = MakeRampControl(201, 0.11, OnOffState.Standby, MakeRampSegment(202, 2.22, 0.22), MakeRampSegment(203, 3.33, 0.33), MakeRampSegment(204, 4.44, 0.44));
+                meth.GC.Trap[0].Zone = MakeRampControl(101, 0.1, OnOffState.OFF, MakeRampSegment(102, 2.2, 0.2), MakeRampSegment(103, 3.3, 0.3), MakeRampSegment(104, 4.4, 0.4));
+                meth.GC.Column[0].ColumnConnector = MakeRampControl(201, 0.11, OnOffState.OFF, MakeRampSegment(202, 2.22, 0.22), MakeRampSegment(203, 3.33, 0.33), MakeRampSegment(204, 4.44, 0.44));
+                meth.GC.Column[1].ColumnConnector = MakeRampControl(201, 0.11, OnOffState.OFF, MakeRampSegment(202, 2.22, 0.22), MakeRampSegment(203, 3.33, 0.33), MakeRampSegment(204, 4.44, 0.44));
 
-                meth.GC.Bus[0].MainZone = MakeRampControl(301, 0.111, OnOffState.Standby, MakeRampSegment(302, 2.222, 0.222), MakeRampSegment(303, 3.333, 0.333), MakeRampSegment(304, 4.444, 0.444));
-                meth.GC.Bus[0].LittleZone = MakeRampControl(401, 0.1111, OnOffState.Standby, MakeRampSegment(402, 2.2222, 0.2222), MakeRampSegment(403, 3.3333, 0.3333), MakeRampSegment(404, 4.4444, 0.4444));
-                meth.GC.Bus[0].D2Zone = MakeRampControl(401, 0.1111, OnOffState.Standby, MakeRampSegment(402, 2.2222, 0.2222), MakeRampSegment(403, 3.3333, 0.3333), MakeRampSegment(404, 4.4444, 0.4444));
-                meth.GC.Bus[0].BackflushRestriction.Flow = MakeRampControl(6.6, 0.1111, OnOffState.Standby);
+                meth.GC.Bus[0].MainZone = MakeRampControl(301, 0.111, OnOffState.OFF, MakeRampSegment(302, 2.222, 0.222), MakeRampSegment(303, 3.333, 0.333), MakeRampSegment(304, 4.444, 0.444));
+                meth.GC.Bus[0].LittleZone = MakeRampControl(401, 0.1111, OnOffState.OFF, MakeRampSegment(402, 2.2222, 0.2222), MakeRampSegment(403, 3.3333, 0.3333), MakeRampSegment(404, 4.4444, 0.4444));
+                meth.GC.Bus[0].D2Zone = MakeRampControl(401, 0.1111, OnOffState.OFF, MakeRampSegment(402, 2.2222, 0.2222), MakeRampSegment(403, 3.3333, 0.3333), MakeRampSegment(404, 4.4444, 0.4444));
+                meth.GC.Bus[0].BackflushRestriction.Flow = MakeRampControl(6.6, 0.1111, OnOffState.OFF);
 
                 // Two electrometer signals are offered: one for each of the two signal modules.
                 con.Fixed.AvailableSignals = new SignalSourceInfo[2];
@@ -748,13 +748,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 aSup.supplement.signal[n] = new SignalSourceInfo();
             }
-            if (ident.IsGCModelNumber(GCType.GC6850))
+            if (ident.IsGCModelNumber(GCType.MODEL_6850))
             {
                 aSup.supplement.IqMethodSettings = new Settings();
                 aSup.configuration.IqConfigSettings = new Settings();
 
                 // Setting signal 1 assumes this model reports at least two signals.
-                if (ident.IsGCModelNumber(GCType._6853B_Inlet))
+                if (ident.IsGCModelNumber(GCType.MODEL_6850))
                 {
                     aSup.supplement.signal[1].P0 = SignalSourceModuleID.IQDET;
                     aSup.supplement.signal[1].P1 = SignalSourceSubSystemID.DetectorHardware;

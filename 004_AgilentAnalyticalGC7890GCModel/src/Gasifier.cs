@@ -182,11 +182,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// deleted.
 				if (this.GasifierMethod == null)
 				{
-					forReturn.Add(new AuditTrailEntryType(OperationEnum.OperationAdded, String.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.GASIFIER_Setpoints, null)));
+					forReturn.Add(new AuditTrailEntryType(OperationEnum.Added, String.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.GASIFIER_Setpoints, null)));
 				}
 				else if (o.GasifierMethod == null)
 				{
-					forReturn.Add(new AuditTrailEntryType(OperationEnum.OperationDeleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.GASIFIER_Setpoints, null)));
+					forReturn.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.GASIFIER_Setpoints, null)));
 				}
 				else
 				{

@@ -232,7 +232,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             base.GetDefaultMetadata();
             // Only the 7820A gets these overrides. Every other model keeps the limits from the
             // base metadata.
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.GC7820A)).GetValueOrDefault())
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820)).GetValueOrDefault())
             {
                 string iqMinT, iqMaxT;
                 if (Id == 0) { iqMinT = IQ.InlFrMinT; iqMaxT = IQ.InlFrMaxT; }
@@ -259,7 +259,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         double minT;
                         double maxT;
 
-                        if (theGC.ThisGC.IsGCModelNumber(GCType.GC2030A))
+                        if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                         {
                             // The 2030A has a narrower range. The CIS3 variant never goes below 0,
                             // and the CO2 cryo allows a lower minimum than other cryo types.
@@ -278,7 +278,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 var minCryo = (m_mins as InletMethod)?.Setpoints?.Cryo;
                 if (minCryo != null)
                 {
-                    if (theGC.ThisGC.IsGCModelNumber(GCType.GC2025A))
+                    if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                     {
                         // The 2025A gets a minimum cryo timeout of 10. Every other model gets 5.
                         minCryo.Timeout = 10;
@@ -306,13 +306,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else if (resolvedConfig.CryoPresent)
             {
-                resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.off;
+                resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.OFF;
             }
             // A method without gas saver settings leaves the installed gas saver in place but
             // turned off.
             if (loadedInlet.Setpoints.GasSaver == null)
             {
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -345,7 +345,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // of leaving it null.
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -354,11 +354,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An unset (default) state from the loaded method is treated as off.
-            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;
             resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
     }
 
@@ -443,8 +443,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// On the 7820A the control type depends on the column. A capillary column means pressure
         /// control and a packed column means flow control. Every other model reports both.
         /// </summary>
-        public override bool DoesPressureControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A) || CheckForCapillaryColumn();
-        public override bool DoesFlowControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A) || !CheckForCapillaryColumn();
+        public override bool DoesPressureControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) || CheckForCapillaryColumn();
+        public override bool DoesFlowControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) || !CheckForCapillaryColumn();
 
         // GC7820A
         public void UpdatePPIColumn(PneumaticControlMode ppiMode)
@@ -457,7 +457,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // In flow mode the column follows the inlet. A non-flow column mode is switched to
             // constant flow, or to ramp-to-constant-flow when a flow ramp exists, so that an
             // existing ramp is kept.
-            if (ppiMode == PneumaticControlMode.constantFlow)
+            if (ppiMode == PneumaticControlMode.FLOW)
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))
@@ -500,7 +500,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private double GetActualPurgeFlow()
         {
-            return (m_inletControl.Setpoints.SeptumPurgeState == OnOffState.on) ? m_inletControl.Setpoints.SeptumPurgeFlow : 0.0;
+            return (m_inletControl.Setpoints.SeptumPurgeState == OnOffState.ON) ? m_inletControl.Setpoints.SeptumPurgeFlow : 0.0;
         }
 
         #region Reporting
@@ -529,11 +529,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 switch (m_inletControl.Setpoints.ControlMode)
                 {
-                    case PneumaticControlMode.constantPressure:
+                    case PneumaticControlMode.PRESSURE:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.PRESSURE));
                         parameters.Add(R.ParameterType.ParameterOnOff("PRESSURE", m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.unitsPRESSURE));
                         break;
-                    case PneumaticControlMode.constantFlow:
+                    case PneumaticControlMode.FLOW:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.FLOW));
                         parameters.Add(R.ParameterType.ParameterOnOff("FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.unitsFLOW));
                         break;
@@ -544,14 +544,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                     parameters.Add(R.ParameterType.ParameterOnOff(paramName, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff));
                     // The failure action is listed only when the test is on and the data system
                     // does not handle recoverable errors itself.
-                    if (!Utility.UseDataSystemRecoverableErrors() && m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.on)
+                    if (!Utility.UseDataSystemRecoverableErrors() && m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.ON)
                     {
                         paramName = "INLET_LEAK_TEST_ACTION";
                         parameters.Add(new R.ParameterType(paramName, GCLists.SequenceActions.Display(m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction)));
                     }
                 }
                 // The 7820A does not report a septum purge flow.
-                if (!m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A))
+                if (!m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                 {
                     parameters.Add(R.ParameterType.ParameterOnOff("SEPTUM_PURGE_FLOW", m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.unitsFLOW));
                 }
@@ -573,7 +573,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         protected override void GetDefaultMetadata()
         {
             base.GetDefaultMetadata();
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.GC7820A)).GetValueOrDefault())
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820)).GetValueOrDefault())
             {
                 double minT, maxT;
                 string iqMinT, iqMaxT;
@@ -588,7 +588,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     minT = 0.0;
                     // The default minimum is 0. The maximum is 375 on the 2030A and 400 on other
                     // models.
-                    maxT = theGC.ThisGC.IsGCModelNumber(GCType.GC2030A) ? 375.0 : 400.0;
+                    maxT = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) ? 375.0 : 400.0;
                 }
                 (m_mins as InletMethod).Setpoints.Temperature.InitialValue = minT;
                 (m_maxs as InletMethod).Setpoints.Temperature.InitialValue = maxT;
@@ -603,7 +603,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.Pressure = loadedInlet.Setpoints.Pressure;
             resolvedInlet.Setpoints.Temperature = loadedInlet.Setpoints.Temperature;
             // A control mode of unknown in the loaded method falls back to constant pressure.
-            resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.unknown ? PneumaticControlMode.constantPressure : loadedInlet.Setpoints.ControlMode;
+            resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.UNKNOWN ? PneumaticControlMode.PRESSURE : loadedInlet.Setpoints.ControlMode;
             resolvedInlet.Setpoints.Operation = loadedInlet.Setpoints.Operation;
             // The operation block is copied, but this inlet always ends up with mode off, whatever
             // the loaded method held.
@@ -612,7 +612,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -620,7 +620,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
-            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             // Clearing the ramp has to happen before the initial value is set. This model keeps a
             // single temperature with no program.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
@@ -631,7 +631,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // value as one isothermal setpoint.
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
     }
 
@@ -730,7 +730,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (iCol < 0) return;
             // This follows the same logic as the purged packed inlet. Flow mode pushes the
             // delivered flow into a flow-controlled column mode and keeps any flow ramp.
-            if (ppiMode == PneumaticControlMode.constantFlow)
+            if (ppiMode == PneumaticControlMode.FLOW)
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))

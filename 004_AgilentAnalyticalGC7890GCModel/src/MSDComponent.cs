@@ -223,7 +223,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         case "state":
                             // State is mapped to 1.0 for On and 0.0 otherwise, so Off and any
                             // other state both read as 0.
-                            return (this.MSDMethod.TransferLine.State == OnOffState.On)?1.0:0.0;
+                            return (this.MSDMethod.TransferLine.State == OnOffState.ON)?1.0:0.0;
 
                         case "setpoint":
                             return this.MSDMethod.TransferLine.InitialValue;
@@ -291,7 +291,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         case "state":
                             // Any nonzero value, including negatives, switches the zone On.
-                            this.MSDMethod.TransferLine.State = (value != 0) ? OnOffState.On : OnOffState.Off;
+                            this.MSDMethod.TransferLine.State = (value != 0) ? OnOffState.ON : OnOffState.OFF;
                             return true;
 
                         case "setpoint":

@@ -214,7 +214,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckHeliumConservationConsistency, Switching Gas Type not consistent");
                     //We allow changing the gas type in this case when it in N2 (aka AuxGas), but only if the method would check the nitrogen valve
                     if (methConfigV.HeliumConservationModule.SwitchingGasType != GasID.NitrogenGas && context != null &&
-                      context.method?.GC?.HeliumConservationModule.NitrogenValve == OnOffState.On)
+                      context.method?.GC?.HeliumConservationModule.NitrogenValve == OnOffState.ON)
                     {
                         // Blocking only when the method's switching gas is not nitrogen and it
                         // turns the nitrogen valve on; otherwise the difference is only reported.
@@ -293,11 +293,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // add or a delete instead of a value comparison.
                     if ((VarConfiguration == null) && (otherHeConsMod.VarConfiguration != null))
                     {
-                        auditEntries.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.GasType, string.Empty)));
+                        auditEntries.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.GasType, string.Empty)));
                     }
                     if ((VarConfiguration != null) && (otherHeConsMod.VarConfiguration == null))
                     {
-                        auditEntries.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.GasType)));
+                        auditEntries.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.GasType)));
                     }
                 }
 
@@ -373,16 +373,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // INLET GAS
                 foreach (GCInlet abstractInlet in m_theGC.Inlets)
                 {
-                    if (abstractInlet.getHeConsControlled() == OnOffState.On)
+                    if (abstractInlet.getHeConsControlled() == OnOffState.ON)
                     {
                         // AnyGas means no substitute gas, so the controlled channels are switched
                         // off instead of re-gassed.
                         if (HeConsGas == GasID.AnyGas)
                         {
-                            abstractInlet.SetState(0, OnOffState.Off);
+                            abstractInlet.SetState(0, OnOffState.OFF);
 
                             // Set the method variable to indicate the purge shold be turned off.
-                            abstractInlet.Method.Setpoints.SeptumPurgeState = OnOffState.Off;
+                            abstractInlet.Method.Setpoints.SeptumPurgeState = OnOffState.OFF;
                         }
                         else
                         {
@@ -394,14 +394,14 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 foreach (PSDEpc psd in m_theGC.Psds)
                 {
-                    if (psd.getHeConsControlled() == OnOffState.On)
+                    if (psd.getHeConsControlled() == OnOffState.ON)
                     {
                         if (HeConsGas == GasID.AnyGas)
                         {
-                            psd.SetState(0, OnOffState.Off);
+                            psd.SetState(0, OnOffState.OFF);
 
                             // Set the method variable to indicate the psd gas shold be turned off.
-                            psd.Method.Purge = OnOffState.Off;
+                            psd.Method.Purge = OnOffState.OFF;
                         }
                         else
                         {
@@ -416,11 +416,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // conservation control is set per channel.
                     for (int chan = 0; chan < abstractInlet.NumberOfChannels; chan++)
                     {
-                        if (abstractInlet.getHeConsControlled(chan) == OnOffState.On)
+                        if (abstractInlet.getHeConsControlled(chan) == OnOffState.ON)
                         {
                             if (HeConsGas == GasID.AnyGas)
                             {
-                                abstractInlet.SetState(chan, OnOffState.Off);
+                                abstractInlet.SetState(chan, OnOffState.OFF);
                             }
                             else
                             {
@@ -434,11 +434,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     for (int chan = 0; chan < abstractInlet.NumberOfChannels; chan++)
                     {
-                        if (abstractInlet.getHeConsControlled(chan) == OnOffState.On)
+                        if (abstractInlet.getHeConsControlled(chan) == OnOffState.ON)
                         {
                             if (HeConsGas == GasID.AnyGas)
                             {
-                                abstractInlet.SetState(chan, OnOffState.Off);
+                                abstractInlet.SetState(chan, OnOffState.OFF);
                             }
                             else
                             {
@@ -453,11 +453,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // Only QQQ channel 2 is switched.
                     int qonchan = 2;
                     QQQEpc qq = m_theGC.QQQ;
-                    if (qq.getHeConsControlled(qonchan) == OnOffState.On)
+                    if (qq.getHeConsControlled(qonchan) == OnOffState.ON)
                     {
                         if (HeConsGas == GasID.AnyGas)
                         {
-                            qq.SetState(qonchan, OnOffState.Off);
+                            qq.SetState(qonchan, OnOffState.OFF);
                         }
                         else
                         {
@@ -471,13 +471,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // DETECTOR (AUX) GAS Type
                     if ( abstractDetector.TypeId == DeviceTypeID.EcdType ) 
                     {
-                        if ( abstractDetector.getHeConsControlled() == OnOffState.On ) 
+                        if ( abstractDetector.getHeConsControlled() == OnOffState.ON ) 
                         {
                             if ( HeConsGas == GasID.AnyGas ) 
                             {
                                 // Set the method static setpoints-- the method yet to be loaded fisically to the instrument will pick up the change
-                                abstractDetector.Method.Setpoints.Makeup  = OnOffState.Off ; 
-                                abstractDetector.Method.Setpoints.Utility = OnOffState.Off ; 
+                                abstractDetector.Method.Setpoints.Makeup  = OnOffState.OFF ; 
+                                abstractDetector.Method.Setpoints.Utility = OnOffState.OFF ; 
                             }
                             else
                             {

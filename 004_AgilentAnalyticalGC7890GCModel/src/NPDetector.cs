@@ -169,7 +169,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             ExtractDefaultMetadata(WSMetadata.Supplier.Current.Detector.NPD);
 
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType._6890) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
                 Get68xxDetectorLimits(m_mins as DetectorMethodSetpoints, m_maxs as DetectorMethodSetpoints);
             else
             {

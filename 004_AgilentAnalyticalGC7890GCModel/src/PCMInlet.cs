@@ -90,18 +90,18 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// Control Mode changed
 				GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareStringSetpoints(
 					ConnectionX() + " " + u18N.CONTROL_MODE, 
-					m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow ? u18N.FLOW : u18N.PRESSURE,
-					other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow ? u18N.FLOW : u18N.PRESSURE, StringComparison.CurrentCulture));
+					m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW ? u18N.FLOW : u18N.PRESSURE,
+					other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW ? u18N.FLOW : u18N.PRESSURE, StringComparison.CurrentCulture));
 				// The deleted entry names the quantity of the old mode and the added entry carries
 				// the value from other, so the pair reads as one swap.
-				if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+				if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 				{
 					// add flow delete pressure add/delete flow
 					rv.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, ConnectionX() + " " + u18N.PRESSURE)));
 					var param1Flow = ParameterType.ParameterOnOff("TOTAL_FLOW", other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null);
 					rv.Add(new AuditTrailEntryType(OperationEnum.Added, String.Format(u18N.FMT_AUDIT_TRAIL_ADDED, ConnectionX() + " " + u18N.TOTAL_FLOW, param1Flow.Value + param1Flow.Unit)));
 				}
-				else if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+				else if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 				{
 					// add pressure delete flow add/delete pressure
 					rv.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, ConnectionX() + " " + u18N.TOTAL_FLOW)));
@@ -111,7 +111,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else
 			{
-				if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+				if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 				{
 					// flow values changed
 					GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareOnOffSetpoints(
@@ -122,7 +122,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						other.m_inletControl.Setpoints.TotalFlow,
 						UnitsTypes.FlowUnits));
 				}
-				else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+				else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 				{
 					// pressure values changed
 					GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareOnOffSetpoints(
@@ -145,13 +145,13 @@ namespace Agilent.Analytical.GC7890.GCModel
         private IEnumerable<ParameterType> FormatAndPrintInletModeX()
 		{
 			var modeParams = new List<ParameterType>();
-			if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+			if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 			{
 				// add flow delete pressure add/delete flow
 				modeParams.Add(new ParameterType("CONTROL_MODE", null, u18N.FLOW, null));
 				modeParams.Add(ParameterType.ParameterOnOff("TOTAL_FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null));
 			}
-			else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+			else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 			{
 				// add pressure delete flow add/delete pressure
 				modeParams.Add(new ParameterType("CONTROL_MODE", null, u18N.PRESSURE, null));
@@ -171,7 +171,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             var rv = new System.Text.StringBuilder();
             try
             {
-                if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+                if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
                 {
                     // add flow delete pressure add/delete flow
                     rv.AppendLine(Format_One_Param(u18N.CONTROL_MODE, u18N.FLOW, null));
@@ -180,7 +180,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                     UnitsTypes.FlowUnits,
                                                     true));
                 }
-                else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+                else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
                 {
                     // add pressure delete flow add/delete pressure
                     rv.AppendLine(Format_One_Param(u18N.CONTROL_MODE, u18N.PRESSURE, null));
@@ -278,7 +278,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // make sure we have a valid column
             if (columnId >= 0)
             {
-                if (pcmMode == PneumaticControlMode.Flow)    // pcm changed to flow, update column to flow
+                if (pcmMode == PneumaticControlMode.FLOW)    // pcm changed to flow, update column to flow
                 {
                     var tmpConfig = theGC.GCColumns.ColumnMethod[columnId].Setpoints;
                     
@@ -312,7 +312,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         public override ColumnFlowModeEnum GetControlMode(int channel)
         {
-            return (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow) ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ConstantPressure;
+            return (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW) ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ConstantPressure;
         }
         #endregion
 
@@ -348,7 +348,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         protected override void GetDefaultMetadata()
         {
             base.GetDefaultMetadata();
-            var il68 = theGC?.ThisGC?.IsGCModelNumber(GCType.GC6890) ?? false;
+            var il68 = theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) ?? false;
             if (il68)
             {
                 var tt = (m_mins as Agilent.Analytical.WS7890.Client.InletMethod)?.Setpoints?.Temperature;
@@ -385,7 +385,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			resolvedInlet.Setpoints.Temperature = loadedInlet.Setpoints.Temperature;		// report
 
 			// An Unknown mode from the loaded method falls back to Pressure.
-			resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.Unknown ? PneumaticControlMode.Pressure : loadedInlet.Setpoints.ControlMode;
+			resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.UNKNOWN ? PneumaticControlMode.PRESSURE : loadedInlet.Setpoints.ControlMode;
 
             // Cryo settings are copied only when both configurations have cryo. When only the
             // resolved hardware has cryo, it is switched on.
@@ -395,7 +395,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else if (resolvedConfig.CryoPresent)
 			{
-				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.On;
+				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.ON;
 			}
 
 			// The loaded Operation is assigned and then its Mode is forced to Purge, so the loaded
@@ -405,7 +405,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
 			// A loaded Off is turned On, so the resolved inlet always has total flow on.
-			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.TotalFlowState;
+			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.TotalFlowState;
 		}
 	}
 }

@@ -142,7 +142,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 throw new ArgumentException("PSDEpc.SetRamp cannot use a null ramp");
             // we can't let the ramp state overrule the on/off state of the gas's state; thus
             // if the ramp state is undefined, stuff it with the current state.
-            if (ramp.State == OnOffState.Undefined)
+            if (ramp.State == OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             // The caller's RampControl instance becomes the method's pressure setting, and it is
             // not copied. Later changes to the ramp change the method.
@@ -339,7 +339,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case 0:
                 return PneumaticConnectionEnum.PSDEPC1;
                 default:
-                return PneumaticConnectionEnum.MainInlet;
+                return PneumaticConnectionEnum.NONE;
             }
         }
 
@@ -651,13 +651,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // is then treated as Off. So unspecified compared with Off is not a
                     // difference, while unspecified compared with On is.
                     OnOffState methConsState = methConfigF.PSDEPC[ch].ConfiguredForGC && methConfigV.PSDEPC[ch].HeConsControlledSpecified ? 
-                        methConfigV.PSDEPC[ch].HeConsControlled : OnOffState.Undefined;
+                        methConfigV.PSDEPC[ch].HeConsControlled : OnOffState.UNKNOWN;
                     OnOffState gcConsState = gcConfigF.PSDEPC[ch].ConfiguredForGC && gcConfigV.PSDEPC[ch].HeConsControlledSpecified ?
-                        gcConfigV.PSDEPC[ch].HeConsControlled : OnOffState.Undefined;
-                    if(methConsState == OnOffState.Undefined)
-                        methConsState = OnOffState.Off;
-                    if (gcConsState == OnOffState.Undefined)
-                        gcConsState = OnOffState.Off;
+                        gcConfigV.PSDEPC[ch].HeConsControlled : OnOffState.UNKNOWN;
+                    if(methConsState == OnOffState.UNKNOWN)
+                        methConsState = OnOffState.OFF;
+                    if (gcConsState == OnOffState.UNKNOWN)
+                        gcConsState = OnOffState.OFF;
                     if (methConsState != gcConsState)
                     {
                         chErrString.AppendLine(
@@ -702,7 +702,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On a GC5977 no connections are added and nothing is copied, even when PSD modules
             // are configured.
-            if (thisGC.IsGCModelNumber(GCType.GC5977))
+            if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                 return;
 
             for (int ch = 0; ch < resolvedObj.configuration.GCConfiguration.Fixed.PSDEPC.Length; ++ch)

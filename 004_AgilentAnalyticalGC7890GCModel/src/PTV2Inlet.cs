@@ -174,14 +174,14 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else if (resolvedConfigF.CryoPresent)
 			{
-				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.On;
+				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.ON;
 			}
 
 			// A loaded method with no gas saver block leaves the resolved defaults in place but
 			// forces the gas saver on.
 			if (loadedInlet.Setpoints.GasSaver == null)
 			{
-				resolvedInlet.Setpoints.GasSaver.State = OnOffState.On;
+				resolvedInlet.Setpoints.GasSaver.State = OnOffState.ON;
 			}
 			else
 			{
@@ -212,7 +212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					if (loadedInlet.Setpoints.PreRunFlowTest == null)
 					{
 						// if it doesn't exist in the loaded method, default to on
-						resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.On;
+						resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.ON;
 					}
 					else
 					{
@@ -223,12 +223,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;				// report
 			// A loaded Off becomes On for both septum purge and total flow.
-			resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.SeptumPurgeState;	// report
+			resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.SeptumPurgeState;	// report
 			resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;		// report
 			resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;	// report
 
 			resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;							// report
-			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.TotalFlowState;	// report
+			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.TotalFlowState;	// report
 
 			// The transfer line temperature is copied only when both configurations are Ptv_2_TD
 			// samplers and both methods mark the value as specified.

@@ -45,9 +45,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         public static readonly WarningLevel[] WarningLevels = new WarningLevel[]
         {
-            new WarningLevel(PE_WarningLevel.pe_warningNone, WarningLevel.warningNone, false, PeakEvaluationSignalWarningSource.firstrun),
-            new WarningLevel(PE_WarningLevel.pe_warningLenient, WarningLevel.warningLenient, true, PeakEvaluationSignalWarningSource.firstrun),
-            new WarningLevel(PE_WarningLevel.pe_warningStrict, WarningLevel.warningStrict, true, PeakEvaluationSignalWarningSource.firstrun),
+            new WarningLevel(PE_WarningLevel.PE_WarningNone, WarningLevel.warningNone, false, PeakEvaluationSignalWarningSource.UNKNOWN),
+            new WarningLevel(PE_WarningLevel.PE_WarningLenient, WarningLevel.warningLenient, true, PeakEvaluationSignalWarningSource.UNKNOWN),
+            new WarningLevel(PE_WarningLevel.PE_WarningStrict, WarningLevel.warningStrict, true, PeakEvaluationSignalWarningSource.UNKNOWN),
         };
 
         public class WarningLevel
@@ -92,16 +92,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                 string display = string.Empty;
                 switch(level)
                 {
-                    case PE_WarningLevel.pe_warningLenient:
-                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningLenient);
+                    case PE_WarningLevel.PE_WarningLenient:
+                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningLenient);
                         break;
 
-                    case PE_WarningLevel.pe_warningStrict:
-                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningStrict);
+                    case PE_WarningLevel.PE_WarningStrict:
+                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningStrict);
                         break;
-                    case PE_WarningLevel.pe_warningNone:
+                    case PE_WarningLevel.PE_WarningNone:
                     default:
-                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningNone);
+                        display = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningNone);
                         break;
                 }
                 return display;
@@ -315,11 +315,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 //PE setpoints were either added or removed
                 if ((this.PEMethod?.Signals?[this.m_peSignal]) == null)
                 {
-                    result.Add(new AuditTrailEntryType(OperationEnum.aeSettingChanged, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.PE_SETPOINTS, null)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Changed, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.PE_SETPOINTS, null)));
                 }
                 else if ((otherPE.PEMethod?.Signals?[this.m_peSignal]) == null)
                 {
-                    result.Add(new AuditTrailEntryType(OperationEnum.aeSettingChanged, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.PE_SETPOINTS, null)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Changed, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.PE_SETPOINTS, null)));
                 }
                 else
                 {
@@ -359,7 +359,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // so an unchanged method produces no entries at all.
                     if (result.Count > 0)
                     {
-                        result.Insert(0, new AuditTrailEntryType(OperationEnum.aeSubsectionBegin, u18N.PEAK_EVALUATION));
+                        result.Insert(0, new AuditTrailEntryType(OperationEnum.Changed, u18N.PEAK_EVALUATION));
                     }
                 }
             }
@@ -384,11 +384,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<ParameterType> parms = new List<ParameterType>();
 
             string parameterNameID;
-            OnOffState onOffState = this.PEMethod.Signals[this.m_peSignal].Enable ? OnOffState.stateOn : OnOffState.stateOff;
+            OnOffState onOffState = this.PEMethod.Signals[this.m_peSignal].Enable ? OnOffState.ON : OnOffState.OFF;
             parameterNameID = "PE_PerformAnalysis";
             parms.Add(ParameterType.ParameterOnOff(parameterNameID, onOffState));
             // A disabled evaluation reports only the on/off state, with no subsections.
-            if (onOffState == OnOffState.stateOff) { sect.Parameter = parms.ToArray(); return sect; }
+            if (onOffState == OnOffState.OFF) { sect.Parameter = parms.ToArray(); return sect; }
 
             // The failure action is listed only when recoverable errors are not handled by the
             // data system.
@@ -440,10 +440,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // strict, 80 shows lenient, and any other value shows none.
                 switch (this.PEMethod.Signals[this.m_peSignal].Warning.PercentageLimit)
                 {
-                    case WarningLevel.warningStrict: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningStrict); break;
-                    case WarningLevel.warningLenient: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningLenient); break;
+                    case WarningLevel.warningStrict: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningStrict); break;
+                    case WarningLevel.warningLenient: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningLenient); break;
                     case WarningLevel.warningNone:
-                        default: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningNone); break;
+                        default: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningNone); break;
                 }
                 // The parameter is keyed by the localized text, not by parameterNameID.
                 parms.Add(new ParameterType(u18N.PE_WarningLevel, displayWarning));
@@ -492,7 +492,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<ParameterType> parms = new List<ParameterType>();
 
             string parameterNameID;
-            OnOffState onOffState = this.PEMethod.Signals[this.m_peSignal].Enable ? OnOffState.stateOn : OnOffState.stateOff;
+            OnOffState onOffState = this.PEMethod.Signals[this.m_peSignal].Enable ? OnOffState.ON : OnOffState.OFF;
             parameterNameID = "PE_PerformAnalysis";
             parms.Add(ParameterType.ParameterOnOff(parameterNameID, onOffState));  
             
@@ -536,10 +536,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 string displayWarning;
                 switch (this.PEMethod.Signals[this.m_peSignal].Warning.PercentageLimit)
                 {
-                    case WarningLevel.warningStrict: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningStrict); break;
-                    case WarningLevel.warningLenient: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningLenient); break;
+                    case WarningLevel.warningStrict: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningStrict); break;
+                    case WarningLevel.warningLenient: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningLenient); break;
                     case WarningLevel.warningNone:
-                        default: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.pe_warningNone); break;
+                        default: displayWarning = GCLists.PEWarningLevel.Display(PE_WarningLevel.PE_WarningNone); break;
                 }
                 parms.Add(new ParameterType(u18N.PE_WarningLevel, displayWarning));
             }

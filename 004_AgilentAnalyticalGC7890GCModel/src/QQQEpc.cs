@@ -89,7 +89,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          // column it supplies instead.
          if (this.TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
          {
-            Int32 col = GetConnectedColumn(WSMetadata.PneumaticConnectionEnum.BackflushExit);
+            Int32 col = GetConnectedColumn(WSMetadata.PneumaticConnectionEnum.QQQBF);
             if (col < 0)
             {
                config.Section = new[] { Reporting.SectionType.MakePneumaticSection(WSMetadata.ColumnFlowModeEnum.PressureProgramming,
@@ -235,7 +235,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public override void SetState(Int32 channel, WSMetadata.OnOffState state)
       {
          // NotSet is ignored so a state can never be cleared back to unset through this call.
-         if (m_QQQMethod == null || state == WSMetadata.OnOffState.NotSet)
+         if (m_QQQMethod == null || state == WSMetadata.OnOffState.UNKNOWN)
             return;
 
          switch (channel)
@@ -276,7 +276,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   break;
             }
          }
-         return WSMetadata.OnOffState.NotSet;
+         return WSMetadata.OnOffState.UNKNOWN;
       }
 
       public void VerifyChannel(int channel)
@@ -357,7 +357,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public WSMetadata.OnOffState getHeConsControlled(int channel)
       {
          // Only channel 2 carries a helium-conservation setting; other channels report NotSet.
-         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
       }
 
       public void SetHeConsControlled(WSMetadata.OnOffState value, int channel)
@@ -415,7 +415,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          if (channel == EpcChannel && m_fixedConfig.TypeID == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
          {
-            return WSMetadata.PneumaticConnectionEnum.BackflushExit;
+            return WSMetadata.PneumaticConnectionEnum.QQQBF;
          }
          else
          {
@@ -492,7 +492,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
          // A NotSet state in the incoming ramp keeps the channel's current state, so a value-only
          // update does not clear on/off.
-         if (ramp.State == WSMetadata.OnOffState.NotSet)
+         if (ramp.State == WSMetadata.OnOffState.UNKNOWN)
          {
             ramp.State = this.GetState(channel);
          }
@@ -699,7 +699,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      return ramp.InitialValue;
 
                   case "state":
-                     return ramp.State == WSMetadata.OnOffState.On ? 1.0 : 0.0;
+                     return ramp.State == WSMetadata.OnOffState.ON ? 1.0 : 0.0;
                }
             }
 
@@ -764,7 +764,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   case "state":
                      // Any nonzero value, including negatives, switches the channel on; only
                      // exactly 0.0 switches it off.
-                     ramp.State = (value == 0.0) ? WSMetadata.OnOffState.Off : WSMetadata.OnOffState.On;
+                     ramp.State = (value == 0.0) ? WSMetadata.OnOffState.OFF : WSMetadata.OnOffState.ON;
                      break;
 
                   default:
@@ -865,12 +865,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                }
 
                WSMetadata.OnOffState methodHeCons = (methodConfigV.QQQ != null) && (methodConfigV.QQQ.BFChannel != null) ?
-                                              methodConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+                                              methodConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
                WSMetadata.OnOffState gcHeCons = (gcConfigV.QQQ != null) && (gcConfigV.QQQ.BFChannel != null) ?
-                                                gcConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+                                                gcConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
                // allow not set as an equivalent to off
-               if (methodHeCons == WSMetadata.OnOffState.NotSet)  methodHeCons = WSMetadata.OnOffState.Off;
-               if (gcHeCons == WSMetadata.OnOffState.NotSet)  gcHeCons = WSMetadata.OnOffState.Off;
+               if (methodHeCons == WSMetadata.OnOffState.UNKNOWN)  methodHeCons = WSMetadata.OnOffState.OFF;
+               if (gcHeCons == WSMetadata.OnOffState.UNKNOWN)  gcHeCons = WSMetadata.OnOffState.OFF;
                if (methodHeCons != gcHeCons)
                {
                   if (!ignore)

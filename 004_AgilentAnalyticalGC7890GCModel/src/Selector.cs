@@ -242,7 +242,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             parmName = "Purge_Time";
             // When purge is on, the report line also shows the purge start time after the
             // separator text. When off, only the on/off state and time are shown.
-            if (m_selectorMethod.PurgeOnOff == OnOffState.On)
+            if (m_selectorMethod.PurgeOnOff == OnOffState.ON)
                 parameters.Add(Reporting.ParameterType.ParameterOnOff_Sep_P2("Purge_Time", m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes, u18N.AFTER, m_selectorMethod.PurgeAt, UnitsTypes.Minutes));
             else
                 parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes));
@@ -252,7 +252,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (Utility.GetConfigSetting<bool>("CDSisBronco", false))
             {
                 parmName = "SELECTOR_AsValve";
-                var val = m_theGC.ContextualMethod.supplement.useSampleSelectorAsValve ? OnOffState.On : OnOffState.Off;
+                var val = m_theGC.ContextualMethod.supplement.useSampleSelectorAsValve ? OnOffState.ON : OnOffState.OFF;
                 // -1 together with UnitsTypes.None stands in for "no numeric value" on this on/off
                 // row.
                 parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, val, -1, UnitsTypes.None));

@@ -128,7 +128,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case SignalSourceModuleID.Aux:
                     // On the ECD model, aux channel numbering is offset by 3 instead of 1, so P3 =
                     // 0 shows " #3". Other models fall through to the generic path.
-                    if (gc.ThisGC.IsGCModelNumber(GCType.GC_ECD))
+                    if (gc.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                     {
                         return u18N.AUX + " #" + Convert.ToString(ssi.P3 + 3) + " " + GCLists.SignalIds.Display(ssi.P2);
                     }

@@ -176,9 +176,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On a Micro model only the maximum temperature is raised, to 350. The other limits
             // keep the base defaults.
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Micro))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                 ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = 350.0;
-            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.SevenNine) == true)
+            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_78xx) == true)
             {
                 // Id 0 reads the front inlet limits and every other Id reads the back ones.
                 string miqt = (this.Id == 0) ? IQ.InlFrMinT : IQ.InlBkMinT;
@@ -194,7 +194,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                 {
                     ((InletMethod)m_mins).Setpoints.Temperature.InitialValue = 0;
-                    ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = theGC.ThisGC.IsGCModelNumber(GCType.SS7K) ? 375.0 : 400.0;
+                    ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) ? 375.0 : 400.0;
                 }
                 // Any missing link in the contextual method chain gives the default gas id. That
                 // is neither hydrogen nor helium, so the gas saver maximum becomes 200.
@@ -237,7 +237,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // A method without a gas saver block leaves the resolved block in place but turns
                 // it off. This assumes the resolved inlet already has a GasSaver instance.
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.Off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -284,7 +284,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // inlet already has one. A method without it switches the test off.
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.Off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -293,8 +293,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An unset septum purge state (None) resolves to Off.
-            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState == OnOffState.None)
-                ? OnOffState.Off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState == OnOffState.UNKNOWN)
+                ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;
             resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;
             // The ramp is dropped, and the initial value becomes the highest temperature the
@@ -302,7 +302,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.None) ? OnOffState.Off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The transfer line temperature is carried over only when both configurations use the
             // SS1177 sampler and both methods specify the value.
             if (resolvedConfigV.SamplerSpecified

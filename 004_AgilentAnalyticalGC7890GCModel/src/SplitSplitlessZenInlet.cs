@@ -145,7 +145,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // A method without a gas saver turns the existing resolved gas saver off. This
                 // needs a non-null resolved block.
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.Off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -173,7 +173,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // An unset total flow state (None) resolves to Off.
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.None) ? OnOffState.Off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The ramp is flattened to its highest reached temperature, giving one isothermal
             // setpoint.
             resolvedInlet.Setpoints.Temperature.Ramp = null;

@@ -95,7 +95,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // Polarity has no setpoint of its own. It is On only when the detector state is
             // On_Negative and Off for every other state.
-            l.Add(ParameterType.ParameterOnOff("NEG_POLARITY", (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off));
+            l.Add(ParameterType.ParameterOnOff("NEG_POLARITY", (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF));
             return l.ToArray();
         }
 
@@ -117,8 +117,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // Polarity is derived from State on both sides the same way as in the report, so a
                 // change between On and On_Negative is logged as a polarity change.
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.NEG_POLARITY,
-                    (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off,
-                    (other.m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off));
+                    (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF,
+                    (other.m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF));
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.FILAMENT, m_method.Setpoints.Electronics, other.m_method.Setpoints.Electronics));
             }
             return l;
@@ -161,11 +161,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Set after the TCD metadata is extracted, so the gas-dependent maximum replaces the
             // metadata value.
             maxs.MakeupFlow = DefaultMaxMakeupFlow; // from metadata.
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType.SevenNine) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_78xx) == true)
             {
                 // The SS7K caps the temperature at 375 before the model limits are applied, so the
                 // custom 68xx limits can still override it.
-                if (theGC?.ThisGC?.IsGCModelNumber(GCType.SS7K) == true)
+                if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820) == true)
                     maxs.Temperature = 375.0;
                 Get68xxDetectorLimits(mins, maxs);
             }

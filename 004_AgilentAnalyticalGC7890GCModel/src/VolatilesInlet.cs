@@ -107,7 +107,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (loadedInlet.Setpoints.GasSaver == null && !resolvedConfig.Capped)
             {
                 // missing from V1 and Volatiles so add it in, if not capped
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.On;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.ON;
             }
             else
             {
@@ -161,7 +161,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (loadedInlet.Setpoints.PreRunFlowTest == null)
                     {
                         // missing details so add it in
-                        resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.On;
+                        resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.ON;
                     }
                     else
                     {
@@ -173,7 +173,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An Off septum purge state is replaced with On, so septum purge is never left Off
             // after resolving. Any other loaded state is copied as is.
-            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState != OnOffState.Off) ? loadedInlet.Setpoints.SeptumPurgeState : OnOffState.On;
+            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState != OnOffState.OFF) ? loadedInlet.Setpoints.SeptumPurgeState : OnOffState.ON;
             // Removes the temperature ramp and keeps only one initial value, taken from
             // Utility.MaxRampValue of the loaded temperature. Because Temperature was assigned by
             // reference above, this also clears loadedInlet's ramp.
@@ -181,7 +181,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             // An Off total flow state is forced to On, in the same way as the septum purge state.
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState != OnOffState.Off) ? loadedInlet.Setpoints.TotalFlowState : OnOffState.On;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState != OnOffState.OFF) ? loadedInlet.Setpoints.TotalFlowState : OnOffState.ON;
         }
 
         /// <summary>Export inlet method contract to specified configuration contract.</summary>

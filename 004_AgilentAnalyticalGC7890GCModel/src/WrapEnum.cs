@@ -56,6 +56,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 items.Remove(item);
         }
 
+        /// <summary>The text shown for the value.</summary>
+        public string Display => ToString();
+
         public override string ToString()
         {
             string name = Value.ToString();

@@ -95,7 +95,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			// absent the fixed connection _28 is returned.
 			return TandemDetectorId == Id
 				? base.ConnectionId(channel)
-				: m_theGC.DetectorAt(TandemDetectorId)?.ConnectionId() ?? WSC.PneumaticConnectionEnum._28;
+				: m_theGC.DetectorAt(TandemDetectorId)?.ConnectionId() ?? WSC.PneumaticConnectionEnum.NONE;
 		}
 
 		public override Reporting.ParameterType[] MoreDetectorParamsX()

@@ -525,7 +525,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             SetAlsOptions(true, true, true, true, true);
 
             WrapEnum<MSSConfigEnum>.LoadList(cmbMSS);
-            this.cmbMSS.SelectedItem = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.mssc74255);
+            this.cmbMSS.SelectedItem = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.UNKNOWN);
 
             cmbMSS.SelectionChangeCommitted += chkMSS_CheckedChanged;
             chkMSS.CheckedChanged += chkMSS_CheckedChanged;
@@ -638,12 +638,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             inHandler = true;
             // mssc74255 is treated as "none". The box is unchecked exactly when that entry is
             // selected. Checking the box while it is selected switches the list to mssc735.
-            var none = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.mssc74255);
+            var none = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.UNKNOWN);
             if (sender == chkMSS)
             {
                 // Changing box state
                 if (chkMSS.Checked && cmbMSS.SelectedItem == none)
-                    cmbMSS.SelectedItem = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.mssc735);
+                    cmbMSS.SelectedItem = WrapEnum<MSSConfigEnum>.GetItem(cmbMSS.Items, MSSConfigEnum.OneStageTD);
                 else if (!chkMSS.Checked && cmbMSS.SelectedItem != none)
                     cmbMSS.SelectedItem = none;
             }

@@ -14,7 +14,7 @@ namespace Agilent.Analytical.GC7890.MSS
         public GSVModel(Int32 id, string name)
             : base(id, name)
         {
-            m_mode = MSSConfigEnum.GSV;
+            m_mode = MSSConfigEnum.GasSamplingValve;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Agilent.Analytical.GC7890.MSS
             config.Variable.MSS = new VariableConfigurationMSS();
             config.Variable.MSS.CarrierGasType = GasID.Helium;
             config.Variable.MSS.CarrierGasTypeSpecified = true;
-            config.Variable.MSS.MSSMode = MSSConfigEnum.GSV;
+            config.Variable.MSS.MSSMode = MSSConfigEnum.GasSamplingValve;
             config.Variable.MSS.MSSModeSpecified = true;
             config.Variable.MSS.LoopVolume = 12.0;
             config.Variable.MSS.LoopVolumeSpecified = true;

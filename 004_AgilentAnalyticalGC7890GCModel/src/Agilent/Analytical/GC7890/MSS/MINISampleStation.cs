@@ -32,26 +32,26 @@ namespace Agilent.Analytical.GC7890.MSS
         public MINISampleStation(Int32 id, string name)
             : base(id, name)
         {
-            m_mode = MSSConfigEnum.Unknown;
+            m_mode = MSSConfigEnum.UNKNOWN;
         }
 
         public static MINISampleStation MakeMssType(Int32 id, string name, VariableConfigurationMSS cfg)
         {
             // A configuration whose mode flag is not specified is treated as a one-stage MTD, not
             // as Unknown, so older configurations without the flag still get the MTD model.
-            MSSConfigEnum mssMode = cfg.MSSModeSpecified ? cfg.MSSMode : MSSConfigEnum.MTD;
+            MSSConfigEnum mssMode = cfg.MSSModeSpecified ? cfg.MSSMode : MSSConfigEnum.OneStageTD;
 
             switch (mssMode)
             {
-                case MSSConfigEnum.TwoStage:
+                case MSSConfigEnum.TwoStageTD:
                     return new TwoStageMTDModel(id, name);
-                case MSSConfigEnum.MTD:
+                case MSSConfigEnum.OneStageTD:
                     return new OneStageMTDModel(id, name);
-                case MSSConfigEnum.GSV:
+                case MSSConfigEnum.GasSamplingValve:
                     return new GSVModel(id, name);
                 // Unknown and any unlisted mode fall back to the base station, whose methods
                 // report ready, allow overlap and produce no parameter report.
-                case MSSConfigEnum.Unknown:
+                case MSSConfigEnum.UNKNOWN:
                 default:
                     return new MINISampleStation(id, name);
             }
@@ -65,13 +65,13 @@ namespace Agilent.Analytical.GC7890.MSS
         {
             switch (mssType)
             {
-                case MSSConfigEnum.TwoStage:
+                case MSSConfigEnum.TwoStageTD:
                     TwoStageMTDModel.GetSynthesizedWSDLConfiguration(ref config, ref method);
                     break;
-                case MSSConfigEnum.MTD:
+                case MSSConfigEnum.OneStageTD:
                     OneStageMTDModel.GetSynthesizedWSDLConfiguration(ref config, ref method);
                     break;
-                case MSSConfigEnum.GSV:
+                case MSSConfigEnum.GasSamplingValve:
                     GSVModel.GetSynthesizedWSDLConfiguration(ref config, ref method);
                     break;
             }

@@ -18,7 +18,7 @@ namespace Agilent.Analytical.GC7890.MSS
         public OneStageMTDModel(int id, string name)
             : base(id, name)
         {
-            m_mode = MSSConfigEnum.MiniTD; 
+            m_mode = MSSConfigEnum.OneStageTD; 
         }
 
         /// <summary>
@@ -36,21 +36,21 @@ namespace Agilent.Analytical.GC7890.MSS
             config.Variable.MSS = new VariableConfigurationMSS();
             config.Variable.MSS.CarrierGasType = GasID.Helium;
             config.Variable.MSS.CarrierGasTypeSpecified = true;
-            config.Variable.MSS.MSSMode = MSSConfigEnum.MiniTD;
+            config.Variable.MSS.MSSMode = MSSConfigEnum.OneStageTD;
             config.Variable.MSS.MSSModeSpecified = true;
             method.MSS = new MSSMethod();
             method.MSS.Setpoints = new MSSMethodSetpoints();
             method.MSS.DeterminesReadiness = true;
-            method.MSS.Setpoints.OperationMode = MSSOperationModeEnum.Active;
-            method.MSS.Setpoints.XferLineState = OnOffState.On;
+            method.MSS.Setpoints.OperationMode = MSSOperationModeEnum.Desorbing_Mode;
+            method.MSS.Setpoints.XferLineState = OnOffState.ON;
             method.MSS.Setpoints.XferLineTemp = 90;
-            method.MSS.Setpoints.ValveBoxState = OnOffState.On;
+            method.MSS.Setpoints.ValveBoxState = OnOffState.ON;
             method.MSS.Setpoints.ValveBoxTemp = 91;
             // The tube is Off while its ramp control is built with On; reports use TubeState, not
             // the ramp's own state.
-            method.MSS.Setpoints.TubeState = OnOffState.Off;
-            method.MSS.Setpoints.TubeTemp = GasChromatograph.MakeRampControl(35, 0, OnOffState.On, new RampSpec[] { GasChromatograph.MakeRampSegment(40, 500, 5) });
-            method.MSS.Setpoints.SamplePurgeFlowState = OnOffState.On;
+            method.MSS.Setpoints.TubeState = OnOffState.OFF;
+            method.MSS.Setpoints.TubeTemp = GasChromatograph.MakeRampControl(35, 0, OnOffState.ON, new RampSpec[] { GasChromatograph.MakeRampSegment(40, 500, 5) });
+            method.MSS.Setpoints.SamplePurgeFlowState = OnOffState.ON;
             method.MSS.Setpoints.SamplingFlow = 45;
             method.MSS.Setpoints.PurgeFlow = 43;
             method.MSS.Setpoints.CleaningFlow = 19;
@@ -59,7 +59,7 @@ namespace Agilent.Analytical.GC7890.MSS
             method.MSS.Setpoints.ConditionFlow = 29;
             method.MSS.Setpoints.ConditionTime= 3;
             method.MSS.Setpoints.ConditionTemp = 100;
-            method.MSS.Setpoints.CarrierFlowState = OnOffState.On;
+            method.MSS.Setpoints.CarrierFlowState = OnOffState.ON;
             method.MSS.Setpoints.CarrierFlow = 28;
             method.MSS.Setpoints.SamplingTime = 15;
             method.MSS.Setpoints.PurgeTime = 2;
@@ -98,7 +98,7 @@ namespace Agilent.Analytical.GC7890.MSS
                 OnOffState pressurizing = BooleanToOnOffState(MssMethod.Setpoints.EnablePressurize);
                 sb.AppendLine(mss18N.SN_MTD);
 
-                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Standby)
+                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.OnlineSampling_Mode)
                 {
                     sb.AppendLine(FormatOnOffValEx(mss18N.MSS_Sampling, sampling, -1, UnitsTypes.None, false));
                     sb.AppendLine(FormatOnOffValEx(mss18N.MSS_LeakDetection, leakcheck, -1, UnitsTypes.None, false));
@@ -110,8 +110,8 @@ namespace Agilent.Analytical.GC7890.MSS
                     }
                 }
 
-                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Standby
-                || MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Active)
+                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.OnlineSampling_Mode
+                || MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Desorbing_Mode)
                 {
                     sb.AppendLine(FormatOnOffValEx(mss18N.MSS_Purging, purging, -1, UnitsTypes.None, false));
                     if (MssMethod.Setpoints.EnablePurge)
@@ -135,7 +135,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     }
                 }
 
-                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Conditioning)
+                if (MssMethod.Setpoints.OperationMode == MSSOperationModeEnum.Conditioning_Mode)
                 {
                     sb.AppendLine(Format_One_Param(mss18N.MSS_ConditioningFlow, MssMethod.Setpoints.ConditionFlow, mss18N.ML_PER_MIN));
                     sb.AppendLine(Format_One_Param(mss18N.MSS_ConditioningTime, MssMethod.Setpoints.ConditionTime, mss18N.minute));
@@ -257,7 +257,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                return MssMethod.Setpoints.TubeState == OnOffState.On ? 1 : 0;
+                                return MssMethod.Setpoints.TubeState == OnOffState.ON ? 1 : 0;
                             case "setpoint":
                                 return MssMethod.Setpoints.TubeTemp.InitialValue;
                         }
@@ -269,7 +269,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                return MssMethod.Setpoints.XferLineState == OnOffState.On ? 1 : 0;
+                                return MssMethod.Setpoints.XferLineState == OnOffState.ON ? 1 : 0;
                             case "setpoint":
                                 return MssMethod.Setpoints.XferLineTemp;
                         }
@@ -281,7 +281,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                return MssMethod.Setpoints.ValveBoxState == OnOffState.On ? 1 : 0;
+                                return MssMethod.Setpoints.ValveBoxState == OnOffState.ON ? 1 : 0;
                             case "setpoint":
                                 return MssMethod.Setpoints.ValveBoxTemp;
                         }
@@ -361,7 +361,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                MssMethod.Setpoints.TubeState = value == 0.0 ? OnOffState.Off : OnOffState.On;
+                                MssMethod.Setpoints.TubeState = value == 0.0 ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case "setpoint":
                                 // Only the ramp's starting value changes; the ramp segments and
@@ -375,7 +375,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                MssMethod.Setpoints.XferLineState = value == 0.0 ? OnOffState.Off : OnOffState.On;
+                                MssMethod.Setpoints.XferLineState = value == 0.0 ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case "setpoint":
                                 MssMethod.Setpoints.XferLineTemp = value;
@@ -387,7 +387,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case "state":
-                                MssMethod.Setpoints.ValveBoxState = value == 0.0 ? OnOffState.Off : OnOffState.On;
+                                MssMethod.Setpoints.ValveBoxState = value == 0.0 ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case "setpoint":
                                 MssMethod.Setpoints.ValveBoxTemp = value;
@@ -458,14 +458,14 @@ namespace Agilent.Analytical.GC7890.MSS
             bMssIsReady = true;
             bMssIsIdle = true;
 
-            if (readyForStart && status.MSS.WorkingState != MSSRunStateEnum.Idle
-                            && status.MSS.WorkingState != MSSRunStateEnum.WaitForDesorb)
+            if (readyForStart && status.MSS.WorkingState != MSSRunStateEnum.MSS_IDLE
+                            && status.MSS.WorkingState != MSSRunStateEnum.MSS_WAIT4DESORB)
             {
                 bMssIsIdle = false;
                 readyForStart = false;
             }
 
-            if (readyForStart && status.MSS.WorkingState == MSSRunStateEnum.Idle)
+            if (readyForStart && status.MSS.WorkingState == MSSRunStateEnum.MSS_IDLE)
             {
                 if (CheckStateReady(status) == false)
                 {
@@ -484,38 +484,38 @@ namespace Agilent.Analytical.GC7890.MSS
         {
             switch (status.MSS.WorkingState)
             {
-                case MSSRunStateEnum.Idle:
+                case MSSRunStateEnum.MSS_IDLE:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.IDLE);
                     break;
 
-                case MSSRunStateEnum.LeakDetection:
+                case MSSRunStateEnum.MSS_LEAKDETECTION:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_LeakDetection);
                     break;
 
-                case MSSRunStateEnum.Sampling:
+                case MSSRunStateEnum.MSS_SAMPLING:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_Sampling);
                     break;
 
-                case MSSRunStateEnum.Purging:
+                case MSSRunStateEnum.MSS_PURGING:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_Purging);
                     break;
 
-                case MSSRunStateEnum.WaitForDesorb:
+                case MSSRunStateEnum.MSS_WAIT4DESORB:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_WaitingForDesorb);
                     break;
 
-                case MSSRunStateEnum.Pressurizing:
+                case MSSRunStateEnum.MSS_PRESSURIZING:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_Pressurizing);
                     break;
 
-                case MSSRunStateEnum.Desorbing:
+                case MSSRunStateEnum.MSS_DESORBING:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_Desorbing);
                     break;
 
-                case MSSRunStateEnum.Cleaning:
+                case MSSRunStateEnum.MSS_CLEANING:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.MSS_Cleaning);
                     break;
-                case MSSRunStateEnum.Conditioning:
+                case MSSRunStateEnum.MSS_CONDITION:
                     sb.AppendLine(mss18N.SN_MTD + mss18N.BLANK + mss18N.ST_RunState + ": " + mss18N.MSS_Conditioning);
                     break;
                 default:
@@ -552,32 +552,32 @@ namespace Agilent.Analytical.GC7890.MSS
                         }
                         switch(status.MSS.WorkingState)
                         {
-                            case MSSRunStateEnum.LeakDetection:   break;
-                            case MSSRunStateEnum.Idle:            break;
-                            case MSSRunStateEnum.WaitForDesorb:   break;
-                            case MSSRunStateEnum.Sampling:
+                            case MSSRunStateEnum.MSS_LEAKDETECTION:   break;
+                            case MSSRunStateEnum.MSS_IDLE:            break;
+                            case MSSRunStateEnum.MSS_WAIT4DESORB:   break;
+                            case MSSRunStateEnum.MSS_SAMPLING:
                                 sb.AppendLine("    " + mss18N.MSS_SamplingFlow + ": " + status.MSS.SamplingFlow.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.ML_PER_MIN);
                                 sb.AppendLine("    " + mss18N.MSS_SamplingElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
 
-                            case MSSRunStateEnum.Purging:
+                            case MSSRunStateEnum.MSS_PURGING:
                                 sb.AppendLine("    " + mss18N.MSS_PurgingFlow + ": " + status.MSS.PurgingFlow.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.ML_PER_MIN);
                                 sb.AppendLine("    " + mss18N.MSS_PurgingElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
-                            case MSSRunStateEnum.Pressurizing:
+                            case MSSRunStateEnum.MSS_PRESSURIZING:
                                 sb.AppendLine("    " + mss18N.MSS_PressurizingElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
-                            case MSSRunStateEnum.Desorbing:
+                            case MSSRunStateEnum.MSS_DESORBING:
                                 sb.AppendLine("    " + mss18N.MSS_DesorbingElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
 
-                            case MSSRunStateEnum.Cleaning:
+                            case MSSRunStateEnum.MSS_CLEANING:
                                 // Cleaning and conditioning show the purging flow reading, since
                                 // status has no separate flow for them.
                                 sb.AppendLine("    " + mss18N.MSS_CleaningFlow + ": " + status.MSS.PurgingFlow.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.ML_PER_MIN);
                                 sb.AppendLine("    " + mss18N.MSS_CleaningElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
-                            case MSSRunStateEnum.Conditioning:
+                            case MSSRunStateEnum.MSS_CONDITION:
                                 sb.AppendLine("    " + mss18N.MSS_ConditioningFlow + ": " + status.MSS.PurgingFlow.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.ML_PER_MIN);
                                 sb.AppendLine("    " + mss18N.MSS_ConditioningElapsedTime + ": " + status.MSS.ElapsedTime.ToString("F1", CultureInfo.CurrentCulture) + " " + mss18N.minute);
                                 break;
@@ -633,7 +633,7 @@ namespace Agilent.Analytical.GC7890.MSS
                             {
                                 if (FixConfig.Model.Equals(ENHANCED_ONESTAGE_TD))
                                 {
-                                    if (status.MSS.CarrierGasPneuState != PneumaticState.Ready)
+                                    if (status.MSS.CarrierGasPneuState != PneumaticState.READY_ON)
                                     {
                                         sb.AppendLine(String.Format("     {0}:  {1} {2}", mss18N.MSS_CarrierGas, mss18N.FLOW, mss18N.NOT_READY));
                                         noreason = true;
@@ -674,7 +674,7 @@ namespace Agilent.Analytical.GC7890.MSS
 
             if (FixConfig != null)
                 if (FixConfig.Model.Equals(ENHANCED_ONESTAGE_TD))
-                    bCarrierGasReady = (status.MSS.CarrierGasPneuState == PneumaticState.Ready);
+                    bCarrierGasReady = (status.MSS.CarrierGasPneuState == PneumaticState.READY_ON);
 
             if (status.MSS.TDReadyState && bCarrierGasReady
                 && status.MSS.TubeThermalState == ThermalZoneState.Ready
@@ -690,7 +690,7 @@ namespace Agilent.Analytical.GC7890.MSS
             if (null == status || null == status.MSS)
                 return false;
 
-            return (status.MSS.WorkingState == MSSRunStateEnum.Idle);
+            return (status.MSS.WorkingState == MSSRunStateEnum.MSS_IDLE);
         }
         
         public override bool CheckPresent(Status status)
@@ -706,7 +706,7 @@ namespace Agilent.Analytical.GC7890.MSS
             if (null == status || null == status.MSS)
                 return false;
 
-            return (status.MSS.WorkingState == MSSRunStateEnum.WaitForDesorb);
+            return (status.MSS.WorkingState == MSSRunStateEnum.MSS_WAIT4DESORB);
         }
 
         /// <summary>

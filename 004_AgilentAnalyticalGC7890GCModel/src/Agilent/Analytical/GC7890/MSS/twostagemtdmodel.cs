@@ -31,7 +31,7 @@ namespace Agilent.Analytical.GC7890.MSS
         public TwoStageMTDModel(int id, string name)
             : base(id, name)
         {
-            m_mode = MSSConfigEnum.TwoStageMTD;
+            m_mode = MSSConfigEnum.TwoStageTD;
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Agilent.Analytical.GC7890.MSS
                 sb.AppendLine(mss18N.SN_MTD2);
                 // Sampling and leak detection are listed only in Normal mode. Sampling flow and
                 // time are added only when sampling is enabled.
-                if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.Normal)
+                if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.OnlineSampling_Mode)
                 {
                     sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Sampling, stateSampling, -1, UnitsTypes.Enum, false));
                     sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_LeakDetection, mEnableTotalLeakDetection, -1, UnitsTypes.Enum, false));
@@ -96,7 +96,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     }
                 }
 
-                if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.Normal || this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.BakeoutOnly)  // need report tube purge and trap purge time even in Bakeout Only, so also check and report for bakeout only mode
+                if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.OnlineSampling_Mode || this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.Desorbing_Mode)  // need report tube purge and trap purge time even in Bakeout Only, so also check and report for bakeout only mode
                 {
                     sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Purging, statePurging, -1, UnitsTypes.Enum, false));
                     if (this.MssMethod.Setpoints_TD2.EnableTubePurge)
@@ -181,7 +181,7 @@ namespace Agilent.Analytical.GC7890.MSS
             SectionType tempSection;
             // The trap ramp section is added only while the trap heater is On. When the heater is
             // Off, only the initial value in the parameter list above represents the ramp.
-            if (this.MssMethod.Setpoints_TD2.TrapHeaterState == Agilent.Analytical.WS7890.Client.OnOffState.On)
+            if (this.MssMethod.Setpoints_TD2.TrapHeaterState == Agilent.Analytical.WS7890.Client.OnOffState.ON)
             {
                 tempSection = SectionType.MakeTemperatureSection(MssMethod.Setpoints_TD2.TrapTemp, false, true);
                 if (tempSection != null)
@@ -192,7 +192,7 @@ namespace Agilent.Analytical.GC7890.MSS
             }
             // Conditioning ramps are reported only in AutoMode and only for the enabled stages, so
             // in other modes their ramps do not appear as sections.
-            if (MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.AutoMode)
+            if (MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.Conditioning_Mode)
             {
                 if (MssMethod.Setpoints_TD2.EnableTubeCondition)
                 {
@@ -305,7 +305,7 @@ namespace Agilent.Analytical.GC7890.MSS
                                         // A heater state is reported as 1 for On and 0 for
                                         // anything else, so a caller never sees the raw enum
                                         // value.
-                                        iResult = (int)this.MssMethod.Setpoints_TD2.TubeHeaterState == (int)OnOffState.On ? 1 : 0;
+                                        iResult = (int)this.MssMethod.Setpoints_TD2.TubeHeaterState == (int)OnOffState.ON ? 1 : 0;
                                         break;
                                     case MiniSampleStationHelper.IdSetpoint:
                                         iResult = this.MssMethod.Setpoints_TD2.TubeDesorbTemp;
@@ -327,7 +327,7 @@ namespace Agilent.Analytical.GC7890.MSS
                                 switch (idItems[2])
                                 {
                                     case MiniSampleStationHelper.IdState:
-                                        iResult = (int)this.MssMethod.Setpoints_TD2.TrapHeaterState == (int)OnOffState.On ? 1 : 0;
+                                        iResult = (int)this.MssMethod.Setpoints_TD2.TrapHeaterState == (int)OnOffState.ON ? 1 : 0;
                                         break;
                                     case MiniSampleStationHelper.IdSetpoint:
                                         // The trap setpoint is the initial value of the trap ramp
@@ -352,7 +352,7 @@ namespace Agilent.Analytical.GC7890.MSS
                                 switch (idItems[2])
                                 {
                                     case MiniSampleStationHelper.IdState:
-                                        iResult = (int)this.MssMethod.Setpoints_TD2.XferLineState == (int)OnOffState.On ? 1 : 0;
+                                        iResult = (int)this.MssMethod.Setpoints_TD2.XferLineState == (int)OnOffState.ON ? 1 : 0;
                                         break;
                                     case MiniSampleStationHelper.IdSetpoint:
                                         iResult = this.MssMethod.Setpoints_TD2.XferLineTemp;
@@ -374,7 +374,7 @@ namespace Agilent.Analytical.GC7890.MSS
                                 switch (idItems[2])
                                 {
                                     case MiniSampleStationHelper.IdState:
-                                        iResult = (int)this.MssMethod.Setpoints_TD2.ValveBoxState == (int)OnOffState.On ? 1 : 0;
+                                        iResult = (int)this.MssMethod.Setpoints_TD2.ValveBoxState == (int)OnOffState.ON ? 1 : 0;
                                         break;
                                     case MiniSampleStationHelper.IdSetpoint:
                                         iResult = this.MssMethod.Setpoints_TD2.ValveBoxTemp;
@@ -476,7 +476,7 @@ namespace Agilent.Analytical.GC7890.MSS
                             case MiniSampleStationHelper.IdState:
                                 // Only an exact 0 turns a heater Off. Any other value, negative
                                 // ones included, turns it On.
-                                this.MssMethod.Setpoints_TD2.TubeHeaterState = (value == 0) ? OnOffState.Off : OnOffState.On;
+                                this.MssMethod.Setpoints_TD2.TubeHeaterState = (value == 0) ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case MiniSampleStationHelper.IdSetpoint:
                                 this.MssMethod.Setpoints_TD2.TubeDesorbTemp = value;
@@ -490,7 +490,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case MiniSampleStationHelper.IdState:
-                                this.MssMethod.Setpoints_TD2.TrapHeaterState = (value == 0) ? OnOffState.Off : OnOffState.On;
+                                this.MssMethod.Setpoints_TD2.TrapHeaterState = (value == 0) ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case MiniSampleStationHelper.IdSetpoint:
                                 // Only the initial temperature of the trap ramp changes. Its
@@ -505,7 +505,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case MiniSampleStationHelper.IdState:
-                                this.MssMethod.Setpoints_TD2.XferLineState = (value == 0) ? OnOffState.Off : OnOffState.On;
+                                this.MssMethod.Setpoints_TD2.XferLineState = (value == 0) ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case MiniSampleStationHelper.IdSetpoint:
                                 this.MssMethod.Setpoints_TD2.XferLineTemp = value;
@@ -518,7 +518,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         switch (idItems[2])
                         {
                             case MiniSampleStationHelper.IdState:
-                                this.MssMethod.Setpoints_TD2.ValveBoxState = (value == 0) ? OnOffState.Off : OnOffState.On;
+                                this.MssMethod.Setpoints_TD2.ValveBoxState = (value == 0) ? OnOffState.OFF : OnOffState.ON;
                                 break;
                             case MiniSampleStationHelper.IdSetpoint:
                                 this.MssMethod.Setpoints_TD2.ValveBoxTemp = value;
@@ -647,38 +647,38 @@ namespace Agilent.Analytical.GC7890.MSS
         {
             switch (status.MSS.Status_TD2.WorkingState)
             {
-                case MSSRunStateEnum_TD2.Idle:
+                case MSSRunStateEnum_TD2.TD2_IDLE:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.IDLE);
                     break;
-                case MSSRunStateEnum_TD2.LeakDetection1:
-                case MSSRunStateEnum_TD2.LeakDetection2:
+                case MSSRunStateEnum_TD2.TD2_TUBELEAKDETECTION:
+                case MSSRunStateEnum_TD2.TD2_TOTALLEAKDETECTION:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_LeakDetection);
                     break;
-                case MSSRunStateEnum_TD2.Sampling:
+                case MSSRunStateEnum_TD2.TD2_SAMPLING:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_Sampling);
                     break;
-                case MSSRunStateEnum_TD2.TubePurging:
+                case MSSRunStateEnum_TD2.TD2_TUBEPURGING:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_TubePurging);
                     break;
-                case MSSRunStateEnum_TD2.TubeDesorbing:
+                case MSSRunStateEnum_TD2.TD2_TUBEDESORBING:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_TubeDesorbing);
                     break;
-                case MSSRunStateEnum_TD2.TrapPurging:
+                case MSSRunStateEnum_TD2.TD2_TRAPPURGING:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_TrapPurging);
                     break;
-                case MSSRunStateEnum_TD2.WaitingForDesorb:
+                case MSSRunStateEnum_TD2.TD2_TRAPWAIT4DESORB:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_WaitingForDesorb);
                     break;
-                case MSSRunStateEnum_TD2.TrapDesorbing:
+                case MSSRunStateEnum_TD2.TD2_TRAPDESORBING:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ":  " + mss18N.TD2_TrapDesorbing);
                     break;
-                case MSSRunStateEnum_TD2.TubeConditioning:
+                case MSSRunStateEnum_TD2.TD2_TUBECONDITION:
                     sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ": " + mss18N.TD2_TubeConditioning);
                     break;
-                case MSSRunStateEnum_TD2.TrapConditioning:
+                case MSSRunStateEnum_TD2.TD2_TRAPCONDITION:
                         sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ": " + mss18N.TD2_TrapConditioning);
                     break;
-                case MSSRunStateEnum_TD2.Cooling:
+                case MSSRunStateEnum_TD2.TD2_TRAPCOOLING:
                         sb.AppendLine(mss18N.SN_MTD2 + mss18N.BLANK + mss18N.ST_RunState + ": " + mss18N.TD2_Cooling);
                     break;
                 default:
@@ -726,22 +726,22 @@ namespace Agilent.Analytical.GC7890.MSS
                 // WaitingForDesorb, add no further lines after the temperatures.
                 switch (theOne.WorkingState)
                 {
-                    case MSSRunStateEnum_TD2.Idle:
+                    case MSSRunStateEnum_TD2.TD2_IDLE:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_CarrierGasFlow, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         break;
-                    case MSSRunStateEnum_TD2.LeakDetection1:
-                    case MSSRunStateEnum_TD2.LeakDetection2:
+                    case MSSRunStateEnum_TD2.TD2_TUBELEAKDETECTION:
+                    case MSSRunStateEnum_TD2.TD2_TOTALLEAKDETECTION:
                         sb.AppendLine(string.Format("    {0}: {1}", mss18N.MSS_LeakDetection, mss18N.ONGOING));
                         break;
-                    case MSSRunStateEnum_TD2.Sampling:
+                    case MSSRunStateEnum_TD2.TD2_SAMPLING:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_SamplingFlow, theOne.SamplingFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_SamplingElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.TubePurging:
+                    case MSSRunStateEnum_TD2.TD2_TUBEPURGING:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.TD2_TubePurging, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}{1}{2}: {3:F1} {4}", mss18N.TD2_TubePurging, mss18N.BLANK, mss18N.ElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.TubeDesorbing:
+                    case MSSRunStateEnum_TD2.TD2_TUBEDESORBING:
                         // The tube desorb flow line appears only while split is on. The trap
                         // adsorb flow line is always written.
                         if (theOne.SplitOnOff)
@@ -751,20 +751,20 @@ namespace Agilent.Analytical.GC7890.MSS
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.TD2_TrapAdsorbing, theOne.SamplingFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}{1}{2}: {3:F1} {4}", mss18N.TD2_TubeDesorbing, mss18N.BLANK, mss18N.ElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.TrapPurging:
+                    case MSSRunStateEnum_TD2.TD2_TRAPPURGING:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.TD2_TrapPurging, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}{1}{2}: {3:F1} {4}", mss18N.TD2_TrapPurging, mss18N.BLANK, mss18N.ElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.TrapDesorbing:
+                    case MSSRunStateEnum_TD2.TD2_TRAPDESORBING:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_Desorbing, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_DesorbingElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.Cooling:
+                    case MSSRunStateEnum_TD2.TD2_TRAPCOOLING:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.TD2_Cooling, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}{1}{2}: {3:F1} {4}", mss18N.TD2_Cooling, mss18N.BLANK, mss18N.ElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
-                    case MSSRunStateEnum_TD2.TubeConditioning:
-                    case MSSRunStateEnum_TD2.TrapConditioning:
+                    case MSSRunStateEnum_TD2.TD2_TUBECONDITION:
+                    case MSSRunStateEnum_TD2.TD2_TRAPCONDITION:
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_ConditioningFlow, theOne.CarrierFlow, mss18N.ML_PER_MIN));
                         sb.AppendLine(string.Format("    {0}: {1:F1} {2}", mss18N.MSS_ConditioningElapsedTime, theOne.ElapsedTime, mss18N.minute));
                         break;
@@ -809,7 +809,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     {
                         sb.AppendLine(string.Format("     {0}:  {1} {2}", mss18N.MSS_ValveBox, mss18N.TEMPERATURE, mss18N.NOT_READY));
                     }
-                    if (theOne.CarrierGasPneuState != PneumaticState.Prepared)
+                    if (theOne.CarrierGasPneuState != PneumaticState.READY_ON)
                     {
                         sb.AppendLine(string.Format("     {0}:  {1} {2}", mss18N.MSS_CarrierGas, mss18N.FLOW, mss18N.NOT_READY));
                     }
@@ -841,7 +841,7 @@ namespace Agilent.Analytical.GC7890.MSS
             {
                 return false;
             }
-            return (status.MSS.Status_TD2.WorkingState == MSSRunStateEnum_TD2.Idle);
+            return (status.MSS.Status_TD2.WorkingState == MSSRunStateEnum_TD2.TD2_IDLE);
         }
         public override bool CheckPresent(Status status)
         {
@@ -857,7 +857,7 @@ namespace Agilent.Analytical.GC7890.MSS
             {
                 return false;
             }
-            return (status.MSS.Status_TD2.WorkingState == MSSRunStateEnum_TD2.WaitingForDesorb);
+            return (status.MSS.Status_TD2.WorkingState == MSSRunStateEnum_TD2.TD2_TRAPWAIT4DESORB);
         }
 
         /// <summary>
@@ -927,20 +927,20 @@ namespace Agilent.Analytical.GC7890.MSS
             config.Variable.MSS = new VariableConfigurationMSS();
             config.Variable.MSS.CarrierGasType = GasID.Helium;
             config.Variable.MSS.CarrierGasTypeSpecified = true;
-            config.Variable.MSS.MSSMode = MSSConfigEnum.TwoStageMTD;
+            config.Variable.MSS.MSSMode = MSSConfigEnum.TwoStageTD;
             config.Variable.MSS.MSSModeSpecified = true;
 
             method.MSS = new MSSMethod();
             method.MSS.Setpoints_TD2 = new MSSMethodSetpoints_TD2();
             method.MSS.DeterminesReadiness = true;
-            method.MSS.Setpoints_TD2.OperationMode = MSSOperationModeEnum_TD2.BakeoutOnly;
-            method.MSS.Setpoints_TD2.XferLineState = OnOffState.On;
+            method.MSS.Setpoints_TD2.OperationMode = MSSOperationModeEnum_TD2.Desorbing_Mode;
+            method.MSS.Setpoints_TD2.XferLineState = OnOffState.ON;
             method.MSS.Setpoints_TD2.XferLineTemp = 90;
-            method.MSS.Setpoints_TD2.ValveBoxState = OnOffState.On;
+            method.MSS.Setpoints_TD2.ValveBoxState = OnOffState.ON;
             method.MSS.Setpoints_TD2.ValveBoxTemp = 91;
-            method.MSS.Setpoints_TD2.TubeHeaterState = OnOffState.Off;
-            method.MSS.Setpoints_TD2.TrapHeaterState = OnOffState.Off;
-            method.MSS.Setpoints_TD2.SamplePurgeFlowState = OnOffState.On;
+            method.MSS.Setpoints_TD2.TubeHeaterState = OnOffState.OFF;
+            method.MSS.Setpoints_TD2.TrapHeaterState = OnOffState.OFF;
+            method.MSS.Setpoints_TD2.SamplePurgeFlowState = OnOffState.ON;
             method.MSS.Setpoints_TD2.SamplingFlow = 45;
             method.MSS.Setpoints_TD2.SamplingTime = 15;
             method.MSS.Setpoints_TD2.TubePurgeFlow = 43;
@@ -957,7 +957,7 @@ namespace Agilent.Analytical.GC7890.MSS
             method.MSS.Setpoints_TD2.TrapTemp = GasChromatograph.MakeRampControl(
                 initialValue: 35, 
                 initialTime: 0, 
-                state: OnOffState.On,
+                state: OnOffState.ON,
                 GasChromatograph.MakeRampSegment(rate: 100, valueTo: 500, hold: 2)
                 );
             method.MSS.Setpoints_TD2.EnableTubeCondition = false;
@@ -970,16 +970,16 @@ namespace Agilent.Analytical.GC7890.MSS
             method.MSS.Setpoints_TD2.TubeConditionTemp = GasChromatograph.MakeRampControl(
                 initialValue: 50, 
                 initialTime: 5, 
-                state: OnOffState.On,
+                state: OnOffState.ON,
                 GasChromatograph.MakeRampSegment(rate: 100, valueTo: 500, hold: 15)
                 );
             method.MSS.Setpoints_TD2.TrapConditionTemp = GasChromatograph.MakeRampControl(
                 initialValue: 50,
                 initialTime: 5,
-                state: OnOffState.On,
+                state: OnOffState.ON,
                 GasChromatograph.MakeRampSegment(rate: 100, valueTo: 500, hold: 15)
                 );
-            method.MSS.Setpoints_TD2.CarrierState = OnOffState.On;
+            method.MSS.Setpoints_TD2.CarrierState = OnOffState.ON;
             method.MSS.Setpoints_TD2.CarrierFlow = 28;
             method.MSS.Setpoints_TD2.EnableTotalLeakDetection = true;
         }
