@@ -1828,8 +1828,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// </summary>
 		protected override void GetConfigMetadata()
 		{
-			MethodGC minGC = (MethodGC)(m_mins = theGC.ContextualMethod.configuration.Metadata.Minimum.GC);
-			MethodGC maxGC = (MethodGC)(m_maxs = theGC.ContextualMethod.configuration.Metadata.Maximum.GC);
+			MethodGC minGC = m_mins = theGC.ContextualMethod.configuration.Metadata.Minimum.GC;
+			MethodGC maxGC = m_maxs = theGC.ContextualMethod.configuration.Metadata.Maximum.GC;
 
 			FixMetaRamp(minGC.Trap[0].Zone, 0, false);
 			FixMetaRamp(minGC.Bus[0].D2Zone, 0, false);
@@ -1978,7 +1978,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// </summary>
 		protected override void GetDefaultMetadata()
 		{
-			WS7890.Client.MethodGC minGC = (WS7890.Client.MethodGC)(m_mins = MakeAQMMethod());
+			WS7890.Client.MethodGC minGC = m_mins = MakeAQMMethod();
 			minGC.Trap[0].Zone = GasChromatograph.MakeRampLimiter(0, 0);
 			minGC.Bus[0].D2Zone = GasChromatograph.MakeRampLimiter(0, 0);
 			minGC.Bus[0].LittleZone = GasChromatograph.MakeRampLimiter(0, 0);
@@ -1992,7 +1992,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			minGC.Detector[0].Setpoints.DetectorTail = GasChromatograph.MakeRampLimiter(0, 0);	
 			minGC.Detector[1].Setpoints.DetectorTail = GasChromatograph.MakeRampLimiter(0, 0);
 
-			WS7890.Client.MethodGC maxGC = (WS7890.Client.MethodGC)(m_maxs = MakeAQMMethod());
+			WS7890.Client.MethodGC maxGC = m_maxs = MakeAQMMethod();
 			maxGC.Trap[0].Zone = GasChromatograph.MakeRampLimiter(450, 300);
 			maxGC.Bus[0].D2Zone = GasChromatograph.MakeRampLimiter(450, Units.TemperatureChangeUnits.MaxValue);
 			maxGC.Bus[0].LittleZone = GasChromatograph.MakeRampLimiter(450, Units.TemperatureChangeUnits.MaxValue);

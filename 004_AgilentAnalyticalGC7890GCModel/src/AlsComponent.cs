@@ -791,11 +791,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             var parms = new List<ParameterType>();
 
             var sOverlapMode = string.Empty;
-            if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlappedInjection)
+            if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlap)
             {
                 sOverlapMode = u18N.SAMPLE_OVERLAP_NOT_ENABLED;
             }
-            else if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.ImmediateOverlap)
+            else if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.immediateOverlap)
             {
                 sOverlapMode = u18N.SAMPLE_OVERLAP_IMMEDIATE;
             }
@@ -830,11 +830,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             StringBuilder strParams = new StringBuilder();
             try
             {
-                if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlappedInjection)
+                if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlap)
                 {
                     strParams.AppendLine(u18N.SAMPLE_OVERLAP_NOT_ENABLED);
                 }
-                else if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.ImmediateOverlap)
+                else if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.immediateOverlap)
                 {
                     strParams.AppendLine(u18N.SAMPLE_OVERLAP_IMMEDIATE);
                 }

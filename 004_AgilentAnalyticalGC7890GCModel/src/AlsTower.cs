@@ -15,6 +15,9 @@ namespace Agilent.Analytical.GC7890.GCModel {
 
         public enum eWash { PRE, POST }
 
+        /// <summary>Solvent wash modes: index of the tower model's wash mode description.</summary>
+        public const int WASHMODE_AB = 0, WASHMODE_A_ONLY = 1;
+
         #region Variables
 
         /// <summary>

@@ -136,9 +136,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (m_variableConfig == null)
                 {
-                    // With no variable configuration the heater reports PositionID.None, which is
+                    // With no variable configuration the heater reports PositionID.NONE, which is
                     // never hidden unless the setting names None.
-                    return PositionID.None;
+                    return PositionID.NONE;
                 }
 
                 return m_variableConfig.Type;
@@ -194,7 +194,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The hidden heater type comes from the "HideHeater" config setting and defaults to
             // NoHeater; the match ignores case. A heater whose type name equals that setting is
             // hidden.
-            return String.Equals(Utility.GetConfigSetting("HideHeater", PositionID.NoHeater.ToString()),
+            return String.Equals(Utility.GetConfigSetting("HideHeater", PositionID.NONE.ToString()),
                                  heaterType.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 
@@ -214,8 +214,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 switch (this.HeaterType)
                 {
-                    case PositionID.CryoValveBox:
-                    case PositionID.ValveBox2:
+                    case PositionID.CRYO_TRAP:
+                    case PositionID.CRYO_FOCUS:
                         return false;
                     default:
                         return true;
@@ -274,19 +274,19 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 switch (this.HeaterType)
                 {
-                    case PositionID.AedTransferLine:
+                    case PositionID.AED_TRANSFER_LINE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.AEDTransferLine.Maximum;
-                    case PositionID.MsdTransferLine:
+                    case PositionID.MSD_TRANSFER_LINE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.MSDTransferLine.Maximum;
-                    case PositionID.NickelCatalystTube:
+                    case PositionID.NICKEL_CATALYST:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.NickelCatalystTube.Maximum;
-                    case PositionID.UserInstalled:
+                    case PositionID.USER_CONFIGURABLE:
                         return WSMetadata.Extensions.ThermalAuxZones.UserConfigurableMaxTemp;
-                    case PositionID.HeatingPlate:
+                    case PositionID.HEATING_PLATE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.HeatingPlate.Maximum;
-                    case PositionID.IsoOven:
+                    case PositionID.ISOTHERMAL_OVEN:
                         return WSMetadata.Extensions.LTM.IsoOven.Maximum;
-                    case PositionID.ValveBox:
+                    case PositionID.VALVE_BOX:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.ValveBox.Maximum;
                     default:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.Other.Maximum;
@@ -356,7 +356,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return m_variableConfig.MaxRate;
                 }
 
-                if (HeaterType == PositionID.UserInstalled)
+                if (HeaterType == PositionID.USER_CONFIGURABLE)
                 {
                     return WSMetadata.Extensions.ThermalAuxZones.UserConfigurableMaxRate;
                 }
@@ -835,7 +835,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 // The hold time line applies only to ValveBox2; its on/off state shows whether a
                 // hold time was specified.
-                if (m_variableConfig.Type == PositionID.ValveBox2)
+                if (m_variableConfig.Type == PositionID.CRYO_FOCUS)
                 {
                     onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.ON : OnOffState.OFF;
                     ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Minutes));
@@ -985,7 +985,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (!MSDTLineMissingFromMethod)
                     {
                         if (methConfigF.AuxHeater[i].ConfiguredForGC &&
-                            methConfigV.AuxHeater[i].Type == PositionID.MsdTransferLine)
+                            methConfigV.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE)
                         {
                             MSDTLineMissingFromMethod = true;
                         }
@@ -1018,9 +1018,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Only these zone types count as able to carry cryo for the consistency check.
             switch (type)
             {
-                case PositionID.CryoValveBox:
-                case PositionID.ValveBox2:
-                case PositionID.UserInstalled:
+                case PositionID.CRYO_TRAP:
+                case PositionID.CRYO_FOCUS:
+                case PositionID.USER_CONFIGURABLE:
                     return true;
                 default:
                     return false;
@@ -1068,7 +1068,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             resolvedObj.method.GC.AuxThermalZone[0].Temperature.InitialValue = 280.0;
                         }
                     }
-                    else if (resolvedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MsdTransferLine &&
+                    else if (resolvedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE &&
                         loadedObj.method.GC.MSD != null)
                     {
                         // An MSD transfer line zone takes the loaded MSD transfer line setpoint;
@@ -1215,9 +1215,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         // The G6890 table caps the rate at 650 for every type; the fallback table
                         // below gives 75 to valve boxes and transfer lines.
-                        case PositionID.CryoValveBox: minTemp = -185; maxTemp = 375; break;
-                        case PositionID.NickelCatalystTube: minTemp = 0; maxTemp = 650; break;
-                        case PositionID.ValveBox: minTemp = 0; maxTemp = 350; break;
+                        case PositionID.CRYO_TRAP: minTemp = -185; maxTemp = 375; break;
+                        case PositionID.NICKEL_CATALYST: minTemp = 0; maxTemp = 650; break;
+                        case PositionID.VALVE_BOX: minTemp = 0; maxTemp = 350; break;
                         default: minTemp = 0; maxTemp = 375; break;
                     }
                     maxRate = 650;
@@ -1226,12 +1226,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     switch (VariableAuxT.Type)
                     {
-                        case PositionID.ValveBox: minTemp = 0; maxTemp = 350; maxRate = 75; break;
-                        case PositionID.NickelCatalystTube: minTemp = 0; maxTemp = 400; maxRate = 650; break;
-                        case PositionID.CryoValveBox: minTemp = -185; maxTemp = 400; maxRate = 650; break;
-                        case PositionID.AedTransferLine:
-                        case PositionID.MsdTransferLine:
-                        case PositionID.None: minTemp = 0; maxTemp = 400; maxRate = 75; break;
+                        case PositionID.VALVE_BOX: minTemp = 0; maxTemp = 350; maxRate = 75; break;
+                        case PositionID.NICKEL_CATALYST: minTemp = 0; maxTemp = 400; maxRate = 650; break;
+                        case PositionID.CRYO_TRAP: minTemp = -185; maxTemp = 400; maxRate = 650; break;
+                        case PositionID.AED_TRANSFER_LINE:
+                        case PositionID.MSD_TRANSFER_LINE:
+                        case PositionID.NONE: minTemp = 0; maxTemp = 400; maxRate = 75; break;
                         default: minTemp = 0; maxTemp = 400; maxRate = 650; break;
                     }
                 }

@@ -6,6 +6,7 @@ namespace Agilent.Analytical.GC7890.GCModel
     using Agilent.Analytical.UIShared;
     using Agilent.Analytical.GC7890.GCModel.Reporting;
     using Agilent.Analytical.GC7890.GCModel.AuditTrail;
+    using Utility = Agilent.Analytical.GC7890.Utility;
 
     /// <summary>
     /// Holds one backflush path's identity and limits, and reaches the post-run flow device through

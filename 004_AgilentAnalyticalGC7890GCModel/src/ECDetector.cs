@@ -154,7 +154,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <param name="tree">The tree.</param>
 		protected override void AddDetectorGases(List<GTreeNode<SignalSourceInfo>> tree)
 		{
-			AddGasTree(tree,DetectorSignalModuleId(Id),GCLists.DetectorFlows.Anode);
+			AddGasTree(tree,DetectorSignalModuleId(Id),GCLists.DetectorFlows.UTILITY);
 		}
 
 		/// <summary>

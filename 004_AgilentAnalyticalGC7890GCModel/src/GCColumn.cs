@@ -3338,9 +3338,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsCompoundColumn(info))
             {
                 desc.IsComposite = true;
-                SetParameters(info.InSegment, desc, ColumnSegmentDescription.EId.InSegment);
-                SetParameters(info.OutSegment, desc, ColumnSegmentDescription.EId.OutSegment);
-                SetParameters(info.Segment2, desc, ColumnSegmentDescription.EId.Segment2);
+                SetParameters(info.InSegment, desc, ColumnSegmentDescription.EId.inSeg);
+                SetParameters(info.OutSegment, desc, ColumnSegmentDescription.EId.outSeg);
+                SetParameters(info.Segment2, desc, ColumnSegmentDescription.EId.Seg2);
             }
 
             return desc;
@@ -3383,9 +3383,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.SerialNumber = string.IsNullOrEmpty(info.Name) ? string.Empty :FixStringField(desc.SerialNumber);
             info.Type = FixStringField(desc.Type);
 
-            info.InSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.InSegment);
-            info.OutSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.OutSegment);
-            info.Segment2 = MakeColumnSegment(desc, ColumnSegmentDescription.EId.Segment2);
+            info.InSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.inSeg);
+            info.OutSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.outSeg);
+            info.Segment2 = MakeColumnSegment(desc, ColumnSegmentDescription.EId.Seg2);
         }
 
         public static void SetHeaterID(GC_ColumnInfo info, ThermalZoneID zoneID)
@@ -3474,9 +3474,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsCompoundColumn(info))
             {
                 ex.IsComposite = true;
-                SetParameters(info.InSegment, ex, ColumnSegmentDescription.EId.InSegment);
-                SetParameters(info.OutSegment, ex, ColumnSegmentDescription.EId.OutSegment);
-                SetParameters(info.Segment2, ex, ColumnSegmentDescription.EId.Segment2);
+                SetParameters(info.InSegment, ex, ColumnSegmentDescription.EId.inSeg);
+                SetParameters(info.OutSegment, ex, ColumnSegmentDescription.EId.outSeg);
+                SetParameters(info.Segment2, ex, ColumnSegmentDescription.EId.Seg2);
             }
             return ex;
         }
@@ -3583,9 +3583,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.SerialNumber = string.IsNullOrEmpty(info.Name) ? string.Empty : FixStringField(column.SerialNumber);
             info.Type = FixStringField(column.Description);
 
-            info.InSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.InSegment, info);
-            info.OutSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.OutSegment, info);
-            info.Segment2 = MakeColumnSegment(column, ColumnSegmentDescription.EId.Segment2, info);
+            info.InSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.inSeg, info);
+            info.OutSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.outSeg, info);
+            info.Segment2 = MakeColumnSegment(column, ColumnSegmentDescription.EId.Seg2, info);
         }
 
         private ColumnSegment MakeColumnSegment(ColumnEx column, ColumnSegmentDescription.EId segId, GC_ColumnInfo info)
@@ -3672,9 +3672,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     myParameters.Add(new ParameterType("ADDITIONAL_SEGMENTS", null, string.Empty));
                 }
 
-                AddSegmentX(myParameters, info.InSegment, ColumnSegmentDescription.EId.InSegment);
-                AddSegmentX(myParameters, info.OutSegment, ColumnSegmentDescription.EId.OutSegment);
-                AddSegmentX(myParameters, info.Segment2, ColumnSegmentDescription.EId.Segment2);
+                AddSegmentX(myParameters, info.InSegment, ColumnSegmentDescription.EId.inSeg);
+                AddSegmentX(myParameters, info.OutSegment, ColumnSegmentDescription.EId.outSeg);
+                AddSegmentX(myParameters, info.Segment2, ColumnSegmentDescription.EId.Seg2);
             }
             return myParameters;
         }
@@ -3699,11 +3699,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (segID)
             {
-                case ColumnSegmentDescription.EId.InSegment:
+                case ColumnSegmentDescription.EId.inSeg:
                     return u18N.SEGMENT_IN;
-                case ColumnSegmentDescription.EId.OutSegment:
+                case ColumnSegmentDescription.EId.outSeg:
                     return u18N.SEGMENT_OUT;
-                case ColumnSegmentDescription.EId.Segment2:
+                case ColumnSegmentDescription.EId.Seg2:
                     return u18N.SEGMENT_2;
                 default:
                     return "?";

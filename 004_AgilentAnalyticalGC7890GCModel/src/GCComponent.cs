@@ -43,11 +43,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <summary>
         /// Metadata cache.
         /// </summary>
-        protected object m_mins;
+        protected dynamic m_mins;
         /// <summary>
         /// Holds the maximum metadata object; it is loaded and cleared together with m_mins.
         /// </summary>
-        protected object m_maxs;
+        protected dynamic m_maxs;
 
         /// <summary> Limit on the component's installability. -1 = Unknown/Undetermined. </summary>
         protected int m_installableLimit = -1;       
@@ -394,7 +394,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (colid < 0)
                 return 0;
 
-            return this.m_theGC.GCColumns.GetPneumatics(colid).Flow;
+            return this.m_theGC.GCColumns.GetPneumatics(colid, 0, 0, '*').Flow;
         }
 
         /// <summary>
@@ -697,8 +697,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns></returns>
         public static string FormatOnOffVal( string Param,
                                             OnOffState state,
-                                            double value,
-                                            string unit )
+                                            double value = -1,
+                                            string unit = null )
         {
             try
             {
@@ -804,7 +804,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Flow-controlled modes are shown as a flow program and other non-constant-pressure
             // modes as a pressure program. Constant pressure, or a formatter that returns empty,
             // falls back to the mode's display name.
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( mode ))
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
             {
                 sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
             }
@@ -847,7 +847,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public IEnumerable<ParameterType>
             FmtPneumaticsRampX( ColumnFlowModeEnum mode, RampControl ramp )
         {
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( mode ))
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
                 return FmtRampX( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
             // Constant pressure has no program to report, so it yields an empty list.
             if(mode != ColumnFlowModeEnum.Constant_Pressure)
@@ -886,7 +886,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // When one mode is flow-controlled and the other is not, the numbers are in different
             // units and cannot be compared step by step. Instead, both whole programs are
             // formatted as text and compared as strings.
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( aMode ) != Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( bMode ))
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( aMode ) != Agilent.Analytical.GC7890.Utility.IsFlowControl( bMode ))
             {
                 String aProg = String.Format( "{0}<<{1}>>", Environment.NewLine, fmtPneumaticRamp( aMode, a ) );
                 String bProg = String.Format( "{0}<<{1}>>", Environment.NewLine, fmtPneumaticRamp( bMode, b ) );
@@ -900,7 +900,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // Post-run values are audited when either GC has a post-run time, so turning
                 // post-run on or off on one side still shows up.
                 bool auditPostRunValue = ( ( m_theGC.PostRunTime > 0 ) || ( m_theGC.OtherGC.PostRunTime > 0 ) );
-                if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( aMode ))
+                if(Agilent.Analytical.GC7890.Utility.IsFlowControl( aMode ))
                     retval.AddRange( CompareRamps(label + " " + u18N.FLOW, a, b, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
                 else
                     retval.AddRange( CompareRamps(label + " " + u18N.PRESSURE, a, b, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
@@ -932,11 +932,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         #region ReportAddedAuditTrail
         //WINCAC Translation Manager Exception 
-        public IEnumerable<AuditTrailEntryType> ReportAddedAuditTrail()
+        public IEnumerable<AuditTrailEntryType> ReportAddedAuditTrail(string label = "")
         {
             // An empty label is used, so the added section is reported under its own section
             // names.
-            return AuditTrailEntryType.ReportSectionAdded( string.Empty, ReportParametersX() );
+            return AuditTrailEntryType.ReportSectionAdded( label, ReportParametersX() );
         }
         #endregion ReportAddedAuditTrail
 
@@ -1253,9 +1253,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // keeps "0.#".
             switch (Units.Notifier.CurrentUnits)
             {
-                case Units.EPressureUnits.bar_hp:             fmt = "0.###";     break;
-                case Units.EPressureUnits.kpa_hp:             fmt = "0";         break;
-                case Units.EPressureUnits.psi_hp:             fmt = "0.#";       break;
+                case Units.EPressureUnits.BAR:             fmt = "0.###";     break;
+                case Units.EPressureUnits.KPA:             fmt = "0";         break;
+                case Units.EPressureUnits.PSI:             fmt = "0.#";       break;
             }
             return Units.PressureUnits.FormatDisplay(value, addUnits, fmt);
         }

@@ -10,6 +10,7 @@ namespace Agilent.Analytical.GC7890.GCModel
    using Agilent.Analytical.GC7890.GCModel.Reporting;
    using Agilent.Analytical.GC7890.Driver;
    using static Agilent.Analytical.GC7890.Utility;
+   using Utility = Agilent.Analytical.GC7890.Utility;
 
    #region class GCDetector
 
@@ -1769,7 +1770,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             SignalSourceModuleID position = DetectorSignalModuleId(this.Id);
             AddGasTree(tree, position, GCLists.DetectorFlows.FUEL);
-            AddGasTree(tree, position, GCLists.DetectorFlows.UTIL);
+            AddGasTree(tree, position, GCLists.DetectorFlows.UTILITY);
             AddGasTree(tree, position, GCLists.DetectorFlows.MAKEUP);
          }
       }
@@ -2081,10 +2082,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
             new RCResourcePropDouble(
                prefix + "T.Setpoint", double.NaN,
-               u18N.TEMPERATURE, u18N.degC,  Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.GETAndSET),
+               u18N.TEMPERATURE, u18N.degC,  Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite),
             new RCResourcePropDouble(
                prefix + "T.State", double.NaN,
-               u18N.ON_OFF, "", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.GETAndSET)
+               u18N.ON_OFF, "", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite)
          };
       }
       #endregion DRIVERINTERFACE
@@ -2465,7 +2466,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // lookup and divided by 1000 after. For example, a maximum of 0.5 is passed as the
             // default 500, and a stored value of 400 gives 0.4. When no stored value exists, the
             // existing maximum comes back unchanged.
-            mm.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTIL, m_variableConfig.UtilityGas), 1000 * mm.UtilityFlow) / 1000;
+            mm.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTILITY, m_variableConfig.UtilityGas), 1000 * mm.UtilityFlow) / 1000;
             mm.MakeupFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.MAKEUP, m_variableConfig.MakeupGas), 1000 * mm.MakeupFlow) / 1000;
             mm.FuelFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.FUEL, m_variableConfig.FuelGas), 1000 * mm.FuelFlow) / 1000;
          }
@@ -2517,7 +2518,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   mins.FuelFlow = Math.Max(mins.FuelFlow, row.MinFlow);
                   maxs.FuelFlow = Math.Min(maxs.FuelFlow, row.MaxFlow);
                   break;
-               case GCLists.DetectorFlows.UTIL:
+               case GCLists.DetectorFlows.UTILITY:
                   // Same narrowing as FUEL, written as an if block instead of continue. A row
                   // whose gas does not match leaves the utility limits unchanged.
                   if (m_variableConfig.UtilityGas == row.Gas)
@@ -2581,7 +2582,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                // The minimums get only their temperature limits, from
                // Get68xxDetectorTemperatureLimits.
                maxs.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(
-                                         IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTIL, m_variableConfig.UtilityGas),
+                                         IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTILITY, m_variableConfig.UtilityGas),
                                                            1000 * maxs.UtilityFlow) / 1000;
                maxs.MakeupFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(
                                          IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.MAKEUP, m_variableConfig.MakeupGas),

@@ -102,7 +102,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 || Method.Setpoints.Operation.PressurePulseOptions == null
                 || Method.Setpoints.Operation.PressurePulseOptions.PulseAuxPneumatics != OnOffState.ON)
             {
-                Pneumatics pfv0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure);
+                Pneumatics pfv0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure, 'P');
                 Pneumatics pfv_Inlet = GetPneumatics(0);
                 if (showDetails)
                 {
@@ -168,7 +168,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The starting guess for dF is the extra flow column 0 alone would take at pulse
                 // pressure. The first residual is the pulse pressure minus the current inlet
                 // pressure, taken at dF = 0.
-                double f0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure).Flow - pfv0.Flow;
+                double f0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure, 'P').Flow - pfv0.Flow;
 
                 Pneumatics pfv0_ = new Pneumatics();
                 Pneumatics pfv1_ = new Pneumatics();
@@ -1294,7 +1294,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // A capillary column's flow setpoint is recomputed from the inlet pressure
                     // setpoint. The flow is written only if the calculation is valid.
                     // DeliveredFlow and the column setpoint receive the same value.
-                    Pneumatics pfv = theGC.GCColumns.GetPneumatics(connectedColumn, 0, m_inletControl.Setpoints.Pressure.InitialValue);
+                    Pneumatics pfv = theGC.GCColumns.GetPneumatics(connectedColumn, 0, m_inletControl.Setpoints.Pressure.InitialValue, 'P');
                     if (pfv.Valid)
                         theGC.GCColumns.ColumnMethod[connectedColumn].Setpoints.Flow.InitialValue = DeliveredFlow = pfv.Flow;
                 }

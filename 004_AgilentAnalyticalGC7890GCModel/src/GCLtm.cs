@@ -448,7 +448,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// Ramp differences are skipped when only the soft configuration is compared.
 				if (!softConfigOnly)
 				{
-					list.AddRange(CompareTemperatureRamps(scope, m_method.LTM.Temperature, bLtm.m_method.LTM.Temperature, ignoreTimeoutDataEntry: true, allowTempAbove450C: false));
+					list.AddRange(CompareTemperatureRamps(scope, m_method.LTM.Temperature, bLtm.m_method.LTM.Temperature, true, false));
 				}
 			}
 			return list;

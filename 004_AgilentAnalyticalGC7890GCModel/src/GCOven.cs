@@ -745,25 +745,25 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                 "",                         //no current value
                                                 u18N.OVEN_TEMPERATURE,      //displayed name
                                                 u18N.degC,                  //assumes Celsius
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.EquilibrationTime.Setpoint",
                                                 0.0,                        //no current value
                                                 u18N.EQUIL_TIME,            //displayed name
                                                 u18N.minute,                //assumes minutes
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.T.Setpoint",
                                                 0.0,                        //no current value
                                                 u18N.TEMPERATURE,           //displayed name
                                                 u18N.degC,                  //assumes degC
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.T.State",
                                                 0.0,                        //no current value
                                                 u18N.ON_OFF,                //displayed name
                                                 "",                         //no units
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             return idList;
         }

@@ -313,7 +313,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                     connForFlowCalc = cfg.ActivePressure;
                     continue;
                 }
-                GC_ColumnInfo feeder = m_columns?.ColumnConfiguration?.FirstOrDefault(c => c != null && c.OutletConnection == connForFlowCalc);
+                PneumaticConnectionEnum outlet = connForFlowCalc;
+                GC_ColumnInfo feeder = m_columns?.ColumnConfiguration?.FirstOrDefault(c => c != null && c.OutletConnection == outlet);
                 if (feeder == null)
                     return null;
                 connForFlowCalc = feeder.InletConnection;

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Agilent.Analytical.GC7890.DataHelper;
 using Agilent.RapidControl.CommonTypes;
 using Agilent.RapidControl.DataInterfaces;
-using C2010 = Agilent.Analytical.GC7890.Utility.C2010;
 using thisGC = Agilent.Analytical.GC7890.GCModel.GasChromatograph;
 
 namespace Agilent.Analytical.GC7890.GCModel

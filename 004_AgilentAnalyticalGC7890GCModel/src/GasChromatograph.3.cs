@@ -301,14 +301,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 default:
                     break;
-                case MethodSupplement.OverlappedInjectionMode.Off:
+                case MethodSupplement.OverlappedInjectionMode.noOverlap:
                     IntuvoOverlapSettings.OverlapOnOff = OnOffState.OFF;
                     break;
-                case MethodSupplement.OverlappedInjectionMode.defaultData:
+                case MethodSupplement.OverlappedInjectionMode.immediateOverlap:
                     IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
                     IntuvoOverlapSettings.OverlapMode = OverlapModeEnum.AFTER_PREV_INJECTION;
                     break;
-                case MethodSupplement.OverlappedInjectionMode.on:
+                case MethodSupplement.OverlappedInjectionMode.delayedOverlap:
                     IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
                     double dmode = ContextualMethod.supplement.overlappedInjectionDelay;
                     IntuvoOverlapSettings.OverlapMode = (dmode >= 0) ? OverlapModeEnum.AFTER_END_OF_RUN : OverlapModeEnum.BEFORE_END_OF_RUN;
@@ -563,15 +563,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                     default:
                         break;
                     case OverlapModeEnum.AFTER_PREV_INJECTION:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.defaultData;
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.immediateOverlap;
                         ContextualMethod.supplement.overlappedInjectionDelay = 0;
                         break;
                     case OverlapModeEnum.AFTER_END_OF_RUN:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.delayedOverlap;
                         ContextualMethod.supplement.overlappedInjectionDelay = delay;
                         break;
                     case OverlapModeEnum.BEFORE_END_OF_RUN:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.delayedOverlap;
                         // A delay-before of zero can't be stored as -0, because that would read
                         // back as delay-after, so MinOverlapDelay is stored in its place.
                         if ( delay == 0 )
@@ -582,7 +582,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else
             {
-                ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.Off;
+                ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.noOverlap;
                 ContextualMethod.supplement.overlappedInjectionDelay = 0;
             }
         }

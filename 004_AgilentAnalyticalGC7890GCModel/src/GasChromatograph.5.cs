@@ -12,7 +12,6 @@ using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
-	using GCType = Identity.GCIdentityModelNumber;
 
 	public partial class GasChromatograph : GCComponent, IDisposable
 	{

@@ -805,15 +805,15 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		List<Driver.RCResourcePropValue> myRCResourcePropValuesList = new List<Driver.RCResourcePropValue>();
 		// These entries are the GC-level driver items. Each entry's access mode marks whether the
 		// driver may only get it or may also set it.
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("test_oh", "", "", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PostRun", 0.0, u18N.POSTRUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.RunLength", 0.0, u18N.RUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.OutletPressure", 0.0, u18N.ColumnOutletPressure, "uBar", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PressureUnits", 0.0, u18N.PRESSURE_UNITS, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropInt("gc.SignalPref", 0, "SignalPref", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("gc.FW", "", u18N.CR_FirmwareRev, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("ControllerVersion", "", u18N.ControllerVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("DriverVersion", "", u18N.DriverVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("test_oh", "", "", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PostRun", 0.0, u18N.POSTRUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.RunLength", 0.0, u18N.RUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.OutletPressure", 0.0, u18N.ColumnOutletPressure, "uBar", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PressureUnits", 0.0, u18N.PRESSURE_UNITS, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropInt("gc.SignalPref", 0, "SignalPref", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("gc.FW", "", u18N.CR_FirmwareRev, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("ControllerVersion", "", u18N.ControllerVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("DriverVersion", "", u18N.DriverVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
 
 		// Each child's items are appended after the GC's own, in m_parts order. A child returning
 		// null is skipped.

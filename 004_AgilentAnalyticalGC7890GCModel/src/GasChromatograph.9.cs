@@ -980,18 +980,18 @@ namespace Agilent.Analytical.GC7890.GCModel
             ramp.InitialValue = value;
         }
 
-        public static RampSpec MakeRampSegment(double next, double rate, double holdTime)
+        public static RampSpec MakeRampSegment(double valueTo, double rate, double hold)
         {
-            return new RampSpec() { Next = next, Rate = rate, HoldTime = holdTime };
+            return new RampSpec() { Next = valueTo, Rate = rate, HoldTime = hold };
         }
 
-        public static RampControl MakeRampControl(double inlValue, double inlHoldTime, OnOffState state, RampSpec[] ramps)
+        public static RampControl MakeRampControl(double initialValue, double initialTime, OnOffState state, params RampSpec[] ramps)
         {
             // The post-run value defaults to the initial value.
-            return MakeRampControl(inlValue, inlHoldTime, inlValue, state, ramps);
+            return MakeRampControl(initialValue, initialTime, initialValue, state, ramps);
         }
 
-        public static RampControl MakeRampControl(double inlValue, double inlHoldTime, double postValue, OnOffState state, RampSpec[] ramps)
+        public static RampControl MakeRampControl(double inlValue, double inlHoldTime, double postValue, OnOffState state, params RampSpec[] ramps)
         {
             var ret = new RampControl();
             SetRampControl(ret, inlValue, inlHoldTime, postValue, state, ramps);

@@ -116,7 +116,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 switch (TAuxs[x])
                 {
-                    case PositionID.None:
+                    case PositionID.NONE:
                         continue;
 
                     case PositionID.MultimodeInlet:

@@ -629,7 +629,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // object. If the assignment above shares the object, the ramp is already gone when
             // this runs. This inlet gets no ramp, so the merged method holds the highest ramp
             // value as one isothermal setpoint.
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
@@ -816,7 +816,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // highest value from the loaded temperature program becomes the only setpoint. Whether
             // the ramp can still be read here depends on whether the assignment above shares the
             // object.
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
 
         }
     }

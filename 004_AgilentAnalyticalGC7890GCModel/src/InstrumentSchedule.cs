@@ -212,7 +212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			return fullSchedule.OrderBy(r => r.Time).ToArray();
 		}
 
-		public static IEnumerable<PowerOptionDay> WSDLScheduleToUISchedule(InstrumentScheduleEntryType[] schedule, List<InstrumentScheduleEntryType> NonUISchedule)
+		public static IEnumerable<PowerOptionDay> WSDLScheduleToUISchedule(InstrumentScheduleEntryType[] schedule, List<InstrumentScheduleEntryType> NonUISchedule = null)
 		{
 			if (NonUISchedule != null)
 				NonUISchedule.Clear();

@@ -425,7 +425,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (loadedObj.configuration.GCConfiguration.Fixed.AuxHeater[i] != null
                             && loadedObj.configuration.GCConfiguration.Fixed.AuxHeater[i].ConfiguredForGC)
                         {
-                            if(loadedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSDTransferLine)
+                            if(loadedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE)
                             {
                                 resolvedObj.method.GC.MSD.TransferLine = loadedObj.method.GC.AuxThermalZone[i].Temperature;
                                 resolvedObj.method.GC.MSD.DeterminesReadiness = loadedObj.method.GC.AuxThermalZone[i].DeterminesReadiness;

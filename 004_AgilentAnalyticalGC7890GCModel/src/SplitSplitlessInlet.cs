@@ -300,7 +300,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The ramp is dropped, and the initial value becomes the highest temperature the
             // loaded ramp reaches, so the resolved setpoint is a single isothermal value.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The transfer line temperature is carried over only when both configurations use the

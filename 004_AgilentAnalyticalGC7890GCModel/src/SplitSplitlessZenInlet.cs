@@ -177,7 +177,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The ramp is flattened to its highest reached temperature, giving one isothermal
             // setpoint.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
         }
     }
 }

@@ -145,8 +145,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The TCD gas tree lists the Aux2 and Back flows for this detector's signal module.
             SignalSourceModuleID id = DetectorSignalModuleId(Id);
-            AddGasTree(tree, id, GCLists.DetectorFlows.Aux2);
-            AddGasTree(tree, id, GCLists.DetectorFlows.Back);
+            AddGasTree(tree, id, GCLists.DetectorFlows.UTILITY);
+            AddGasTree(tree, id, GCLists.DetectorFlows.MAKEUP);
         }
 
         /// <summary>Gets the default device metadata for device grading.

@@ -5,6 +5,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 	using Agilent.Analytical.UIShared;
 	using static Agilent.Analytical.UIShared.Units;
 	using WSC = Agilent.Analytical.WS7890.Client;
+	using Utility = Agilent.Analytical.GC7890.Utility;
 
 	public class XCDetector : GCDetector
 	{
