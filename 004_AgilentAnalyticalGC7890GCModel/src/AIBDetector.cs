@@ -59,7 +59,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return null;
             return new ParameterType[]
             {
-                ParameterType.ParameterOnOff("ELECTROMETER", m_method.Setpoints.Electronics, -1d, UnitsTypes.Undefined, null)
+                ParameterType.ParameterOnOff("ELECTROMETER", m_method.Setpoints.Electronics, -1d, UnitsTypes.None, null)
             };
         }
 

@@ -133,7 +133,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private static string ShowF(double rawF)
         {
-            return Units.RawToFormat(rawF, UnitsTypes.FlowOrTemp, true);
+            return Units.RawToFormat(rawF, UnitsTypes.Flow, true);
         }
         public static string ShowPneumatics(AqmPneumaticSetpoints pneum)
         {

@@ -723,7 +723,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (AlsTrayInfo.BCRHeating.Enable)
                 {
                     // If this is enabled ...
-                    parms.Add(new ParameterType("BCR_HEATER_TEMP", UnitsTypes.Temp, AlsTrayInfo.BCRHeating.Setpt));
+                    parms.Add(new ParameterType("BCR_HEATER_TEMP", UnitsTypes.Temperature, AlsTrayInfo.BCRHeating.Setpt));
                     parms.Add(new ParameterType("BCR_HEATER_TIME", u18N.minute, AlsTrayInfo.BCRHeating.Duration.ToString()));
                 }
             }
@@ -968,8 +968,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 list.Add(ParameterType.ParameterOnOff("TRAY_CHILLER_ENABLED", info.TrayChiller.Enable));
                 if (info.TrayChiller.Enable == OnOffState.ON)
                 {
-                    list.Add(new ParameterType("TRAY_CHLLER_TEMP", UnitsTypes.Temp, (double)info.TrayChiller.TargetTemp));
-                    list.Add(new ParameterType("TRAY_CHILLER_RANGE", UnitsTypes.Temp, (double)info.TrayChiller.ErrorBand));
+                    list.Add(new ParameterType("TRAY_CHLLER_TEMP", UnitsTypes.Temperature, (double)info.TrayChiller.TargetTemp));
+                    list.Add(new ParameterType("TRAY_CHILLER_RANGE", UnitsTypes.Temperature, (double)info.TrayChiller.ErrorBand));
                 }
             }
             else

@@ -838,15 +838,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_variableConfig.Type == PositionID.CRYO_FOCUS)
                 {
                     onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.ON : OnOffState.OFF;
-                    ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Minutes));
+                    ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Time));
                 }
 
                 onOffState = m_auxHMethod.CryoSetpoints.ColdTrapTempSpecified ? OnOffState.ON : OnOffState.OFF;
-                ret.Add(ParameterType.ParameterOnOff("CRYO_COLDTRAPTEMP", onOffState, m_auxHMethod.CryoSetpoints.ColdTrapTemp, UnitsTypes.Celsius));
+                ret.Add(ParameterType.ParameterOnOff("CRYO_COLDTRAPTEMP", onOffState, m_auxHMethod.CryoSetpoints.ColdTrapTemp, UnitsTypes.Temperature));
 
                 ret.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_auxHMethod.CryoSetpoints.QuickCool));
-                ret.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Celsius, m_auxHMethod.CryoSetpoints.UseTemp));
-                ret.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_auxHMethod.CryoSetpoints.TimeoutDetection, m_auxHMethod.CryoSetpoints.Timeout, UnitsTypes.Minutes));
+                ret.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, m_auxHMethod.CryoSetpoints.UseTemp));
+                ret.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_auxHMethod.CryoSetpoints.TimeoutDetection, m_auxHMethod.CryoSetpoints.Timeout, UnitsTypes.Time));
                 ret.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_auxHMethod.CryoSetpoints.FaultDetection));
             }
 

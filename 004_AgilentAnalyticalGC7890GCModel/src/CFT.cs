@@ -545,9 +545,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                         Units.RawToFormat(Po, UnitsTypes.Pressure, true));
                 forReturn.AppendLine(String.Format("{1} @ {2}{0}{3} x {4} x {5}{0}{6} {7}", Environment.NewLine,
                     GCLists.GasIds.Display(FlowEngine.UIWSGas(gas)),
-                    Units.RawToFormat(T, UnitsTypes.Temperature, true), Units.RawToFormat(L, UnitsTypes.Length, true),
-                    Units.RawToFormat(D, UnitsTypes.ColumnDiameter, true),
-                    Units.RawToFormat(th, UnitsTypes.ColumnDiameter, true),
+                    Units.RawToFormat(T, UnitsTypes.Temperature, true), Units.RawToFormat(L, UnitsTypes.LongLengths, true),
+                    Units.RawToFormat(D, UnitsTypes.ShortLengths, true),
+                    Units.RawToFormat(th, UnitsTypes.ShortLengths, true),
                     pout, u18N.OUT));
                 forReturn.AppendLine(Units.RawToFormat(Pi, UnitsTypes.Pressure, true));
                 forReturn.AppendLine(Units.RawToFormat(F, UnitsTypes.Flow, true));

@@ -64,7 +64,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				parms.AddRange(base.MoreDetectorParamsX());
 			}
 			parms.Add(Reporting.ParameterType.ParameterOnOff("ELECTROMETER"
-				, m_method.Setpoints.Electronics, -1, Agilent.Analytical.UIShared.UnitsTypes.Other));
+				, m_method.Setpoints.Electronics, -1, Agilent.Analytical.UIShared.UnitsTypes.None));
 
 			return parms.ToArray();
 		}

@@ -48,4 +48,43 @@ namespace Agilent.Analytical.GC7890.GCModel
         Installed,
         Offline
     }
+
+    /// <summary>Trace ids of diagnostics messages.</summary>
+    public enum DiagnosticsIDs
+    {
+        Nonspecific_Diagnostics = 0
+    }
+
+    /// <summary>Inlet positions.</summary>
+    public enum InletPositionsEnum
+    {
+        FrontInlet = 0,
+        BackInlet = 1
+    }
+
+    /// <summary>Inlet valve codes reported by the inlet driver item; codes 0 to 3 are the other inlet types.</summary>
+    public enum OptoValveType
+    {
+        Volatiles = 4,
+        None = 5
+    }
+
+    /// <summary>Bits of a device's type flags (PoP_DeviceInfo.TypeFlags).</summary>
+    [System.Flags]
+    public enum EPCTypeFlags : uint
+    {
+        /// <summary>EPX pneumatics module.</summary>
+        EPX = 0x2,
+        /// <summary>ECD that is not a micro-ECD.</summary>
+        F_ECD_MICRO = 0x4,
+        /// <summary>Detector signal with two amplifiers.</summary>
+        DualAmplifier = 0x8
+    }
+
+    /// <summary>Fixed limits of older models.</summary>
+    public static class Utilities
+    {
+        /// <summary>Highest detector temperature of a 6890, degrees C.</summary>
+        public const double MaximumGCTemp6890 = 375;
+    }
 }

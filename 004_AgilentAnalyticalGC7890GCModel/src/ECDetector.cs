@@ -15,6 +15,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 	/// </summary>
 	public class ECDetector:GCDetector
 	{
+		/// <summary>Detector tail limits of the ECD metadata, degrees C.</summary>
+		private const double StartOfTemperatureRamp = 0, MaximumTemperatureRamp = 400;
+
 		/// <summary>Initializes a new instance of the <see cref="ECDetector"/> class.</summary>
 		/// <param name="id">The id.</param>
 		/// <param name="fixedConfig">The fixed configuration.</param>
@@ -89,7 +92,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if(!IsEPX)
 			{
 				if(!IsMicro)
-				{ parameters.Add(ParameterType.ParameterOnOff(@"ANODE_FLOW",m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow,UnitsTypes.Flowrate)); }
+				{ parameters.Add(ParameterType.ParameterOnOff(@"ANODE_FLOW",m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow,UnitsTypes.Flow)); }
 
 				// Makeup flow and carrier flow correction are reported only when the GC is not
 				// EPX; ListAccumulate is used for the correction so that a null or empty result
@@ -142,7 +145,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			ListAccumulate(entries,AuditTrailEntryType.CompareOnOffSetpoints(NameX() + @" " + u18N.ANODE_FLOW
 				               ,m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow
 				               ,o.m_method.Setpoints.Utility,o.m_method.Setpoints.UtilityFlow
-				               ,UnitsTypes.Flowrate
+				               ,UnitsTypes.Flow
 				               )
 			              );
 			return entries;
@@ -202,7 +205,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <value>
 		///   <c>true</c> if this instance is micro; otherwise, <c>false</c>.
 		/// </value>
-		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPC_DeviceFlags.F_ECD_MICRO ) == 0);
+		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPCTypeFlags.F_ECD_MICRO ) == 0);
 
 		/// <summary>
 		/// Gets the name of the type of the detector.

@@ -180,7 +180,7 @@ namespace Agilent.Analytical.GC7890.GCModel {
 		/// in the report.
 		/// </summary>
 		private string ShowP(double rawAbsP) { return Units.RawToFormat(rawAbsP - FlowEngine.PNTP, UnitsTypes.Pressure, true); }
-		private string ShowF(double rawF) { return Units.RawToFormat(rawF, UnitsTypes.FlowRate, true); }
+		private string ShowF(double rawF) { return Units.RawToFormat(rawF, UnitsTypes.Flow, true); }
 		private string ShowPneumatics(AqmPneumaticSetpoints pneum, AqmPneumaticCalculationType calc) {
 			string report = string.Format("{16}\r\n" +
 				"Gage P: In = {1}; EPC = {2}; D1 = {3}; D2 = {4}\r\n" +

@@ -3,7 +3,6 @@ namespace Agilent.Analytical.GC7890.GCModel
 	using System.Collections.Generic;
 	using Agilent.Analytical.WS7890.Client;
 	using Section = GCModel.Reporting.SectionType;
-	using static UI.ControllerIO;
 	using static GasChromatograph;
 	using Agilent.Analytical.UIShared;
 	using Agilent.Analytical.GC7890.GCModel.AuditTrail;

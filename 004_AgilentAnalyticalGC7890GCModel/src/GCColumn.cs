@@ -1836,7 +1836,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                      u18N.ColumnOutletPressure,
                                                      theGC.OutletPressure,
                                                      otherGC.theGC.OutletPressure,
-                                                     UnitsTypes.kPa));
+                                                     UnitsTypes.Pressure));
             return result;
         }
 
@@ -1849,7 +1849,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             SectionType c = new SectionType { ID = "COLUMN", Name = u18N.COLUMN };
 
             if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
-                c.Parameter = new[]{new ParameterType("ColumnOutletPressure", UnitsTypes.kPa,theGC.OutletPressure)};
+                c.Parameter = new[]{new ParameterType("ColumnOutletPressure", UnitsTypes.Pressure,theGC.OutletPressure)};
 
             List<SectionType> containedSections = new List<SectionType>();
             // Pneumatics are fixed once before the loop, so each column report does not redo this.
@@ -1931,7 +1931,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.INITIAL,
                                                                thisConditions.Temperature,
                                                                otherConditions.Temperature,
-                                                               UnitsTypes.degC));
+                                                               UnitsTypes.Temperature));
                             
                             // Under ramped comparison only the controlled quantity is compared
                             // here: pressure for pressure modes, flow for flow modes. Both are
@@ -1942,7 +1942,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.PRESSURE,
                                                                thisConditions.Pin,
                                                                otherConditions.Pin,
-                                                               UnitsTypes.kPa));
+                                                               UnitsTypes.Pressure));
                             }
                             if (!oven_programmed || thisMode != otherMode || !Utility.IsFlowControl(thisMode))
                             {
@@ -1950,19 +1950,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.FLOW,
                                                                thisConditions.Flow,
                                                                otherConditions.Flow,
-                                                               UnitsTypes.mLMin_STP));
+                                                               UnitsTypes.Flow));
                             }
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.VELOCITY,
                                                                thisConditions.Velocity,
                                                                otherConditions.Velocity,
-                                                               UnitsTypes.cms));
+                                                               UnitsTypes.Velocity));
                             // Holdup is skipped when both velocities are zero, since holdup would
                             // be infinite.
                             if(!thisConditions.Velocity.ApproximatelyEqual(0) || !otherConditions.Velocity.ApproximatelyEqual(0))
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.HOLDUPTIME,
                                                                thisConditions.Holdup,
                                                                otherConditions.Holdup,
-                                                               UnitsTypes.s));
+                                                               UnitsTypes.Time));
 
                             // For certain AQM bus types the overall holdup time is reported per column.
                             double thisOverallTime = thisConditions.Holdup;
@@ -1986,7 +1986,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg,thisOverallTime,otherOverallTime,UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg,thisOverallTime,otherOverallTime,UnitsTypes.Time));
                             }
                             else if (thisConditions.time > 0.0)
                             {
@@ -1994,7 +1994,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.time, otherConditions.Holdup, UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.time, otherConditions.Holdup, UnitsTypes.Time));
                             }
                             else if (otherConditions.time > 0.0)
                             {
@@ -2002,7 +2002,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.Holdup, otherConditions.time, UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.Holdup, otherConditions.time, UnitsTypes.Time));
                             }
                         }
                     }
@@ -2069,13 +2069,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     var goat = GetPneumatics(columnNumber, 0, 0, '*',true);
                     if(goat.Valid)
                     {
-                        myParameters.Add(new ParameterType("INITIAL",UIShared.UnitsTypes.degC, goat.Temperature));
-                        myParameters.Add(new ParameterType("PRESSURE", UIShared. UnitsTypes.kPa, goat.Pin));
-                        myParameters.Add(new ParameterType("FLOW", UIShared.UnitsTypes.mLMin_STP, goat.Flow));
-                        myParameters.Add(new ParameterType("VELOCITY", UIShared.UnitsTypes.cms, goat.Velocity));
-                        myParameters.Add(new ParameterType("HOLDUPTIME", UIShared. UnitsTypes.s, goat.Holdup));
+                        myParameters.Add(new ParameterType("INITIAL",UIShared.UnitsTypes.Temperature, goat.Temperature));
+                        myParameters.Add(new ParameterType("PRESSURE", UIShared. UnitsTypes.Pressure, goat.Pin));
+                        myParameters.Add(new ParameterType("FLOW", UIShared.UnitsTypes.Flow, goat.Flow));
+                        myParameters.Add(new ParameterType("VELOCITY", UIShared.UnitsTypes.Velocity, goat.Velocity));
+                        myParameters.Add(new ParameterType("HOLDUPTIME", UIShared. UnitsTypes.Time, goat.Holdup));
                         if (goat.time > 0.0)
-                            myParameters.Add(new ParameterType("HOLDUPTIME_OVERALL", UIShared.UnitsTypes.s, goat.time));
+                            myParameters.Add(new ParameterType("HOLDUPTIME_OVERALL", UIShared.UnitsTypes.Time, goat.time));
                     }
 
                 }
@@ -2140,7 +2140,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 sb.AppendFormat("{0}: {1}", u18N.OUT, gc.ConnectionName(info.OutletConnection));
                 if (info.OutletConnection == PneumaticConnectionEnum.NONE)
-                    sb.AppendFormat(" (@ {0})", Units.RawToFormat(gc.OutletPressure, UnitsTypes.kPa, true, null));
+                    sb.AppendFormat(" (@ {0})", Units.RawToFormat(gc.OutletPressure, UnitsTypes.Pressure, true, null));
                 else
                 {
                     DeviceTypeID type = gc.DetectorTypeId(info.OutletConnection);
@@ -2217,7 +2217,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsDefinedColumnCapillary(gc_ColumnInfo))
             {
                 t.Name = u18N.DIMENSIONS;
-                string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.cm), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.mcm), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.mcm));
+                string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.LongLengths), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.ShortLengths), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
                 cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.Off && gc_ColumnInfo.CalibrationMode != CalibrationModeID.Unknown) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
                 t.Value = cd;
                 P.Add(t);
@@ -2296,20 +2296,20 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!IsDefinedColumnCapillary(a) && IsDefinedColumnCapillary(b))
             {
                 string thisType =  u18N.PACKED;
-                string otherType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", b.NominalLength.RawToFormat(UnitsTypes.cm), b.NominalDiameter.RawToFormat(UnitsTypes.mcm), b.FilmThickness.RawToFormat(UnitsTypes.mcm)).ToString();
+                string otherType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", b.NominalLength.RawToFormat(UnitsTypes.LongLengths), b.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths), b.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)).ToString();
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.TYPE, thisType, otherType, StringComparison.CurrentCulture));
             }
             else if (IsDefinedColumnCapillary(a) && !IsDefinedColumnCapillary(b))
             {  
                 string otherType =  u18N.PACKED;
-                string thisType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", a.NominalLength.RawToFormat(UnitsTypes.cm), a.NominalDiameter.RawToFormat(UnitsTypes.mcm), a.FilmThickness.RawToFormat(UnitsTypes.mcm)).ToString();
+                string thisType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", a.NominalLength.RawToFormat(UnitsTypes.LongLengths), a.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths), a.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)).ToString();
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.TYPE, thisType, otherType, StringComparison.CurrentCulture));
             }
             else if (IsDefinedColumnCapillary(a) && IsDefinedColumnCapillary(b))
             {
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.LENGTH, a.NominalLength, b.NominalLength, UnitsTypes.cm));
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.DIAMETER, a.NominalDiameter, b.NominalDiameter, UnitsTypes.mcm));
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.FILM_THICKNESS, a.FilmThickness, b.FilmThickness, UnitsTypes.mcm));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.LENGTH, a.NominalLength, b.NominalLength, UnitsTypes.LongLengths));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.DIAMETER, a.NominalDiameter, b.NominalDiameter, UnitsTypes.ShortLengths));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.FILM_THICKNESS, a.FilmThickness, b.FilmThickness, UnitsTypes.ShortLengths));
                 if (CalibHasChanged(a, b)) { 
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.CALIBRATED, CalibrationInfo(a), CalibrationInfo(b), StringComparison.CurrentCulture)); 
                 }
@@ -2444,9 +2444,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return u18N.AgBFR;
             if (IsDefinedColumnCapillary(info))
                 return string.Format("{0} x {1} x {2}",
-                                 info.NominalLength.RawToFormat(UnitsTypes.cm),
-                                 info.NominalDiameter.RawToFormat(UnitsTypes.mcm),
-                                 info.FilmThickness.RawToFormat(UnitsTypes.mcm));
+                                 info.NominalLength.RawToFormat(UnitsTypes.LongLengths),
+                                 info.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths),
+                                 info.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
             else
                 return u18N.PACKED;
         }
@@ -2505,9 +2505,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return string.Empty;
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0}{1}", MinTemp(info).RawToFormat(UnitsTypes.degC), u18N.EMDASH);
-            sb.Append(MaxTemp(info).RawToFormat(UnitsTypes.degC));
-            sb.AppendFormat(" ({0})", ProgMaxTemp(info).RawToFormat(UnitsTypes.degC));
+            sb.AppendFormat("{0}{1}", MinTemp(info).RawToFormat(UnitsTypes.Temperature), u18N.EMDASH);
+            sb.Append(MaxTemp(info).RawToFormat(UnitsTypes.Temperature));
+            sb.AppendFormat(" ({0})", ProgMaxTemp(info).RawToFormat(UnitsTypes.Temperature));
             return sb.ToString();
         }
 
@@ -2568,8 +2568,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             return string.Format("{1} x {2}{0}{3}{0}{4}",
                                  Environment.NewLine,
-                                 length.RawToFormat(UnitsTypes.cm),
-                                 diameter.RawToFormat(UnitsTypes.mcm),
+                                 length.RawToFormat(UnitsTypes.LongLengths),
+                                 diameter.RawToFormat(UnitsTypes.ShortLengths),
                                  info.CalibrationDateTime.ToLocalTime().ToLongDateString(),
                                  GCLists.CalibIDs.Display(info.CalibrationMode));
         }
@@ -3085,7 +3085,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             string errors = string.Empty;
                             if (!IsColumnLengthValid(columnMeth, MIN_SEGMENT_LENGTH, out errors))
                             {
-                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.cm)));
+                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.LongLengths)));
                                 colDiff += GasChromatograph.CantChange;
                             }
                         }
@@ -3104,8 +3104,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Nominal Length not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.NOMINAL + " " + u18N.LENGTH,
-                                        columnMeth.NominalLength.RawToFormat(UnitsTypes.cm),
-                                        columnGC.NominalLength.RawToFormat(UnitsTypes.cm)));
+                                        columnMeth.NominalLength.RawToFormat(UnitsTypes.LongLengths),
+                                        columnGC.NominalLength.RawToFormat(UnitsTypes.LongLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3115,8 +3115,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Nominal Diameter not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.NOMINAL + " " + u18N.DIAMETER,
-                                        columnMeth.NominalDiameter.RawToFormat(UnitsTypes.mcm),
-                                        columnGC.NominalDiameter.RawToFormat(UnitsTypes.mcm)));
+                                        columnMeth.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths),
+                                        columnGC.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3126,8 +3126,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Film Thickness not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.FILM_THICKNESS,
-                                        columnMeth.FilmThickness.RawToFormat(UnitsTypes.mcm),
-                                        columnGC.FilmThickness.RawToFormat(UnitsTypes.mcm)));
+                                        columnMeth.FilmThickness.RawToFormat(UnitsTypes.ShortLengths),
+                                        columnGC.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3206,7 +3206,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     if (!QPInfo.ApproximatelyEqual(mtMeth, mtGC))
                                     {
                                         colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS, u18N.MaxTempOverride,
-                                                            mtMeth.RawToFormat(UnitsTypes.degC), mtGC.RawToFormat(UnitsTypes.degC)));
+                                                            mtMeth.RawToFormat(UnitsTypes.Temperature), mtGC.RawToFormat(UnitsTypes.Temperature)));
                                         if (!ignoreParamDiffs)
                                             ++colDiff;
                                         }
@@ -3239,7 +3239,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             string errors = string.Empty;
                             if (!IsColumnLengthValid(columnMeth, MIN_SEGMENT_LENGTH, out errors))
                             {
-                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.cm)));
+                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.LongLengths)));
                                 colDiff += GasChromatograph.CantChange;
                             }
                         }
@@ -3419,13 +3419,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     strCalib = u18N.UNCALIBRATED;
                     break;
                 case CalibrationModeID.ComputeLength:
-                    strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.cm);
+                    strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths);
                     break;
                 case CalibrationModeID.ComputeDiameter:
-                    strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.mcm);
+                    strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
                 case CalibrationModeID.ComputeLengthAndDiameter:
-                    strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.cm) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.mcm);
+                    strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
             }
 

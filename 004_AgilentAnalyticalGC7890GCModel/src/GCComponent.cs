@@ -806,11 +806,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // falls back to the mode's display name.
             if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
             {
-                sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
+                sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             }
             else if(mode != ColumnFlowModeEnum.Constant_Pressure)
             {
-                sRet = fmtRampEx( u18N.PRESSURE, ramp, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min );
+                sRet = fmtRampEx( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             }
 
             if(!string.IsNullOrEmpty( sRet ))
@@ -833,7 +833,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         //WINCAC Translation Manager Exception 
         public string fmtTemperatureRamp( string label, RampControl ramp )
         {
-            return fmtRampEx( label, ramp, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min );
+            return fmtRampEx( label, ramp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time );
         } // fmtTemperatureRamp
         #endregion fmtTemperatureRamp
         #endregion localization metacode calls
@@ -848,10 +848,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             FmtPneumaticsRampX( ColumnFlowModeEnum mode, RampControl ramp )
         {
             if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
-                return FmtRampX( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
+                return FmtRampX( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             // Constant pressure has no program to report, so it yields an empty list.
             if(mode != ColumnFlowModeEnum.Constant_Pressure)
-                return FmtRampX( u18N.PRESSURE, ramp, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min );
+                return FmtRampX( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             return new ParameterType[] { };
         } // fmtPneumaticRamp
         #endregion fmtPneumaticRamp
@@ -901,9 +901,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // post-run on or off on one side still shows up.
                 bool auditPostRunValue = ( ( m_theGC.PostRunTime > 0 ) || ( m_theGC.OtherGC.PostRunTime > 0 ) );
                 if(Agilent.Analytical.GC7890.Utility.IsFlowControl( aMode ))
-                    retval.AddRange( CompareRamps(label + " " + u18N.FLOW, a, b, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
+                    retval.AddRange( CompareRamps(label + " " + u18N.FLOW, a, b, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time, auditPostRunValue, false, noInitial) );
                 else
-                    retval.AddRange( CompareRamps(label + " " + u18N.PRESSURE, a, b, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
+                    retval.AddRange( CompareRamps(label + " " + u18N.PRESSURE, a, b, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time, auditPostRunValue, false, noInitial) );
             }
 
             return retval;
@@ -917,7 +917,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                                          RampControl b,
                                                                          bool bAuditPostRun = true, bool isOven = false )
         {
-            return CompareRamps( label, a, b, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min, bAuditPostRun, isOven, /* noInitial = */ false );
+            return CompareRamps( label, a, b, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time, bAuditPostRun, isOven, /* noInitial = */ false );
         }
         #endregion CompareTemperatureRamps
 
@@ -926,7 +926,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public ParameterType[] FmtTemperatureRampX( string label,
                                                     RampControl ramp )
         {
-            return FmtRampX( label, ramp, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min );
+            return FmtRampX( label, ramp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time );
         } ////fmtTemperatureRamp
         #endregion FmtTemperatureRampX
 

@@ -778,12 +778,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             (NameX() + " " + u18N.H2_FLOW),
             m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
             o.m_method.Setpoints.Fuel, o.m_method.Setpoints.FuelFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          lst.ListAccumulate(AuditTrailEntryType.CompareOnOffSetpoints(
             (NameX() + " " + u18N.AIR_FLOW),
             m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow,
             o.m_method.Setpoints.Utility, o.m_method.Setpoints.UtilityFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          lst.AddRange(CompareMakeupFlow(o));
          lst.AddRange(CompareCarrierFlowCorrection(o));
          return lst;
@@ -1051,19 +1051,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                string h2l = string.IsNullOrEmpty(h2Label) ? null : string.Format(u18N.CPF_GAS_FLOW_COMBINED, h2Label);
                lst.Add(ParameterType.ParameterOnOff("H2_FLOW_COMBINED", m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
-                                                      UnitsTypes.FLOW, h2l));
+                                                      UnitsTypes.Flow, h2l));
             }
             else
             {
                string h2l = string.IsNullOrEmpty(h2Label) ? null : string.Format(u18N.CPF_GAS_FLOW, h2Label);
                lst.Add(ParameterType.ParameterOnOff("H2_FLOW", m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
-                                                      UnitsTypes.FLOW, h2l));
+                                                      UnitsTypes.Flow, h2l));
             }
 
             string airLabel = (HasChannelPartnerLabels && FixedConfiguration?.CPNames != null
                             && FixedConfiguration.CPNames.Length > (int)GCDetector.gasIndex.UTILITY) ? FixedConfiguration.CPNames[(int)GCDetector.gasIndex.UTILITY] : null;
             string airlabel = string.IsNullOrEmpty(airLabel) ? null : string.Format(u18N.CPF_GAS_FLOW, airLabel);
-            lst.Add(ParameterType.ParameterOnOff("AIR_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, UnitsTypes.FLOW, airlabel));
+            lst.Add(ParameterType.ParameterOnOff("AIR_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, UnitsTypes.Flow, airlabel));
             lst.AddRange(ReportMakeupFlowX());
             lst.ListAccumulate(ReportCarrierFlowCorrection());
          }
@@ -1160,12 +1160,12 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (this.m_method.Setpoints.ConstantTotalFlow)
          {
             lst.Add(ParameterType.ParameterOnOff("MAKEUP_FLOW_COMBINED",
-               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.FLOW));
+               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.Flow));
          }
          else
          {
             lst.Add(ParameterType.ParameterOnOff("MAKEUP_FLOW",
-               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.FLOW));
+               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.Flow));
          }
          return lst.ToArray();
       }
@@ -1202,7 +1202,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             this.NameX() + " " + u18N.MAKEUP_FLOW,
             m_method.Setpoints.Makeup, m_method.Setpoints.MakeupFlow,
             o.m_method.Setpoints.Makeup, o.m_method.Setpoints.MakeupFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          return lst;
       }
 
@@ -1315,11 +1315,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // heater
             if (this.HasHeater == true)
             {
-               parameters.Add(ParameterType.ParameterOnOff("HEATER1", this.m_method.Setpoints.Heater, this.m_method.Setpoints.Temperature, UnitsTypes.TEMP, this.Zone1HeaterDescription));
+               parameters.Add(ParameterType.ParameterOnOff("HEATER1", this.m_method.Setpoints.Heater, this.m_method.Setpoints.Temperature, UnitsTypes.Temperature, this.Zone1HeaterDescription));
                // Only an FPD Plus reports a second heater zone.
                if ((this is FPDetector) && ((FPDetector)this).IsPlus == true)
                {
-                  parameters.Add(new ParameterType("HEATER2", UnitsTypes.TEMP, this.m_method.Setpoints.Temperature2, this.Zone2HeaterDescription));
+                  parameters.Add(new ParameterType("HEATER2", UnitsTypes.Temperature, this.m_method.Setpoints.Temperature2, this.Zone2HeaterDescription));
                }
             }
 
@@ -1418,7 +1418,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      lst.ListAccumulate(AuditTrailEntryType.CompareOnOffSetpoints(
                             NameX() + " " + u18N.HEATER,
                             m_method.Setpoints.Heater, m_method.Setpoints.Temperature,
-                            o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.TEMP));
+                            o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.Temperature));
                      if (this is FPDetector)
                      {
                         FPDetector fpd = this as FPDetector;
@@ -1426,7 +1426,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                            lst.ListAccumulate(AuditTrailEntryType.CompareDoubleSetpoints(
                                           NameX() + " " + fpd.Zone2HeaterDescription,
-                                          m_method.Setpoints.Temperature2, o.m_method.Setpoints.Temperature2, UnitsTypes.TEMP));
+                                          m_method.Setpoints.Temperature2, o.m_method.Setpoints.Temperature2, UnitsTypes.Temperature));
                         }
                      }
                   }
@@ -1444,7 +1444,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      // The added-heater text uses the new method's heater values. The FPD zone 2
                      // temperature comes from this method's setpoints.
                      ParameterType pt = ParameterType.ParameterOnOff((u18N.HEATER),
-                        o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.TEMP, null);
+                        o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.Temperature, null);
                      lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                         String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                           NameX() + " " + u18N.HEATER, pt.Value + pt.Unit)));
@@ -1454,7 +1454,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (fpd.IsPlus)
                         {
                            string temp2 = Agilent.Analytical.UIShared.Units.RawToFormat(
-                                                                  m_method.Setpoints.Temperature2, UnitsTypes.TEMP);
+                                                                  m_method.Setpoints.Temperature2, UnitsTypes.Temperature);
                            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                            String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                                          NameX() + " " + fpd.Zone2HeaterDescription, temp2)));

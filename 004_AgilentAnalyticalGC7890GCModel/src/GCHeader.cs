@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 
-using my = Agilent.Analytical.GC7890.GCModel.Properties.Resources;
 using ws = Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;

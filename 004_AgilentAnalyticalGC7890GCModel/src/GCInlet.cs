@@ -476,17 +476,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                             break;
                         case DeviceTypeID.INLCOC:
                             if (m_inletControl.Setpoints.COCTrackOven) // track oven mode hides the others
-                                t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, -1, UnitsTypes.NONE));
+                                t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, -1, UnitsTypes.None));
                             break;
                         default:
-                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.TEMPERATURE));
+                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
                             break;
                     }
                 }
                 if (!base.m_theGC.IsEPX)
                 {
                     name = "PRESSURE";
-                    t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.PRESSURE));
+                    t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
                     // Full-vaporization modes do not report total flow.
                     if (m_inletControl.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLIT_FULL_VAPORIZATION
                     && m_inletControl.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLITLESS_FULL_VAPORIZATION)
@@ -494,13 +494,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         name = "TOTAL_FLOW";
                         if (m_type != DeviceTypeID.INLCOC // totalFlow not used in COC
                             && !SuppressTotalFlow())
-                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.FLOW));
+                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
                     }
                     name = "SEPTUM_PURGE_FLOW";
                     if (m_type != DeviceTypeID.INLPCM // septum purge not used in PCM
                         && !SuppressSeptumPurge())
                     {
-                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.FLOW));
+                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
                         if (InletPurgeIsSwitchable())
                         {
                             t.Add(new ParameterType("SEPTUM_PURGE_MODE", null, m_inletControl.Setpoints.SeptumPurgeSwitching ? u18N.SWITCHED : u18N.STANDARD, null));
@@ -509,7 +509,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (m_inletControl.Setpoints.PreRunFlowTest != null)
                     {
                         name = "INLET_LEAK_TEST";
-                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff, -1, UnitsTypes.None));
                         // The leak-test failure action is reported only when the data system is
                         // not handling recoverable errors and the test is on.
                         bool validRecoveryX = Utility.UseDataSystemRecoverableErrors();
@@ -553,21 +553,21 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.HEATER),
                     m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue,
-                    other.m_inletControl.Setpoints.Temperature.State, other.m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.TEMPERATURE));
+                    other.m_inletControl.Setpoints.Temperature.State, other.m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
             }
             GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.PRESSURE),
                                           m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue,
-                                          other.m_inletControl.Setpoints.Pressure.State, other.m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.PRESSURE));
+                                          other.m_inletControl.Setpoints.Pressure.State, other.m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
             if (m_type != DeviceTypeID.INLCOC // totalFlow not used in COC
             && !SuppressTotalFlow())
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.TOTAL_FLOW),
                                               m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow,
-                                              other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.FLOW));
+                                              other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
             if (m_type != DeviceTypeID.INLPCM // septum purge not used in PCM
             && !SuppressSeptumPurge())
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SEPTUM_PURGE_FLOW),
                                               m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow,
-                                              other.m_inletControl.Setpoints.SeptumPurgeState, other.m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.FLOW));
+                                              other.m_inletControl.Setpoints.SeptumPurgeState, other.m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
             // check the setting for switching septum purge
             if (InletPurgeIsSwitchable() && other.InletPurgeIsSwitchable())
             {
@@ -588,7 +588,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             OnOffState otherTest = other.m_inletControl.Setpoints.PreRunFlowTest == null ? OnOffState.OFF : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff;
             if (myTest != otherTest)
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.INLET_LEAK_TEST),
-                                                          myTest, -1, otherTest, -1, UnitsTypes.NONE));
+                                                          myTest, -1, otherTest, -1, UnitsTypes.None));
             bool validRecoveryX = Utility.UseDataSystemRecoverableErrors();
             if (!validRecoveryX)
             {
@@ -620,12 +620,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             // does not appear as a difference.
             if (m_inletControl.Setpoints.GasSaver.State == OnOffState.ON)
                 return ParameterType.ParameterOnOff_Sep_P2("GAS_SAVER", m_inletControl.Setpoints.GasSaver.State,
-                    m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.FLOW, u18N.AFTER,
-                    m_inletControl.Setpoints.GasSaver.Time, UnitsTypes.TIME);
+                    m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.Flow, u18N.AFTER,
+                    m_inletControl.Setpoints.GasSaver.Time, UnitsTypes.Time);
 
             // suppress the time value if the GS is turned off
             return ParameterType.ParameterOnOff("GAS_SAVER", m_inletControl.Setpoints.GasSaver.State,
-                m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.FLOW);
+                m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.Flow);
         }
 
         //*****************************************************
@@ -695,8 +695,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (CheckForCapillaryColumn())
                 {
                     t.Add(new ParameterType("SPLIT_RATIO", ":1",
-                        Units.RawToFormat(m_inletControl.Setpoints.Operation.SplitRatio, UnitsTypes.RATIO)));
-                    t.Add(new ParameterType("SPLIT_FLOW", UnitsTypes.FLOW, GetSplitFlow()));
+                        Units.RawToFormat(m_inletControl.Setpoints.Operation.SplitRatio, UnitsTypes.Dimensionless)));
+                    t.Add(new ParameterType("SPLIT_FLOW", UnitsTypes.Flow, GetSplitFlow()));
                 }
             }
             // Pressure Pulse
@@ -704,7 +704,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 || m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.SPLITLESS_PULSE)
             {
                 t.Add(new ParameterType("INJ_PULSE_PRESSURE", m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME));
+                    UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time));
                 if (DoesAdvancedPulse())
                 {
                     AdvancedPressurePulseOptions pulseOptions;
@@ -718,9 +718,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     }
 
                     if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.SPLIT_PULSE)
-                        t.Add(ParameterType.ParameterOnOff("PULSEP_FlowIncrease", pulseOptions.ForwardPressurePulse, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("PULSEP_FlowIncrease", pulseOptions.ForwardPressurePulse, -1, UnitsTypes.None));
                     if (AuxInFlowPath())
-                        t.Add(ParameterType.ParameterOnOff("PULSEP_AllSources", pulseOptions.PulseAuxPneumatics, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("PULSEP_AllSources", pulseOptions.PulseAuxPneumatics, -1, UnitsTypes.None));
                 }
             }
             // Splitless modes have a purge flow
@@ -731,7 +731,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // EPX modules report no purge flow.
                 if (!base.m_theGC.IsEPX)
                     t.Add(new ParameterType("PURGE_FLOW_SPLIT_VENT", m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME));
+                        UnitsTypes.Flow, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time));
             }
             return t;
         }
@@ -746,7 +746,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_RATIO),
                     m_inletControl.Setpoints.Operation.SplitRatio, other.m_inletControl.Setpoints.Operation.SplitRatio, ":1"));
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_FLOW),
-                    GetSplitFlow(), other.GetSplitFlow(), UnitsTypes.FLOW));
+                    GetSplitFlow(), other.GetSplitFlow(), UnitsTypes.Flow));
             }
             if (IsSplitMode() && !other.IsSplitMode())
             {
@@ -760,7 +760,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The ratio added here is the raw ToString value, while the report formats it as a
                 // ratio.
                 var splitRatio = new ParameterType("SPLIT_RATIO", ":1", other.m_inletControl.Setpoints.Operation.SplitRatio.ToString());
-                var splitFlow = new ParameterType("SPLIT_FLOW", UnitsTypes.FLOW, other.GetSplitFlow());
+                var splitFlow = new ParameterType("SPLIT_FLOW", UnitsTypes.Flow, other.GetSplitFlow());
                 list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), splitRatio.Name), splitRatio.Value + splitRatio.Unit)));
                 list.Add(new AuditTrailEntryType(OperationEnum.Added,
@@ -770,9 +770,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsPulsedMode() && other.IsPulsedMode())
             {
                 var myPulse = new ParameterType("INJ_PULSE_PRESSURE", m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
+                    UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
                 var otherPulse = new ParameterType("INJ_PULSE_PRESSURE", other.m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
+                    UnitsTypes.Pressure, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareStringSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE),
                                                     myPulse.Value + myPulse.Unit, otherPulse.Value + otherPulse.Unit, StringComparison.CurrentCulture));
             }
@@ -785,7 +785,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!IsPulsedMode() && other.IsPulsedMode())
             {
                 var otherPulse = new ParameterType("INJ_PULSE_PRESSURE", other.m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
+                    UnitsTypes.Pressure, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
                 list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE), otherPulse.Value + otherPulse.Unit)));
@@ -793,9 +793,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsSplitlessMode() && other.IsSplitlessMode())
             {
                 var myVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
+                        UnitsTypes.Flow, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
                 var otherVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", other.m_inletControl.Setpoints.Operation.PurgeFlow,
-                    UnitsTypes.FLOW, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
+                    UnitsTypes.Flow, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareStringSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT),
                                                     myVent.Value + myVent.Unit, otherVent.Value + otherVent.Unit, StringComparison.CurrentCulture));
             }
@@ -808,7 +808,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!IsSplitlessMode() && other.IsSplitlessMode())
             {
                 var otherVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", other.m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
+                        UnitsTypes.Flow, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
                 list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT), otherVent.Value + otherVent.Unit)));
@@ -834,12 +834,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                     var parms = new List<ParameterType>();
                     if (CryoHasFastCooldown)
                     {
-                        parms.Add(ParameterType.ParameterOnOff("CryoFastCooldown", other.m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.NONE));
+                        parms.Add(ParameterType.ParameterOnOff("CryoFastCooldown", other.m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.None));
                     }
-                    parms.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.TEMPERATURE, other.m_inletControl.Setpoints.Cryo.UseTemp));
-                    parms.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_inletControl.Setpoints.Cryo.FaultDetection, -1, UnitsTypes.NONE));
+                    parms.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, other.m_inletControl.Setpoints.Cryo.UseTemp));
+                    parms.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_inletControl.Setpoints.Cryo.FaultDetection, -1, UnitsTypes.None));
                     parms.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_inletControl.Setpoints.Cryo.TimeoutDetection,
-                        other.m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.TIME));
+                        other.m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.Time));
 
                     foreach (ParameterType item in parms)
                     {
@@ -852,7 +852,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             else if (m_inletControl.Setpoints.Cryo.UseCryo == OnOffState.ON)
             {
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.CRYO_USE_TEMP),
-                    m_inletControl.Setpoints.Cryo.UseTemp, other.m_inletControl.Setpoints.Cryo.UseTemp, UnitsTypes.TEMPERATURE));
+                    m_inletControl.Setpoints.Cryo.UseTemp, other.m_inletControl.Setpoints.Cryo.UseTemp, UnitsTypes.Temperature));
 
                 // Refer to the cryo hierarchy description in the inlet report
                 if (CryoHasFastCooldown)
@@ -864,7 +864,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     m_inletControl.Setpoints.Cryo.FaultDetection, other.m_inletControl.Setpoints.Cryo.FaultDetection));
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.TIMEOUT_DETECTION),
                     m_inletControl.Setpoints.Cryo.TimeoutDetection, m_inletControl.Setpoints.Cryo.Timeout, other.m_inletControl.Setpoints.Cryo.TimeoutDetection, other.m_inletControl.Setpoints.Cryo.Timeout,
-                    UnitsTypes.TIME));
+                    UnitsTypes.Time));
             }
             return list;
         }
@@ -875,19 +875,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             var t = new List<ParameterType>();
             if (HasCryo)
             {
-                t.Add(ParameterType.ParameterOnOff("CRYO", m_inletControl.Setpoints.Cryo.UseCryo, -1, UnitsTypes.NONE));
+                t.Add(ParameterType.ParameterOnOff("CRYO", m_inletControl.Setpoints.Cryo.UseCryo, -1, UnitsTypes.None));
                 t.Add(new ParameterType("CR_CryoType", GCLists.CryoTypeIds.Display(this.Configuration.CryoType), false));
                 if (m_inletControl.Setpoints.Cryo.UseCryo == OnOffState.ON)
                 {
                     if (CryoHasFastCooldown)
                     {
-                        t.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.None));
                     }
-                    t.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.TEMPERATURE, m_inletControl.Setpoints.Cryo.UseTemp));
+                    t.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, m_inletControl.Setpoints.Cryo.UseTemp));
                     t.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_inletControl.Setpoints.Cryo.TimeoutDetection,
-                        m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.TIME));
+                        m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.Time));
                     t.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_inletControl.Setpoints.Cryo.FaultDetection,
-                        -1, UnitsTypes.NONE));
+                        -1, UnitsTypes.None));
                 }
             }
             return t;
@@ -955,7 +955,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(t, ReportDeterminesReadinessX(m_inletControl.DeterminesReadiness));
             if (theGC.ThisGC.SupportsHeliumConservationModule() && m_gcInletInfo.HeConsControlledSpecified)
             {
-                t.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", m_gcInletInfo.HeConsControlled, -1, UnitsTypes.NONE));
+                t.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", m_gcInletInfo.HeConsControlled, -1, UnitsTypes.None));
             }
             if (!softConfigOnly)
             {
@@ -979,7 +979,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // If no thermal equilibration time is specified, the default of 0.5 min is used.
                 double TEQ = m_inletControl.Setpoints.ThermalEquilibrationTimeSpecified ? m_inletControl.Setpoints.ThermalEquilibrationTime : TEQdefault;
-                section.PrependNewParameters(new ParameterType("EQUIL_TIME", UnitsTypes.TIME, TEQ));
+                section.PrependNewParameters(new ParameterType("EQUIL_TIME", UnitsTypes.Time, TEQ));
             }
             result.Section = new[] { section };
         }

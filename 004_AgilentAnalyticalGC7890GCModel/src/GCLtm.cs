@@ -444,7 +444,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// reports.
 				GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareIntSetpoints(scope, (int)m_id + 1, (int)bLtm.m_id + 1));
 				GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", scope, u18N.MaxTempOverride),
-					this.IsMaxTempOverridden, this.ProgMaxTempUsed, bLtm.IsMaxTempOverridden, bLtm.ProgMaxTempUsed, UnitsTypes.UnitTemperature));
+					this.IsMaxTempOverridden, this.ProgMaxTempUsed, bLtm.IsMaxTempOverridden, bLtm.ProgMaxTempUsed, UnitsTypes.Temperature));
 				// Ramp differences are skipped when only the soft configuration is compared.
 				if (!softConfigOnly)
 				{

@@ -149,7 +149,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareBoolSetpoints(u18N.OVEN + " " + u18N.DETERMINES_READINESS, m_method.DeterminesReadiness, otherOven.m_method.DeterminesReadiness));
                 if (!bIsRiptide)
                 {
-                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.EQUIL_TIME, m_method.Setpoints.EquilibrationTime, otherOven.m_method.Setpoints.EquilibrationTime, UnitsTypes.TIME));
+                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.EQUIL_TIME, m_method.Setpoints.EquilibrationTime, otherOven.m_method.Setpoints.EquilibrationTime, UnitsTypes.Time));
                 }
             }
 
@@ -157,7 +157,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!(theGC.ThisGC.Is9000()) || !(theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP")))
             {
                 // only take upper limit of temp from method, which is derived from config.
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.MAX_TEMPERATURE, m_config.MaximumTemperature, otherOven.m_config.MaximumTemperature, UnitsTypes.TEMPERATURE));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.MAX_TEMPERATURE, m_config.MaximumTemperature, otherOven.m_config.MaximumTemperature, UnitsTypes.Temperature));
             }
 
             GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareStringSetpoints(u18N.OVEN + " " + u18N.CR_SlowFan, ReportEnabledness(m_config.SlowFan), ReportEnabledness(otherOven.m_config.SlowFan)));
@@ -173,7 +173,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     itemsToReport.AddRange(this.CompareCryoParameters(otherOven));
                     itemsToReport.AddRange(CompareTemperatureRamps(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature, otherOven.m_method.Setpoints.Temperature, false, true));
                     //post run temp lives here for the oven
-                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.ComparePostRunSetpoints(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature.PostRunValue, m_theGC.PostRunTime, otherOven.m_method.Setpoints.Temperature.PostRunValue, otherOven.m_theGC.PostRunTime, UnitsTypes.TEMPERATURE));
+                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.ComparePostRunSetpoints(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature.PostRunValue, m_theGC.PostRunTime, otherOven.m_method.Setpoints.Temperature.PostRunValue, otherOven.m_theGC.PostRunTime, UnitsTypes.Temperature));
                     //Intuvo cool mode is GC level now, but it lives in this file.  
                     IntuvoCooldownModes thisICMode = m_theGC.IntuvoCooldownMode;
                     IntuvoCooldownModes otherICMode = otherOven.m_theGC.IntuvoCooldownMode;
@@ -214,12 +214,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             var sec = new SectionType("OVEN");
             var parameters = new List<ParameterType>();
             GasChromatograph.ListAccumulate(parameters, ReportDeterminesReadinessX(m_method.DeterminesReadiness));
-            parameters.Add(new ParameterType("EQUIL_TIME", UnitsTypes.TIME, m_method.Setpoints.EquilibrationTime) );
+            parameters.Add(new ParameterType("EQUIL_TIME", UnitsTypes.Time, m_method.Setpoints.EquilibrationTime) );
 
             //Hiding "Max Temperature" and  "Ignore OT" for 9000 Series 
             if ((!(theGC.ThisGC.Is9000()) || (theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP"))))
             {
-                parameters.Add(new ParameterType("MAX_TEMPERATURE", UnitsTypes.TEMPERATURE, m_config.MaximumTemperature));
+                parameters.Add(new ParameterType("MAX_TEMPERATURE", UnitsTypes.Temperature, m_config.MaximumTemperature));
                 parameters.Add(new ParameterType("MaxTempOverride", m_method.OverideColumnMaxTempSpecified && m_method.OverideColumnMaxTemp ? u18N.CR_Enabled : u18N.CR_Disabled, false));
 
             }
@@ -259,10 +259,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     List<ParameterType> cryoParams = new List<ParameterType>();
                     //The only one that can be different is temp
-                    cryoParams.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.TEMPERATURE, other.m_method.Setpoints.UseTemp));
+                    cryoParams.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.Temperature, other.m_method.Setpoints.UseTemp));
                     cryoParams.Add(ParameterType.ParameterOnOff("QUICKCOOL", other.m_method.Setpoints.QuickCool));
                     cryoParams.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_method.Setpoints.FaultDetection));
-                    cryoParams.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                    cryoParams.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.Time));
                     foreach (var cryoParam in cryoParams)
                     {
                         //only add/remove for these subitems.
@@ -273,9 +273,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             else if (m_method.Setpoints.UseCryo == OnOffState.ON)
             {//fall through, if they match and cryo is on, do this
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.QUICKCOOL, m_method.Setpoints.QuickCool, other.m_method.Setpoints.QuickCool));
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.AMBIENT_TEMPERATURE, m_method.Setpoints.UseTemp, other.m_method.Setpoints.UseTemp, UnitsTypes.TEMPERATURE));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.AMBIENT_TEMPERATURE, m_method.Setpoints.UseTemp, other.m_method.Setpoints.UseTemp, UnitsTypes.Temperature));
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.FAULT_DETECTION, m_method.Setpoints.FaultDetection, other.m_method.Setpoints.FaultDetection));
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.Time));
             }
 
             return itemsToReport;
@@ -292,8 +292,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (m_method.Setpoints.UseCryo == OnOffState.ON)
             {
                 parameters.Add(ParameterType.ParameterOnOff("QUICKCOOL", m_method.Setpoints.QuickCool));
-                parameters.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.TEMPERATURE, m_method.Setpoints.UseTemp));
-                parameters.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                parameters.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.Temperature, m_method.Setpoints.UseTemp));
+                parameters.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.Time));
                 parameters.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_method.Setpoints.FaultDetection));
             }
             return parameters;
@@ -312,7 +312,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 sb.AppendLine(Format_One_Param(u18N.AMBIENT_TEMPERATURE,m_method.Setpoints.UseTemp, u18N.degC));
                 sb.AppendLine(FormatOnOffVal(u18N.FAULT_DETECTION, m_method.Setpoints.FaultDetection));
                 sb.AppendLine(FormatOnOffVal(u18N.QUICKCOOL, m_method.Setpoints.QuickCool));
-                sb.AppendLine(FormatOnOffValEx(u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.TIME, true));
+                sb.AppendLine(FormatOnOffValEx(u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.Time, true));
             }
             return sb.ToString();
         }
@@ -897,8 +897,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 sb.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                     u18N.OVEN + " " + u18N.MAX_TEMPERATURE,
-                    Units.RawToFormat(cMaxOvenTemp, UnitsTypes.TEMPERATURE, true),
-                    Units.RawToFormat(eMaxOvenTemp, UnitsTypes.TEMPERATURE, true)
+                    Units.RawToFormat(cMaxOvenTemp, UnitsTypes.Temperature, true),
+                    Units.RawToFormat(eMaxOvenTemp, UnitsTypes.Temperature, true)
                ));
                 ++errCount;
             }

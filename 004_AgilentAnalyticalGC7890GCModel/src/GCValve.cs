@@ -249,15 +249,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                 AuditTrail.AuditTrailEntryType entry_0 = new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added,
                                                                          String.Format(u18N.FMT_AUDIT_TRAIL_ADDED
                                                                          , valveLabel + " " + u18N.GSV_LOOP_VOLUME
-                                                                         , new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.mL, false), null).Value +
-                                                                         new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.mL, false), null).Unit));
+                                                                         , new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null).Value +
+                                                                         new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null).Unit));
                 list.Add(entry_0);
 
                 if (!softConfigOnly && thatGCValve.m_method.GasSamplingValve != null)
                 {
-                    Reporting.ParameterType gcLoadTime = new Reporting.ParameterType("LOAD_TIME", UnitsTypes.s,
+                    Reporting.ParameterType gcLoadTime = new Reporting.ParameterType("LOAD_TIME", UnitsTypes.Time,
                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, null);
-                    Reporting.ParameterType gcInjectTime = new Reporting.ParameterType("INJECT_TIME", UnitsTypes.s,
+                    Reporting.ParameterType gcInjectTime = new Reporting.ParameterType("INJECT_TIME", UnitsTypes.Time,
                                                                                        thatGCValve.m_method.GasSamplingValve.InjectTime, null);
                     AuditTrail.AuditTrailEntryType entry_1 = new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added,
                                                                              String.Format(u18N.FMT_AUDIT_TRAIL_ADDED
@@ -280,10 +280,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(valveLabel + " " + u18N.LOAD_TIME,
                                                                                                       m_method.GasSamplingValve.LoadTime,
-                                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, UnitsTypes.s));
+                                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, UnitsTypes.Time));
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(valveLabel + " " + u18N.INJECT_TIME,
                                                                                                       m_method.GasSamplingValve.InjectTime,
-                                                                                                      thatGCValve.m_method.GasSamplingValve.InjectTime, UnitsTypes.s));
+                                                                                                      thatGCValve.m_method.GasSamplingValve.InjectTime, UnitsTypes.Time));
                 }
             }
             // Leaving the MPV type logs the BCD input and step time as deleted; these are
@@ -348,7 +348,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (HasInitialState())
                 {
-                    parameters.Add(Reporting.ParameterType.ParameterOnOff("TYPE", m_method.InitialState, -1, UnitsTypes.none, GCLists.ValveTypeIds.Display(Type)));
+                    parameters.Add(Reporting.ParameterType.ParameterOnOff("TYPE", m_method.InitialState, -1, UnitsTypes.None, GCLists.ValveTypeIds.Display(Type)));
                 }
                 else
                 {
@@ -366,13 +366,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         break;
 
                     case ValveType.gsv:
-                        parameters.Add(new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(m_variableConfig.LoopVolume, UnitsTypes.mL, false), null));
+                        parameters.Add(new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null));
                         // GSV times are reported only when the method has a GSV block; the loop
                         // volume comes from configuration and is always shown.
                         if (m_method.GasSamplingValve != null)
                         {
-                            parameters.Add(new Reporting.ParameterType("LOAD_TIME", UnitsTypes.s, m_method.GasSamplingValve.LoadTime, null));
-                            parameters.Add(new Reporting.ParameterType("INJECT_TIME", UnitsTypes.s, m_method.GasSamplingValve.InjectTime, null));
+                            parameters.Add(new Reporting.ParameterType("LOAD_TIME", UnitsTypes.Time, m_method.GasSamplingValve.LoadTime, null));
+                            parameters.Add(new Reporting.ParameterType("INJECT_TIME", UnitsTypes.Time, m_method.GasSamplingValve.InjectTime, null));
                         }
                         break;
                 }

@@ -484,7 +484,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 config.Fixed.Detector[0].Signal[0].TypeFlagsSpecified = true;
                 // The dual-amplifier flag is what marks this signal as an IQD;
                 // SetDetectorFixedConfig must run first because it recreates the Signal array.
-                config.Fixed.Detector[0].Signal[0].TypeFlags = (uint)TypeFlags_DeviceTypeFlags.DualAmplifier;
+                config.Fixed.Detector[0].Signal[0].TypeFlags = (uint)EPCTypeFlags.DualAmplifier;
 
                 // FPD checked by GC based on config
                 method.GC.Detector[0].Setpoints = new DetectorMethodSetpoints();

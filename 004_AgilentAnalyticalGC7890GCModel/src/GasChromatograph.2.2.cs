@@ -7,7 +7,6 @@ using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.GC7890.MSS;
 using System.Xml.Serialization;
 using Agilent.Analytical.GC7890.DataHelper;
-using Agilent.RapidControl.CommonTypes;
 using Agilent.RapidControl.DataInterfaces;
 using thisGC = Agilent.Analytical.GC7890.GCModel.GasChromatograph;
 

@@ -4,7 +4,6 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 using Aqm = Agilent.Analytical.Aqm;
 using Agilent.Analytical.GC7890.MSS;
-using CDS = Agilent.Analytical.DeviceControl.Cds;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {

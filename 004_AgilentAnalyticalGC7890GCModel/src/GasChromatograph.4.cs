@@ -8,7 +8,6 @@ using Agilent.Analytical.UIShared;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.WS7890.Client;
-using WSC = Agilent.Analytical.WS7890.Client.GC7890Contract;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -550,8 +549,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                         List<ParameterType> rows = new List<ParameterType>();
 
-                        rows.Add(new ParameterType("RUN_TIME"      , UnitsTypes.Minutes  ,RunTime()            ));
-                        rows.Add(new ParameterType("POSTRUN_TIME"  , UnitsTypes.Minutes  ,PostRunTime          ));
+                        rows.Add(new ParameterType("RUN_TIME"      , UnitsTypes.Time  ,RunTime()            ));
+                        rows.Add(new ParameterType("POSTRUN_TIME"  , UnitsTypes.Time  ,PostRunTime          ));
                         IntuvoCooldownModes cooldownMode = IntuvoCooldownMode;
                         // Cooldown mode is listed only when it differs from Normal.
                         if (cooldownMode != IntuvoCooldownModes.Normal)
@@ -599,7 +598,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 public ParameterType[] FormatPostRunX(double prValue, UnitsTypes valUnits)
                 {
                         List<ParameterType> rows = new List<ParameterType>();
-                        rows.Add(new ParameterType(u18N.RUN_TIME, UnitsTypes.Minutes, RunTime()));
+                        rows.Add(new ParameterType(u18N.RUN_TIME, UnitsTypes.Time, RunTime()));
 
                         // A zero prValue or a post-run time of zero or less leaves out the
                         // post-run row.
@@ -607,7 +606,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                                 // Argument {1} comes first, so the formatted time leads and the
                                 // label follows in brackets.
-                                string description = string.Format("{1} ({0})", u18N.POST_RUN, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Minutes, true));
+                                string description = string.Format("{1} ({0})", u18N.POST_RUN, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Time, true));
                                 rows.Add(new ParameterType(description, valUnits, prValue));
                         }
 
@@ -620,13 +619,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                         StringBuilder sb = new StringBuilder();
 
-                        sb.Append(Format_One_ParamEx (u18N.RUN_TIME, RunTime()  , UnitsTypes.Minutes, true));
+                        sb.Append(Format_One_ParamEx (u18N.RUN_TIME, RunTime()  , UnitsTypes.Time, true));
 
                         // Same rule as FormatPostRunX: the post-run line is added only with a
                         // positive post-run time and non-zero prValue.
                         if (PostRunTime > 0.0 && prValue != 0.0)
                         {
-                                string description = string.Format("{1} ({0})",u18N.POST_RUN, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Minutes, true));
+                                string description = string.Format("{1} ({0})",u18N.POST_RUN, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Time, true));
                                 // The newline goes before the post-run line, so the text never
                                 // ends with a trailing newline.
                                 sb.AppendLine().Append(Format_One_ParamEx(description    , prValue       , valUnits         , true));
@@ -643,7 +642,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                         if (includeRunTime)
                         {
-                                sb.Append(Format_One_ParamEx(u18N.RUN_TIME, RunTime(), UnitsTypes.Minutes, true));
+                                sb.Append(Format_One_ParamEx(u18N.RUN_TIME, RunTime(), UnitsTypes.Time, true));
                         }
 
                         if (PostRunTime > 0.0 && prValue != 0.0)
@@ -654,7 +653,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 {
                                         sb.AppendLine();
                                 }
-                                string description = string.Format("{1} ({0})", prDescription, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Minutes, true));
+                                string description = string.Format("{1} ({0})", prDescription, Agilent.Analytical.UIShared.Units.RawToFormat(PostRunTime, UnitsTypes.Time, true));
                                 sb.Append(Format_One_ParamEx(description, prValue, valUnits, true));
                         }
                         return sb.ToString();

@@ -4,7 +4,6 @@ using Agilent.Analytical.GC7890.GCModel.Reporting;
 using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using Driver78xx = Agilent.Analytical.GC7890.GCModel.Driver78xx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,10 +16,7 @@ using System.Threading;
 using System.Timers;
 using System.Web.Script.Serialization;
 
-using GC2G = Agilent.Analytical.WS7890.Client.GCConfiguration;
 using AG_CONFIG = Agilent.Analytical.WS7890.Client.Settings;
-using GCModelException = Agilent.Analytical.WS7890.Client.GCModelException;
-using Agilent.MassSpectrometry.Utility;
 
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -155,7 +151,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             if (enableSaveStart != 0)
                             {
                                 double dataSaveStart = IqMethodSettings.GetValue<double>((signalIndex == 0) ? IQ.Sig1SaveStart : IQ.Sig2SaveStart, 0), dataSaveStop = IqMethodSettings.GetValue<double>((signalIndex == 0) ? IQ.Sig1SaveStop : IQ.Sig2SaveStop, 0);
-                                paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RANGE, dataSaveStart, UnitsTypes.MINUTE, @"-->", dataSaveStop, UnitsTypes.MINUTE, null));
+                                paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RANGE, dataSaveStart, UnitsTypes.Time, @"-->", dataSaveStop, UnitsTypes.Time, null));
                             }
                         }
                         if (ThisGC.SupportsDualInjection())
@@ -658,7 +654,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The field is set up in seconds, but DisplayMultiplier and DisplayUnits are
                 // overwritten before each FormatDisplay call, and those settings decide the shown
                 // value and unit.
-                qpinfo.SetupField(Agilent.Analytical.UIShared.UnitsTypes.SECOND);
+                qpinfo.SetupField(Agilent.Analytical.UIShared.UnitsTypes.Time);
 
                 // The multiplier equals 1/60000, so the raw DelayTime is scaled as milliseconds to
                 // minutes. For example, 90000 gives 1.5 minutes. It must be set before

@@ -4,10 +4,6 @@ using System.Linq;
 
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using C = Agilent.Analytical.GC7890.GCModel.Control;
-using CD = Agilent.Analytical.ColumnDatabase;
-using D = Agilent.Analytical.GC7890.GCModel.Detector;
-using Flow = Agilent.Analytical.FlowCalculationsShim.Interface;
 using R = Agilent.Analytical.GC7890.GCModel.Reporting;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -190,8 +186,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // though the value comes from Temperature.
                 if (m_inletControl.Setpoints.PostRun != null)
                 {
-                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.unitsTEMPERATURE, u18N.POST_RUN_TEMPERATURE, false));
-                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.unitsFLOW, u18N.POST_RUN_TOTAL_FLOW, false));
+                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.Temperature, u18N.POST_RUN_TEMPERATURE, false));
+                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.Flow, u18N.POST_RUN_TOTAL_FLOW, false));
                 }
                 parameters.AddRange(ReportSplitterParametersX());
 
@@ -200,8 +196,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.vent)
                 {
                     // Record the Vent Flow/Pressure Parameters.
-                    parameters.Add(new R.ParameterType("VENT_FLOW", UnitsTypes.unitsMINUTE_FLOW, m_inletControl.Setpoints.Operation.VentFlow));
-                    parameters.Add(new R.ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.unitsPRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.unitsTIME));
+                    parameters.Add(new R.ParameterType("VENT_FLOW", UnitsTypes.Flow, m_inletControl.Setpoints.Operation.VentFlow));
+                    parameters.Add(new R.ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.Time));
                 }
                 parameters.AddRange(ReportCryoParametersX());
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());
@@ -525,17 +521,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (!softConfigOnly)
             {
-                parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.unitsTEMPERATURE));
+                parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
 
                 switch (m_inletControl.Setpoints.ControlMode)
                 {
                     case PneumaticControlMode.PRESSURE:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.PRESSURE));
-                        parameters.Add(R.ParameterType.ParameterOnOff("PRESSURE", m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.unitsPRESSURE));
+                        parameters.Add(R.ParameterType.ParameterOnOff("PRESSURE", m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
                         break;
                     case PneumaticControlMode.FLOW:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.FLOW));
-                        parameters.Add(R.ParameterType.ParameterOnOff("FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.unitsFLOW));
+                        parameters.Add(R.ParameterType.ParameterOnOff("FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
                         break;
                 }
                 if (m_inletControl.Setpoints.PreRunFlowTest != null)
@@ -553,7 +549,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The 7820A does not report a septum purge flow.
                 if (!m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                 {
-                    parameters.Add(R.ParameterType.ParameterOnOff("SEPTUM_PURGE_FLOW", m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.unitsFLOW));
+                    parameters.Add(R.ParameterType.ParameterOnOff("SEPTUM_PURGE_FLOW", m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
                 }
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());
             }
@@ -790,7 +786,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (!softConfigOnly)
                 {
-                    parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.unitsTEMPERATURE));
+                    parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
                     parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.FLOW));
                 }
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());

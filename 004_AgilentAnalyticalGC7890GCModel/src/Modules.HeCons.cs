@@ -350,13 +350,13 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // m_HeConsMod must be set before a report is built; both valve states are read from
             // it.
-            ParameterList.Add(ParameterType.ParameterOnOff("HELIUM_VALVE", m_HeConsMod.HeliumValve, -1, Agilent.Analytical.UIShared.UnitsTypes.none, null));
+            ParameterList.Add(ParameterType.ParameterOnOff("HELIUM_VALVE", m_HeConsMod.HeliumValve, -1, Agilent.Analytical.UIShared.UnitsTypes.None, null));
 
             string valveName = FormatHeConsValveString();
 
             // The NitrogenValve field is reported under the valve name for the current switching
             // gas.
-            ParameterList.Add(ParameterType.ParameterOnOff("HE_CONS_VALVE", m_HeConsMod.NitrogenValve, -1, Agilent.Analytical.UIShared.UnitsTypes.none, valveName));
+            ParameterList.Add(ParameterType.ParameterOnOff("HE_CONS_VALVE", m_HeConsMod.NitrogenValve, -1, Agilent.Analytical.UIShared.UnitsTypes.None, valveName));
             section.Parameter = ParameterList.ToArray();
 
             return section;

@@ -88,7 +88,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<ParameterType> lpt = new List<ParameterType>();
             lpt.AddRange(base.MoreDetectorParamsX());
 
-            lpt.Add(ParameterType.ParameterOnOff("BEAD", this.m_method.Setpoints.Flame, -1, Agilent.Analytical.UIShared.UnitsTypes.Unknown));
+            lpt.Add(ParameterType.ParameterOnOff("BEAD", this.m_method.Setpoints.Flame, -1, Agilent.Analytical.UIShared.UnitsTypes.None));
             lpt.AddRange(NPDSoftConfigParametersX());
 
             return lpt.ToArray();
@@ -102,7 +102,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_variableConfig.MaxBeadVoltageSpecified)
                 {
                     Agilent.Analytical.UIShared.QPInfo qpi = new Agilent.Analytical.UIShared.QPInfo();
-                    qpi.SetupField(UnitsTypes.Percent);
+                    qpi.SetupField(UnitsTypes.Percentage);
                     qpi.DisplayMultiplier = 1E-03;
                     qpi.DisplayUnits = u18N.VOLTS;
 
@@ -132,7 +132,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (m_variableConfig != null)
             {
                 var qpi = new Agilent.Analytical.UIShared.QPInfo();
-                qpi.SetupField(UnitsTypes.Percent);
+                qpi.SetupField(UnitsTypes.Percentage);
                 qpi.DisplayMultiplier = 1E-03;
                 qpi.DisplayUnits = u18N.VOLTS;
 

@@ -98,7 +98,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				{
 					// add flow delete pressure add/delete flow
 					rv.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, ConnectionX() + " " + u18N.PRESSURE)));
-					var param1Flow = ParameterType.ParameterOnOff("TOTAL_FLOW", other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null);
+					var param1Flow = ParameterType.ParameterOnOff("TOTAL_FLOW", other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow, null);
 					rv.Add(new AuditTrailEntryType(OperationEnum.Added, String.Format(u18N.FMT_AUDIT_TRAIL_ADDED, ConnectionX() + " " + u18N.TOTAL_FLOW, param1Flow.Value + param1Flow.Unit)));
 				}
 				else if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
@@ -120,7 +120,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						m_inletControl.Setpoints.TotalFlow,
 						other.m_inletControl.Setpoints.TotalFlowState,
 						other.m_inletControl.Setpoints.TotalFlow,
-						UnitsTypes.FlowUnits));
+						UnitsTypes.Flow));
 				}
 				else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 				{
@@ -149,7 +149,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			{
 				// add flow delete pressure add/delete flow
 				modeParams.Add(new ParameterType("CONTROL_MODE", null, u18N.FLOW, null));
-				modeParams.Add(ParameterType.ParameterOnOff("TOTAL_FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null));
+				modeParams.Add(ParameterType.ParameterOnOff("TOTAL_FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow, null));
 			}
 			else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 			{
@@ -177,7 +177,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     rv.AppendLine(Format_One_Param(u18N.CONTROL_MODE, u18N.FLOW, null));
                     rv.AppendLine(FormatOnOffValEx(u18N.TOTAL_FLOW, GetState(0),
                                                     m_inletControl.Setpoints.TotalFlow,
-                                                    UnitsTypes.FlowUnits,
+                                                    UnitsTypes.Flow,
                                                     true));
                 }
                 else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)

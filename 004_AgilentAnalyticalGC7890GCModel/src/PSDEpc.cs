@@ -395,7 +395,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // The purge entry shows the module's on/off state, Pressure.State, together with the
             // purge flow. The audit trail compares the separate Purge flag instead.
-            var purge_params = ParameterType.ParameterOnOff("PSDPurge", Method.Pressure.State, Method.PurgeFlow, UnitsTypes.Std);
+            var purge_params = ParameterType.ParameterOnOff("PSDPurge", Method.Pressure.State, Method.PurgeFlow, UnitsTypes.Flow);
             a_lstParams.Add(purge_params);
 
             int anycolind = GetConnectedColumn(ConnectionId(0));
@@ -407,7 +407,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 a_lstParams.Add(new ParameterType() { ID = "SUPPLIES_COLUMN", Name = Description(0), Value = SuppliesColumn(anycolind) });
 
             if (m_theGC.ThisGC.SupportsHeliumConservationModule() && getHeConsCtrlSpecified())
-                a_lstParams.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", getHeConsControlled(), -1, UnitsTypes.Undefined));
+                a_lstParams.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", getHeConsControlled(), -1, UnitsTypes.None));
 
             section.Parameter = a_lstParams.ToArray();
             return section;
@@ -449,7 +449,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (softConfigOnly)
                 return list;
             // Purge
-            GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints("PSDPurge", Method.Purge, Method.PurgeFlow, otherSrc.Method.Purge, otherSrc.Method.PurgeFlow, UnitsTypes.Std));
+            GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints("PSDPurge", Method.Purge, Method.PurgeFlow, otherSrc.Method.Purge, otherSrc.Method.PurgeFlow, UnitsTypes.Flow));
             // Connected to a column?
             PneumaticConnectionEnum connection = ConnectionId(0);
             int columnInd = GetConnectedColumn(connection);

@@ -125,7 +125,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					// Post-run entries are reported only when a PostRun block exists, although the
 					// temperature value comes from Temperature.PostRunValue.
 					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.Temperature, u18N.POST_RUN_TEMPERATURE, false));
-					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.FlowUnits, u18N.POST_RUN_TOTAL_FLOW, false));
+					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.Flow, u18N.POST_RUN_TOTAL_FLOW, false));
 				}
 
 				// Add ST set-point reports

@@ -75,12 +75,12 @@ namespace Agilent.Analytical.GC7890.GCModel
          var list = new List<Reporting.ParameterType>();
 
          var param = Reporting.ParameterType.ParameterOnOff("QQQ_HeQuenchGas", this.m_QQQMethod.StateHe,
-                      this.m_QQQMethod.FlowHe, Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow);
+                      this.m_QQQMethod.FlowHe, Agilent.Analytical.UIShared.UnitsTypes.Flow);
          param.Name = Description(HeQuenchChannel);
          list.Add(param);
 
          param = Reporting.ParameterType.ParameterOnOff("QQQ_N2ArCollisionGas", this.m_QQQMethod.StateN2Ar,
-                      this.m_QQQMethod.FlowN2Ar, Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow);
+                      this.m_QQQMethod.FlowN2Ar, Agilent.Analytical.UIShared.UnitsTypes.Flow);
          param.Name = Description(CollisionGasChannel);
          list.Add(param);
 
@@ -159,7 +159,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(ChannelName(HeQuenchChannel),
                this.m_QQQMethod.StateHe, this.m_QQQMethod.FlowHe, q3Other.m_QQQMethod.StateHe, q3Other.m_QQQMethod.FlowHe,
-               Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow));
+               Agilent.Analytical.UIShared.UnitsTypes.Flow));
          }
          GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareStringSetpoints(ChannelName(CollisionGasChannel),
             GCLists.GasIds.Display(Gas(CollisionGasChannel)), GCLists.GasIds.Display(q3Other.Gas(CollisionGasChannel)),
@@ -170,7 +170,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(ChannelName(CollisionGasChannel),
                this.m_QQQMethod.StateN2Ar, this.m_QQQMethod.FlowN2Ar,
                q3Other.m_QQQMethod.StateN2Ar, q3Other.m_QQQMethod.FlowN2Ar,
-               Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow));
+               Agilent.Analytical.UIShared.UnitsTypes.Flow));
          }
 
          if (this.TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)

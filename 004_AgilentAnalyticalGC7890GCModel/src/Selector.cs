@@ -234,18 +234,18 @@ namespace Agilent.Analytical.GC7890.GCModel
             //
             GasChromatograph.ListAccumulate<Reporting.ParameterType>(parameters, ReportDeterminesReadinessX(m_selectorMethod.DeterminesReadiness));
             string parmName = "Load_Time";
-            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.LoadOnOff, m_selectorMethod.LoadTime, UnitsTypes.Minutes));
+            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.LoadOnOff, m_selectorMethod.LoadTime, UnitsTypes.Time));
             //
             parmName = "Equilibrium_Time";
-            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.EquilibriumOnOff, m_selectorMethod.EquilibriumTime, UnitsTypes.Minutes));
+            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.EquilibriumOnOff, m_selectorMethod.EquilibriumTime, UnitsTypes.Time));
             //
             parmName = "Purge_Time";
             // When purge is on, the report line also shows the purge start time after the
             // separator text. When off, only the on/off state and time are shown.
             if (m_selectorMethod.PurgeOnOff == OnOffState.ON)
-                parameters.Add(Reporting.ParameterType.ParameterOnOff_Sep_P2("Purge_Time", m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes, u18N.AFTER, m_selectorMethod.PurgeAt, UnitsTypes.Minutes));
+                parameters.Add(Reporting.ParameterType.ParameterOnOff_Sep_P2("Purge_Time", m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Time, u18N.AFTER, m_selectorMethod.PurgeAt, UnitsTypes.Time));
             else
-                parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes));
+                parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Time));
 
             // The as-valve row exists only when this configuration flag is set. It also needs a
             // contextual method with a supplement, or the next line throws.

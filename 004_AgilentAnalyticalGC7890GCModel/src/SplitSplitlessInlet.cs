@@ -150,7 +150,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The transfer line row is added only when the hardware has the line and the
                 // method actually specifies its temperature.
                 if (HasTDXferLine && m_inletControl.Setpoints.TransferLineTemperatureSpecified)
-                    l.Add(new ParameterType("TD_XFERLINE_TEMP", UnitsTypes.temperature, m_inletControl.Setpoints.TransferLineTemperature));
+                    l.Add(new ParameterType("TD_XFERLINE_TEMP", UnitsTypes.Temperature, m_inletControl.Setpoints.TransferLineTemperature));
                 l.AddRange(ReportSplitterParametersX());
                 GasChromatograph.ListAccumulate(l, ReportLinerInfo());
                 parameters.Parameter = l.ToArray();

@@ -88,7 +88,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // filament rows are skipped.
             if (!IsEPX)
             {
-                l.Add(ParameterType.ParameterOnOff("REF_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, Agilent.Analytical.UIShared.UnitsTypes.customUnits));
+                l.Add(ParameterType.ParameterOnOff("REF_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, Agilent.Analytical.UIShared.UnitsTypes.Flow));
                 l.AddRange(ReportMakeupFlowX());
                 GasChromatograph.ListAccumulate(l, ReportCarrierFlowCorrection());
                 l.Add(ParameterType.ParameterOnOff("FILAMENT", m_method.Setpoints.Electronics));
@@ -111,7 +111,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 TCDetector other = o as TCDetector;
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.REF_FLOW, m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow,
-                    other.m_method.Setpoints.Utility, other.m_method.Setpoints.UtilityFlow, UIShared.UnitsTypes.customUnits));
+                    other.m_method.Setpoints.Utility, other.m_method.Setpoints.UtilityFlow, UIShared.UnitsTypes.Flow));
                 l.AddRange(CompareMakeupFlow(o));
                 l.AddRange(CompareCarrierFlowCorrection(o));
                 // Polarity is derived from State on both sides the same way as in the report, so a

@@ -5,7 +5,6 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 
-using my = Agilent.Analytical.GC7890.GCModel.Properties.Resources;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -48,7 +47,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // Only a 6890N gets these overrides; every other model keeps the base limits
             // unchanged.
-            if (this.theGC.ThisGC.IsGCModelNumber((GCType)GC6890Model.iGCModel_6890N))
+            if (this.theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890))
             {
                 // Null when the maximums are not an InletMethod, in which case the flow maximums
                 // are left alone.
@@ -240,7 +239,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // the report.
                 if (((InletMethodSetpoints)m_inletControl.Setpoints).Operation.Mode != InletMethodSetpointsOperationMode.Split)
                 {
-                    parameter.Add(new ParameterType("VIInjectTime", UnitsTypes.SECOND, 
+                    parameter.Add(new ParameterType("VIInjectTime", UnitsTypes.Time, 
                         ((InletMethodSetpoints)m_inletControl.Setpoints).Operation.VIInjectTime));
                 }
 

@@ -1,5 +1,4 @@
 using System;
-using my = Agilent.Analytical.GC7890.GCModel.Properties.Resources;
 using ws = Agilent.Analytical.WS7890.Client;
 using System.Linq;
 using Agilent.Analytical.WS7890.Client;

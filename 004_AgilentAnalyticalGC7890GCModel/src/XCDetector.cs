@@ -108,7 +108,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				parms.Add(Reporting.ParameterType.ParameterOnOff("HEATER2"
 					, m_method.Setpoints.XCD.BurnerState
 					, m_method.Setpoints.XCD.BurnerTemperature
-					, UnitsTypes.Celsius
+					, UnitsTypes.Temperature
 					, Zone2HeaterDescription));
 
 				string h2FlowName = null;
@@ -118,7 +118,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				{
 					parms.Add(Reporting.ParameterType.ParameterOnOff("PMTCooler"
 						, m_method.Setpoints.XCD.PMTCoolerState
-						, -1, UnitsTypes.Other));
+						, -1, UnitsTypes.None));
 
 					h2FlowName = "H2_FLOW";
 				}
@@ -142,13 +142,13 @@ namespace Agilent.Analytical.GC7890.GCModel
 					, m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, UnitsTypes.Flow));
 
 				parms.Add(Reporting.ParameterType.ParameterOnOff("GAS4"
-					, m_method.Setpoints.XCD.Gas4FlowState, -1, UnitsTypes.Other));
+					, m_method.Setpoints.XCD.Gas4FlowState, -1, UnitsTypes.None));
 
 				parms.Add(Reporting.ParameterType.ParameterOnOff("OzonizerHighVoltage"
-					, m_method.Setpoints.XCD.Ozonizer, -1, UnitsTypes.Other));
+					, m_method.Setpoints.XCD.Ozonizer, -1, UnitsTypes.None));
 
 				parms.Add(Reporting.ParameterType.ParameterOnOff("VacuumPump"
-					, m_method.Setpoints.XCD.Pump, -1, UnitsTypes.Other));
+					, m_method.Setpoints.XCD.Pump, -1, UnitsTypes.None));
 
 				parms.Add(new Reporting.ParameterType("NominalBurnerPressure"
 					, string.Empty, Utility.TorrUnits.FormatDisplay(FlowEngine.FromAbsP(m_method.Setpoints.XCD.TargetBurnerPressure), true)));

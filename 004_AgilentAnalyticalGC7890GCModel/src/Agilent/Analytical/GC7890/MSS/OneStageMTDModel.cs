@@ -124,7 +124,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     // Pressurize time is written even when pressurizing is disabled, unlike the
                     // purge and clean details.
                     sb.AppendLine(Format_One_Param(mss18N.MSS_PressurizingTime, MssMethod.Setpoints.PressurizeTime, mss18N.minute));
-                    sb.AppendLine(fmtRampEx(mss18N.MSS_Tube, MssMethod.Setpoints.TubeTemp, UnitsTypes.Temperature, UnitsTypes.TemperatureRate, UnitsTypes.Time));
+                    sb.AppendLine(fmtRampEx(mss18N.MSS_Tube, MssMethod.Setpoints.TubeTemp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time));
 
                     sb.AppendLine(FormatOnOffValEx(mss18N.MSS_Cleaning, clean, -1, UnitsTypes.None, false));
                     if (MssMethod.Setpoints.EnableClean)

@@ -87,8 +87,8 @@ namespace Agilent.Analytical.GC7890.MSS
                 // time are added only when sampling is enabled.
                 if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.OnlineSampling_Mode)
                 {
-                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Sampling, stateSampling, -1, UnitsTypes.Enum, false));
-                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_LeakDetection, mEnableTotalLeakDetection, -1, UnitsTypes.Enum, false));
+                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Sampling, stateSampling, -1, UnitsTypes.None, false));
+                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_LeakDetection, mEnableTotalLeakDetection, -1, UnitsTypes.None, false));
                     if (this.MssMethod.Setpoints_TD2.EnableSample)
                     {
                         sb.AppendLine(GCComponent.Format_One_Param(mss18N.MSS_SamplingFlow, this.MssMethod.Setpoints_TD2.SamplingFlow, mss18N.ML_PER_MIN));
@@ -98,7 +98,7 @@ namespace Agilent.Analytical.GC7890.MSS
 
                 if (this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.OnlineSampling_Mode || this.MssMethod.Setpoints_TD2.OperationMode == MSSOperationModeEnum_TD2.Desorbing_Mode)  // need report tube purge and trap purge time even in Bakeout Only, so also check and report for bakeout only mode
                 {
-                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Purging, statePurging, -1, UnitsTypes.Enum, false));
+                    sb.AppendLine(GCComponent.FormatOnOffValEx(mss18N.MSS_Purging, statePurging, -1, UnitsTypes.None, false));
                     if (this.MssMethod.Setpoints_TD2.EnableTubePurge)
                     {
                         sb.AppendLine(GCComponent.Format_One_Param(mss18N.MSS_PurgingFlow, this.MssMethod.Setpoints_TD2.TubePurgeFlow, mss18N.ML_PER_MIN));
@@ -110,7 +110,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         sb.AppendLine(GCComponent.Format_One_Param(mss18N.MSS_SplitRatio, this.MssMethod.Setpoints_TD2.TubeDesorbSplitRatio, ""));
                     }
                     // The ramp shown under the tube label is the trap ramp.
-                    sb.AppendLine(fmtRampEx(mss18N.MSS_Tube, this.MssMethod.Setpoints_TD2.TrapTemp, UnitsTypes.Temperature, UnitsTypes.TempRate, UnitsTypes.Time));
+                    sb.AppendLine(fmtRampEx(mss18N.MSS_Tube, this.MssMethod.Setpoints_TD2.TrapTemp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time));
                 }
 
                 // Transfer line, valve box and carrier are listed in every operation mode, each
