@@ -75,7 +75,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 atel.AddRange(base.CompareMoreDetectorParams(o));
 
                 NPDetector a = o as NPDetector;
-                GasChromatograph.ListAccumulate(atel, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + Agilent.Analytical.GC7890.GCModel.u18N.BEAD,
+                GasChromatograph.ListAccumulate(atel, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + Agilent.Analytical.GC7890.u18N.BEAD,
                     this.m_method.Setpoints.Flame, a.m_method.Setpoints.Flame));
                 atel.AddRange(CompareNPDSoftConfigParameters(a));
             }

@@ -14,7 +14,7 @@ using InletMethod = Agilent.Analytical.WS7890.Client.InletMethod;
 using InletMethodSetpointsOperationMode = Agilent.Analytical.WS7890.Client.InletMethodSetpointsOperationMode;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticControlMode = Agilent.Analytical.WS7890.Client.PneumaticControlMode;
-using u18N = Agilent.Analytical.GC7890.GCModel.u18N;
+using u18N = Agilent.Analytical.GC7890.u18N;
 
 // ReSharper disable once CheckNamespace
 namespace Agilent.Analytical.GC7890.GCModel
