@@ -1542,8 +1542,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                             if (automaticResolutionIDs != null)
                             {
                                 automaticResolutionIDs.Add(towerPos == 0 ?
-                                    GasChromatograph.AutomaticResolutionIDEnum.ALS_FRONT_INJECTOR_SOLVENT_MODE :
-                                    GasChromatograph.AutomaticResolutionIDEnum.ALS_BACK_INJECTOR_SOLVENT_MODE);
+                                    GasChromatograph.AutomaticResolutionIDEnum.ALS :
+                                    GasChromatograph.AutomaticResolutionIDEnum.ALS);
                             }
                         }
                     }

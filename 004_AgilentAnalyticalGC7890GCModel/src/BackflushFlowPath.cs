@@ -10,11 +10,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 
     /// <summary>
     /// Holds one backflush path's identity and limits, and reaches the post-run flow device through
-    /// PostRunPfv, which is null until something assigns it.
+    /// PostRunPfv, which is empty until something assigns it.
     /// </summary>
     public class BackflushFlowPath
     {
-        private Pneumatics m_postrunPfv = null;
+        private Pneumatics m_postrunPfv;
         public int id;
         public int sveValve;
         public double maxFlow;

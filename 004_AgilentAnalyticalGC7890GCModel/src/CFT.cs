@@ -63,7 +63,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         foreach (GasType g in Enum.GetValues(typeof(GasID)))
                             if (g.ToString().StartsWith(value, true, null))
                             {
-                                if (g != GasType.Undefined)
+                                if (g != GasType.Unknown)
                                     cft.gas = g;
                                 return true;
                             }
@@ -350,7 +350,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 this.D = 0.00032;
                 this.th = 5.0E-7;
                 this.T = 50.0;
-                this.gas = GasType.Helium;
+                this.gas = GasType.He;
                 this.F = 0.0;
                 this.V = 0.0;
                 this.Pi = 0.0;

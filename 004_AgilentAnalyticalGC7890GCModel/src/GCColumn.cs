@@ -865,7 +865,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // numbers.
                 if(null == source)
                 {
-                    goplet.gas = UIShared.GasType.AG;
+                    goplet.gas = UIShared.GasType.Unknown;
                     goplet.Valid = false;
                 }
                 else
@@ -893,7 +893,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GCGasSource source = theGC.Source(colInfo.InletConnection);
                 if (null == source)
                 {
-                    goplet.gas = UIShared.GasType.AG;
+                    goplet.gas = UIShared.GasType.Unknown;
                     goplet.Valid = false;
                 }
                 else
@@ -1505,7 +1505,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return true;
             }
 
-            bool calibLength = info.CalibrationMode == CalibrationModeID.ComputeLengthAndDiameter || info.CalibrationMode == CalibrationModeID.ComputeLength;
+            bool calibLength = info.CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER || info.CalibrationMode == CalibrationModeID.LENGTH_ONLY;
             bool columnLengthValid = true;
 
             if (info.NominalLength < minLength || (calibLength && info.CalculatedLength < minLength))
@@ -2218,7 +2218,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 t.Name = u18N.DIMENSIONS;
                 string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.LongLengths), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.ShortLengths), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
-                cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.Off && gc_ColumnInfo.CalibrationMode != CalibrationModeID.Unknown) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
+                cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.UNCALIBRATED && gc_ColumnInfo.CalibrationMode != CalibrationModeID.UNKNOWN) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
                 t.Value = cd;
                 P.Add(t);
                 P.AddRange(DescribeSegmentsX(gc_ColumnInfo, false));
@@ -2327,19 +2327,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             var aMode = a.CalibrationMode;
             // Unknown and Off are treated alike, so they are never reported as a calibration
             // change.
-            if (aMode == CalibrationModeID.Unknown) aMode = CalibrationModeID.Off;
+            if (aMode == CalibrationModeID.UNKNOWN) aMode = CalibrationModeID.UNCALIBRATED;
             var bMode = b.CalibrationMode;
-            if (bMode == CalibrationModeID.Unknown) bMode = CalibrationModeID.Off;
+            if (bMode == CalibrationModeID.UNKNOWN) bMode = CalibrationModeID.UNCALIBRATED;
             if (aMode != bMode)
                 return true;
             switch (aMode)
             {
-                case CalibrationModeID.ComputeDiameter:
+                case CalibrationModeID.DIAMETER_ONLY:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001);
-                case CalibrationModeID.ComputeLength:
+                case CalibrationModeID.LENGTH_ONLY:
                     // Lengths count as equal within about 0.01 of the unit. Diameters use 0.00001.
                     return !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
-                case CalibrationModeID.ComputeLengthAndDiameter:
+                case CalibrationModeID.LENGTH_AND_DIAMETER:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001)
                         || !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
                 default:
@@ -2560,7 +2560,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public string SummarizeCalibration(GC_ColumnInfo info)
         {
             if (info.InletConnection == PneumaticConnectionEnum.NONE
-             || (info.CalibrationMode == CalibrationModeID.Off ||  info.CalibrationMode == CalibrationModeID.Unknown))
+             || (info.CalibrationMode == CalibrationModeID.UNCALIBRATED ||  info.CalibrationMode == CalibrationModeID.UNKNOWN))
                 return string.Empty;
 
             double length = FlowEngine.ColumnLength(info);
@@ -3414,17 +3414,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             string strCalib = string.Empty;
             switch (column.CalibrationMode)
             {
-                case CalibrationModeID.Unknown: // they are the same for the display
-                case CalibrationModeID.Off:
+                case CalibrationModeID.UNKNOWN: // they are the same for the display
+                case CalibrationModeID.UNCALIBRATED:
                     strCalib = u18N.UNCALIBRATED;
                     break;
-                case CalibrationModeID.ComputeLength:
+                case CalibrationModeID.LENGTH_ONLY:
                     strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths);
                     break;
-                case CalibrationModeID.ComputeDiameter:
+                case CalibrationModeID.DIAMETER_ONLY:
                     strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
-                case CalibrationModeID.ComputeLengthAndDiameter:
+                case CalibrationModeID.LENGTH_AND_DIAMETER:
                     strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
             }
@@ -4053,8 +4053,8 @@ namespace Agilent.Analytical.GC7890.GCModel
              && !string.IsNullOrEmpty(resolvedColumn.SerialNumber)
              && loadedColumn.SerialNumber == resolvedColumn.SerialNumber)
             {
-                if (loadedColumn.CalibrationMode == CalibrationModeID.Unknown) loadedColumn.CalibrationMode = CalibrationModeID.Off;
-                if (resolvedColumn.CalibrationMode == CalibrationModeID.Unknown) resolvedColumn.CalibrationMode = CalibrationModeID.Off;
+                if (loadedColumn.CalibrationMode == CalibrationModeID.UNKNOWN) loadedColumn.CalibrationMode = CalibrationModeID.UNCALIBRATED;
+                if (resolvedColumn.CalibrationMode == CalibrationModeID.UNKNOWN) resolvedColumn.CalibrationMode = CalibrationModeID.UNCALIBRATED;
                 if (resolvedColumn.CalibrationDateTime > loadedColumn.CalibrationDateTime)
                 {   // Take most recent calibration info
                     loadedColumn.CalibrationDateTime    = resolvedColumn.CalibrationDateTime;
@@ -4079,7 +4079,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                     loadedColumn.LockedSpecified = true;
                 loadedColumn.CalibrationDateTime         = new DateTime();
-                loadedColumn.CalibrationMode             = CalibrationModeID.Off;
+                loadedColumn.CalibrationMode             = CalibrationModeID.UNCALIBRATED;
                 loadedColumn.CalculatedDiameter          = 0;
                 loadedColumn.CalculatedLength            = 0;
                 loadedColumn.DatabaseAddDateTime         = new DateTime();

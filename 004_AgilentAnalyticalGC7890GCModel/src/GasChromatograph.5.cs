@@ -28,7 +28,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			{
 				if (prValue != 0)
 				{
-					var name = string.Format("{1} ({0})", prDescription, Units.RawToFormat(this.PostRunTime, UnitsTypes.Time, useAbbreviation: true));
+					var name = string.Format("{1} ({0})", prDescription, Units.RawToFormat(this.PostRunTime, UnitsTypes.Time, showUnits: true));
 					list.Add(new Agilent.Analytical.GC7890.GCModel.Reporting.ParameterType(name, valUnits, prValue));
 				}
 			}
