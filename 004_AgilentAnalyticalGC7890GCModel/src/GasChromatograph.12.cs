@@ -364,10 +364,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case GasID.Helium: return Aqm.FlowCalculations.AqmGasType.He;
                 case GasID.Hydrogen: return Aqm.FlowCalculations.AqmGasType.H2;
                 case GasID.Nitrogen: return Aqm.FlowCalculations.AqmGasType.N2;
-                case GasID.ArgonMethane: return Aqm.FlowCalculations.AqmGasType.ArMe;
+                case GasID.ArCH4: return Aqm.FlowCalculations.AqmGasType.ArMe;
                 case GasID.Argon: return Aqm.FlowCalculations.AqmGasType.Argon;
                 case GasID.Air: return Aqm.FlowCalculations.AqmGasType.Air;
-                case GasID.Oxygen: return Aqm.FlowCalculations.AqmGasType.O2;
+                case GasID.O2: return Aqm.FlowCalculations.AqmGasType.O2;
                 default: return Aqm.FlowCalculations.AqmGasType.UNKNOWN_GAS;
             }
         }
