@@ -249,15 +249,15 @@ namespace Agilent.Analytical.GC7890.GCModel
 			switch (t)
 			{
 				case PowerScheduleType.AlwaysOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentNeverStandby;
+					return u18N.InstrumentNeverStandby;
 				case PowerScheduleType.SevenDaysOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSameSchedule7Days;
+					return u18N.InstrumentSameSchedule7Days;
 				case PowerScheduleType.FiveAndTwoOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSchedule5DaysOn2DaysOn;
+					return u18N.InstrumentSchedule5DaysOn2DaysOn;
 				case PowerScheduleType.FiveAndTwoOff:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSchedule5DaysOn2DaysOff;
+					return u18N.InstrumentSchedule5DaysOn2DaysOff;
 				case PowerScheduleType.Custom:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentScheduleCustom;
+					return u18N.InstrumentScheduleCustom;
 				default:
 					return string.Empty;
 			}
