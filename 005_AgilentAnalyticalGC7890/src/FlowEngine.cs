@@ -14,51 +14,49 @@ namespace Agilent.Analytical.GC7890
         #region Convert GasID between WebServices and UI
         public static GasType UIWSGas(WS id)
         {
-            // Every service gas has a UI equivalent of the same name. WS.None and any value not
-            // listed here map to GasType.None.
+            // Every service gas has a UI equivalent of the same name. WS.None, WS.Custom and any value not
+            // listed here map to GasType.Unknown.
             switch (id)
             {
-                case (WS.He):
+                case (WS.Helium):
                     return GasType.He;
-                case (WS.N2):
+                case (WS.Nitrogen):
                     return GasType.N2;
-                case (WS.H2):
+                case (WS.Hydrogen):
                     return GasType.H2;
-                case (WS.Ar):
+                case (WS.Argon):
                     return GasType.Ar;
                 case (WS.CO2):
                     return GasType.CO2;
                 case (WS.Air):
                     return GasType.Air;
                 case (WS.Custom):
-                    return GasType.Custom;
+                    return GasType.Unknown;
                 case (WS.None):
                 default:
-                    return GasType.None;
+                    return GasType.Unknown;
             }
         }
 
         public static WS UIWSGas(GasType id)
         {
             // This is the inverse of the mapping above, so a known gas survives a round trip
-            // unchanged. GasType.None and any unlisted value come back as WS.None.
+            // unchanged. GasType.Unknown and any unlisted value come back as WS.None.
             switch (id)
             {
                 case (GasType.He):
-                    return WS.He;
+                    return WS.Helium;
                 case (GasType.N2):
-                    return WS.N2;
+                    return WS.Nitrogen;
                 case (GasType.H2):
-                    return WS.H2;
+                    return WS.Hydrogen;
                 case (GasType.Ar):
-                    return WS.Ar;
+                    return WS.Argon;
                 case (GasType.CO2):
                     return WS.CO2;
                 case (GasType.Air):
                     return WS.Air;
-                case (GasType.Custom):
-                    return WS.Custom;
-                case (GasType.None):
+                case (GasType.Unknown):
                 default:
                     return WS.None;
             }
