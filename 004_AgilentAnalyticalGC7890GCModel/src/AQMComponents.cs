@@ -1394,7 +1394,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			info.CalculatedDiameter = column.ActualDiameter;
 			info.CalculatedLength = column.ActualLength;
 			info.CalibrationDateTime = column.CalibrationDateTime;
-			info.CalibrationMode = column.CalibrationMode;
+			info.CalibrationMode = column.CalibrationMode.ToClient();
 			info.ColumnMaxTemp = column.MaxTemp;
 			info.ProgramMaxTempSpecified = true;
 			info.ProgramMaxTemp = column.ProgMaxTemp;
@@ -1652,7 +1652,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				switch (idItems[2])
 				{
 					case "ptoh":
-						p = theGC.GCColumns.GetAqmPneumatics(columnId - 1, 0.0, topValue, 'P', AqmPneumaticCalculationType.Undefined, false);
+						p = theGC.GCColumns.GetAqmPneumatics(columnId - 1, 0.0, topValue, 'P', AqmPneumaticCalculationType.T9K_CALC_MODE_UNKNOWN, false);
 						if (p.Valid)
 						{
 							return p.Holdup;
@@ -1661,7 +1661,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						// htop, falls through to the double.MinValue sentinel.
 						break;
 					case "htop":
-						p = theGC.GCColumns.GetAqmPneumatics(columnId - 1, 0.0, topValue, 'H', AqmPneumaticCalculationType.Undefined, false);
+						p = theGC.GCColumns.GetAqmPneumatics(columnId - 1, 0.0, topValue, 'H', AqmPneumaticCalculationType.T9K_CALC_MODE_UNKNOWN, false);
 						if (p.Valid)
 						{
 							return p.Pin;

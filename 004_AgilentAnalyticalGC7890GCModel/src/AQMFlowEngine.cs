@@ -87,7 +87,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         case DeviceTypeID.PurgedSS:
                         case DeviceTypeID.DirectSS:
-                        case DeviceTypeID.PCM:
+                        case DeviceTypeID.INLPCM:
                         case DeviceTypeID.PtvSS:
                             // SS
                             if (trapLen > SsChips[1].Length_cm)

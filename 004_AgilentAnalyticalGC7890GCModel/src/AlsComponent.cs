@@ -317,7 +317,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (theGC.ThisGC.SupportsRecoverableAlsErrors())
                 {
                     if (!Utility.UseDataSystemRecoverableErrors() ||
-                        theGC.ThisGC.IsGCModelNumber(GC.modG6890))
+                        theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890))
                     {
                         // This throws if m_alsConfig or either injector is null.
                         needed = m_alsConfig.BackInjector.Present || m_alsConfig.FrontInjector.Present;
@@ -339,9 +339,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return false;
                 if (m_alsConfig.Tray.Present)
                     return true;
-                if (theGC.ThisGC.IsGCModelNumber(GC.modGCGC))
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                     return false;
-                if (theGC.ThisGC.IsGCModelNumber(GC.mod6850) &&
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) &&
                     Utility.GetConfigSetting("HideOverlap", false))
                     return false;
                 return true;
@@ -407,7 +407,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // A GC bench whose model name ends in "A" returns the spot-tower result only;
                     // listed tower models are not added.
-                    if (identity?.IsGCModelNumber(GC.modGCBENCH) == true &&
+                    if (identity?.IsGCModelNumber(GCType.MODEL_WORKBENCH) == true &&
                         (identity?.ModelName?.EndsWith("A") == true))
                     {
                         // G8610A does not support SolventSaver.

@@ -176,11 +176,11 @@ namespace Agilent.Analytical.GC7890.GCModel {
             // Only the first turret decides the model.
             Client.ALSTurretInfo turret = config.TurretInfo[0];
             switch (turret.TurretType) {
-            case Client.TurretType.SpotSA:
+            case Client.TurretType.ttSpotWaste:
                 return EAlsOptionsX.SpotSA;
-            case Client.TurretType.SpotRover:
+            case Client.TurretType.ttSpotWasteTray:
                 return EAlsOptionsX.SpotRover;
-            case Client.TurretType.Fractal:
+            case Client.TurretType.ttSpotFractal:
                 return EAlsOptionsX.Fractal;
             default:
                 return fallback;

@@ -156,16 +156,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (this.Id)
                 {
                     case 0:
-                        return ThermalZoneID.AuxHeater1;
+                        return ThermalZoneID.Aux;
 
                     case 1:
-                        return ThermalZoneID.AuxHeater2;
+                        return ThermalZoneID.Aux2;
 
                     case 2:
-                        return ThermalZoneID.AuxHeater3;
+                        return ThermalZoneID.Aux3;
 
                     default:
-                        return ThermalZoneID.None;
+                        return ThermalZoneID.Not_Installed;
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             minVal = WSMetadata.Extensions.ThermalAuxZones.MinimumCO2Cryo;
                             break;
 
-                        case CryoTypeID.N2:
+                        case CryoTypeID.LN2:
                             minVal = WSMetadata.Extensions.ThermalAuxZones.MinimumN2Cryo;
                             break;
                     }
@@ -1143,10 +1143,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return true;
             }
 
-            DetectorInfo aedDetector = theGC.DetectorAt(Id);
-            if (aedDetector != null && aedDetector.TypeId.HasValue)
+            GCDetector aedDetector = theGC.DetectorAt(Id);
+            if (aedDetector != null)
             {
-                switch (aedDetector.TypeId.Value)
+                switch (aedDetector.TypeId)
                 {
                     case DeviceTypeID.AED:
                     case DeviceTypeID.StandaloneAED:

@@ -66,7 +66,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return Double.NaN;
             // Passed by ref; GetRamp may replace it with the mode the column is actually in, which
             // is what the flow-control test reads.
-            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.FLOW;
+            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.ConstantFlow;
             WS7890.Client.RampControl bfRamp = GetRamp(gc, ref controlMode);
             if (Utility.IsFlowControl(controlMode))
                 return Double.NaN;
@@ -84,7 +84,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         public void UpdateBFSetpoint(GasChromatograph gc, double pressure, double flow)
         {
-            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.PRESSURE;
+            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.ConstantPressure;
             WS7890.Client.RampControl bfRamp = GetRamp(gc, ref controlMode);         // insure bfRamp for PRESSURE mode
             // A null ramp means there is no column ramp for this path, and nothing is written.
             if (bfRamp != null)

@@ -217,7 +217,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case "ramp":
                         if (cft.id >= 0)
                         {
-                            cfm = ColumnFlowModeEnum.Pressure;
+                            cfm = ColumnFlowModeEnum.ConstantPressure;
                             itemValue = Utility.RampToString(cft.gc.GCColumns.GetRamp(cft.id, ref cfm));
                             itemValue = ((Utility.IsFlowControl(cfm) ? "F=" : "P=")) + itemValue;
                         }
@@ -489,7 +489,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return;
             if (id >= 0)
             {
-                ColumnFlowModeEnum cfm = ColumnFlowModeEnum.Pressure;
+                ColumnFlowModeEnum cfm = ColumnFlowModeEnum.ConstantPressure;
                 // For a live column the ramp value at the current time feeds the chromatograph's
                 // own pneumatics, which replace m_pfv entirely, including Valid.
                 double f = Utility.RampValue(gc.GCColumns.GetRamp(id, ref cfm), time);

@@ -124,7 +124,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                             // With LIN2 cryo the 8860 lower limit drops from -20 to -30. A missing
                             // cryo setting counts as COLID, which gives -20.
-                            min = ((theGC.ContextualMethod?.configuration?.GCConfiguration?.Fixed?.CryoType ?? CryoTypeID.COLID) == CryoTypeID.LIN2) ? -30.0 : -20.0;
+                            min = ((theGC.ContextualMethod?.configuration?.GCConfiguration?.Fixed?.CryoType ?? CryoTypeID.COLID) == CryoTypeID.LN2) ? -30.0 : -20.0;
                             max = 375.0;
                         }
                         else
@@ -147,7 +147,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 // Without custom limits the 8890 uses -160 with LIN2 cryo and -60
                                 // otherwise, and 450 as the maximum.
-                                min = ((theGC.ContextualMethod?.configuration?.GCConfiguration?.Fixed?.CryoType ?? CryoTypeID.COLID) == CryoTypeID.LIN2) ? -160.0 : -60.0;
+                                min = ((theGC.ContextualMethod?.configuration?.GCConfiguration?.Fixed?.CryoType ?? CryoTypeID.COLID) == CryoTypeID.LN2) ? -160.0 : -60.0;
                                 max = 450.0;
                             }
                         }

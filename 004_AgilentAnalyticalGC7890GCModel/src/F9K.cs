@@ -230,7 +230,7 @@ namespace Agilent.Analytical.GC7890.GCModel {
 						}
 						// A ramp text is prefixed with "F=" or "P=" so it has the same form that
 						// SetColumnRamp reads back.
-						if (mode != ColumnFlowModeEnum.NONE) {
+						if (mode != ColumnFlowModeEnum.Unused) {
 							s = (Utility.IsFlowControl(mode) ? "F=" : "P=") + s;
 						}
 						break;
@@ -434,11 +434,11 @@ namespace Agilent.Analytical.GC7890.GCModel {
 			switch (ramp[0]) {
 				case 'F':
 				case 'f':
-					columns.SetRamp(rc, columnIndex, noTable ? ColumnFlowModeEnum.FLOW : ColumnFlowModeEnum.FLOW_PROGRAM);
+					columns.SetRamp(rc, columnIndex, noTable ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow);
 					break;
 				case 'P':
 				case 'p':
-					columns.SetRamp(rc, columnIndex, noTable ? ColumnFlowModeEnum.PRESSURE : ColumnFlowModeEnum.PRESSURE_PROGRAM);
+					columns.SetRamp(rc, columnIndex, noTable ? ColumnFlowModeEnum.ConstantPressure : ColumnFlowModeEnum.PressureProgramming);
 					break;
 			}
 		}

@@ -157,7 +157,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     ret.Section[ix].Section = new SectionType[] {
                         SectionType.MakePneumaticSection(
-                            ColumnFlowModeEnum.RAMP,
+                            ColumnFlowModeEnum.PressureProgramming,
                             m_auxMethod[ix].Pressure)
                     };
                 }
@@ -248,9 +248,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                         // column-fed channel is reported without its own ramp.
                         if (thisSupplier < 0 && thatSupplier < 0)  // but not mention them if the channel connects anywhere
                             ret.AddRange(ComparePneumaticRamps(name,
-                                                               ColumnFlowModeEnum.RAMP,
+                                                               ColumnFlowModeEnum.PressureProgramming,
                                                                this.m_auxMethod[cx].Pressure,
-                                                               ColumnFlowModeEnum.RAMP,
+                                                               ColumnFlowModeEnum.PressureProgramming,
                                                                that.m_auxMethod[cx].Pressure,
                                                                false));
                     }
@@ -382,7 +382,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             RampControl pressures = m_auxMethod[channel].Pressure;
             // The mode is derived only from whether a ramp table exists. A null ramp control
             // reports CONSTANT and returns null.
-            mode = (null != pressures?.Ramp) ? ColumnFlowModeEnum.RAMP : ColumnFlowModeEnum.CONSTANT;
+            mode = (null != pressures?.Ramp) ? ColumnFlowModeEnum.PressureProgramming : ColumnFlowModeEnum.ConstantPressure;
             return pressures;
         }
         public override void SetRamp(RampControl ramp, int channel, ColumnFlowModeEnum mode)
@@ -451,7 +451,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case 0: return SignalSourceModuleID.DEVICE7;
                 case 1: return SignalSourceModuleID.DEVICE8;
                 case 2: return SignalSourceModuleID.DEVICE9;
-                default: return SignalSourceModuleID.Invalid;
+                default: return SignalSourceModuleID.NC;
             }
         }
         #endregion
@@ -462,7 +462,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             SignalSourceModuleID id = AuxSignalModuleId(Id);
 
             // An invalid module id returns null, so callers must accept a missing tree.
-            if (id == SignalSourceModuleID.Invalid)  // this can never be
+            if (id == SignalSourceModuleID.NC)  // this can never be
             {
                 return null; // a better solution than driving an exception 
             }
@@ -478,13 +478,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 string subc = String.Format("#{0} {1}",
                     ix + chan,
-                    GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.Pnuematics)
+                    GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.Pneumatics)
                     );
 
                 // On EPX the pneumatics index is offset by 4096, so EPX channel 0 maps to 4096.
                 // Other models use the plain channel index.
                 uint index = m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_NEXUS_A) ? (uint)ix + 4096u : ix;
-                branches.Add(GasChromatograph.CreatePneumaticsTree(subc, id, SignalSourceSubSystemID.Pnuematics, index, m_theGC.IsEPX));
+                branches.Add(GasChromatograph.CreatePneumaticsTree(subc, id, SignalSourceSubSystemID.Pneumatics, index, m_theGC.IsEPX));
             }
 
             return new GTreeNode<SignalSourceInfo>() { Text = name, Branches = branches };

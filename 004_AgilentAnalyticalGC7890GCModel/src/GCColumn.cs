@@ -6,6 +6,7 @@ using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.ColumnDB;
+using CalibrationModeID = Agilent.Analytical.WS7890.Client.CalibrationModeID;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.Aqm.FlowCalculations;
@@ -805,7 +806,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     else
                     {
                         whichVariable = 'P';   // pressure
-                        ColumnFlowModeEnum volatileMode=ColumnFlowModeEnum.RampedPressure;
+                        ColumnFlowModeEnum volatileMode=ColumnFlowModeEnum.PressureProgramming;
                         independentVariable = theGC.ValueAt(GetRamp(columnIndex,ref volatileMode) ,atTime);
                     }
                     break;
@@ -1129,7 +1130,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (inletPneum != null && inletPneum is GCCFTSplitter)
                         {
                             whichVariable = 'P';                // pressure
-                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.RampedPressure;
+                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.PressureProgramming;
                             independentVariable = theGC.ValueAt(GetRamp(columnIndex, ref volatileMode), atTime);
                             break;
                         }
@@ -1142,7 +1143,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         else
                         {
                             whichVariable = 'P';   // pressure
-                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.RampedPressure;
+                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.PressureProgramming;
                             independentVariable = theGC.ValueAt(GetRamp(columnIndex, ref volatileMode), atTime);
                         }
                         break;
@@ -1505,7 +1506,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return true;
             }
 
-            bool calibLength = info.CalibrationMode == CalibrationModeID.LENGTH_AND_DIAMETER || info.CalibrationMode == CalibrationModeID.LENGTH_ONLY;
+            bool calibLength = info.CalibrationMode == CalibrationModeID.CalculateDandL || info.CalibrationMode == CalibrationModeID.CalculateL;
             bool columnLengthValid = true;
 
             if (info.NominalLength < minLength || (calibLength && info.CalculatedLength < minLength))
@@ -2218,7 +2219,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 t.Name = u18N.DIMENSIONS;
                 string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.LongLengths), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.ShortLengths), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
-                cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.UNCALIBRATED && gc_ColumnInfo.CalibrationMode != CalibrationModeID.UNKNOWN) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
+                cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.Off && gc_ColumnInfo.CalibrationMode != CalibrationModeID.Unknown) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
                 t.Value = cd;
                 P.Add(t);
                 P.AddRange(DescribeSegmentsX(gc_ColumnInfo, false));
@@ -2327,19 +2328,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             var aMode = a.CalibrationMode;
             // Unknown and Off are treated alike, so they are never reported as a calibration
             // change.
-            if (aMode == CalibrationModeID.UNKNOWN) aMode = CalibrationModeID.UNCALIBRATED;
+            if (aMode == CalibrationModeID.Unknown) aMode = CalibrationModeID.Off;
             var bMode = b.CalibrationMode;
-            if (bMode == CalibrationModeID.UNKNOWN) bMode = CalibrationModeID.UNCALIBRATED;
+            if (bMode == CalibrationModeID.Unknown) bMode = CalibrationModeID.Off;
             if (aMode != bMode)
                 return true;
             switch (aMode)
             {
-                case CalibrationModeID.DIAMETER_ONLY:
+                case CalibrationModeID.CalculateD:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001);
-                case CalibrationModeID.LENGTH_ONLY:
+                case CalibrationModeID.CalculateL:
                     // Lengths count as equal within about 0.01 of the unit. Diameters use 0.00001.
                     return !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
-                case CalibrationModeID.LENGTH_AND_DIAMETER:
+                case CalibrationModeID.CalculateDandL:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001)
                         || !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
                 default:
@@ -2560,7 +2561,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public string SummarizeCalibration(GC_ColumnInfo info)
         {
             if (info.InletConnection == PneumaticConnectionEnum.NONE
-             || (info.CalibrationMode == CalibrationModeID.UNCALIBRATED ||  info.CalibrationMode == CalibrationModeID.UNKNOWN))
+             || (info.CalibrationMode == CalibrationModeID.Off ||  info.CalibrationMode == CalibrationModeID.Unknown))
                 return string.Empty;
 
             double length = FlowEngine.ColumnLength(info);
@@ -2631,20 +2632,20 @@ namespace Agilent.Analytical.GC7890.GCModel
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
                             Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnEPCPneum),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnEPCPneum, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnEPCPneum, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                         });
 
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
-                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID.Actual),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID._ACTUAL),
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                         });
                         if(!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                         {
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
-                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID.Setpoint),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID.Setpoint, P3 = p3}
+                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID._SETPOINT),
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID._SETPOINT, P3 = p3}
                         });
                         }
                         if (GCLtm.IsLTMColumn(info) && !theGC.ThisGC.IsModelRiptide())
@@ -2654,7 +2655,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             elems.Add(new GTreeNode<SignalSourceInfo>
                             {
                                 Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnOven),
-                                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                             });
 
                         columns.Add(new GTreeNode<SignalSourceInfo> { Text = colname, Branches = elems });
@@ -2678,13 +2679,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<GTreeNode<SignalSourceInfo>> children = new List<GTreeNode<SignalSourceInfo>>();
             children.Add(new GTreeNode<SignalSourceInfo>
             {
-                Text = GCLists.SignalIds.Display(SignalSourceSignalID.Actual),
-                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                Text = GCLists.SignalIds.Display(SignalSourceSignalID._ACTUAL),
+                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
             });
             children.Add(new GTreeNode<SignalSourceInfo>
             {
-                Text = GCLists.SignalIds.Display(SignalSourceSignalID.Setpoint),
-                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Setpoint, P3 = p3 }
+                Text = GCLists.SignalIds.Display(SignalSourceSignalID._SETPOINT),
+                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._SETPOINT, P3 = p3 }
             });
             children.Add(new GTreeNode<SignalSourceInfo>
             {
@@ -3322,7 +3323,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             desc.CalculatedDiameter = info.CalculatedDiameter;
             desc.CalculatedLength = info.CalculatedLength;
             desc.CalibrationDateTime = info.CalibrationDateTime;
-            desc.CalibrationMode = info.CalibrationMode;
+            desc.CalibrationMode = info.CalibrationMode.ToColumnDB();
             desc.ColumnMaxTemp = info.ColumnMaxTemp;
             desc.FilmThickness = info.FilmThickness;
             desc.HeaterID = theGC.ZoneHeaterIndex(info.HeaterID);
@@ -3369,7 +3370,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.CalculatedDiameter = desc.CalculatedDiameter;
             info.CalculatedLength = desc.CalculatedLength;
             info.CalibrationDateTime = desc.CalibrationDateTime;
-            info.CalibrationMode = desc.CalibrationMode;
+            info.CalibrationMode = desc.CalibrationMode.ToClient();
             info.ColumnMaxTemp = desc.ColumnMaxTemp;
             info.FilmThickness = desc.FilmThickness;
             SetHeaterID(info, theGC.ZoneHeaterIndex(desc.HeaterID));
@@ -3414,17 +3415,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             string strCalib = string.Empty;
             switch (column.CalibrationMode)
             {
-                case CalibrationModeID.UNKNOWN: // they are the same for the display
-                case CalibrationModeID.UNCALIBRATED:
+                case CalibrationModeID.Unknown: // they are the same for the display
+                case CalibrationModeID.Off:
                     strCalib = u18N.UNCALIBRATED;
                     break;
-                case CalibrationModeID.LENGTH_ONLY:
+                case CalibrationModeID.CalculateL:
                     strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths);
                     break;
-                case CalibrationModeID.DIAMETER_ONLY:
+                case CalibrationModeID.CalculateD:
                     strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
-                case CalibrationModeID.LENGTH_AND_DIAMETER:
+                case CalibrationModeID.CalculateDandL:
                     strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
             }
@@ -3520,7 +3521,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             column.ActualLength = info.CalculatedLength;
             column.NominalDiameter = info.NominalDiameter;
             column.NominalLength = info.NominalLength;
-            column.CalibrationMode = info.CalibrationMode;
+            column.CalibrationMode = info.CalibrationMode.ToColumnDB();
             column.CalibrationDateTime = info.CalibrationDateTime;
             column.Description = info.Type;
             column.FilmThickness = info.FilmThickness;
@@ -3563,7 +3564,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.CalculatedDiameter = column.ActualDiameter;
             info.CalculatedLength = column.ActualLength;
             info.CalibrationDateTime = column.CalibrationDateTime;
-            info.CalibrationMode = column.CalibrationMode;
+            info.CalibrationMode = column.CalibrationMode.ToClient();
             info.ColumnMaxTemp = column.MaxTemp;
             info.ProgramMaxTempSpecified = true;
             info.ProgramMaxTemp = column.ProgMaxTemp;
@@ -4028,7 +4029,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // resolved.
             if (theGC.ThisGC.Is9000() != otherGC.Is9000())
                 return;
-            if (IsLTM(loadedColumn) && LTMType.None == theGC.ThisGC.GetLTMType())
+            if (IsLTM(loadedColumn) && ThermalZoneID.Not_Installed == theGC.ThisGC.GetLTMType())
                 return;
 
             if (automaticResolution)
@@ -4053,8 +4054,8 @@ namespace Agilent.Analytical.GC7890.GCModel
              && !string.IsNullOrEmpty(resolvedColumn.SerialNumber)
              && loadedColumn.SerialNumber == resolvedColumn.SerialNumber)
             {
-                if (loadedColumn.CalibrationMode == CalibrationModeID.UNKNOWN) loadedColumn.CalibrationMode = CalibrationModeID.UNCALIBRATED;
-                if (resolvedColumn.CalibrationMode == CalibrationModeID.UNKNOWN) resolvedColumn.CalibrationMode = CalibrationModeID.UNCALIBRATED;
+                if (loadedColumn.CalibrationMode == CalibrationModeID.Unknown) loadedColumn.CalibrationMode = CalibrationModeID.Off;
+                if (resolvedColumn.CalibrationMode == CalibrationModeID.Unknown) resolvedColumn.CalibrationMode = CalibrationModeID.Off;
                 if (resolvedColumn.CalibrationDateTime > loadedColumn.CalibrationDateTime)
                 {   // Take most recent calibration info
                     loadedColumn.CalibrationDateTime    = resolvedColumn.CalibrationDateTime;
@@ -4079,7 +4080,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                     loadedColumn.LockedSpecified = true;
                 loadedColumn.CalibrationDateTime         = new DateTime();
-                loadedColumn.CalibrationMode             = CalibrationModeID.UNCALIBRATED;
+                loadedColumn.CalibrationMode             = CalibrationModeID.Off;
                 loadedColumn.CalculatedDiameter          = 0;
                 loadedColumn.CalculatedLength            = 0;
                 loadedColumn.DatabaseAddDateTime         = new DateTime();

@@ -416,7 +416,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns></returns>
         public virtual GasID GetColumnGas(PneumaticConnectionEnum connectionId)
         {
-            return GasID.Unspecified;
+            return GasID.None;
         }
 
 
@@ -808,7 +808,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             }
-            else if(mode != ColumnFlowModeEnum.Constant_Pressure)
+            else if(mode != ColumnFlowModeEnum.ConstantPressure)
             {
                 sRet = fmtRampEx( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             }
@@ -850,7 +850,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
                 return FmtRampX( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             // Constant pressure has no program to report, so it yields an empty list.
-            if(mode != ColumnFlowModeEnum.Constant_Pressure)
+            if(mode != ColumnFlowModeEnum.ConstantPressure)
                 return FmtRampX( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             return new ParameterType[] { };
         } // fmtPneumaticRamp

@@ -96,7 +96,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <summary>
         /// The threshold array is kept as given, not copied; null is passed through unchanged.
         /// </summary>
-        public static CounterInfo MakeCounterInfo(uint id, CounterTypeID typeId, CounterThresholdInfo[] threshholds)
+        public static CounterInfo MakeCounterInfo(uint id, CounterTypeID typeId, params CounterThresholdInfo[] threshholds)
         {
             return new CounterInfo()
                 {

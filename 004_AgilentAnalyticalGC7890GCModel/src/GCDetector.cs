@@ -206,7 +206,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             if (Utility.IsNullOrEmpty(fixedConfig.Heater) || !fixedConfig.Heater[0].ConfiguredForGC)
             {
-               return DeviceTypeID.NONE; // yes, this can happen!
+               return DeviceTypeID.None; // yes, this can happen!
             }
             return DeviceTypeID.HEATER;   // likely TCD Heater
          }
@@ -244,7 +244,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             // NONE, HEATER, CP_BCD, AIB and the XTR types have no metadata and fall through to
             // null. Callers must handle null, as DefaultMaxMakeupFlow does.
-            case DeviceTypeID.NONE:
+            case DeviceTypeID.None:
             case DeviceTypeID.HEATER:
                break;
             case DeviceTypeID.ECD:
@@ -253,7 +253,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case DeviceTypeID.CP_FID:
                return WSMetadata.Supplier.Current.Detector.FID;
             case DeviceTypeID.FPD_PULSED:
-            case DeviceTypeID.FPD_PLUS:
+            case DeviceTypeID.FPD_Plus:
             case DeviceTypeID.FPD_2_PMT_PULSED:
                return WSMetadata.Supplier.Current.Detector.FPD;
             case DeviceTypeID.NPD:
@@ -512,10 +512,10 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          int c = GetConnectedColumn(connectionId);
          // -1 from GetConnectedColumn means there is no column, reported here as no gas.
-         if (c < 0) return GasID.NONE_0;
+         if (c < 0) return GasID.None;
          PneumaticConnectionEnum carrierID = this.theGC.GCColumns.ColumnConfiguration[c].InletConnection;
          GCGasSource observedSource = theGC.Source(carrierID);
-         return (observedSource != null) ? observedSource.GetColumnGas(carrierID) : GasID.NONE_0;
+         return (observedSource != null) ? observedSource.GetColumnGas(carrierID) : GasID.None;
       }
 
       /// <summary>
@@ -1611,7 +1611,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public virtual List<GTreeNode<SignalSourceInfo>> CreateDetectorSignalTree()
       {
          // Nothing to add for a detector without a type or signal
-         if (this.TypeId == DeviceTypeID.NONE || this.Id > (int)GasChromatograph.Positions.Aux3Detector || !this.HasSignal)
+         if (this.TypeId == DeviceTypeID.None || this.Id > (int)GasChromatograph.Positions.Aux3Detector || !this.HasSignal)
          {
             return null;
          }
@@ -1707,7 +1707,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case (int)GasChromatograph.Positions.Aux3Detector: return SignalSourceModuleID.AUX3_DETECTOR;
          }
 
-         return SignalSourceModuleID.NONE_0;
+         return SignalSourceModuleID.NC;
       }
 
       /// <summary>
@@ -1743,7 +1743,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!string.IsNullOrEmpty(Zone2HeaterDescription))
          {
             tree.Add(GasChromatograph.CreateZoneHeaterTree(
-                        Zone2HeaterDescription, position, SignalSourceSubSystemID.HEATER_ZONE2));
+                        Zone2HeaterDescription, position, SignalSourceSubSystemID.HEATER_ZONE2, 0));
          }
 
          this.AddDetectorGases(tree);
@@ -1952,7 +1952,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case 2: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_2; break;
             case 3: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_3; break;
             case 4: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_4; break;
-            default: signalID = SignalSourceSignalID.NONE_0; break;
+            default: signalID = SignalSourceSignalID.UNKNOWN; break;
          }
          return theGC.MakeSSI(moduleId, SignalSourceSubSystemID.PRESS_SIG, signalID, 0);
       }

@@ -1034,7 +1034,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if (m_gcInletInfo != null)
                 return m_gcInletInfo.Gas;
-            return GasID.Undefined;
+            return GasID.None;
         }
         public override void SetGas(GasID id, int channel)
         {
@@ -1090,7 +1090,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     rampy = new RampControl();
                     rampy.InitialValue = m_inletControl.Setpoints.TotalFlow;
-                    mode = ColumnFlowModeEnum.CON_FLOW;
+                    mode = ColumnFlowModeEnum.ConstantFlow;
                 }
             }
             else
@@ -1099,13 +1099,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (rampy == null) rampy = new RampControl();
                 // An existing pressure mode passed in by the caller is kept. Only NONE or a flow
                 // mode is replaced by constant pressure.
-                if (mode == ColumnFlowModeEnum.NONE || Utility.IsFlowControl(mode))
-                    mode = ColumnFlowModeEnum.CON_P;
+                if (mode == ColumnFlowModeEnum.Unused || Utility.IsFlowControl(mode))
+                    mode = ColumnFlowModeEnum.ConstantPressure;
                 object[] ramps = rampy.Ramp;
                 if (!Utility.IsNullOrEmpty(ramps))
                 {
                     if ((rampy.Ramp[0].Rate) != 0.0)
-                        mode = ColumnFlowModeEnum.RAMP_P;
+                        mode = ColumnFlowModeEnum.PressureProgramming;
                 }
             }
             // The on/off state of the returned ramp always follows the inlet total-flow state.
@@ -1153,10 +1153,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Types that cannot control flow always report constant pressure, whatever mode is
             // stored in the method.
             if (!DoesFlowControl(channel))
-                return ColumnFlowModeEnum.CON_P;
+                return ColumnFlowModeEnum.ConstantPressure;
             if (m_inletControl.Setpoints.ControlMode != PneumaticControlMode.FLOW)
-                return ColumnFlowModeEnum.CON_P;
-            return ColumnFlowModeEnum.CON_FLOW;
+                return ColumnFlowModeEnum.ConstantPressure;
+            return ColumnFlowModeEnum.ConstantFlow;
         }
 
         //***************************************************************************
@@ -1218,7 +1218,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0: return SignalSourceModuleID.GC_FrontInlet;
                 case 1: return SignalSourceModuleID.GC_BackInlet;
-                default: return SignalSourceModuleID.UNDEFINED;
+                default: return SignalSourceModuleID.NC;
             }
         }
         
@@ -1306,11 +1306,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // pressure mode. A ramped mode keeps ramping as RAMP_P.
                 if (Utility.IsRampedControl(colSetpts.Mode))
                 {   // A ramped control mode is used, ramp pressure
-                    colSetpts.Mode = ColumnFlowModeEnum.RAMP_P;
+                    colSetpts.Mode = ColumnFlowModeEnum.PressureProgramming;
                 }
                 else
                 {   // A constant pressure mode is used, ensure flow is not controlled
-                    colSetpts.Mode = ColumnFlowModeEnum.CON_P;
+                    colSetpts.Mode = ColumnFlowModeEnum.ConstantPressure;
                 }
             }
         }
@@ -1797,13 +1797,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (gasChromatograph == null)
                             gasChromatograph = new GasChromatograph(context);
                         var inl = gasChromatograph.InletAt(i);
-                        var mode = ColumnFlowModeEnum.NONE;
+                        var mode = ColumnFlowModeEnum.Unused;
                         gasChromatograph.GCColumns.GetRamp(inl.GetConnectedColumn(inl.ConnectionId(0)), ref mode);
                         bool errd = false;
                         switch (inl.TypeId)
                         {
                             case DeviceTypeID.INLPPZEN:
-                                errd = mode != ColumnFlowModeEnum.CON_FLOW;
+                                errd = mode != ColumnFlowModeEnum.ConstantFlow;
                                 break;
                             case DeviceTypeID.INLSPLIT:
                                 if (inl.Method.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLIT
@@ -1812,7 +1812,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     numLocalIssues += GasChromatograph.CantChange;
                                     r.AppendFormat(u18N.EPXUnsupportedInletModeFmt, inl.FormatInletMode(), GCLists.DeviceTypeIds.Display(inl.TypeId)).AppendLine();
                                 }
-                                errd = mode != ColumnFlowModeEnum.CON_P;
+                                errd = mode != ColumnFlowModeEnum.ConstantPressure;
                                 break;
                         }
                         if (errd)
@@ -2372,7 +2372,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				return m_inletControl?.Setpoints?.PreRunFlowTest != null &&
 						m_inletControl?.Setpoints?.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.ON; }
         }
-        public ThermalZoneID TDXferLineZone => HasTDXferLine ? (Id == 0 ? ThermalZoneID.INLXFRF : ThermalZoneID.INLXFRB) : ThermalZoneID.UNDEFINED;
+        public ThermalZoneID TDXferLineZone => HasTDXferLine ? (Id == 0 ? ThermalZoneID.INLXFRF : ThermalZoneID.INLXFRB) : ThermalZoneID.Not_Installed;
         /// <summary>
         /// Only a ZSPLIT sampler has a transfer line. Its thermal zone depends on front or back
         /// position.

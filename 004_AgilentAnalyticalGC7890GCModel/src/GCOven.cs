@@ -2,6 +2,7 @@
 
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.Driver;
+using Agilent.Analytical.WSMetadata;
 using Agilent.Analytical.UIShared;
 using System;
 using System.Collections.Generic;
@@ -27,7 +28,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private OvenMethod m_method;
         private FixedOvenInfo m_fixedConfig;
 
-        private CryoTypeID m_cryoType = CryoTypeID.NotInstalled;
+        private CryoTypeID m_cryoType = CryoTypeID.NoInstalledCryo;
 
         public static TraceSource tsGC = new TraceSource("GC7890:", SourceLevels.Off);
 
@@ -126,7 +127,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 CryoTypeID cryoType = m_theGC.ContextualMethod.configuration.GCConfiguration.Fixed.CryoType;
                 // Cryo counts as absent both for NotInstalled and for a raw value of zero.
-                return cryoType != CryoTypeID.NotInstalled && (uint)cryoType != 0;
+                return cryoType != CryoTypeID.NoInstalledCryo && (uint)cryoType != 0;
             }
         }
 

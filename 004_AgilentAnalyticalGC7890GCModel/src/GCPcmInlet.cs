@@ -34,7 +34,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             cfgFixed.Heater = new AgW.HeaterFixedInfo();
 
-            cfgFixed.EPC.TypeID = AgW.DeviceTypeID.PCM;
+            cfgFixed.EPC.TypeID = AgW.DeviceTypeID.INLPCM;
             cfgVar.ChannelA = new AgW.ChannelType();
             cfgVar.ChannelA.Gas = AgW.GasID.Helium;
             // For example, i = 2 gives channel names "PCM2-A" and "PCM2-B".
@@ -59,7 +59,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             int id, AgW.GC_ConfigurationFixedPCM fixedConfig, AgW.GC_PCMInfo variableConfig)
             : base(id, string.Empty)
         {
-            m_type = AgW.DeviceTypeID.PCM;
+            m_type = AgW.DeviceTypeID.INLPCM;
             m_fixedConfig = fixedConfig;
             m_PcmInfo = variableConfig;
             // The name array is sized from the virtual channel count, which is always 2 here.
@@ -184,7 +184,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                 {
                     // The flow mode starts as unknown and is filled in by GetRamp.
-                    AgW.ColumnFlowModeEnum flowModeDummy = AgW.ColumnFlowModeEnum.unknown;
+                    AgW.ColumnFlowModeEnum flowModeDummy = AgW.ColumnFlowModeEnum.Unused;
                     AgW.RampControl ramp = theGC.GCColumns.GetRamp(columnId, this, i, ref flowModeDummy);
                     sections.Add(SectionType.MakePneumaticSection(flowModeDummy, ramp));
                 }
@@ -257,9 +257,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // column.
                     if (thisId < 0 && otherId < 0)
                     {
-                        AgW.ColumnFlowModeEnum flowMode = AgW.ColumnFlowModeEnum.unknown;
+                        AgW.ColumnFlowModeEnum flowMode = AgW.ColumnFlowModeEnum.Unused;
                         AgW.RampControl ramp = theGC.GCColumns.GetRamp(thisId, this, i, ref flowMode);
-                        AgW.ColumnFlowModeEnum flowModeOther = AgW.ColumnFlowModeEnum.unknown;
+                        AgW.ColumnFlowModeEnum flowModeOther = AgW.ColumnFlowModeEnum.Unused;
                         AgW.RampControl rampOther = o.theGC.GCColumns.GetRamp(otherId, o, i, ref flowModeOther);
                         audit.AddRange(ComparePneumaticRamps(thisName, flowMode, ramp, flowModeOther, rampOther));
                     }
@@ -314,7 +314,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private string FormatPCM()
         {
             AgW.SignalSourceModuleID ssmi = PCMSignalModuleId(Id);
-            if (ssmi == AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE) return null;
+            if (ssmi == AgW.SignalSourceModuleID.NC) return null;
             return GCLists.SignalModuleIds.Display(ssmi);
         }
 
@@ -415,7 +415,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if (channel == 0)
                 return (m_pcmMethod.ChannelA.Setpoints.Mode != AgW.PressureControlModeID.FORWARD_FLOW) ?
-                    AgW.ColumnFlowModeEnum.pressure : AgW.ColumnFlowModeEnum.flow;
+                    AgW.ColumnFlowModeEnum.ConstantPressure : AgW.ColumnFlowModeEnum.ConstantFlow;
             return base.GetControlMode(channel);
         }
 
@@ -446,7 +446,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // Reached only for channels outside 0..1, where VerifyChannel throws.
             VerifyChannel(channel);
-            return AgW.GasID.Unknown;
+            return AgW.GasID.None;
         }
 
         /// <summary>
@@ -607,7 +607,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The mode is always overwritten below. The value here only covers an exception thrown
             // before that.
-            mode = AgW.ColumnFlowModeEnum.pressure_ramped;
+            mode = AgW.ColumnFlowModeEnum.PressureProgramming;
             if (channel == 0)
             {
                 AgW.RampControl pneu = m_pcmMethod.ChannelA.Setpoints.Pneumatics;
@@ -615,15 +615,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // rather than a ramp.
                 bool haveRamp = pneu != null && pneu.Ramp != null;
                 if (m_pcmMethod.ChannelA.Setpoints.Mode == AgW.PressureControlModeID.FORWARD_FLOW)
-                    mode = haveRamp ? AgW.ColumnFlowModeEnum.flow_ramped : AgW.ColumnFlowModeEnum.flow_programmed;
+                    mode = haveRamp ? AgW.ColumnFlowModeEnum.ProgrammedFlow : AgW.ColumnFlowModeEnum.ConstantFlow;
                 else
-                    mode = haveRamp ? AgW.ColumnFlowModeEnum.pressure_ramped : AgW.ColumnFlowModeEnum.pressure_programmed; 
+                    mode = haveRamp ? AgW.ColumnFlowModeEnum.PressureProgramming : AgW.ColumnFlowModeEnum.ConstantPressure; 
                 return pneu;
             }
             // Channel B is always pressure controlled, so only the ramped or programmed forms
             // apply. Any channel other than 0 lands here.
             AgW.RampControl aux = m_pcmMethod.ChannelB.Pressure;
-            mode = (aux != null && aux.Ramp != null) ? AgW.ColumnFlowModeEnum.pressure_ramped : AgW.ColumnFlowModeEnum.pressure_programmed; 
+            mode = (aux != null && aux.Ramp != null) ? AgW.ColumnFlowModeEnum.PressureProgramming : AgW.ColumnFlowModeEnum.ConstantPressure; 
             return aux;
         }
 
@@ -691,7 +691,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case 2:  return AgW.SignalSourceModuleID.PCM3;
                 case 3:  return AgW.SignalSourceModuleID.PCM4;
             }
-            return AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE;
+            return AgW.SignalSourceModuleID.NC;
         }
 
         #region Stuff for contents search
@@ -700,7 +700,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public override GTreeNode<AgW.SignalSourceInfo> CreateSignalTree()
         {
             AgW.SignalSourceModuleID ssmi = PCMSignalModuleId(Id);
-            if (ssmi == AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE) return null;
+            if (ssmi == AgW.SignalSourceModuleID.NC) return null;
             var trs = new List<GTreeNode<AgW.SignalSourceInfo>>();
             // There are three signal branches. Channel A's flow/pressure value and solenoid use
             // sub-index 0, and the aux flow/pressure value uses sub-index 1.

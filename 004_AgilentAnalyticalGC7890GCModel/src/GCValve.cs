@@ -38,7 +38,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_variableConfig = variableConfig;
 
             // a valve type of none means the valve is not installed
-            if (variableConfig != null && variableConfig.Type == ValveType.none)
+            if (variableConfig != null && variableConfig.Type == ValveType.notinstalled)
                 variableConfig.Type = ValveType.notinstalled;
         }
         #endregion
@@ -153,7 +153,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_variableConfig = config.Variable.Valve[m_id];
             
             // an older configuration may not contain the notinstalled valve type
-            if (m_variableConfig.Type == ValveType.none)
+            if (m_variableConfig.Type == ValveType.notinstalled)
                 m_variableConfig.Type = ValveType.notinstalled;
 
             InstallableLimit = theGC.ThisGC.MaxValves;
@@ -181,7 +181,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         private bool HasInitialState()
         {
-            return (Type != ValveType.none &&
+            return (Type != ValveType.notinstalled &&
                     Type != ValveType.gsv &&
                     Type != ValveType.notinstalled &&
                     Type != ValveType.mpv);
@@ -336,7 +336,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // No section is produced without a method or for a not-installed valve, so callers
             // must accept a null result.
             if (m_method != null &&
-                Type != ValveType.notinstalled && Type != ValveType.none)
+                Type != ValveType.notinstalled && Type != ValveType.notinstalled)
             {
                 valveState = new Reporting.SectionType();
                 List<Reporting.ParameterType> parameters = new List<Reporting.ParameterType>();
@@ -495,8 +495,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 StringBuilder errorsForm = new StringBuilder();
 
                 // treat none as notinstalled
-                ValveType methodType = ((methConfigV.Valve[i].Type == ValveType.none) ? ValveType.notinstalled : methConfigV.Valve[i].Type);
-                ValveType gcTpe = ((gcConfigV.Valve[i].Type == ValveType.none) ? ValveType.notinstalled : gcConfigV.Valve[i].Type);
+                ValveType methodType = ((methConfigV.Valve[i].Type == ValveType.notinstalled) ? ValveType.notinstalled : methConfigV.Valve[i].Type);
+                ValveType gcTpe = ((gcConfigV.Valve[i].Type == ValveType.notinstalled) ? ValveType.notinstalled : gcConfigV.Valve[i].Type);
                 
                 // A type mismatch counts as one failure and skips every per-type check, since loop
                 // volume or step time of different valve types are not comparable.

@@ -239,12 +239,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 		public virtual double GetPressureAt(int channel, double atTime)
 		{
 			WS7890.Client.ColumnFlowModeEnum mode =
-				WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram;
+				WS7890.Client.ColumnFlowModeEnum.PressureProgramming;
 			WS7890.Client.RampControl ramp = GetRamp(channel, ref mode);
 			// Only pressure-program and constant modes carry a ramp that can be evaluated over
 			// time; other modes report 0.0.
-			if ((mode != WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram) &&
-				(mode != WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_Constant))
+			if ((mode != WS7890.Client.ColumnFlowModeEnum.PressureProgramming) &&
+				(mode != WS7890.Client.ColumnFlowModeEnum.ConstantPressure))
 				return 0.0;
 			return theGC.ValueAt(ramp, atTime);
 		}
@@ -254,7 +254,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		}
 		public virtual WS7890.Client.ColumnFlowModeEnum GetControlMode(int channel)
 		{
-			return WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram;
+			return WS7890.Client.ColumnFlowModeEnum.PressureProgramming;
 		}
 		public virtual void SetControlMode(int channel, WS7890.Client.ColumnFlowModeEnum mode)
 		{
@@ -347,7 +347,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				return ValueRange.Empty;
 			WS7890.Client.GasID gasId = Gas(channel);
 			// He and H2 share one flow limit and every other gas uses the Ar/N2 limit.
-			if ((gasId == WS7890.Client.GasID.He) || (gasId == WS7890.Client.GasID.H2))
+			if ((gasId == WS7890.Client.GasID.Helium) || (gasId == WS7890.Client.GasID.Hydrogen))
 			{
 				if (metadata.TotalFlowHeH2 != null)
 					return new ValueRange(metadata.TotalFlowHeH2.Minimum, metadata.TotalFlowHeH2.Maximum);

@@ -101,7 +101,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (frontInjectorOption != 0) {
                 // front has normal syringe size
                 als.FrontInjector = new ALSInjectorVariableInfo() {
-                    SolventMode = AlsSolventMode._1PerCarouselSample,
+                    SolventMode = (int)AlsSolventMode._1PerCarouselSample,
                     SyringeVolume = 10,
                     SyringeVolumeSpecified = true
                 };
@@ -109,7 +109,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (backInjectorOption != 0) {
                 // Back has normal syringe size
                 als.BackInjector = new ALSInjectorVariableInfo() {
-                    SolventMode = AlsSolventMode._1PerCarouselSample,
+                    SolventMode = (int)AlsSolventMode._1PerCarouselSample,
                     SyringeVolume = 10,
                     SyringeVolumeSpecified = true
                 };
@@ -188,19 +188,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case EAlsOptionsX.SpotRover:
                     inj.Model = AlsComponent.SPOT_TOWER;
                     inj.TurretMaxSamples = 3;
-                    inj.TurretInfo[0].TurretType = TurretType.TRAY;
+                    inj.TurretInfo[0].TurretType = TurretType.ttSpotWasteTray;
                     break;
                 case EAlsOptionsX.SpotSA:
                     inj.Model = AlsComponent.SPOT_TOWER;
                     inj.TurretMaxSamples = 16;
                     inj.CompatibleWithTray = false;
-                    inj.TurretInfo[0].TurretType = TurretType.SA;
+                    inj.TurretInfo[0].TurretType = TurretType.ttSpotWaste;
                     break;
                 case EAlsOptionsX.Fractal:
                     inj.Model = AlsComponent.FRACTAL_TOWER;
                     inj.TurretMaxSamples = 50;
                     inj.CompatibleWithTray = false;
-                    inj.TurretInfo[0].TurretType = TurretType.Tropos;
+                    inj.TurretInfo[0].TurretType = TurretType.ttSpotFractal;
                     break;
                 case EAlsOptionsX.None:
                 default:
@@ -319,8 +319,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // cases replace it with a 0 ramp rate.
                 method.GC.Inlet[i].Setpoints.Pressure = MakeRampControl(1.5e6, 2, OnOffState.OFF, null);
                 switch (inletIds[i]) {
-                    case DeviceTypeID.PTV:
-                        config.Fixed.Inlet[i].TypeID = DeviceTypeID.PTV;
+                    case DeviceTypeID.INLPTV:
+                        config.Fixed.Inlet[i].TypeID = DeviceTypeID.INLPTV;
                         config.Variable.Inlet[i].Gas = GasID.Nitrogen;
                         method.GC.Inlet[i].Setpoints.SeptumPurgeState = OnOffState.ON;
                         method.GC.Inlet[i].Setpoints.Temperature = MakeRampControl(60, 0, OnOffState.OFF, null);
@@ -388,10 +388,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                         config.Fixed.Inlet[i].ConfiguredForGC = false;
                         config.Fixed.Inlet[i].TypeID = DeviceTypeID.None;
                         break;
-                    case DeviceTypeID.SS:
+                    case DeviceTypeID.INLSPLIT:
                     case DeviceTypeID.MS:
                         // An MS entry is stored as an SS inlet.
-                        config.Fixed.Inlet[i].TypeID = DeviceTypeID.SS;
+                        config.Fixed.Inlet[i].TypeID = DeviceTypeID.INLSPLIT;
                         config.Variable.Inlet[i].Gas = GasID.Helium;
                         if (inletSamplers != null && inletSamplers.Length > i) {
                             config.Variable.Inlet[i].Sampler = inletSamplers[i];

@@ -216,14 +216,14 @@ namespace Agilent.Analytical.GC7890.GCModel
         public static GCContextualMethod SynthesizeWSDLConfiguration()
         {
             return SynthesizeWSDLConfiguration(
-                new DeviceTypeID[] { DeviceTypeID.PTVInlet, 
-                                        DeviceTypeID.SplitSplitlessInlet, 
-                                        DeviceTypeID.PurgedPackedInlet,
-                                        DeviceTypeID.COC,
+                new DeviceTypeID[] { DeviceTypeID.INLPTV, 
+                                        DeviceTypeID.INLSPLIT, 
+                                        DeviceTypeID.INLPP,
+                                        DeviceTypeID.INLCOC,
                                         DeviceTypeID.DirectConnect, 
                                         DeviceTypeID.None, 
-                                        DeviceTypeID.MultimodeInlet, 
-                                        DeviceTypeID.VolatilesInterface, 
+                                        DeviceTypeID.MMI, 
+                                        DeviceTypeID.INLVOLATILES, 
                                         DeviceTypeID.CappilaryCoolOnColumn },
                 new DeviceTypeID[] { DeviceTypeID.FID, 
                                         DeviceTypeID.FPDIQ, 
@@ -308,7 +308,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             ValveType[] spectralSynthOptions = new ValveType[(int)ESynthFlags.OptionCount];
             if (valveBox) spectralSynthOptions[(int)ESynthFlags.ValveBox] = ValveType.SixPort8LoopGCxGC;
             if (gcXgc) spectralSynthOptions[(int)ESynthFlags.GCxGC] = ValveType.SixPort8LoopGCxGC;
-            if(spectralSynthOptions[(int)ESynthFlags.AlsOptions] == ValveType.None)
+            if(spectralSynthOptions[(int)ESynthFlags.AlsOptions] == ValveType.notinstalled)
                 spectralSynthOptions[(int)ESynthFlags.AlsOptions] = ValveType.GCxGCModulator + (spot ? 8 : 0);
             if (ripTide) spectralSynthOptions[(int)ESynthFlags.Riptide] = ValveType.SixPort8LoopGCxGC;
             if (tagColumns) spectralSynthOptions[(int)ESynthFlags.ColumnTags] = ValveType.SixPort8LoopGCxGC;

@@ -426,7 +426,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         ++count;
                         // Entries whose source is SignalSourceNone are empty slots. They are
                         // skipped, but they still count toward the displayed position number.
-                        if (ssi.P0 != SignalSourceModuleID.SignalSourceNone)
+                        if (ssi.P0 != SignalSourceModuleID.NC)
                         {
                             // A signal matches only when all three of P0, P1 and P2 are equal to
                             // an entry the GC reports as supported.
@@ -567,7 +567,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (s != null)
                 {
                     int ch = s.GetChannel(info.InletConnection);
-                    if (s.Gas(ch) == GasID.HYDROGEN)
+                    if (s.Gas(ch) == GasID.Hydrogen)
                         return false;
                 }
             }

@@ -219,7 +219,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private static void CreateAPCModule(bool isPresent, out PoP_DeviceInfo apcFixed, out APCInfoType apcVar, out AuxPressureMethod[] apcMth)
         {
             apcFixed = new PoP_DeviceInfo();
-            apcFixed.TypeID = DeviceTypeID.PneumaticsControlModule;
+            apcFixed.TypeID = DeviceTypeID.INLPCM;
             apcFixed.ConfiguredForGC = isPresent;
 
             // Three channels and three method entries are always allocated, even when the module
@@ -289,7 +289,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     evt.Value = Math.Round(s_random.NextDouble(), 4);
                     break;
                 case 5:
-                    evt.Type = EventType.Valve;
+                    evt.Type = EventType.VALVE;
                     evt.Position = s_random.Next(0, 3);
                     evt.Value = Math.Round(s_random.NextDouble(), 4);
                     break;
@@ -516,7 +516,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     for (int iValve = 0; iValve < Valves.Length; iValve++)
                     {
-                        if (Valves[iValve] != null && m_theGC.ThisGC.IsValvePositionAllowed(iValve) && Valves[iValve].Type == ValveType.GasSampling)
+                        if (Valves[iValve] != null && m_theGC.ThisGC.IsValvePositionAllowed(iValve) && Valves[iValve].Type == ValveType.gsv)
                         {
                             // Valve numbers reported to callers are 1-based (Id + 1), while the
                             // loop index passed to IsValvePositionAllowed is 0-based.

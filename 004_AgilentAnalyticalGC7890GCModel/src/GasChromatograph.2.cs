@@ -623,7 +623,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     m_qqq.GetConnectedColumn(PneumaticConnectionEnum.QQQBF) >= 0)
                 {
                     pneum.epc_pressure = FlowEngine.PNTP + 
-                        m_qqq.GetPressureAt((int)MassFiltChannelType.D2_CHOPPER, atTime);
+                        m_qqq.GetPressureAt(QQQEpc.EpcChannel, atTime);
                 }
 
                 if (m_columns.IsColumnDefined(0))

@@ -54,21 +54,21 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return AqmDetType.NO_DET;
             switch ( d.TypeId )
             {
-                case DeviceTypeID.DevtypeIDECD:
+                case DeviceTypeID.ECD:
                     return AqmDetType.ECD;
-                case DeviceTypeID.DevtypeIDTCD:
+                case DeviceTypeID.TCD:
                     return AqmDetType.TCD;
-                case DeviceTypeID.DevtypeIDFID:
+                case DeviceTypeID.FID:
                     return AqmDetType.FID;
-                case DeviceTypeID.DevtypeIDFPD:
+                case DeviceTypeID.FPD:
                     return AqmDetType.FPD;
-                case DeviceTypeID.DevtypeIDPFPD:
+                case DeviceTypeID.PFPD:
                     return AqmDetType.FPD_II;
-                case DeviceTypeID.DevtypeIDNPD:
+                case DeviceTypeID.NPD:
                     return AqmDetType.NPD;
-                case DeviceTypeID.DevtypeIDMSD:
+                case DeviceTypeID.MSD:
                     return AqmDetType.MSD_DET;
-                case DeviceTypeID.DevtypeIDAED:
+                case DeviceTypeID.AED:
                     return AqmDetType.DET_AED;
                 // These detector types share the no-calculation flow model.
                 case DeviceTypeID.DevtypeIDTOFD:
@@ -422,11 +422,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Check for FID detectors in the upper zone
             List<GCDetector> fids = new List<GCDetector> ();
             d = DetectorAt(0);
-            if ( d != null && d.TypeId == DeviceTypeID.DevtypeIDFID )
+            if ( d != null && d.TypeId == DeviceTypeID.FID )
                 fids.Add ( d );
 
             d = DetectorAt(1);
-            if ( d != null && d.TypeId == DeviceTypeID.DevtypeIDFID )
+            if ( d != null && d.TypeId == DeviceTypeID.FID )
                 fids.Add ( d );
 
             switch ( fids.Count )

@@ -51,7 +51,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     SignalSourceInfo signal = ContextualMethod.supplement.signal[signalIndex];
                     // A null entry, or one whose module and subsystem are both NC, is reported as
                     // an empty "none" section. This keeps the SIGNALn numbering continuous.
-                    if (null == signal || ((SignalSourceModuleID.NC == signal.P0) && (SignalSourceSubSystemID.NC == signal.P1)))
+                    if (null == signal || ((SignalSourceModuleID.NC == signal.P0) && (SignalSourceSubSystemID.None == signal.P1)))
                     {
                         SectionType sectionSignalNone = new SectionType();
                         sectionSignalNone.ID = "SIGNAL" + (signalIndex + 1).ToString();
@@ -107,7 +107,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 signalName = detector.DisplaySignalSourceModuleID(sigspec.P0);
                                 // A/D Converter's signal
-                                if (signal.P2 != SignalSourceSignalID.NC)
+                                if (signal.P2 != SignalSourceSignalID.UNKNOWN)
                                 {
                                     signalName += @" (" + GCLists.SignalIds.Display(sigspec.P2) + @")";
                                     if (!ccInfo.IsNullOrEmpty())
@@ -300,7 +300,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     for (int k = 0; k < arrPSelected.Length; k++)
                     {
-                        arrDeviceType[k] = DeviceTypeID.NC;
+                        arrDeviceType[k] = DeviceTypeID.None;
                         arrDetectorUnits[k] = null;
                         arrPSelected[k] = false;
                         braHasSignalEvents[k] = false;
@@ -346,7 +346,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 {
                                     signalName = detector.DisplaySignalSourceModuleID(signal.P0); 
                                     // A/D Converter's signal
-                                    if (signal.P2 != SignalSourceSignalID.NC)
+                                    if (signal.P2 != SignalSourceSignalID.UNKNOWN)
                                     {
                                         signalName += @" (" + GCLists.SignalIds.Display(signal.P2) + @")";
                                     }

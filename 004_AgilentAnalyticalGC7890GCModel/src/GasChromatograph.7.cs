@@ -216,7 +216,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // G3072 trees start directly with detector nodes. Other models get a leading "None"
             // entry that pruning always keeps.
             if (!ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
-                tree.Add(new GTreeNode<SignalSourceInfo> { Text = GCLists.SignalModuleIds.Display(SignalSourceModuleID.None) });
+                tree.Add(new GTreeNode<SignalSourceInfo> { Text = GCLists.SignalModuleIds.Display(SignalSourceModuleID.NC) });
 
             // With no detectors the tree holds at most the "None" entry, and no aux signals or
             // pruning are added.
@@ -248,12 +248,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (haveSignals)
                 {
                     //The selected compensation profile is exposed as a selectable signal in Intuvo
-                    tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE1, Item = MakeSSI(SignalSourceModuleID.None, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile1, 0) });
+                    tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE1, Item = MakeSSI(SignalSourceModuleID.NC, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile1, 0) });
 
                     if (ThisGC.Is6890())
                     {
                         //6890 does not support profiles. Only create a signal source for it if we need a signal source to backfill with sample rate info. This can happen if a 6890 is replaced with an Intuvo.
-                        tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE2, Item = MakeSSI(SignalSourceModuleID.None, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile2, 0) });
+                        tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE2, Item = MakeSSI(SignalSourceModuleID.NC, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile2, 0) });
                     }
                 }
             }
@@ -484,7 +484,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The "None" entry is matched by its display text, not its Item. It therefore
                 // survives every pruning pass, including when the available set contains nothing
                 // that matches it.
-                if (node.Text == GCLists.SignalModuleIds.Display(SignalSourceModuleID.None))
+                if (node.Text == GCLists.SignalModuleIds.Display(SignalSourceModuleID.NC))
                 {
                     tree.Add(node);
                     continue;

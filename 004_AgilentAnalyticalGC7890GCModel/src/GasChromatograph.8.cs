@@ -19,7 +19,7 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		{
 			return null;
 		}
-		SignalSourceModuleID moduleId = SignalSourceModuleID._UNINITIALIZED;
+		SignalSourceModuleID moduleId = SignalSourceModuleID.NC;
 		// Position 0 maps to module B and 1 to module C. Any other position leaves the module as
 		// _UNINITIALIZED, yet the node is still built with that id.
 		switch(position)
@@ -682,13 +682,13 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 			default:
 				break;
 			case "1":
-				retval = Heater(ThermalZoneID.AUX_1);
+				retval = Heater(ThermalZoneID.Aux);
 				break;
 			case "2":
-				retval = Heater(ThermalZoneID.AUX_2);
+				retval = Heater(ThermalZoneID.Aux2);
 				break;
 			case "3":
-				retval = Heater(ThermalZoneID.AUX_3);
+				retval = Heater(ThermalZoneID.Aux3);
 				break;
 		}
 		return retval;

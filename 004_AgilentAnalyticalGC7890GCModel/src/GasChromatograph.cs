@@ -222,7 +222,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (inlet != null)
                 return inlet.TypeId;
             else
-                return DeviceTypeID.Not_Installed;
+                return DeviceTypeID.None;
         }
 
         public DeviceTypeID InletTypeId(PneumaticConnectionEnum conn)
@@ -231,7 +231,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (inlet != null)
                 return inlet.TypeId;
             else
-                return DeviceTypeID.Not_Installed;
+                return DeviceTypeID.None;
         }
 
         public GCDetector DetectorAt(int position)
@@ -288,7 +288,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (detector != null)
                 return detector.TypeId;
             else
-                return DeviceTypeID.Not_Installed;
+                return DeviceTypeID.None;
         }
 
         public DeviceTypeID DetectorTypeId(PneumaticConnectionEnum conn)
@@ -297,7 +297,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (detector != null)
                 return detector.TypeId;
             else
-                return DeviceTypeID.Not_Installed;
+                return DeviceTypeID.None;
         }
 
         public String DetectorType(int position)
@@ -499,7 +499,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else
             {
-                zones.Add(ThermalZoneID.Oven);
+                zones.Add(ThermalZoneID.MainOven);
                 if (m_valveBox != null)
                     zones.Add(ThermalZoneID.ValveBox);
                 if (m_auxHs.ContainsKey(0))
@@ -581,7 +581,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         return m_auxHs[1].TempAt(atTime);
                     case ThermalZoneID.Aux3:
                         return m_auxHs[2].TempAt(atTime);
-                    case ThermalZoneID.Oven:
+                    case ThermalZoneID.MainOven:
                         return OvenTemperature(atTime);
                     case ThermalZoneID.Ltm:
                     case ThermalZoneID.LtmPpc:
@@ -639,7 +639,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return status.status.ThermalAux[1].Actual;
                 case ThermalZoneID.Aux3:
                     return status.status.ThermalAux[2].Actual;
-                case ThermalZoneID.Oven:
+                case ThermalZoneID.MainOven:
                     return status.status.Oven.Actual;
                 case ThermalZoneID.ValveBox:
                     return status.status.ValveBox.Actual;
@@ -800,7 +800,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // on demand.
                 if(m_intuvoCooldown == null)//no setting
                 {
-                    return IntuvoCooldownModes.None;//default
+                    return IntuvoCooldownModes.NONE;//default
                 }
                 else
                 {

@@ -129,7 +129,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         break;
 
                     case PositionID.SingleStageCryo:
-                        con.Variable.AuxHeater[x].CryoType = CryoTypeID.Liquid;
+                        con.Variable.AuxHeater[x].CryoType = CryoTypeID.LN2;
                         con.Variable.AuxHeater[x].CryoTypeSpecified = true;
                         break;
 
@@ -193,7 +193,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 con.Variable.Column[x].NominalLength = 30;
                 con.Variable.Column[x].FilmThickness = 0.0000025;
                 con.Variable.Column[x].ColumnMaxTemp = 325;
-                con.Variable.Column[x].HeaterID = ThermalZoneID.Oven;
+                con.Variable.Column[x].HeaterID = ThermalZoneID.MainOven;
                 con.Variable.Column[x].SerialNumber = string.Empty;
                 con.Variable.Column[x].Type = "HP-5";
                 con.Variable.Column[x].LockedSpecified = IsOptionSet(valves, ESynthFlags.BBoard);
@@ -201,23 +201,23 @@ namespace Agilent.Analytical.GC7890.GCModel
                 meth.GC.Column[x].DeterminesReadiness = true;
 
                 meth.GC.Column[x].Setpoints = new ColumnMethodSetpoints();
-                meth.GC.Column[x].Setpoints.Mode = ColumnFlowModeEnum.Flow;
+                meth.GC.Column[x].Setpoints.Mode = ColumnFlowModeEnum.ConstantFlow;
                 meth.GC.Column[x].Setpoints.Flow = new RampControl();
                 meth.GC.Column[x].Setpoints.Flow.InitialValue = 10 + x;
             }
 
             // Columns 0 and 1 are wired only when the matching inlet exists. Each goes to its
             // matching detector if that detector exists, and to None otherwise.
-            if (inletIds.Length != 0 && inletIds[0] != DeviceTypeID.NullType)
+            if (inletIds.Length != 0 && inletIds[0] != DeviceTypeID.None)
             {
                 con.Variable.Column[0].InletConnection = PneumaticConnectionEnum.FRONT_INLET;
-                con.Variable.Column[0].OutletConnection = DetectorIds.Length != 0 && DetectorIds[0] != DeviceTypeID.NullType ? PneumaticConnectionEnum.FRONT_DETECTOR : PneumaticConnectionEnum.NONE;
+                con.Variable.Column[0].OutletConnection = DetectorIds.Length != 0 && DetectorIds[0] != DeviceTypeID.None ? PneumaticConnectionEnum.FRONT_DETECTOR : PneumaticConnectionEnum.NONE;
                 SetupColumnTag(con.Variable.Column[0], IsOptionSet(valves, ESynthFlags.ColumnTags));
             }
-            if (inletIds.Length > 1 && inletIds[1] != DeviceTypeID.NullType)
+            if (inletIds.Length > 1 && inletIds[1] != DeviceTypeID.None)
             {
                 con.Variable.Column[1].InletConnection = PneumaticConnectionEnum.BACK_INLET;
-                con.Variable.Column[1].OutletConnection = DetectorIds.Length > 1 && DetectorIds[1] != DeviceTypeID.NullType ? PneumaticConnectionEnum.BACK_DETECTOR : PneumaticConnectionEnum.NONE;
+                con.Variable.Column[1].OutletConnection = DetectorIds.Length > 1 && DetectorIds[1] != DeviceTypeID.None ? PneumaticConnectionEnum.BACK_DETECTOR : PneumaticConnectionEnum.NONE;
                 SetupColumnTag(con.Variable.Column[1], IsOptionSet(valves, ESynthFlags.ColumnTags));
             }
             // Device counters are built only for this model number. All twelve share the same
@@ -295,7 +295,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                          GCCounter.MakeCounterEnable(EncodeCounterID("C1OC"), true)
                                                      };
                 }
-                else if (inletIds.Length >= 2 && inletIds[0] != DeviceTypeID.NullType && inletIds[1] != DeviceTypeID.NullType)
+                else if (inletIds.Length >= 2 && inletIds[0] != DeviceTypeID.None && inletIds[1] != DeviceTypeID.None)
                 {
                     meth.Counter = new CounterEnable[]{
                                                          GCCounter.MakeCounterEnable(EncodeCounterID("C1IC"), true),
@@ -334,20 +334,20 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (iValve < valves.Length)
                 {
                     con.Variable.Valve[a].Type = valves[iValve];
-                    con.Fixed.Valve[a].ConfiguredForGC = !(valves[iValve] == ValveType.None);
+                    con.Fixed.Valve[a].ConfiguredForGC = !(valves[iValve] == ValveType.notinstalled);
                     // A None valve gets an empty name. Any other valve gets a name such as
                     // "Syn-GasSampling #3" for slot index 2.
-                    con.Variable.Valve[a].Name = valves[iValve] == ValveType.None ? string.Empty : string.Format("Syn-{0} #{1}", valves[iValve].ToString(), a + 1);
+                    con.Variable.Valve[a].Name = valves[iValve] == ValveType.notinstalled ? string.Empty : string.Format("Syn-{0} #{1}", valves[iValve].ToString(), a + 1);
 
                     // Only multiposition and gas sampling valves get a method block; every other
                     // type keeps the default valve method.
                     switch (con.Variable.Valve[a].Type)
                     {
-                        case ValveType.Multiposition:
+                        case ValveType.mpv:
                             meth.GC.Valve[a].MultipositionValve = GCValve.MakeMpvMethod();
                             break;
 
-                        case ValveType.GasSampling:
+                        case ValveType.gsv:
                             meth.GC.Valve[a].GasSamplingValve = new GasSamplingValveControl { InjectTime = 0.5, LoadTime = 0.5 };
                             break;
                     }
@@ -355,7 +355,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 else
                 {
-                    con.Variable.Valve[a].Type = ValveType.None;
+                    con.Variable.Valve[a].Type = ValveType.notinstalled;
                     con.Fixed.Valve[a].ConfiguredForGC = false;
                 }
             }
@@ -453,7 +453,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // True if QQQ or QQQ/BF
                 if (APCs[3] || APCs[4])
                 {
-                    con.Fixed.QQQ = new PoP_DeviceInfo { ConfiguredForGC = true, TypeID = APCs[4] ? DeviceTypeID.QQQ_BF : DeviceTypeID.QQQ };
+                    con.Fixed.QQQ = new PoP_DeviceInfo { ConfiguredForGC = true, TypeID = APCs[4] ? DeviceTypeID.QQQ_BF : DeviceTypeID.QuadrupoleMassSpecQQQEpc };
                     con.Variable.QQQ = new VariableConfigurationQQQ { Name = string.Empty, Gas = GasID.Helium };
 
                     // This should only be set if BF is connected.  By sending it along for QQQ, we assure the collection cannot contain a BF object - which is helpful
@@ -575,7 +575,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 var aBusConfig = con.Variable.Bus = NewArray<BusConfig>(1);
                 var aBusMethod = meth.GC.Bus = NewArray<BusMethod>(1);
 
-                aBusConfig[0].Type = valves[10];
+                aBusConfig[0].Type = (BusType)valves[10];
                 var type = aBusConfig[0].Type;
                 var loc = PneumaticConnectionEnum.PCM_A_CHANNEL_A;
                 // The bus outlet defaults to Bus1Loc. PSD EPC modules take priority over a QQQ
@@ -634,7 +634,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 aBusMethod[0].MainZone = new RampControl();
                 aBusMethod[0].LittleZone = new RampControl();
                 aBusMethod[0].D2Zone = new RampControl();
-                aBusMethod[0].BackflushRestriction = new BackflushRestrictionMethod() { Flow = new RampControl(), Mode = ColumnFlowModeEnum.ForwardPressurePsig };
+                aBusMethod[0].BackflushRestriction = new BackflushRestrictionMethod() { Flow = new RampControl(), Mode = ColumnFlowModeEnum.ConstantPressure };
 
                 meth.GC.Bus = aBusMethod;
                 // Only the listed bus types add an MSD; its bus and transfer line setpoints are
@@ -678,13 +678,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 aTrapMethod[0].Zone = new RampControl();
                 // DetectorIds needs at least two entries here. The two detectors get different
                 // tail setpoints and states, so each can be told apart.
-                if (DetectorIds[0] != DeviceTypeID.NullType)
+                if (DetectorIds[0] != DeviceTypeID.None)
                 {
                     meth.GC.Detector[0].Setpoints.DetectorTail = new RampControl();
                     meth.GC.Detector[0].Setpoints.DetectorTail.InitialValue = 55.0;
                     meth.GC.Detector[0].Setpoints.DetectorTail.State = OnOffState.OFF;
                 }
-                if (DetectorIds[1] != DeviceTypeID.NullType)
+                if (DetectorIds[1] != DeviceTypeID.None)
                 {
                     meth.GC.Detector[1].Setpoints.DetectorTail = new RampControl();
                     meth.GC.Detector[1].Setpoints.DetectorTail.InitialValue = 100.0;

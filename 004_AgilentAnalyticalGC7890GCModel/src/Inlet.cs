@@ -259,12 +259,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                             // The 2030A has a narrower range. The CIS3 variant never goes below 0,
                             // and the CO2 cryo allows a lower minimum than other cryo types.
-                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.SubAmbCO2 ? -30.0 : -20.0);
+                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.CO2 ? -30.0 : -20.0);
                             maxT = 375.0;
                         }
                         else
                         {
-                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.SubAmbCO2 ? -160.0 : -60.0);
+                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.CO2 ? -160.0 : -60.0);
                             maxT = IsCIS3 ? 400.0 : 450.0;
                         }
                         min.InitialValue = min.Ramp[0].Next = minT;
@@ -325,7 +325,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // Sleep mode is only kept when the instrument supports it. Otherwise it falls back to
             // off with the same 999.99 purge time.
-            if (!thisGC.SupportsInletSleepMode() && resolvedInlet.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.sleep) {
+            if (!thisGC.SupportsInletSleepMode() && resolvedInlet.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.Sleep) {
                 resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.off;
                 resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
             }
@@ -457,7 +457,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))
-                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.constantFlow : ColumnFlowModeEnum.rampToConstantFlow;
+                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                 s.Flow.InitialValue = DeliveredFlow;
             }
             else
@@ -474,7 +474,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // mode moves to programmed pressure, and it stays ramped if it was ramped
                     // before.
                     ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
-                    s.Mode = Utility.IsRampedControl(s.Mode) ? ColumnFlowModeEnum.rampToProgrammedPressure : ColumnFlowModeEnum.programmedPressure;
+                    s.Mode = Utility.IsRampedControl(s.Mode) ? ColumnFlowModeEnum.PressureProgramming : ColumnFlowModeEnum.ConstantPressure;
                 }
             }
         }
@@ -730,7 +730,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))
-                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.constantFlow : ColumnFlowModeEnum.rampToConstantFlow;
+                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                 s.Flow.InitialValue = DeliveredFlow;
             }
             else

@@ -213,7 +213,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckHeliumConservationConsistency, Switching Gas Type not consistent");
                     //We allow changing the gas type in this case when it in N2 (aka AuxGas), but only if the method would check the nitrogen valve
-                    if (methConfigV.HeliumConservationModule.SwitchingGasType != GasID.NitrogenGas && context != null &&
+                    if (methConfigV.HeliumConservationModule.SwitchingGasType != GasID.Nitrogen && context != null &&
                       context.method?.GC?.HeliumConservationModule.NitrogenValve == OnOffState.ON)
                     {
                         // Blocking only when the method's switching gas is not nitrogen and it
@@ -328,7 +328,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // With variable configuration support: hydrogen valve for hydrogen, nitrogen valve
                 // for any other gas, and the aux gas valve when no variable configuration is
                 // loaded.
-                valveName = (VarConfiguration != null) ? (VarConfiguration.SwitchingGasType == GasID.HydrogenGas) ? u18N.HYDROGEN_VALVE :u18N.NITROGEN_VALVE : u18N.AUX_GAS_VALVE;
+                valveName = (VarConfiguration != null) ? (VarConfiguration.SwitchingGasType == GasID.Hydrogen) ? u18N.HYDROGEN_VALVE :u18N.NITROGEN_VALVE : u18N.AUX_GAS_VALVE;
             }
             else
             {

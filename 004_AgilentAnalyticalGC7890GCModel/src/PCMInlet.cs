@@ -15,6 +15,7 @@ using InletMethodSetpointsOperationMode = Agilent.Analytical.WS7890.Client.Inlet
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticControlMode = Agilent.Analytical.WS7890.Client.PneumaticControlMode;
 using u18N = Agilent.Analytical.GC7890.u18N;
+using Inlet = Agilent.Analytical.WSMetadata.Extensions.Inlet;
 
 // ReSharper disable once CheckNamespace
 namespace Agilent.Analytical.GC7890.GCModel
@@ -287,7 +288,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         // A column that already has a flow ramp becomes FlowRamp, otherwise
                         // ConstantFlow, so an existing ramp is kept.
-                        tmpConfig.Mode = tmpConfig.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.FlowRamp;
+                        tmpConfig.Mode = tmpConfig.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                     }
 
 					// In flow mode the column's initial flow follows the inlet's delivered flow,

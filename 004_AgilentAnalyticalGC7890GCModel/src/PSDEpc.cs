@@ -11,6 +11,7 @@ using GasID = Agilent.Analytical.WS7890.Client.GasID;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticConnectionEnum = Agilent.Analytical.WS7890.Client.PneumaticConnectionEnum;
 using PSDEPCMethod = Agilent.Analytical.WS7890.Client.PSDEPCMethod;
+using Extensions = Agilent.Analytical.WSMetadata.Extensions;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -153,15 +154,15 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if (Method == null)
             {
-                mode = ColumnFlowModeEnum.Undefined;
+                mode = ColumnFlowModeEnum.Unused;
                 return null;
             }
             // A pressure with a non-null Ramp array is reported as a programmed mode. Otherwise it
             // is reported as a constant-pressure mode. A null Method gives Undefined mode and a
             // null ramp.
             mode = Method.Pressure != null && Method.Pressure.Ramp != null
-                ? ColumnFlowModeEnum.ConstPressureflowProgram
-                : ColumnFlowModeEnum.ConstPressureFlow;
+                ? ColumnFlowModeEnum.PressureProgramming
+                : ColumnFlowModeEnum.ConstantPressure;
             return Method.Pressure;
         }
 
@@ -208,7 +209,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return VarConfig.Gas;
             GCInlet inlet = theGC.InletAt(0);
             // With no inlet at position 0, the module reports NotUsed.
-            return inlet?.Gas(0) ?? GasID.NotUsed;
+            return inlet?.Gas(0) ?? GasID.None;
         }
 
         public override int NumberOfChannels { get { return 1; } }
@@ -402,7 +403,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The pressure program is reported only when no column is attached. When a column is
             // attached, the entry names the column the module supplies.
             if (anycolind < 0)
-                section.Section = new[] {SectionType.MakePneumaticSection(ColumnFlowModeEnum.ConstPressureflowProgram, Method.Pressure, true)};
+                section.Section = new[] {SectionType.MakePneumaticSection(ColumnFlowModeEnum.PressureProgramming, Method.Pressure, true)};
             else
                 a_lstParams.Add(new ParameterType() { ID = "SUPPLIES_COLUMN", Name = Description(0), Value = SuppliesColumn(anycolind) });
 
@@ -463,7 +464,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Ramps are compared only when neither module feeds a column, which matches how the
             // report shows the pressure program.
             if (columnInd < 0 && otherColumnInd < 0)
-                list.AddRange(ComparePneumaticRamps(name, ColumnFlowModeEnum.ConstPressureflowProgram, Method.Pressure, ColumnFlowModeEnum.ConstPressureflowProgram, otherSrc.Method.Pressure));
+                list.AddRange(ComparePneumaticRamps(name, ColumnFlowModeEnum.PressureProgramming, Method.Pressure, ColumnFlowModeEnum.PressureProgramming, otherSrc.Method.Pressure));
 
             return list;
 
@@ -484,7 +485,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0:
                     psdName = u18N.PSDEPC1;
-                    sourceId = SignalSourceModuleID.PSDEpc1;
+                    sourceId = SignalSourceModuleID.PSDEPC1;
                     break;
                 case 1:
                     psdName = u18N.PSDEPC2;
@@ -500,7 +501,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     break;
                 default:
                     psdName = u18N.PSDEPC1;
-                    sourceId = SignalSourceModuleID.PSDEpc1;
+                    sourceId = SignalSourceModuleID.PSDEPC1;
                     break;
             }
 

@@ -12,6 +12,7 @@ using IGC_Configuration = Agilent.Analytical.WS7890.Client.GC_Configuration;
 using IMethod = Agilent.Analytical.WS7890.Client.Method;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticControlMode = Agilent.Analytical.WS7890.Client.PneumaticControlMode;
+using Inlet = Agilent.Analytical.WSMetadata.Extensions.Inlet;
 
 // ReSharper disable once CheckNamespace
 namespace Agilent.Analytical.GC7890.GCModel
@@ -132,7 +133,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				paramsList.AddRange(ReportSplitterParametersX());
 
 				// Vent flow and pressure are reported only in Vent mode.
-				if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.Vent)
+				if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.vent)
 				{
 					paramsList.Add(new ParameterType("VENT_FLOW", UnitsTypes.Flow, m_inletControl.Setpoints.Operation.VentFlow, null));
 					paramsList.Add(new ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.Time, null));

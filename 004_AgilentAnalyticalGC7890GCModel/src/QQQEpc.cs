@@ -60,7 +60,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
       protected override WSMetadata.InletMetadataType Metadata()
       {
-         return WSMetadata.Extensions.Inlet.QQQ;
+         return Analytical.WSMetadata.Extensions.Inlet.QQQ;
       }
 
       public override String ToString()
@@ -802,8 +802,8 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!methodHasInlet && !gcHasInlet)
             return 0;
 
-         WSMetadata.DeviceTypeID methodType = methodHasInlet ? methodConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.Unspecified;
-         WSMetadata.DeviceTypeID gcType = gcHasInlet ? gcConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.Unspecified;
+         WSMetadata.DeviceTypeID methodType = methodHasInlet ? methodConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.None;
+         WSMetadata.DeviceTypeID gcType = gcHasInlet ? gcConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.None;
 
          // A QQQ that is present on only one side cannot be reconciled, so CantChange is added
          // instead of counting one difference.
@@ -941,8 +941,8 @@ namespace Agilent.Analytical.GC7890.GCModel
          this.m_mins = theMin;
          WSMetadata.QQQMethod theMax = this.theGC.ContextualMethod.configuration.Metadata.Maximum.GC.QQQ;
          this.m_maxs = theMax;
-         FixMetaRamp(theMin.BFPressure, WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum, false);
-         FixMetaRamp(theMax.BFPressure, WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum, false);
+         FixMetaRamp(theMin.BFPressure, Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum, false);
+         FixMetaRamp(theMax.BFPressure, Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum, false);
       }
 
       protected override void GetDefaultMetadata()
@@ -954,8 +954,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             FlowHe = 0.5,
             FlowN2Ar = 0.5,
             BFPressure = GasChromatograph.MakeRampLimiter(
-                              WSMetadata.Extensions.Inlet.QQQ.Pressures.Minimum,
-                              WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum)
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.Pressures.Minimum,
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum)
          };
 
          m_maxs = new WSMetadata.QQQMethod()
@@ -963,8 +963,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             FlowHe = 6.0,
             FlowN2Ar = 6.0,
             BFPressure = GasChromatograph.MakeRampLimiter(
-                              WSMetadata.Extensions.Inlet.QQQ.Pressures.Maximum,
-                              WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum)
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.Pressures.Maximum,
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum)
          };
       }
    }

@@ -27,7 +27,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case SignalSourceModuleID.Septum2:
                     // For septum modules only, P3 equal to 3 on a flow or pressure subsystem marks
                     // the septum-purge channel.
-                    if (ssi.P3 == 3 && (ssi.P1 == SignalSourceSubSystemID.EPC || ssi.P1 == SignalSourceSubSystemID.PT))
+                    if (ssi.P3 == 3 && (ssi.P1 == SignalSourceSubSystemID._EPC || ssi.P1 == SignalSourceSubSystemID.PT))
                         subSystemName = u18N.SEPTUM_PURGE + u18N.EMDASH + subSystemName;
                     break;
                 case SignalSourceModuleID.Detector1:
@@ -44,7 +44,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         // temperature instead of the generic subsystem name.
                         if (ssi.P1 == SignalSourceSubSystemID.Temperature && (detector?.TypeId == DeviceTypeID.FIDSignalOffsetCfg || detector?.TypeId == DeviceTypeID.TCD || detector?.TypeId == DeviceTypeID.NCD))
                             subSystemName = u18N.BurnerTemp;
-                        else if (ssi.P1 == SignalSourceSubSystemID.EPC || ssi.P1 == SignalSourceSubSystemID.PT)
+                        else if (ssi.P1 == SignalSourceSubSystemID._EPC || ssi.P1 == SignalSourceSubSystemID.PT)
                         {
                             string gasName = string.Empty;
                             if (gc != null && detector != null)
@@ -68,9 +68,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case SignalSourceModuleID.Aux3:
                     subSystemName = subSystemName + " #" + Convert.ToString(ssi.P3 + 7);
                     break;
-                case SignalSourceModuleID.Pcm1:
-                case SignalSourceModuleID.Pcm2:
-                case SignalSourceModuleID.Pcm3:
+                case SignalSourceModuleID.PCM1:
+                case SignalSourceModuleID.PCM2:
+                case SignalSourceModuleID.PCM3:
                     if (ssi.P3 == 1)
                     {
                         subSystemName = u18N.AUX + " " + subSystemName;

@@ -262,7 +262,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
                         break;
                     // Off becomes Constant without touching the purge time, unlike Closed.
-                    case InletMethodSetpointsOperationMode.Off:
+                    case InletMethodSetpointsOperationMode.off:
                         resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Constant;
                         break;
                     case InletMethodSetpointsOperationMode.Sleep:

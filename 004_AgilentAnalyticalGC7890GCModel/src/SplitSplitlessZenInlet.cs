@@ -165,7 +165,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // Uncapped, both Off and Closed become Constant, and the purge time is left as
                     // loaded. Sleep is passed through unchecked.
-                    case InletMethodSetpointsOperationMode.Off:
+                    case InletMethodSetpointsOperationMode.off:
                     case InletMethodSetpointsOperationMode.Closed:
                         resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Constant;
                         break;

@@ -132,17 +132,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case InletMethodSetpointsOperationMode.VolatileIn:
                     case InletMethodSetpointsOperationMode.VolatileSplitless:
                         // if loaded but inlet not capped
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Splitless;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLITLESS;
                         // The purge time is set only for modes converted from the volatiles modes.
                         // SplitSplitless and PurgedSplitless keep their loaded purge time.
                         resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
                         break;
                     case InletMethodSetpointsOperationMode.SplitSplitless:
                     case InletMethodSetpointsOperationMode.PurgedSplitless:
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Splitless;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLITLESS;
                         break;
                     case InletMethodSetpointsOperationMode.Constant:
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Split;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLIT;
                         break;
                     default:
                         break;
@@ -237,7 +237,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 // The VI inject time applies only to non-split modes, so split mode omits it from
                 // the report.
-                if (((InletMethodSetpoints)m_inletControl.Setpoints).Operation.Mode != InletMethodSetpointsOperationMode.Split)
+                if (((InletMethodSetpoints)m_inletControl.Setpoints).Operation.Mode != InletMethodSetpointsOperationMode.SPLIT)
                 {
                     parameter.Add(new ParameterType("VIInjectTime", UnitsTypes.Time, 
                         ((InletMethodSetpoints)m_inletControl.Setpoints).Operation.VIInjectTime));

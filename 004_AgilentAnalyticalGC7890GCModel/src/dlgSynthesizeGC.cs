@@ -125,14 +125,14 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private void SetRipTide()
         {
-            m_cboInlets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctProgrammableTemperatureVaporizingInjector);
+            m_cboInlets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.INLPTV);
             for (int i = 1; i < m_cboInlets.Length; i++)
-                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctNone);
+                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.None);
             for (int i = 0; i < m_cboDets.Length; i++)
-                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.gctNone);
+                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.None);
             // The loop starts at 1, so valve 1 keeps whatever the user chose.
             for (int i = 1; i < m_cboValves.Length; i++)
-                m_cboValves[i].SelectedItem = WrapEnum<ValveType>.GetItem(m_cboValves[i].Items, ValveType.gctNone);
+                m_cboValves[i].SelectedItem = WrapEnum<ValveType>.GetItem(m_cboValves[i].Items, ValveType.notinstalled);
             for (int i = 0; i < this.lstAPC.Items.Count; i++)
                 this.lstAPC.SetItemChecked(i, false);
             for (int i = 0; i < this.lstPCM.Items.Count; i++)
@@ -150,10 +150,10 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             m_cboInlets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctTemperatureControlledVaporizingInjectorEOS);
             for (int i = 1; i < m_cboInlets.Length; i++)
-                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctNone);
+                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.None);
             m_cboDets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[0].Items, DeviceTypeID.gctDeviceNXAEOS);
             for (int i = 1; i < m_cboDets.Length; i++)
-                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.gctNone);
+                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.None);
             for (int i = 0; i < this.lstAPC.Items.Count; i++)
                 this.lstAPC.SetItemChecked(i, false);
             for (int i = 0; i < this.lstPCM.Items.Count; i++)
@@ -174,10 +174,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             cboBusType.SelectedIndex = 0;
             m_cboInlets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctTemperatureControlledVaporizingInjectorEOS);
             for (int i = 1; i < m_cboInlets.Length; i++)
-                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.gctNone);
+                m_cboInlets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboInlets[0].Items, DeviceTypeID.None);
             m_cboDets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[0].Items, DeviceTypeID.gctDeviceNXAEOS);
             for (int i = 1; i < m_cboDets.Length; i++)
-                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.gctNone);
+                m_cboDets[i].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[i].Items, DeviceTypeID.None);
             for (int i = 0; i < this.lstAPC.Items.Count; i++)
                 this.lstAPC.SetItemChecked(i, false);
             for (int i = 0; i < this.lstPCM.Items.Count; i++)
@@ -310,7 +310,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // The first two inlet slots (front and back) are always kept, even when set to
                     // None, so they stay at positions 0 and 1. A None in a later slot is dropped,
                     // and every inlet after it moves up one place.
-                    if (id != DeviceTypeID.gctNone
+                    if (id != DeviceTypeID.None
                     || i < deviceTypeOffsetInlets)
                         Inlets.Add(id);
                 }
@@ -320,14 +320,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                     DeviceTypeID id = ((WrapEnum<DeviceTypeID>)gcDlg.m_cboDets[i].SelectedItem).Value;
                     // The first four detector slots are always kept, even when set to None. Later
                     // slots are kept only if they are not None.
-                    if (id != DeviceTypeID.gctNone
+                    if (id != DeviceTypeID.None
                     || i < deviceTypeOffsetDets)
                         Dets.Add(id);
                 }
 
                 // isGumTree covers both M_9000A and M_9000B.
                 if (isGumTree && Dets.Count == 1)
-                    Dets.Add(DeviceTypeID.gctNone);
+                    Dets.Add(DeviceTypeID.None);
 
                 // Slots 0 to 22 hold option flags and packed values, indexed by ESynthFlags or by
                 // fixed numbers. The valve choices start at slot 23. With m_maxValves at 8, the
@@ -400,7 +400,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // Flag slots use TWO_POS_SIX_PORT to mean on and gctNone to mean off. The value marks
             // the option and does not describe a real valve.
-            options[(int)index] = isSelected ? ValveType.TWO_POS_SIX_PORT : ValveType.gctNone;
+            options[(int)index] = isSelected ? ValveType.TWO_POS_SIX_PORT : ValveType.notinstalled;
         }
         private static bool[] GetChecks(CheckedListBox lst)
         {
@@ -420,16 +420,16 @@ namespace Agilent.Analytical.GC7890.GCModel
             cboGCType.SelectedItem = WrapEnum<GCTypes>.GetItem(cboGCType.Items, Model);
             cboGCType.SelectionChangeCommitted += cboGCType_SelectionChangeCommitted;
 
-            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctNone);
-            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctSplitSplitless);
+            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.None);
+            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.INLSPLIT);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctPackedCapillaryLC);
-            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctPCM);
-            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctPurgedPacked);
+            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.INLPCM);
+            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.INLPP);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctTemperatureControlledVaporizingInjector);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctCCC);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctTemperatureControlledVaporizingInjectorEOS);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctPolar25MTemperatureControlledVaporizingInjectorEOS);
-            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctProgrammableTemperatureVaporizingInjector);
+            WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.INLPTV);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctNANOGEN);
             WrapEnum<DeviceTypeID>.LoadList(cboInlet, DeviceTypeID.gctCCCPAC);
             WrapEnum<InletSamplerEnum>.LoadList(cboInletSampler);
@@ -442,26 +442,26 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_cboInletSamplers[0].SelectedItem = WrapEnum<InletSamplerEnum>.GetItem(m_cboInletSamplers[0].Items, InletSamplerEnum.gctMPS2);
             m_cboInletSamplers[1].SelectedItem = WrapEnum<InletSamplerEnum>.GetItem(m_cboInletSamplers[1].Items, InletSamplerEnum.gctMPS2);
 
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctNone);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.None);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceFIDNitrogenPhosphorus);
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceECD);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.ECD);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceNXAEOS);
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceFID);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.FID);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceMSS5975T);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDevicePDHID);
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceTCD);
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceNPD);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.TCD);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.NPD);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctTCDType3);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceFIDXStream);
-            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceFPD);
+            WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.FPD);
             WrapEnum<DeviceTypeID>.LoadList(cboDet, DeviceTypeID.gctDeviceFTD);
             m_cboDets = CloneCombo(cboDet, m_maxDets);
             // defaults...
             m_cboDets[0].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[0].Items, DeviceTypeID.gctDeviceNXAEOS);
             m_cboDets[1].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[1].Items, DeviceTypeID.gctDeviceMSS5975T);
-            m_cboDets[2].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[2].Items, DeviceTypeID.gctDeviceTCD);
+            m_cboDets[2].SelectedItem = WrapEnum<DeviceTypeID>.GetItem(m_cboDets[2].Items, DeviceTypeID.TCD);
 
-            WrapEnum<ValveType>.LoadList(cboValveType, ValveType.gctNone);
+            WrapEnum<ValveType>.LoadList(cboValveType, ValveType.notinstalled);
             WrapEnum<ValveType>.LoadList(cboValveType, ValveType.TWO_POS_TWELVE_PORT_SLIM_DESK);
             WrapEnum<ValveType>.LoadList(cboValveType, ValveType.TWO_POS_FOURTH_PORT);
             WrapEnum<ValveType>.LoadList(cboValveType, ValveType.TWO_POS_TEN_PORT);

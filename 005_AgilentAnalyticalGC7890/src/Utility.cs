@@ -1058,7 +1058,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Same rule for doubles.
         /// </summary>
-        public static bool ApproximatelyEqual(double test, double limit)
+        public static bool ApproximatelyEqual(this double test, double limit)
         {
             return Math.Abs(test - limit) <=
                 tol * (Math.Abs(test) + Math.Abs(limit));
@@ -1730,7 +1730,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Null or empty.
         /// </summary>
-        public static bool IsNullOrEmpty(object[] a)
+        public static bool IsNullOrEmpty(this object[] a)
         {
             // Null and zero length are both treated as empty.
             return ((null == a) || (0 == a.Length));
@@ -1739,7 +1739,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Length or 0.
         /// </summary>
-        public static int ArraySize(object[] a)
+        public static int ArraySize(this object[] a)
         {
             // A null array counts as size 0.
             return (null != a) ? a.Length : 0;
@@ -3958,7 +3958,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// True only for these three types.
         /// </summary>
-        public static bool IsXcd(DeviceTypeID typeId)
+        public static bool IsXcd(this DeviceTypeID typeId)
         {
             return typeId == DeviceTypeID.BridgeXFPD || typeId == DeviceTypeID.BridgeMSD || typeId == DeviceTypeID.BridgeECD;
         }
@@ -4836,7 +4836,7 @@ namespace Agilent.Analytical.GC7890
         /// <summary>
         /// Null values are dropped rather than added.
         /// </summary>
-        public static void ListAccumulate<T>(List<T> l, T value) where T : class
+        public static void ListAccumulate<T>(this List<T> l, T value) where T : class
          {
             if (null != value)
                 l.Add(value);

@@ -78,6 +78,7 @@ namespace Agilent.Analytical.WSMetadata.Extensions
         public static readonly InletMetadataType PPZ = Limits.Inlet(0, 450, 100);
         public static readonly InletMetadataType PTV = Limits.Inlet(-160, 450, 100);
         public static readonly InletMetadataType PTV2 = Limits.Inlet(-160, 450, 100);
+        public static readonly InletMetadataType PSDEpc = Limits.Inlet(0, 450, 100);
         public static readonly InletMetadataType QQQ = Limits.Inlet(0, 450, 100);
         public static readonly InletMetadataType SSZ = Limits.Inlet(-160, 450, 150);
         public static readonly InletMetadataType SSZ100 = Limits.Inlet(-160, 450, 100);

@@ -448,7 +448,7 @@ namespace Agilent.Analytical.UIShared
         /// <summary>
         /// Converts the rawValue into a string, adding the units if so desired.
         /// </summary>
-        public string FormatDisplay( double rawValue, bool showUnits ) => FormatDisplay( rawValue, showUnits, NumericFormat );
+        public string FormatDisplay( double rawValue, bool showUnits = true ) => FormatDisplay( rawValue, showUnits, NumericFormat );
         /// <summary>
         /// Allow user to override format
         /// </summary>

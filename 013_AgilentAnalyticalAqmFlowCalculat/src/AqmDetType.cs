@@ -30,5 +30,7 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         DET_FC2 = 16,
         DET_MSDMarkV = 17,
         DET_SCD = 18,
+        AQM_DET_EEM = 19,
+        AQM_DET_NOC = 20,
     }
 }

@@ -24,7 +24,8 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         pressure_pressure,
         pressure_flow,
         flow_pressure,
-        flow_flow
+        flow_flow,
+        T9K_CALC_MODE_UNKNOWN = -1
     }
 
     /// <summary>

@@ -369,6 +369,8 @@ namespace Agilent.Analytical.WS7890.Client {
         _3rdPartyCryogenicValveLiq,
         _3rdPartyCryogenicValveTrap,
         CRYOLIQCO2,
+        InvalidCryo,
+        NOT_SPECIFIED,
     }
 
     [System.SerializableAttribute()]
@@ -466,7 +468,6 @@ namespace Agilent.Analytical.WS7890.Client {
         gctCCC,
         gctDeviceMSS5975T,
         INLPTV2RT,
-        IsXcd,
         OUTLET_EPC_QQQ,
         PDD,
         PFPD,
@@ -1309,6 +1310,13 @@ namespace Agilent.Analytical.WS7890.Client {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public int TargetTemp { get; set; }
         [System.Xml.Serialization.XmlAttributeAttribute()]
+        public OnOffState Enable { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
+    public partial class AlsPeltierCoolerInfo {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
         public bool Enable { get; set; }
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public double OffsetTemp { get; set; }
@@ -1350,7 +1358,7 @@ namespace Agilent.Analytical.WS7890.Client {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool DontUseTraySpecified { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public AlsTrayChillerInfo PeltierCooler { get; set; }
+        public AlsPeltierCoolerInfo PeltierCooler { get; set; }
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public double RackHeaterOffsetTemp { get; set; }
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -2230,7 +2238,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class MultipositionValveControl {
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public int Position { get; set; }
+        public uint Position { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -2391,7 +2399,7 @@ namespace Agilent.Analytical.WS7890.Client {
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public double? TotalPeakAreaTimeStart { get; set; }
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public double? Enable { get; set; }
+        public bool Enable { get; set; }
     }
 
     [System.SerializableAttribute()]

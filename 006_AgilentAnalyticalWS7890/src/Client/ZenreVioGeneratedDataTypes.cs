@@ -719,6 +719,9 @@ namespace Agilent.Analytical.WS7890.Client
     {
         private PCMModuleControlChannelASetpoints setpointsField;
 
+        [XmlIgnoreAttribute()]
+        public bool DeterminesReadinessSpecified { get; set; }
+
         [XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public PCMModuleControlChannelASetpoints Setpoints
         {

@@ -417,7 +417,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
             return string.Format("{0} {1} {2}", Name, Value, !string.IsNullOrEmpty(this.Unit) ? this.Unit : string.Empty);
         }
 
-        public static ParameterType ParameterOnOff(string id, OnOffState state, double value, UnitsTypes units, string nameOverride = null)
+        public static ParameterType ParameterOnOff(string id, OnOffState state, double value = -1d, UnitsTypes units = UnitsTypes.None, string nameOverride = null)
         {
             try
             {
