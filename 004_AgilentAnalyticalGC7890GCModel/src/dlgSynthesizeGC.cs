@@ -398,9 +398,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private static void SetOption(ValveType[] options, ESynthFlags index, bool isSelected)
         {
-            // Flag slots use TWO_POS_SIX_PORT to mean on and gctNone to mean off. The value marks
+            // Flag slots use SixPort8LoopGCxGC to mean on and gctNone to mean off. The value marks
             // the option and does not describe a real valve.
-            options[(int)index] = isSelected ? ValveType.TWO_POS_SIX_PORT : ValveType.notinstalled;
+            options[(int)index] = isSelected ? ValveType.SixPort8LoopGCxGC : ValveType.notinstalled;
         }
         private static bool[] GetChecks(CheckedListBox lst)
         {

@@ -1,0 +1,168 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Agilent.Analytical.GC7890;
+using Agilent.Analytical.GC7890.GCModel;
+using Agilent.Analytical.GC7890.GCModel.AuditTrail;
+using Agilent.Analytical.WS7890.Client;
+using Xunit;
+
+namespace GC.Tests.GCModel
+{
+    // The model of one GC (part 004), built from an offline GC that the model synthesises itself:
+    // a 7890A with two split/splitless inlets, an FID in front and a TCD at the back.
+    public class GCModelTests
+    {
+        static GCContextualMethod Synthesized() => GasChromatograph.SynthesizeWSDLConfiguration(
+            new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+            new PositionID[3], new bool[3], new bool[3], false, false, false, false, false, false, false);
+
+        static T Copy<T>(T o) where T : new() => Utility.GetFromXml<T>(Utility.PutToXml(o));
+
+        [Fact]
+        public void SynthesizedGcIsReadBackAsSynthesized()
+        {
+            GCContextualMethod context = Synthesized();
+            Assert.Equal("Agilent 7890A", context.configuration.ConnectionSettings.ModelName);
+            using (var gc = new GasChromatograph(context))
+            {
+                Assert.Equal(new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, gc.Inlets.Select(i => i.TypeId).ToArray());
+                Assert.Equal(new[] { DeviceTypeID.FID, DeviceTypeID.TCD }, gc.Detectors.Select(d => d.TypeId).ToArray());
+                Assert.NotNull(gc.Oven);
+                Assert.Equal(context.method.GC.Oven.Setpoints.Temperature.InitialValue, gc.MethodProgram.InitialValue);
+                Assert.Equal(6, gc.GCColumns.ColumnConfiguration.Length);
+            }
+            using (var bare = new GasChromatograph(GasChromatograph.SynthesizeBarebonesGC()))
+                Assert.DoesNotContain(bare.Detectors, d => d.TypeId != DeviceTypeID.None);
+        }
+
+        [Fact]
+        public void ExportedContractImportsBackEqual()
+        {
+            var exported = new GCContextualMethod();
+            using (var gc = new GasChromatograph(Synthesized()))
+                gc.ExportToContract(exported);
+            var again = new GCContextualMethod();
+            using (var gc = new GasChromatograph(Copy(exported)))
+                gc.ExportToContract(again);
+            Assert.Contains("INLSPLIT", Utility.PutToXml(exported));
+            Assert.Equal(Utility.PutToXml(exported), Utility.PutToXml(again));
+        }
+
+        [Fact]
+        public void ConsistencyCheckFlagsADetectorOfAnotherType()
+        {
+            GCContextualMethod instrument = Synthesized();
+            var signals = new List<SignalSourceInfo>();
+            using (var gc = new GasChromatograph(instrument))
+                gc.GetSupportedSignals(signals);
+            // The method records the front detector's signal, which this instrument supplies.
+            instrument.supplement.signal[0] = signals.First(s => s.P0 == SignalSourceModuleID.SIGNAL_FRONT_PRIMARY);
+            string report = null;
+            Assert.Equal(GasChromatograph.EInconsistency.None,
+                GasChromatograph.IsConsistentMethod(Copy(instrument), instrument.configuration, ref report));
+
+            GCContextualMethod method = Copy(instrument);
+            method.configuration.GCConfiguration.Fixed.Detector[1].Signal[0].TypeID = DeviceTypeID.ECD;
+            Assert.Equal(GasChromatograph.EInconsistency.Major,
+                GasChromatograph.IsConsistentMethod(method, instrument.configuration, ref report));
+            Assert.Contains("ECD", report);
+            Assert.Contains("TCD", report);
+        }
+
+        [Fact]
+        public void AuditTrailListsTheChangedOvenSetpoint()
+        {
+            GCContextualMethod a = Synthesized(), b = Copy(a);
+            b.method.GC.Oven.Setpoints.Temperature.InitialValue += 10;
+            using (var gcA = new GasChromatograph(a))
+            using (var same = new GasChromatograph(Copy(a)))
+            using (var gcB = new GasChromatograph(b))
+            {
+                Assert.DoesNotContain(gcA.GetAuditTrail(same).AuditTrailEntryType ?? new AuditTrailEntryType[0],
+                    e => e.AuditTrailText.Contains(u18N.OVEN));
+                Assert.Contains(gcA.GetAuditTrail(gcB).AuditTrailEntryType, e => e.AuditTrailText.Contains(u18N.OVEN));
+            }
+        }
+
+        [Fact]
+        public void ReportsCarryTheModelsValuesAndTheSignalTreeListsTheDetectors()
+        {
+            GCContextualMethod context = Synthesized();
+            context.supplement.signal[0] = new SignalSourceInfo { P0 = SignalSourceModuleID.SIGNAL_BACK_PRIMARY, P1 = SignalSourceSubSystemID.PRESS_SIG };
+            using (var gc = new GasChromatograph(context))
+            {
+                Assert.True(gc.SetDriverItem("gc.postrun", 7.25));
+                Assert.Contains(gc.ReportParametersStructured().Flatten(), p => p.ID.EndsWith(".POSTRUN_TIME") && p.Value == "7.25");
+                Assert.Contains("SIGNAL_BACK_PRIMARY", gc.SignalReportX().ToFormattedString());
+
+                var signals = new List<SignalSourceInfo>();
+                gc.GetSupportedSignals(signals);
+                Assert.Contains(signals, s => s.P0 == SignalSourceModuleID.SIGNAL_FRONT_PRIMARY);
+                Assert.Contains(signals, s => s.P0 == SignalSourceModuleID.SIGNAL_BACK_PRIMARY);
+            }
+        }
+
+        [Fact]
+        public void DriverItemsAreSetAndReadAndColumnPneumaticsFollowThem()
+        {
+            using (var gc = new GasChromatograph(Synthesized()))
+            {
+                Assert.True(gc.SetDriverItem("column.1.F", 2.0));
+                gc.GetDriverItem("column.1.F", out double flow);
+                Assert.Equal(2.0, flow, 6);
+
+                var pneumatics = gc.GCColumns.GetPneumatics(0, 0, 0, '*');
+                Assert.True(pneumatics.Valid);
+                Assert.Equal(2.0, pneumatics.Flow, 6);
+                Assert.True(pneumatics.Pin > 0);
+                // More flow through the same column needs a higher head pressure.
+                Assert.True(gc.GCColumns.GetPneumatics(0, 0, 4.0, 'F').Pin > pneumatics.Pin);
+                Assert.False(gc.SetDriverItem("column.9.F", 2.0));
+            }
+        }
+
+        [Fact]
+        public void AnEpxInstrumentComputesNoCapillaryPneumatics()
+        {
+            // The fully equipped offline GC has EPX inlets, whose columns are not solved here.
+            using (var gc = new GasChromatograph(GasChromatograph.SynthesizeWSDLConfiguration()))
+            {
+                Assert.True(gc.IsEPX);
+                Assert.False(gc.GCColumns.GetPneumatics(0, 0, 0, '*').Valid);
+            }
+        }
+
+        [Fact]
+        public void TheFirstModelFlagSetNamesTheSynthesizedGc()
+        {
+            GCContextualMethod ripTideAndBBoard = GasChromatograph.SynthesizeWSDLConfiguration(
+                new DeviceTypeID[2], new DeviceTypeID[3], new PositionID[3], new bool[3], new bool[3],
+                false, false, false, true, false, true, false);
+            Assert.Equal("Agilent 7820A", ripTideAndBBoard.configuration.ConnectionSettings.ModelName);
+        }
+    }
+
+    [Collection("WinForms")]
+    public class SynthesizeDialogTests
+    {
+        [Fact]
+        public void SynthesizeDialogOpensAndBuildsTheChosenGc()
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<dlgSynthesizeGC>().FirstOrDefault();
+                if (dlg == null) return;
+                timer.Stop();
+                dlg.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            GCContextualMethod context = dlgSynthesizeGC.SynthesizeGC();
+            // The dialog starts on an 8890 with a TCD as third detector.
+            Assert.Equal("Agilent 8890", context.configuration.ConnectionSettings.ModelName);
+            using (var gc = new GasChromatograph(context))
+                Assert.Contains(gc.Detectors, d => d.TypeId == DeviceTypeID.TCD);
+        }
+    }
+}
