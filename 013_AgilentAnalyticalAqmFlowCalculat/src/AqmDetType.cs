@@ -30,5 +30,13 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         DET_FC2 = 16,
         DET_MSDMarkV = 17,
         DET_SCD = 18,
+        /// <summary>
+        /// The detector position is served by an EEM module of the bus, whatever detector is fitted.
+        /// </summary>
+        AQM_DET_EEM = 19,
+        /// <summary>
+        /// A detector whose flows the instrument does not calculate (time-of-flight and similar).
+        /// </summary>
+        AQM_DET_NOC = 20,
     }
 }

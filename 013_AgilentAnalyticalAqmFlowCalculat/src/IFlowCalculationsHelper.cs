@@ -24,7 +24,11 @@ namespace Agilent.Analytical.Aqm.FlowCalculations
         pressure_pressure,
         pressure_flow,
         flow_pressure,
-        flow_flow
+        flow_flow,
+        /// <summary>
+        /// No mode chosen: callers replace a negative mode with the instrument's own.
+        /// </summary>
+        T9K_CALC_MODE_UNKNOWN = -1
     }
 
     /// <summary>

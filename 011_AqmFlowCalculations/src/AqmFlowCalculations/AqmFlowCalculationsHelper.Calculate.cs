@@ -59,6 +59,10 @@ namespace AqmFlowCalculations
                 case AqmBusType.D2_postcolumn_backflush:
                 case AqmBusType.MS_midcolumn_backflush:
                 case AqmBusType.D2_midcolumn_backflush: toD2 = 1; epc = true; break;
+                case AqmBusType.inlet_split:
+                case AqmBusType.inlet_split_d1_ms: break;
+                // A bus that names hardware rather than a flow path carries the columns to D1.
+                default: toD1 = 1; break;
             }
             m_inletSplit = bus == AqmBusType.inlet_split || bus == AqmBusType.inlet_split_d1_ms;
 

@@ -374,20 +374,20 @@ namespace GC_Calculator_Tools
                 SetAqmFlowMode();
                 Pneumatics.column1_flow = this.outletFlow;
 
-                // Only one outlet field gets the pressure, chosen by bus. Internal and manifold
-                // buses use the EPC value, IP_TO_D2 uses detector 2, and any other bus uses
+                // Only one outlet field gets the pressure, chosen by bus. Backflush buses use
+                // the EPC value, the simple D2/MS buses use detector 2, and any other bus uses
                 // detector 1.
                 switch (this.Bus)
                 {
-                    case AqmBusType.D1_D2_split_10_TO_1: case AqmBusType.D1_D2_split_1_to_1:
-                    case AqmBusType.D1_MS_split_1_to_1: case AqmBusType.D1_MS_split_7_to_1: case AqmBusType.D1_MS_split_10_to_1:
-                    case AqmBusType.D1_postcolumn_backflush: case AqmBusType.MS_postcolumn_backflush: case AqmBusType.D2_postcolumn_backflush:
+                    case AqmBusType.D1_postcolumn_backflush:
+                    case AqmBusType.MS_postcolumn_backflush:
+                    case AqmBusType.D2_postcolumn_backflush:
                     case AqmBusType.D1_midcolumn_backflush:
                     case AqmBusType.MS_midcolumn_backflush:
                     case AqmBusType.D2_midcolumn_backflush:
                         Pneumatics.epc_pressure = pOut;
                         break;
-                    case AqmBusType.simple_D2:
+                    case AqmBusType.simple_D2: case AqmBusType.simple_MS:
                         Pneumatics.d2_pressure = pOut;
                         break;
                     default:
@@ -888,9 +888,9 @@ namespace GC_Calculator_Tools
             try
             {
                 GasType coeGasType = gasArray.Values[cb_gas.SelectedIndex].GID;
-                // Maps by enum name. Any gas whose GasType name has no AqmGasType match, or any
-                // failure here, falls back to USER_DEFINED.
-                AqmGasType aqmGasType = (AqmGasType)(Enum.Parse(typeof(AqmGasType), coeGasType.ToString()));
+                // Maps by enum name, argon (Ar) to Argon. Any gas whose GasType name has no
+                // AqmGasType match, or any failure here, falls back to UNKNOWN_GAS.
+                AqmGasType aqmGasType = coeGasType == GasType.Ar ? AqmGasType.Argon : (AqmGasType)(Enum.Parse(typeof(AqmGasType), coeGasType.ToString()));
                 return aqmGasType;
             }
             catch (Exception)
