@@ -74,6 +74,15 @@ namespace GC.Tests.Aqm
         }
 
         [Fact]
+        public void HardwareBusCarriesTheColumnToD1()
+        {
+            var eem = Run(Engine(AqmBusType.AQM_BUS_EEM), AqmPneumaticCalculationType.pressure_pressure, Atm + 10 * Psi);
+            Assert.True(eem.valid);
+            Assert.Equal(eem.column1_flow, eem.d1_flow, 9);
+            Assert.Equal(Run(Engine(AqmBusType.simple_D1), AqmPneumaticCalculationType.pressure_pressure, Atm + 10 * Psi).column1_flow, eem.column1_flow, 9);
+        }
+
+        [Fact]
         public void BusWithoutItsDetectorIsInvalid()
         {
             var fc = Engine(AqmBusType.simple_D1, AqmDetType.NO_DET);
