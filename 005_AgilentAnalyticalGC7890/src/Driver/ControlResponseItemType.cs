@@ -175,6 +175,18 @@ namespace Agilent.Analytical.GC7890.Driver
         SetRefChromID,
 
         /// <remarks/>
-        SetRefChromRunName
+        SetRefChromRunName,
+
+        /// <remarks/>
+        GetSignalLoggingStatus,
+
+        /// <remarks/>
+        StartSignalLogging,
+
+        /// <remarks/>
+        StopSignalLogging,
+
+        /// <remarks/>
+        ConfigureSignalLogging
     }
 }

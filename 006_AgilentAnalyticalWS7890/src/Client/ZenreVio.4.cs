@@ -425,6 +425,12 @@ namespace Agilent.Analytical.WS7890.Client {
                 this.hydrogenSensorTypeFieldSpecified = value;
             }
         }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool MivolinConfigured { get; set; }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MivolinConfiguredSpecified { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
