@@ -9,7 +9,8 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
     using Agilent.Analytical.WS7890.Client;
 	using Agilent.Analytical.GC7890.GCModel.AuditTrail;
     using Agilent.Analytical.UIShared;
-    using Agilent.Analytical.UIShared.Units;
+    using static Agilent.Analytical.UIShared.Units;
+    using Utility = Agilent.Analytical.GC7890.Utility;
 
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
 	[System.SerializableAttribute()]
@@ -74,21 +75,21 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting
                                 ID = "RATE",
                                 Name =  u18N.RATE,
                                 Unit = rateUnits.DisplayUnits,
-                                Value = rateUnits.FormatDisplay(r.Rate)
+                                Value = rateUnits.FormatDisplay(r.Rate, false)
                             },
                             new ParameterType
                             {
                                 ID ="NEXT",
                                 Name = u18N.VALUE,
                                 Unit = valueUnits.DisplayUnits,
-                                Value = valueUnits.FormatDisplay(r.Next)
+                                Value = valueUnits.FormatDisplay(r.Next, false)
                             },
                             new ParameterType
                             {
                                 ID = "HOLD",
                                 Name = u18N.HOLD_TIME,
                                 Unit = TimeUnits.DisplayUnits,
-                                Value = TimeUnits.FormatDisplay(r.HoldTime)
+                                Value = TimeUnits.FormatDisplay(r.HoldTime, false)
                             }
                         }
                     });
