@@ -63,9 +63,9 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 // formats Value through getEMFPrintValue instead.
                 switch (ID.Type)
                 {
-                    case _EMF_Type.AbsoluteTime:
-                    case _EMF_Type.IntegerData:
-                    case _EMF_Type.FloatingPointData:
+                    case _EMF_Type.Time:
+                    case _EMF_Type.Integer:
+                    case _EMF_Type.FLOAT:
                         // The first specified field wins, in the order int, unsigned int, double;
                         // if none is specified the value stays empty.
                         if (Value.IntValueSpecified)
@@ -75,7 +75,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         else if (Value.DoubleValueSpecified)
                             strValue = Value.DoubleValue.ToString();
                         break;
-                    case _EMF_Type.RelativeTime:
+                    case _EMF_Type.Duration:
                         // The stored seconds go through getTimeSpanFromUInt because they can
                         // exceed the int range that the TimeSpan constructor takes.
                         strValue = (new TimeSpan()).getTimeSpanFromUInt(Value.UIntValue).ToReadableString();
@@ -97,7 +97,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             switch (m_ActionType)
             {
-                case ControlRequestItemType.ePutEMFIsThresholdActive:
+                case ControlRequestItemType.SetEMFErrorThreshold:
                     // Device name and counter name joined with a space become the first format
                     // argument.
                     string eAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +                                                 
@@ -109,7 +109,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                                                             EMFUtility.ErrorThreshold + " " + EMFUtility.Threshold, 
                                                                             strValue);
                     break;
-                case ControlRequestItemType.ePutEMFIsThresholdActiveWarning:
+                case ControlRequestItemType.SetEMFWarningThreshold:
                     string wAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                 EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     // Same format as the error threshold line, with only the threshold label
@@ -119,14 +119,14 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                                                             EMFUtility.Warning + " " + EMFUtility.Threshold, 
                                                                             strValue);
                     break;
-                case ControlRequestItemType.eSetEMFReset:
+                case ControlRequestItemType.ResetEMF:
                     string resetAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                  EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     actionString = string.Format(EMFUtility.UserActionReport_ResetAction,
                                                                             resetAction,
                                                                             EMFUtilityClass.getEMFPrintValue(Value, ID));
                     break;
-                case ControlRequestItemType.ePutEMFThresholdToDefault:
+                case ControlRequestItemType.SetDefaultThreshold:
                     string defThresholdAction = EMFUtilityClass.getDeviceName(ID.Device_ID, ID.Device_ID_Label, thisGC) + " " +
                                                                 EMFUtilityClass.getEMFName(ID.Device_ID, ID.EMF_ID, ID.EMF_ID_Label);
                     actionString = string.Format(EMFUtility.UserActionReport_SetDefaultThresholdAction,
