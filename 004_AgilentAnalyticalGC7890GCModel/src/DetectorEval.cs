@@ -6,7 +6,6 @@ namespace Agilent.Analytical.GC7890.GCModel
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Text;
-    using AgilentIQ18N;
 
     using Agilent.Analytical.WS7890.Client;
     using Agilent.Analytical.GC7890.GCModel.Reporting;
@@ -177,9 +176,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
 
                 if (this.CAMethod?.Signal?[0]?.Parameters == null)
-                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.ADD, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.CA_SETPOINTS, null)));
+                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.CA_SETPOINTS, null)));
                 else if (otherComponent?.CAMethod?.Signal?[0]?.Parameters == null)
-                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.DELETE, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.CA_SETPOINTS, null)));
+                    auditTrail.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, u18N.CA_SETPOINTS, null)));
                 else
                 {
                     // Only the first signal of each side is compared.

@@ -6,6 +6,7 @@ using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.ColumnDB;
+using CalibrationModeID = Agilent.Analytical.WS7890.Client.CalibrationModeID;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.Aqm.FlowCalculations;
@@ -114,57 +115,57 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // invalid. The method's setpoint on the inlet source is used instead.
                 switch (m_config[col].InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         // Indexing assumes the method has at least as many Inlet, AuxPressure and
                         // PCM entries as the connection number implies.
                         retVal = method.Inlet[0].Setpoints.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         retVal = method.Inlet[1].Setpoints.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux1:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_1:
                         retVal = method.AuxPressure[0].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux2:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_2:
                         retVal = method.AuxPressure[1].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux3:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_3:
                         retVal = method.AuxPressure[2].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux4:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_4:
                         retVal = method.AuxPressure[3].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux5:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_5:
                         retVal = method.AuxPressure[4].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux6:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_6:
                         retVal = method.AuxPressure[5].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux7:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_7:
                         retVal = method.AuxPressure[6].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux8:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_8:
                         retVal = method.AuxPressure[7].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.EPCAux9:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_9:
                         retVal = method.AuxPressure[8].Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
                         retVal = method.PCM[0].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
                         retVal = method.PCM[0].ChannelB.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
                         retVal = method.PCM[1].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
                         retVal = method.PCM[1].ChannelB.Pressure.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMA3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
                         retVal = method.PCM[2].ChannelA.Setpoints.Pneumatics.InitialValue;
                         break;
-                    case PneumaticConnectionEnum.PCMB3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
                         retVal = method.PCM[2].ChannelB.Pressure.InitialValue;
                         break;
                     default:
@@ -233,55 +234,55 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // only the first one.
                 switch (m_config[col].InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         method.Inlet[0].Setpoints.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         method.Inlet[1].Setpoints.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux1:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_1:
                         method.AuxPressure[0].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux2:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_2:
                         method.AuxPressure[1].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux3:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_3:
                         method.AuxPressure[2].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux4:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_4:
                         method.AuxPressure[3].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux5:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_5:
                         method.AuxPressure[4].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux6:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_6:
                         method.AuxPressure[5].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux7:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_7:
                         method.AuxPressure[6].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux8:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_8:
                         method.AuxPressure[7].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.EPCAux9:
+                    case PneumaticConnectionEnum.AUX_PRESSURE_9:
                         method.AuxPressure[8].Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
                         method.PCM[0].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB1:
+                    case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
                         method.PCM[0].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
                         method.PCM[1].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB2:
+                    case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
                         method.PCM[1].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMA3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
                         method.PCM[2].ChannelA.Setpoints.Pneumatics.InitialValue = rtlPressure;
                         break;
-                    case PneumaticConnectionEnum.PCMB3:
+                    case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
                         method.PCM[2].ChannelB.Pressure.InitialValue = rtlPressure;
                         break;
                     default:
@@ -458,7 +459,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // A column counts as defined exactly when it has an inlet connection. None and Unknown
             // both mean absent.
-            return PneumaticConnectionEnum.None != info.InletConnection && PneumaticConnectionEnum.Unknown != info.InletConnection;
+            return PneumaticConnectionEnum.NONE != info.InletConnection && PneumaticConnectionEnum.UNKNOWN != info.InletConnection;
         }
 
         /// <summary>
@@ -686,9 +687,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // On this model the outlet pressure comes only from the vent check or the stored
                 // IqPout. The connection types below are not consulted.
-                if (theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 {
-                    if (info.OutletConnection == PneumaticConnectionEnum.BFVent)
+                    if (info.OutletConnection == PneumaticConnectionEnum.VACUUM)
                         return -FlowEngine.PNTP;
                     else if (info.IqPoutSpecified == true)
                         return info.IqPout;
@@ -697,18 +698,18 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 switch (info.OutletConnection)
                 {
-                    case PneumaticConnectionEnum.BFVent:
+                    case PneumaticConnectionEnum.VACUUM:
                         return -FlowEngine.PNTP;
-                    case PneumaticConnectionEnum.None:
+                    case PneumaticConnectionEnum.NONE:
                         // No outlet connection means the column vents at the instrument-wide
                         // outlet pressure setting.
                         return m_theGC.OutletPressure;
-                    case PneumaticConnectionEnum.Unknown:
+                    case PneumaticConnectionEnum.UNKNOWN:
                         return 0;
-                    case PneumaticConnectionEnum.MS:
-                    case PneumaticConnectionEnum.Detector1:
-                    case PneumaticConnectionEnum.Detector2:
-                    case PneumaticConnectionEnum.Detector3:
+                    case PneumaticConnectionEnum.FOURTH_DETECTOR:
+                    case PneumaticConnectionEnum.FRONT_DETECTOR:
+                    case PneumaticConnectionEnum.BACK_DETECTOR:
+                    case PneumaticConnectionEnum.THIRD_DETECTOR:
                         GCDetector det = theGC.DetectorAt(info.OutletConnection);
                         // A detector outlet uses its nominal operating pressure, falling back to
                         // the instrument outlet pressure when no detector is found.
@@ -805,7 +806,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     else
                     {
                         whichVariable = 'P';   // pressure
-                        ColumnFlowModeEnum volatileMode=ColumnFlowModeEnum.RampedPressure;
+                        ColumnFlowModeEnum volatileMode=ColumnFlowModeEnum.PressureProgramming;
                         independentVariable = theGC.ValueAt(GetRamp(columnIndex,ref volatileMode) ,atTime);
                     }
                     break;
@@ -865,7 +866,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // numbers.
                 if(null == source)
                 {
-                    goplet.gas = UIShared.GasType.AG;
+                    goplet.gas = UIShared.GasType.Unknown;
                     goplet.Valid = false;
                 }
                 else
@@ -893,7 +894,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GCGasSource source = theGC.Source(colInfo.InletConnection);
                 if (null == source)
                 {
-                    goplet.gas = UIShared.GasType.AG;
+                    goplet.gas = UIShared.GasType.Unknown;
                     goplet.Valid = false;
                 }
                 else
@@ -1129,7 +1130,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (inletPneum != null && inletPneum is GCCFTSplitter)
                         {
                             whichVariable = 'P';                // pressure
-                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.RampedPressure;
+                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.PressureProgramming;
                             independentVariable = theGC.ValueAt(GetRamp(columnIndex, ref volatileMode), atTime);
                             break;
                         }
@@ -1142,7 +1143,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         else
                         {
                             whichVariable = 'P';   // pressure
-                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.RampedPressure;
+                            ColumnFlowModeEnum volatileMode = ColumnFlowModeEnum.PressureProgramming;
                             independentVariable = theGC.ValueAt(GetRamp(columnIndex, ref volatileMode), atTime);
                         }
                         break;
@@ -1212,7 +1213,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             PFV.Temperature = status.Oven.Actual;
 		    double time = Driver.DriverSupport.GetStatusRunTime(status);
 		    // During preparation the run time is negated, so pre-run times are negative.
-		    if(status.RunState==RunStateEnum.PreparationRun)
+		    if(status.RunState==RunStateEnum.PRE_RUN)
 			    time = -time;
             PFV.time = time;
             return GetPneumatics('P', ref PFV, info);
@@ -1505,7 +1506,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return true;
             }
 
-            bool calibLength = info.CalibrationMode == CalibrationModeID.ComputeLengthAndDiameter || info.CalibrationMode == CalibrationModeID.ComputeLength;
+            bool calibLength = info.CalibrationMode == CalibrationModeID.CalculateDandL || info.CalibrationMode == CalibrationModeID.CalculateL;
             bool columnLengthValid = true;
 
             if (info.NominalLength < minLength || (calibLength && info.CalculatedLength < minLength))
@@ -1718,7 +1719,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // A Disabled state means "unchanged", so the existing on/off state is kept
                     // before the ramp replaces the setpoint.
-                    if (OnOffState.Disabled == ramp.State)
+                    if (OnOffState.UNKNOWN == ramp.State)
                         ramp.State = m_method[columnIndex].Setpoints.Flow.State;
                     m_method[columnIndex].Setpoints.Flow = ramp;
                     m_method[columnIndex].Setpoints.Mode = mode;
@@ -1727,7 +1728,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // the column won't necessarily take its flow state from the source, since source
             // on/off state overrides.
-            if (OnOffState.Disabled != ramp.State)
+            if (OnOffState.UNKNOWN != ramp.State)
             {
                 if (isSet)
                     m_method[columnIndex].Setpoints.Flow.State = ramp.State;
@@ -1785,10 +1786,10 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns><b>true</b> iff the connection is associated with a CFT device.</returns>
         public static bool IsCFTDevice(PneumaticConnectionEnum connection)
         {
-            return connection == PneumaticConnectionEnum.SMV1 ||
-                   connection == PneumaticConnectionEnum.SMV2 ||
-                   connection == PneumaticConnectionEnum.SMV3 ||
-                   connection == PneumaticConnectionEnum.SMV4;
+            return connection == PneumaticConnectionEnum.CFT_1 ||
+                   connection == PneumaticConnectionEnum.CFT_2 ||
+                   connection == PneumaticConnectionEnum.CFT_3 ||
+                   connection == PneumaticConnectionEnum.CFT_4;
         }
 
         #endregion
@@ -1831,12 +1832,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             for (int column = 0; column < m_theGC.ThisGC.MaxColumns; ++column)
                 result.AddRange(CompareColumns(column, otherGC, softConfigOnly));
 
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(
                                                      u18N.ColumnOutletPressure,
                                                      theGC.OutletPressure,
                                                      otherGC.theGC.OutletPressure,
-                                                     UnitsTypes.kPa));
+                                                     UnitsTypes.Pressure));
             return result;
         }
 
@@ -1848,8 +1849,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             SectionType c = new SectionType { ID = "COLUMN", Name = u18N.COLUMN };
 
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
-                c.Parameter = new[]{new ParameterType("ColumnOutletPressure", UnitsTypes.kPa,theGC.OutletPressure)};
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
+                c.Parameter = new[]{new ParameterType("ColumnOutletPressure", UnitsTypes.Pressure,theGC.OutletPressure)};
 
             List<SectionType> containedSections = new List<SectionType>();
             // Pneumatics are fixed once before the loop, so each column report does not redo this.
@@ -1890,13 +1891,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!thisPresent && otherPresent)
             {
                 var contents = other.ReportColumnParametersX(column).ToSingleLineFormattedString();
-                result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.COLUMN, contents)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.COLUMN, contents)));
                 return result;
             }
 
             if (thisPresent && !otherPresent)
             {
-                result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId)));
                 return result;
             }
 
@@ -1931,7 +1932,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.INITIAL,
                                                                thisConditions.Temperature,
                                                                otherConditions.Temperature,
-                                                               UnitsTypes.degC));
+                                                               UnitsTypes.Temperature));
                             
                             // Under ramped comparison only the controlled quantity is compared
                             // here: pressure for pressure modes, flow for flow modes. Both are
@@ -1942,7 +1943,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.PRESSURE,
                                                                thisConditions.Pin,
                                                                otherConditions.Pin,
-                                                               UnitsTypes.kPa));
+                                                               UnitsTypes.Pressure));
                             }
                             if (!oven_programmed || thisMode != otherMode || !Utility.IsFlowControl(thisMode))
                             {
@@ -1950,19 +1951,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.FLOW,
                                                                thisConditions.Flow,
                                                                otherConditions.Flow,
-                                                               UnitsTypes.mLMin_STP));
+                                                               UnitsTypes.Flow));
                             }
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.VELOCITY,
                                                                thisConditions.Velocity,
                                                                otherConditions.Velocity,
-                                                               UnitsTypes.cms));
+                                                               UnitsTypes.Velocity));
                             // Holdup is skipped when both velocities are zero, since holdup would
                             // be infinite.
                             if(!thisConditions.Velocity.ApproximatelyEqual(0) || !otherConditions.Velocity.ApproximatelyEqual(0))
                             GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(thisId + " " + u18N.HOLDUPTIME,
                                                                thisConditions.Holdup,
                                                                otherConditions.Holdup,
-                                                               UnitsTypes.s));
+                                                               UnitsTypes.Time));
 
                             // For certain AQM bus types the overall holdup time is reported per column.
                             double thisOverallTime = thisConditions.Holdup;
@@ -1986,7 +1987,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg,thisOverallTime,otherOverallTime,UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg,thisOverallTime,otherOverallTime,UnitsTypes.Time));
                             }
                             else if (thisConditions.time > 0.0)
                             {
@@ -1994,7 +1995,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.time, otherConditions.Holdup, UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.time, otherConditions.Holdup, UnitsTypes.Time));
                             }
                             else if (otherConditions.time > 0.0)
                             {
@@ -2002,7 +2003,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                                 string msg = (overide ? thisId + " " : string.Empty) + u18N.HOLDUPTIME_OVERALL;
                                 if ((column == 0) || overide)
-                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.Holdup, otherConditions.time, UnitsTypes.s));
+                                    GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(msg, thisConditions.Holdup, otherConditions.time, UnitsTypes.Time));
                             }
                         }
                     }
@@ -2019,10 +2020,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GCLtm otherLtm = other.theGC.LtmAt(column);
 
                 if (null == thisLtm && null != otherLtm)
-                    result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, thisId + " " + u18N.LTM, string.Empty)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, thisId + " " + u18N.LTM, string.Empty)));
 
                 if (null != thisLtm && null == otherLtm)
-                    result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId + " " + u18N.LTM)));
+                    result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, thisId + " " + u18N.LTM)));
 
                 if (null != thisLtm && null != otherLtm)
                     result.AddRange(thisLtm.CompareLtm(thisId, otherLtm, softConfigOnly));
@@ -2032,7 +2033,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private string Format68xxColumnOutletPressure(GC_ColumnInfo info)
         {
-            return info.OutletConnection == PneumaticConnectionEnum.BFVent ? 
+            return info.OutletConnection == PneumaticConnectionEnum.VACUUM ? 
             u18N.VACUUM : UIShared.Units.PressureUnits.FormatDisplay(ColumnOutletPressure(info), true);
         }
         /// <summary>
@@ -2055,7 +2056,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             myParameters.AddRange(FormatColumNewX(m_config[columnNumber]));
             myParameters.AddRange(FormatConnectionsX(m_config[columnNumber], theGC));
 
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 myParameters.Add(new ParameterType("ColumnOutletPressure",(Format68xxColumnOutletPressure(m_config[columnNumber])), false));
 
 
@@ -2069,13 +2070,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     var goat = GetPneumatics(columnNumber, 0, 0, '*',true);
                     if(goat.Valid)
                     {
-                        myParameters.Add(new ParameterType("INITIAL",UIShared.UnitsTypes.degC, goat.Temperature));
-                        myParameters.Add(new ParameterType("PRESSURE", UIShared. UnitsTypes.kPa, goat.Pin));
-                        myParameters.Add(new ParameterType("FLOW", UIShared.UnitsTypes.mLMin_STP, goat.Flow));
-                        myParameters.Add(new ParameterType("VELOCITY", UIShared.UnitsTypes.cms, goat.Velocity));
-                        myParameters.Add(new ParameterType("HOLDUPTIME", UIShared. UnitsTypes.s, goat.Holdup));
+                        myParameters.Add(new ParameterType("INITIAL",UIShared.UnitsTypes.Temperature, goat.Temperature));
+                        myParameters.Add(new ParameterType("PRESSURE", UIShared. UnitsTypes.Pressure, goat.Pin));
+                        myParameters.Add(new ParameterType("FLOW", UIShared.UnitsTypes.Flow, goat.Flow));
+                        myParameters.Add(new ParameterType("VELOCITY", UIShared.UnitsTypes.Velocity, goat.Velocity));
+                        myParameters.Add(new ParameterType("HOLDUPTIME", UIShared. UnitsTypes.Time, goat.Holdup));
                         if (goat.time > 0.0)
-                            myParameters.Add(new ParameterType("HOLDUPTIME_OVERALL", UIShared.UnitsTypes.s, goat.time));
+                            myParameters.Add(new ParameterType("HOLDUPTIME_OVERALL", UIShared.UnitsTypes.Time, goat.time));
                     }
 
                 }
@@ -2139,8 +2140,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                     sb.AppendLine(string.Format("{0}: {1}", u18N.IN, source.Description(source.GetChannel(info.InletConnection))));
 
                 sb.AppendFormat("{0}: {1}", u18N.OUT, gc.ConnectionName(info.OutletConnection));
-                if (info.OutletConnection == PneumaticConnectionEnum.None)
-                    sb.AppendFormat(" (@ {0})", Units.RawToFormat(gc.OutletPressure, UnitsTypes.kPa, true, null));
+                if (info.OutletConnection == PneumaticConnectionEnum.NONE)
+                    sb.AppendFormat(" (@ {0})", Units.RawToFormat(gc.OutletPressure, UnitsTypes.Pressure, true, null));
                 else
                 {
                     DeviceTypeID type = gc.DetectorTypeId(info.OutletConnection);
@@ -2217,7 +2218,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsDefinedColumnCapillary(gc_ColumnInfo))
             {
                 t.Name = u18N.DIMENSIONS;
-                string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.cm), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.mcm), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.mcm));
+                string cd = string.Format("{0} x {1} x {2}", FlowEngine.ColumnLength(gc_ColumnInfo).RawToFormat(UnitsTypes.LongLengths), FlowEngine.ColumnDiameter(gc_ColumnInfo).RawToFormat(UnitsTypes.ShortLengths), gc_ColumnInfo.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
                 cd += (gc_ColumnInfo.CalibrationMode != CalibrationModeID.Off && gc_ColumnInfo.CalibrationMode != CalibrationModeID.Unknown) ? " (" + u18N.CALIBRATED + ")" : " (" + u18N.UNCALIBRATED + ")";
                 t.Value = cd;
                 P.Add(t);
@@ -2296,20 +2297,20 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!IsDefinedColumnCapillary(a) && IsDefinedColumnCapillary(b))
             {
                 string thisType =  u18N.PACKED;
-                string otherType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", b.NominalLength.RawToFormat(UnitsTypes.cm), b.NominalDiameter.RawToFormat(UnitsTypes.mcm), b.FilmThickness.RawToFormat(UnitsTypes.mcm)).ToString();
+                string otherType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", b.NominalLength.RawToFormat(UnitsTypes.LongLengths), b.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths), b.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)).ToString();
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.TYPE, thisType, otherType, StringComparison.CurrentCulture));
             }
             else if (IsDefinedColumnCapillary(a) && !IsDefinedColumnCapillary(b))
             {  
                 string otherType =  u18N.PACKED;
-                string thisType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", a.NominalLength.RawToFormat(UnitsTypes.cm), a.NominalDiameter.RawToFormat(UnitsTypes.mcm), a.FilmThickness.RawToFormat(UnitsTypes.mcm)).ToString();
+                string thisType = new StringBuilder(u18N.CAPILLARY).AppendFormat(" {0} x {1} x {2}", a.NominalLength.RawToFormat(UnitsTypes.LongLengths), a.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths), a.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)).ToString();
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.TYPE, thisType, otherType, StringComparison.CurrentCulture));
             }
             else if (IsDefinedColumnCapillary(a) && IsDefinedColumnCapillary(b))
             {
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.LENGTH, a.NominalLength, b.NominalLength, UnitsTypes.cm));
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.DIAMETER, a.NominalDiameter, b.NominalDiameter, UnitsTypes.mcm));
-                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.FILM_THICKNESS, a.FilmThickness, b.FilmThickness, UnitsTypes.mcm));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.LENGTH, a.NominalLength, b.NominalLength, UnitsTypes.LongLengths));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.DIAMETER, a.NominalDiameter, b.NominalDiameter, UnitsTypes.ShortLengths));
+                GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareDoubleSetpoints(coluName + " " + u18N.FILM_THICKNESS, a.FilmThickness, b.FilmThickness, UnitsTypes.ShortLengths));
                 if (CalibHasChanged(a, b)) { 
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(coluName + " " + u18N.CALIBRATED, CalibrationInfo(a), CalibrationInfo(b), StringComparison.CurrentCulture)); 
                 }
@@ -2334,12 +2335,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return true;
             switch (aMode)
             {
-                case CalibrationModeID.ComputeDiameter:
+                case CalibrationModeID.CalculateD:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001);
-                case CalibrationModeID.ComputeLength:
+                case CalibrationModeID.CalculateL:
                     // Lengths count as equal within about 0.01 of the unit. Diameters use 0.00001.
                     return !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
-                case CalibrationModeID.ComputeLengthAndDiameter:
+                case CalibrationModeID.CalculateDandL:
                     return !Utility.ApproximatelyEqual(a.CalculatedDiameter, b.CalculatedDiameter, 0.00001)
                         || !Utility.ApproximatelySame(a.CalculatedLength, b.CalculatedLength, 0.00999999); // to .01 mm
                 default:
@@ -2444,9 +2445,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return u18N.AgBFR;
             if (IsDefinedColumnCapillary(info))
                 return string.Format("{0} x {1} x {2}",
-                                 info.NominalLength.RawToFormat(UnitsTypes.cm),
-                                 info.NominalDiameter.RawToFormat(UnitsTypes.mcm),
-                                 info.FilmThickness.RawToFormat(UnitsTypes.mcm));
+                                 info.NominalLength.RawToFormat(UnitsTypes.LongLengths),
+                                 info.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths),
+                                 info.FilmThickness.RawToFormat(UnitsTypes.ShortLengths));
             else
                 return u18N.PACKED;
         }
@@ -2505,9 +2506,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return string.Empty;
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("{0}{1}", MinTemp(info).RawToFormat(UnitsTypes.degC), u18N.EMDASH);
-            sb.Append(MaxTemp(info).RawToFormat(UnitsTypes.degC));
-            sb.AppendFormat(" ({0})", ProgMaxTemp(info).RawToFormat(UnitsTypes.degC));
+            sb.AppendFormat("{0}{1}", MinTemp(info).RawToFormat(UnitsTypes.Temperature), u18N.EMDASH);
+            sb.Append(MaxTemp(info).RawToFormat(UnitsTypes.Temperature));
+            sb.AppendFormat(" ({0})", ProgMaxTemp(info).RawToFormat(UnitsTypes.Temperature));
             return sb.ToString();
         }
 
@@ -2559,7 +2560,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns>The calibration summary, formatted for display.</returns>
         public string SummarizeCalibration(GC_ColumnInfo info)
         {
-            if (info.InletConnection == PneumaticConnectionEnum.None
+            if (info.InletConnection == PneumaticConnectionEnum.NONE
              || (info.CalibrationMode == CalibrationModeID.Off ||  info.CalibrationMode == CalibrationModeID.Unknown))
                 return string.Empty;
 
@@ -2568,8 +2569,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             return string.Format("{1} x {2}{0}{3}{0}{4}",
                                  Environment.NewLine,
-                                 length.RawToFormat(UnitsTypes.cm),
-                                 diameter.RawToFormat(UnitsTypes.mcm),
+                                 length.RawToFormat(UnitsTypes.LongLengths),
+                                 diameter.RawToFormat(UnitsTypes.ShortLengths),
                                  info.CalibrationDateTime.ToLocalTime().ToLongDateString(),
                                  GCLists.CalibIDs.Display(info.CalibrationMode));
         }
@@ -2584,8 +2585,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             return !string.IsNullOrEmpty(info.Name)
                 || !string.IsNullOrEmpty(info.SerialNumber)
                 || !string.IsNullOrEmpty(info.Type)
-                || PneumaticConnectionEnum.None != info.InletConnection
-                || PneumaticConnectionEnum.None != info.OutletConnection
+                || PneumaticConnectionEnum.NONE != info.InletConnection
+                || PneumaticConnectionEnum.NONE != info.OutletConnection
                 || 0 < info.NominalDiameter && 0 < info.NominalLength;
         }
 
@@ -2601,7 +2602,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<GTreeNode<SignalSourceInfo>> columns = new List<GTreeNode<SignalSourceInfo>>();
             // The signal index starts at 4096 on this model and at 0 otherwise. It is raised
             // before use, so the first column gets 4097 or 1.
-            uint p3 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.Dragon)?4096:0);
+            uint p3 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx)?4096:0);
         
             for (int colId = 0; colId < m_config.Length; colId++)
             {
@@ -2631,30 +2632,30 @@ namespace Agilent.Analytical.GC7890.GCModel
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
                             Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnEPCPneum),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnEPCPneum, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnEPCPneum, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                         });
 
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
-                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID.Actual),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID._ACTUAL),
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                         });
-                        if(!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                        if(!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                         {
                         elems.Add(new GTreeNode<SignalSourceInfo>
                         {
-                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID.Setpoint),
-                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID.Setpoint, P3 = p3}
+                            Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnPressure) + " - " + GCLists.SignalIds.Display(SignalSourceSignalID._SETPOINT),
+                            Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnPressure, P2 = SignalSourceSignalID._SETPOINT, P3 = p3}
                         });
                         }
                         if (GCLtm.IsLTMColumn(info) && !theGC.ThisGC.IsModelRiptide())
                             elems.Add(CreateLTMIIHeaterTree(string.Format("{0} ({1})", GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnOven),u18N.LTM), p0, p3));
                         else
-                        if (!theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+                        if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                             elems.Add(new GTreeNode<SignalSourceInfo>
                             {
                                 Text = GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.ColumnOven),
-                                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
                             });
 
                         columns.Add(new GTreeNode<SignalSourceInfo> { Text = colname, Branches = elems });
@@ -2678,13 +2679,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<GTreeNode<SignalSourceInfo>> children = new List<GTreeNode<SignalSourceInfo>>();
             children.Add(new GTreeNode<SignalSourceInfo>
             {
-                Text = GCLists.SignalIds.Display(SignalSourceSignalID.Actual),
-                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Actual, P3 = p3 }
+                Text = GCLists.SignalIds.Display(SignalSourceSignalID._ACTUAL),
+                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._ACTUAL, P3 = p3 }
             });
             children.Add(new GTreeNode<SignalSourceInfo>
             {
-                Text = GCLists.SignalIds.Display(SignalSourceSignalID.Setpoint),
-                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID.Setpoint, P3 = p3 }
+                Text = GCLists.SignalIds.Display(SignalSourceSignalID._SETPOINT),
+                Item = new SignalSourceInfo { P0 = p0, P1 = SignalSourceSubSystemID.ColumnOven, P2 = SignalSourceSignalID._SETPOINT, P3 = p3 }
             });
             children.Add(new GTreeNode<SignalSourceInfo>
             {
@@ -2807,7 +2808,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         bool UpdateColumnRelatedInfo(int id, PneumaticConnectionEnum inlet, double value, char flowMode)
         {
-            if (inlet == PneumaticConnectionEnum.Unknown || inlet == PneumaticConnectionEnum.None)
+            if (inlet == PneumaticConnectionEnum.UNKNOWN || inlet == PneumaticConnectionEnum.NONE)
                 return false;
             // Value is interpreted according to flowMode. The result is written back to the ramp
             // as flow or pressure to match the column's mode.
@@ -2973,16 +2974,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 // These small integers are a fixed outward code list. Every other
                                 // outlet maps to 4.
-                                case PneumaticConnectionEnum.MS:
+                                case PneumaticConnectionEnum.FOURTH_DETECTOR:
                                     itemValue = 0;
                                     break;
-                                case PneumaticConnectionEnum.Detector1:
+                                case PneumaticConnectionEnum.FRONT_DETECTOR:
                                     itemValue = 1;
                                     break;
-                                case PneumaticConnectionEnum.BFVent:
+                                case PneumaticConnectionEnum.VACUUM:
                                     itemValue = 2;
                                     break;
-                                case PneumaticConnectionEnum.HeSensPlus:
+                                case PneumaticConnectionEnum.AED:
                                     itemValue = 3;
                                     break;
                                 default:
@@ -2997,19 +2998,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                             switch (inletConn)
                             {
                                 // Fixed outward code list for inlets. Every other inlet maps to 5.
-                                case PneumaticConnectionEnum.EPC1:
+                                case PneumaticConnectionEnum.FRONT_INLET:
                                     itemValue = 0;
                                     break;
-                                case PneumaticConnectionEnum.EPC2:
+                                case PneumaticConnectionEnum.BACK_INLET:
                                     itemValue = 1;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux1:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_1:
                                     itemValue = 2;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux2:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_2:
                                     itemValue = 3;
                                     break;
-                                case PneumaticConnectionEnum.EPCAux3:
+                                case PneumaticConnectionEnum.AUX_PRESSURE_3:
                                     itemValue = 4;
                                     break;
                                 default:
@@ -3085,7 +3086,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             string errors = string.Empty;
                             if (!IsColumnLengthValid(columnMeth, MIN_SEGMENT_LENGTH, out errors))
                             {
-                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.cm)));
+                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.LongLengths)));
                                 colDiff += GasChromatograph.CantChange;
                             }
                         }
@@ -3104,8 +3105,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Nominal Length not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.NOMINAL + " " + u18N.LENGTH,
-                                        columnMeth.NominalLength.RawToFormat(UnitsTypes.cm),
-                                        columnGC.NominalLength.RawToFormat(UnitsTypes.cm)));
+                                        columnMeth.NominalLength.RawToFormat(UnitsTypes.LongLengths),
+                                        columnGC.NominalLength.RawToFormat(UnitsTypes.LongLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3115,8 +3116,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Nominal Diameter not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.NOMINAL + " " + u18N.DIAMETER,
-                                        columnMeth.NominalDiameter.RawToFormat(UnitsTypes.mcm),
-                                        columnGC.NominalDiameter.RawToFormat(UnitsTypes.mcm)));
+                                        columnMeth.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths),
+                                        columnGC.NominalDiameter.RawToFormat(UnitsTypes.ShortLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3126,8 +3127,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckColumnConsistency, Column Film Thickness not consistent");
                                     colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                         u18N.FILM_THICKNESS,
-                                        columnMeth.FilmThickness.RawToFormat(UnitsTypes.mcm),
-                                        columnGC.FilmThickness.RawToFormat(UnitsTypes.mcm)));
+                                        columnMeth.FilmThickness.RawToFormat(UnitsTypes.ShortLengths),
+                                        columnGC.FilmThickness.RawToFormat(UnitsTypes.ShortLengths)));
                                     if (!ignoreParamDiffs)
                                         ++colDiff;
                                     calib_unnecessary = false;
@@ -3206,7 +3207,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     if (!QPInfo.ApproximatelyEqual(mtMeth, mtGC))
                                     {
                                         colReport.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS, u18N.MaxTempOverride,
-                                                            mtMeth.RawToFormat(UnitsTypes.degC), mtGC.RawToFormat(UnitsTypes.degC)));
+                                                            mtMeth.RawToFormat(UnitsTypes.Temperature), mtGC.RawToFormat(UnitsTypes.Temperature)));
                                         if (!ignoreParamDiffs)
                                             ++colDiff;
                                         }
@@ -3239,7 +3240,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             string errors = string.Empty;
                             if (!IsColumnLengthValid(columnMeth, MIN_SEGMENT_LENGTH, out errors))
                             {
-                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.cm)));
+                                colReport.AppendLine(string.Format(u18N.ColumnBelowMinLength, errors, MIN_SEGMENT_LENGTH.RawToFormat(UnitsTypes.LongLengths)));
                                 colDiff += GasChromatograph.CantChange;
                             }
                         }
@@ -3322,7 +3323,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             desc.CalculatedDiameter = info.CalculatedDiameter;
             desc.CalculatedLength = info.CalculatedLength;
             desc.CalibrationDateTime = info.CalibrationDateTime;
-            desc.CalibrationMode = info.CalibrationMode;
+            desc.CalibrationMode = info.CalibrationMode.ToColumnDB();
             desc.ColumnMaxTemp = info.ColumnMaxTemp;
             desc.FilmThickness = info.FilmThickness;
             desc.HeaterID = theGC.ZoneHeaterIndex(info.HeaterID);
@@ -3338,9 +3339,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsCompoundColumn(info))
             {
                 desc.IsComposite = true;
-                SetParameters(info.InSegment, desc, ColumnSegmentDescription.EId.InSegment);
-                SetParameters(info.OutSegment, desc, ColumnSegmentDescription.EId.OutSegment);
-                SetParameters(info.Segment2, desc, ColumnSegmentDescription.EId.Segment2);
+                SetParameters(info.InSegment, desc, ColumnSegmentDescription.EId.inSeg);
+                SetParameters(info.OutSegment, desc, ColumnSegmentDescription.EId.outSeg);
+                SetParameters(info.Segment2, desc, ColumnSegmentDescription.EId.Seg2);
             }
 
             return desc;
@@ -3369,7 +3370,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.CalculatedDiameter = desc.CalculatedDiameter;
             info.CalculatedLength = desc.CalculatedLength;
             info.CalibrationDateTime = desc.CalibrationDateTime;
-            info.CalibrationMode = desc.CalibrationMode;
+            info.CalibrationMode = desc.CalibrationMode.ToClient();
             info.ColumnMaxTemp = desc.ColumnMaxTemp;
             info.FilmThickness = desc.FilmThickness;
             SetHeaterID(info, theGC.ZoneHeaterIndex(desc.HeaterID));
@@ -3383,9 +3384,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.SerialNumber = string.IsNullOrEmpty(info.Name) ? string.Empty :FixStringField(desc.SerialNumber);
             info.Type = FixStringField(desc.Type);
 
-            info.InSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.InSegment);
-            info.OutSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.OutSegment);
-            info.Segment2 = MakeColumnSegment(desc, ColumnSegmentDescription.EId.Segment2);
+            info.InSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.inSeg);
+            info.OutSegment = MakeColumnSegment(desc, ColumnSegmentDescription.EId.outSeg);
+            info.Segment2 = MakeColumnSegment(desc, ColumnSegmentDescription.EId.Seg2);
         }
 
         public static void SetHeaterID(GC_ColumnInfo info, ThermalZoneID zoneID)
@@ -3418,14 +3419,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case CalibrationModeID.Off:
                     strCalib = u18N.UNCALIBRATED;
                     break;
-                case CalibrationModeID.ComputeLength:
-                    strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.cm);
+                case CalibrationModeID.CalculateL:
+                    strCalib = u18N.LENGTH_ONLY + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths);
                     break;
-                case CalibrationModeID.ComputeDiameter:
-                    strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.mcm);
+                case CalibrationModeID.CalculateD:
+                    strCalib = u18N.DIAMETER_ONLY + " " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
-                case CalibrationModeID.ComputeLengthAndDiameter:
-                    strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.cm) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.mcm);
+                case CalibrationModeID.CalculateDandL:
+                    strCalib = u18N.LENGTH_AND_DIAMETER + " " + column.CalculatedLength.RawToFormat(UnitsTypes.LongLengths) + " x " + column.CalculatedDiameter.RawToFormat(UnitsTypes.ShortLengths);
                     break;
             }
 
@@ -3474,9 +3475,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (IsCompoundColumn(info))
             {
                 ex.IsComposite = true;
-                SetParameters(info.InSegment, ex, ColumnSegmentDescription.EId.InSegment);
-                SetParameters(info.OutSegment, ex, ColumnSegmentDescription.EId.OutSegment);
-                SetParameters(info.Segment2, ex, ColumnSegmentDescription.EId.Segment2);
+                SetParameters(info.InSegment, ex, ColumnSegmentDescription.EId.inSeg);
+                SetParameters(info.OutSegment, ex, ColumnSegmentDescription.EId.outSeg);
+                SetParameters(info.Segment2, ex, ColumnSegmentDescription.EId.Seg2);
             }
             return ex;
         }
@@ -3520,7 +3521,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             column.ActualLength = info.CalculatedLength;
             column.NominalDiameter = info.NominalDiameter;
             column.NominalLength = info.NominalLength;
-            column.CalibrationMode = info.CalibrationMode;
+            column.CalibrationMode = info.CalibrationMode.ToColumnDB();
             column.CalibrationDateTime = info.CalibrationDateTime;
             column.Description = info.Type;
             column.FilmThickness = info.FilmThickness;
@@ -3563,7 +3564,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.CalculatedDiameter = column.ActualDiameter;
             info.CalculatedLength = column.ActualLength;
             info.CalibrationDateTime = column.CalibrationDateTime;
-            info.CalibrationMode = column.CalibrationMode;
+            info.CalibrationMode = column.CalibrationMode.ToClient();
             info.ColumnMaxTemp = column.MaxTemp;
             info.ProgramMaxTempSpecified = true;
             info.ProgramMaxTemp = column.ProgMaxTemp;
@@ -3583,9 +3584,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             info.SerialNumber = string.IsNullOrEmpty(info.Name) ? string.Empty : FixStringField(column.SerialNumber);
             info.Type = FixStringField(column.Description);
 
-            info.InSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.InSegment, info);
-            info.OutSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.OutSegment, info);
-            info.Segment2 = MakeColumnSegment(column, ColumnSegmentDescription.EId.Segment2, info);
+            info.InSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.inSeg, info);
+            info.OutSegment = MakeColumnSegment(column, ColumnSegmentDescription.EId.outSeg, info);
+            info.Segment2 = MakeColumnSegment(column, ColumnSegmentDescription.EId.Seg2, info);
         }
 
         private ColumnSegment MakeColumnSegment(ColumnEx column, ColumnSegmentDescription.EId segId, GC_ColumnInfo info)
@@ -3619,9 +3620,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             string a = aSeg_present ? DisplaySegment(aSeg) : null;
             string b = bSeg_present ? DisplaySegment(bSeg) : null;
             if (!aSeg_present)
-                result.Add(new AuditTrailEntryType(OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, label, b)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, label, b)));
             else if (!bSeg_present)
-                result.Add(new AuditTrailEntryType(OperationEnum.Delete, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED_1, label, a)));
+                result.Add(new AuditTrailEntryType(OperationEnum.Deleted, string.Format(u18N.FMT_AUDIT_TRAIL_DELETED_1, label, a)));
             else
                 GasChromatograph.ListAccumulate(result, AuditTrailEntryType.CompareStringSetpoints(label, a, b, StringComparison.CurrentCulture));
         }
@@ -3672,9 +3673,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     myParameters.Add(new ParameterType("ADDITIONAL_SEGMENTS", null, string.Empty));
                 }
 
-                AddSegmentX(myParameters, info.InSegment, ColumnSegmentDescription.EId.InSegment);
-                AddSegmentX(myParameters, info.OutSegment, ColumnSegmentDescription.EId.OutSegment);
-                AddSegmentX(myParameters, info.Segment2, ColumnSegmentDescription.EId.Segment2);
+                AddSegmentX(myParameters, info.InSegment, ColumnSegmentDescription.EId.inSeg);
+                AddSegmentX(myParameters, info.OutSegment, ColumnSegmentDescription.EId.outSeg);
+                AddSegmentX(myParameters, info.Segment2, ColumnSegmentDescription.EId.Seg2);
             }
             return myParameters;
         }
@@ -3699,11 +3700,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (segID)
             {
-                case ColumnSegmentDescription.EId.InSegment:
+                case ColumnSegmentDescription.EId.inSeg:
                     return u18N.SEGMENT_IN;
-                case ColumnSegmentDescription.EId.OutSegment:
+                case ColumnSegmentDescription.EId.outSeg:
                     return u18N.SEGMENT_OUT;
-                case ColumnSegmentDescription.EId.Segment2:
+                case ColumnSegmentDescription.EId.Seg2:
                     return u18N.SEGMENT_2;
                 default:
                     return "?";
@@ -3805,7 +3806,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     var a = info.OutletConnection;
                     if(theGC.Source(info.OutletConnection)==null)
-                        a = PneumaticConnectionEnum.None;
+                        a = PneumaticConnectionEnum.NONE;
                     if(!network[info.InletConnection].Contains(a))
                         network[info.InletConnection].Add(a);
                 }
@@ -3823,17 +3824,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (path.Contains(node))
                 return node;
             path.Add(node);
-            if (node == PneumaticConnectionEnum.None)
-                return PneumaticConnectionEnum.None;
+            if (node == PneumaticConnectionEnum.NONE)
+                return PneumaticConnectionEnum.NONE;
             // Recursive depth-first search. The shared path list keeps every visited node, not
             // only the current branch.
             foreach (PneumaticConnectionEnum fwdNode in network[node])
             {
                 PneumaticConnectionEnum conn = TracesBack(network, fwdNode, path);
-                if (conn != PneumaticConnectionEnum.None)
+                if (conn != PneumaticConnectionEnum.NONE)
                     return conn;
             }
-            return PneumaticConnectionEnum.None;
+            return PneumaticConnectionEnum.NONE;
         }
 
         private string PathToString(List<PneumaticConnectionEnum> path)
@@ -3854,7 +3855,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             try
             {
                 List<List<PneumaticConnectionEnum>> errs = new List<List<PneumaticConnectionEnum>>();
-                PneumaticConnectionEnum conn = PneumaticConnectionEnum.None;
+                PneumaticConnectionEnum conn = PneumaticConnectionEnum.NONE;
                 do
                 {
                     Dictionary<PneumaticConnectionEnum, List<PneumaticConnectionEnum>> network = CreateNetwork(configs);
@@ -3862,17 +3863,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         List<PneumaticConnectionEnum> path = new List<PneumaticConnectionEnum>();
                         conn = TracesBack(network, node, path);
-                        if (conn != PneumaticConnectionEnum.None)
+                        if (conn != PneumaticConnectionEnum.NONE)
                         {
                             rep.Append(u18N.CircularFlowPath).AppendLine(PathToString(path));
                             // The cycle is broken by sending the closing column to no outlet
                             // (mutating configs), then the network is rebuilt and searched again.
                             for (int i = 0; i < configs.Length; i++)
                                 if (configs[i].OutletConnection == conn && path.Contains(configs[i].InletConnection))
-                                    configs[i].OutletConnection = PneumaticConnectionEnum.None;
+                                    configs[i].OutletConnection = PneumaticConnectionEnum.NONE;
                             break;
                         }
-                        else if (!path.Contains(PneumaticConnectionEnum.None))
+                        else if (!path.Contains(PneumaticConnectionEnum.NONE))
                         {
                             bool isNewPath = true;
                             int pathToReplace = -1;
@@ -3900,7 +3901,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 errs.Add(path);
                         }
                     }
-                } while (conn != PneumaticConnectionEnum.None);
+                } while (conn != PneumaticConnectionEnum.NONE);
                 for (int i = 0; i < errs.Count; i++)
                 {
                     // A leading carriage return keeps the report non-empty before the first
@@ -3978,10 +3979,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (connection.Value <= 0)
                     {
                         rep.Append(connectionStr);
-                        if (connection.Key != PneumaticConnectionEnum.MS)
+                        if (connection.Key != PneumaticConnectionEnum.FOURTH_DETECTOR)
                             break;
                         var dest = theGC.SplitDestination();
-                        if (dest == PneumaticConnectionEnum.None)
+                        if (dest == PneumaticConnectionEnum.NONE)
                             break;
                         rep.Append(";").Append(localize ? theGC.ConnectionName(dest) : dest.ToString());
                         break;
@@ -4010,7 +4011,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedColumnMethod.DeterminesReadiness    = loadedColumnMethod.DeterminesReadiness;
             resolvedColumnMethod.Setpoints.Mode         = loadedColumnMethod.Setpoints.Mode;
             resolvedColumnMethod.Setpoints.Flow         = loadedColumnMethod.Setpoints.Flow;
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Pegasus)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE)
                 || (IsLTM(resolvedColumn) && null!=loadedOven))
             {
                 resolvedColumnMethod.LTM.Temperature        = loadedOven.Setpoints.Temperature;
@@ -4028,7 +4029,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // resolved.
             if (theGC.ThisGC.Is9000() != otherGC.Is9000())
                 return;
-            if (IsLTM(loadedColumn) && LTMType.None == theGC.ThisGC.GetLTMType())
+            if (IsLTM(loadedColumn) && ThermalZoneID.Not_Installed == theGC.ThisGC.GetLTMType())
                 return;
 
             if (automaticResolution)
@@ -4266,7 +4267,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                         coluName + " " + u18N.OUT,
                                                         thisOutlet, otherOutlet,
                                                         StringComparison.CurrentCulture));
-            if(theGC.ThisGC.IsGCModelNumber(GCType.Dragon))
+            if(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 string thisString = Format68xxColumnOutletPressure(a);
                 string otherString = otherGC.GCColumns.Format68xxColumnOutletPressure(b);
@@ -4352,10 +4353,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 switch (info.InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         id = theGC.InletAt(0).TDXferLineZone;
                         break;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         id = theGC.InletAt(1).TDXferLineZone;
                         break;
                     default:
@@ -4382,9 +4383,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 switch (info.InletConnection)
                 {
-                    case PneumaticConnectionEnum.EPC1:
+                    case PneumaticConnectionEnum.FRONT_INLET:
                         return theGC.InletAt(0).HasTDXferLine;
-                    case PneumaticConnectionEnum.EPC2:
+                    case PneumaticConnectionEnum.BACK_INLET:
                         return theGC.InletAt(1).HasTDXferLine;
                     default:
                         break;

@@ -1,10 +1,7 @@
-using Agilent.Analytical.AgGC7890Utility;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.HPCAP;
-using Agilent.Analytical.GC7890.I18N;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using System;
@@ -46,11 +43,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <summary>
         /// Metadata cache.
         /// </summary>
-        protected object m_mins;
+        protected dynamic m_mins;
         /// <summary>
         /// Holds the maximum metadata object; it is loaded and cleared together with m_mins.
         /// </summary>
-        protected object m_maxs;
+        protected dynamic m_maxs;
 
         /// <summary> Limit on the component's installability. -1 = Unknown/Undetermined. </summary>
         protected int m_installableLimit = -1;       
@@ -397,7 +394,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (colid < 0)
                 return 0;
 
-            return this.m_theGC.GCColumns.GetPneumatics(colid).Flow;
+            return this.m_theGC.GCColumns.GetPneumatics(colid, 0, 0, '*').Flow;
         }
 
         /// <summary>
@@ -419,7 +416,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns></returns>
         public virtual GasID GetColumnGas(PneumaticConnectionEnum connectionId)
         {
-            return GasID.Unspecified;
+            return GasID.None;
         }
 
 
@@ -438,7 +435,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The base class has no pneumatic channel, so it reports Unknown and
             // GetConnectedColumn's default of -1 follows.
-            return PneumaticConnectionEnum.Unknown; // == 27
+            return PneumaticConnectionEnum.NONE; // == 27
         }
 
         /// <summary>
@@ -700,13 +697,13 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// <returns></returns>
         public static string FormatOnOffVal( string Param,
                                             OnOffState state,
-                                            double value,
-                                            string unit )
+                                            double value = -1,
+                                            string unit = null )
         {
             try
             {
                 string enabled;
-                if(state == OnOffState.On)
+                if(state == OnOffState.ON)
                 {
                     enabled = u18N.ON;
                 }
@@ -773,7 +770,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         #region Format_One_Param  ( old )
         //WINCAC Translation Manager Exception 
-        public static string Format_One_Param( string label, object value, string unit )
+        public static string Format_One_Param( string label, object value, string unit = null )
         {
             string sRet = null;
 
@@ -807,13 +804,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Flow-controlled modes are shown as a flow program and other non-constant-pressure
             // modes as a pressure program. Constant pressure, or a formatter that returns empty,
             // falls back to the mode's display name.
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( mode ))
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
             {
-                sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
+                sRet = fmtRampEx( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             }
-            else if(mode != ColumnFlowModeEnum.Constant_Pressure)
+            else if(mode != ColumnFlowModeEnum.ConstantPressure)
             {
-                sRet = fmtRampEx( u18N.PRESSURE, ramp, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min );
+                sRet = fmtRampEx( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             }
 
             if(!string.IsNullOrEmpty( sRet ))
@@ -836,7 +833,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         //WINCAC Translation Manager Exception 
         public string fmtTemperatureRamp( string label, RampControl ramp )
         {
-            return fmtRampEx( label, ramp, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min );
+            return fmtRampEx( label, ramp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time );
         } // fmtTemperatureRamp
         #endregion fmtTemperatureRamp
         #endregion localization metacode calls
@@ -850,11 +847,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         public IEnumerable<ParameterType>
             FmtPneumaticsRampX( ColumnFlowModeEnum mode, RampControl ramp )
         {
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( mode ))
-                return FmtRampX( u18N.FLOW, ramp, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min );
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( mode ))
+                return FmtRampX( u18N.FLOW, ramp, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time );
             // Constant pressure has no program to report, so it yields an empty list.
-            if(mode != ColumnFlowModeEnum.Constant_Pressure)
-                return FmtRampX( u18N.PRESSURE, ramp, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min );
+            if(mode != ColumnFlowModeEnum.ConstantPressure)
+                return FmtRampX( u18N.PRESSURE, ramp, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time );
             return new ParameterType[] { };
         } // fmtPneumaticRamp
         #endregion fmtPneumaticRamp
@@ -889,7 +886,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // When one mode is flow-controlled and the other is not, the numbers are in different
             // units and cannot be compared step by step. Instead, both whole programs are
             // formatted as text and compared as strings.
-            if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( aMode ) != Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( bMode ))
+            if(Agilent.Analytical.GC7890.Utility.IsFlowControl( aMode ) != Agilent.Analytical.GC7890.Utility.IsFlowControl( bMode ))
             {
                 String aProg = String.Format( "{0}<<{1}>>", Environment.NewLine, fmtPneumaticRamp( aMode, a ) );
                 String bProg = String.Format( "{0}<<{1}>>", Environment.NewLine, fmtPneumaticRamp( bMode, b ) );
@@ -903,10 +900,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // Post-run values are audited when either GC has a post-run time, so turning
                 // post-run on or off on one side still shows up.
                 bool auditPostRunValue = ( ( m_theGC.PostRunTime > 0 ) || ( m_theGC.OtherGC.PostRunTime > 0 ) );
-                if(Agilent.Analytical.GC7890.GCModel.Utility.IsFlowControl( aMode ))
-                    retval.AddRange( CompareRamps(label + " " + u18N.FLOW, a, b, UnitsTypes.CCPerMin, UnitsTypes.MlPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
+                if(Agilent.Analytical.GC7890.Utility.IsFlowControl( aMode ))
+                    retval.AddRange( CompareRamps(label + " " + u18N.FLOW, a, b, UnitsTypes.Flow, UnitsTypes.RateOfFlow, UnitsTypes.Time, auditPostRunValue, false, noInitial) );
                 else
-                    retval.AddRange( CompareRamps(label + " " + u18N.PRESSURE, a, b, UnitsTypes.Psi, UnitsTypes.PsiPerMin, UnitsTypes.Min, auditPostRunValue, false, noInitial) );
+                    retval.AddRange( CompareRamps(label + " " + u18N.PRESSURE, a, b, UnitsTypes.Pressure, UnitsTypes.RateOfPressure, UnitsTypes.Time, auditPostRunValue, false, noInitial) );
             }
 
             return retval;
@@ -920,7 +917,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                                          RampControl b,
                                                                          bool bAuditPostRun = true, bool isOven = false )
         {
-            return CompareRamps( label, a, b, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min, bAuditPostRun, isOven, /* noInitial = */ false );
+            return CompareRamps( label, a, b, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time, bAuditPostRun, isOven, /* noInitial = */ false );
         }
         #endregion CompareTemperatureRamps
 
@@ -929,17 +926,17 @@ namespace Agilent.Analytical.GC7890.GCModel
         public ParameterType[] FmtTemperatureRampX( string label,
                                                     RampControl ramp )
         {
-            return FmtRampX( label, ramp, UnitsTypes.Celsius, UnitsTypes.CelsiusPerMin, UnitsTypes.Min );
+            return FmtRampX( label, ramp, UnitsTypes.Temperature, UnitsTypes.RateOfTemperature, UnitsTypes.Time );
         } ////fmtTemperatureRamp
         #endregion FmtTemperatureRampX
 
         #region ReportAddedAuditTrail
         //WINCAC Translation Manager Exception 
-        public IEnumerable<AuditTrailEntryType> ReportAddedAuditTrail()
+        public IEnumerable<AuditTrailEntryType> ReportAddedAuditTrail(string label = "")
         {
             // An empty label is used, so the added section is reported under its own section
             // names.
-            return AuditTrailEntryType.ReportSectionAdded( string.Empty, ReportParametersX() );
+            return AuditTrailEntryType.ReportSectionAdded( label, ReportParametersX() );
         }
         #endregion ReportAddedAuditTrail
 
@@ -957,8 +954,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return retval;
             GasChromatograph.ListAccumulate( retval, AuditTrailEntryType.CompareOnOffSetpoints( rampName, a.State, b.State ) );
 
-            int alen = Agilent.Analytical.GC7890.GCModel.Utility.GetActualRampLength( a ),
-                blen = Agilent.Analytical.GC7890.GCModel.Utility.GetActualRampLength( b );
+            int alen = Agilent.Analytical.GC7890.Utility.GetActualRampLength( a ),
+                blen = Agilent.Analytical.GC7890.Utility.GetActualRampLength( b );
 
             // Compare initial and intermediaries
             double initHold = a.InitialHoldTime, bInitHold = b.InitialHoldTime;
@@ -1023,7 +1020,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             if(ramp != null)
             {
-                ret.Add( new ParameterType( rampName + " " + u18N.PROGRAM, null, ( ramp.State == OnOffState.On ? u18N.ON : u18N.OFF), null ) );
+                ret.Add( new ParameterType( rampName + " " + u18N.PROGRAM, null, ( ramp.State == OnOffState.ON ? u18N.ON : u18N.OFF), null ) );
                 // A ramp with no steps, or whose first step has rate 0, is shown as a single
                 // constant setpoint instead of a program with a header.
                 if(ramp.Ramp == null || ramp.Ramp.Length == 0 || ramp.Ramp[0].Rate == 0)
@@ -1110,7 +1107,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             try
             {
                 string enabled;
-                if(state == OnOffState.On)
+                if(state == OnOffState.ON)
                 {
                     enabled = u18N.ON;
                 }
@@ -1215,7 +1212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The exclusion entry is reported only when the flag is off and the GC is not a CTO
             // model. Otherwise null is returned, so callers must allow for null.
-            if (!determinesReadinessFlag && !theGC.ThisGC.IsGCModelNumber(GCType.Cto))
+            if (!determinesReadinessFlag && !theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 return new ParameterType { ID = "ExcludeFromReadiness", Name = u18N.FMT_ExcludeFromReadinessName, Value = u18N.FMT_ExcludeFromReadiness };  // Don't override if CTO
             return null;
         }
@@ -1256,9 +1253,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // keeps "0.#".
             switch (Units.Notifier.CurrentUnits)
             {
-                case Units.EPressureUnits.bar_hp:             fmt = "0.###";     break;
-                case Units.EPressureUnits.kpa_hp:             fmt = "0";         break;
-                case Units.EPressureUnits.psi_hp:             fmt = "0.#";       break;
+                case Units.EPressureUnits.BAR:             fmt = "0.###";     break;
+                case Units.EPressureUnits.KPA:             fmt = "0";         break;
+                case Units.EPressureUnits.PSI:             fmt = "0.#";       break;
             }
             return Units.PressureUnits.FormatDisplay(value, addUnits, fmt);
         }

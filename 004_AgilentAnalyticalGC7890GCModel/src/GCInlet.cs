@@ -1,8 +1,8 @@
 #define TRACE
 
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.FlowEngine;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.FlowEngine;
+using static Agilent.Analytical.UIShared.Units;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.JaldeZa;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
@@ -17,7 +17,6 @@ using System.Windows.Forms;
 
 using ParameterType = Agilent.Analytical.GC7890.GCModel.Reporting.ParameterType;
 
-using WSMetadata = WS7890.Metadata;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -103,7 +102,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 || Method.Setpoints.Operation.PressurePulseOptions == null
                 || Method.Setpoints.Operation.PressurePulseOptions.PulseAuxPneumatics != OnOffState.ON)
             {
-                Pneumatics pfv0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure);
+                Pneumatics pfv0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure, 'P');
                 Pneumatics pfv_Inlet = GetPneumatics(0);
                 if (showDetails)
                 {
@@ -169,7 +168,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The starting guess for dF is the extra flow column 0 alone would take at pulse
                 // pressure. The first residual is the pulse pressure minus the current inlet
                 // pressure, taken at dF = 0.
-                double f0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure).Flow - pfv0.Flow;
+                double f0 = theGC.GCColumns.GetPneumatics(col0, 0, pulsePressure, 'P').Flow - pfv0.Flow;
 
                 Pneumatics pfv0_ = new Pneumatics();
                 Pneumatics pfv1_ = new Pneumatics();
@@ -477,17 +476,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                             break;
                         case DeviceTypeID.INLCOC:
                             if (m_inletControl.Setpoints.COCTrackOven) // track oven mode hides the others
-                                t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, -1, UnitsTypes.NONE));
+                                t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, -1, UnitsTypes.None));
                             break;
                         default:
-                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.TEMPERATURE));
+                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
                             break;
                     }
                 }
                 if (!base.m_theGC.IsEPX)
                 {
                     name = "PRESSURE";
-                    t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.PRESSURE));
+                    t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
                     // Full-vaporization modes do not report total flow.
                     if (m_inletControl.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLIT_FULL_VAPORIZATION
                     && m_inletControl.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLITLESS_FULL_VAPORIZATION)
@@ -495,13 +494,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         name = "TOTAL_FLOW";
                         if (m_type != DeviceTypeID.INLCOC // totalFlow not used in COC
                             && !SuppressTotalFlow())
-                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.FLOW));
+                            t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
                     }
                     name = "SEPTUM_PURGE_FLOW";
                     if (m_type != DeviceTypeID.INLPCM // septum purge not used in PCM
                         && !SuppressSeptumPurge())
                     {
-                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.FLOW));
+                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
                         if (InletPurgeIsSwitchable())
                         {
                             t.Add(new ParameterType("SEPTUM_PURGE_MODE", null, m_inletControl.Setpoints.SeptumPurgeSwitching ? u18N.SWITCHED : u18N.STANDARD, null));
@@ -510,7 +509,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (m_inletControl.Setpoints.PreRunFlowTest != null)
                     {
                         name = "INLET_LEAK_TEST";
-                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff(name, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff, -1, UnitsTypes.None));
                         // The leak-test failure action is reported only when the data system is
                         // not handling recoverable errors and the test is on.
                         bool validRecoveryX = Utility.UseDataSystemRecoverableErrors();
@@ -538,11 +537,11 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // G3148 models and the split Zen inlet show no septum purge. G0076 models and the
             // split Zen inlet show no total flow.
-            return theGC.ThisGC.IsGCModelNumber(GCType.G3148) || TypeId == DeviceTypeID.INLSPLIT;
+            return theGC.ThisGC.IsGCModelNumber(GCType.MODEL_9000) || TypeId == DeviceTypeID.INLSPLIT;
         }
         protected bool SuppressTotalFlow()
         {
-            return theGC.ThisGC.IsGCModelNumber(GCType.G0076) || TypeId == DeviceTypeID.INLSPLIT;
+            return theGC.ThisGC.IsGCModelNumber(GCType.MODEL_9000) || TypeId == DeviceTypeID.INLSPLIT;
         }
 
         //*****************************************************
@@ -554,21 +553,21 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.HEATER),
                     m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue,
-                    other.m_inletControl.Setpoints.Temperature.State, other.m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.TEMPERATURE));
+                    other.m_inletControl.Setpoints.Temperature.State, other.m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
             }
             GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.PRESSURE),
                                           m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue,
-                                          other.m_inletControl.Setpoints.Pressure.State, other.m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.PRESSURE));
+                                          other.m_inletControl.Setpoints.Pressure.State, other.m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
             if (m_type != DeviceTypeID.INLCOC // totalFlow not used in COC
             && !SuppressTotalFlow())
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.TOTAL_FLOW),
                                               m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow,
-                                              other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.FLOW));
+                                              other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
             if (m_type != DeviceTypeID.INLPCM // septum purge not used in PCM
             && !SuppressSeptumPurge())
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SEPTUM_PURGE_FLOW),
                                               m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow,
-                                              other.m_inletControl.Setpoints.SeptumPurgeState, other.m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.FLOW));
+                                              other.m_inletControl.Setpoints.SeptumPurgeState, other.m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
             // check the setting for switching septum purge
             if (InletPurgeIsSwitchable() && other.InletPurgeIsSwitchable())
             {
@@ -580,7 +579,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // non-switchable records nothing.
             if (!InletPurgeIsSwitchable() && other.InletPurgeIsSwitchable())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), u18N.SEPTUM_PURGE_MODE),
                         other.m_inletControl.Setpoints.SeptumPurgeSwitching ? u18N.SWITCHED : u18N.STANDARD)));
             }
@@ -589,19 +588,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             OnOffState otherTest = other.m_inletControl.Setpoints.PreRunFlowTest == null ? OnOffState.OFF : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff;
             if (myTest != otherTest)
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.INLET_LEAK_TEST),
-                                                          myTest, -1, otherTest, -1, UnitsTypes.NONE));
+                                                          myTest, -1, otherTest, -1, UnitsTypes.None));
             bool validRecoveryX = Utility.UseDataSystemRecoverableErrors();
             if (!validRecoveryX)
             {
                 if (myTest == OnOffState.ON || otherTest == OnOffState.ON)
                 {
-                    SequenceActionEnum myAction = m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.DO_NOTHING : m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
-                    SequenceActionEnum otherAction = other.m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.DO_NOTHING : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
+                    SequenceActionEnum myAction = m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.CONTINUE : m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
+                    SequenceActionEnum otherAction = other.m_inletControl.Setpoints.PreRunFlowTest == null ? SequenceActionEnum.CONTINUE : other.m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction;
 
                     // If this side's test is off, the other side's test is on. The action is
                     // reported as newly set.
                     if (myTest == OnOffState.OFF) // otherTest must be checked off
-                        list.Add(new AuditTrailEntryType(OperationEnum.MODIFIED,
+                        list.Add(new AuditTrailEntryType(OperationEnum.Changed,
                             string.Format(u18N.FMT_AUDIT_TRAIL_ADDED_1,
                                             string.Format("{0} {1}", ConnectionX(), u18N.INLET_LEAK_TEST_ACTION),
                                             GCLists.SequenceActions.Display(otherAction))));
@@ -621,12 +620,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             // does not appear as a difference.
             if (m_inletControl.Setpoints.GasSaver.State == OnOffState.ON)
                 return ParameterType.ParameterOnOff_Sep_P2("GAS_SAVER", m_inletControl.Setpoints.GasSaver.State,
-                    m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.FLOW, u18N.AFTER,
-                    m_inletControl.Setpoints.GasSaver.Time, UnitsTypes.TIME);
+                    m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.Flow, u18N.AFTER,
+                    m_inletControl.Setpoints.GasSaver.Time, UnitsTypes.Time);
 
             // suppress the time value if the GS is turned off
             return ParameterType.ParameterOnOff("GAS_SAVER", m_inletControl.Setpoints.GasSaver.State,
-                m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.FLOW);
+                m_inletControl.Setpoints.GasSaver.Flow, UnitsTypes.Flow);
         }
 
         //*****************************************************
@@ -696,8 +695,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (CheckForCapillaryColumn())
                 {
                     t.Add(new ParameterType("SPLIT_RATIO", ":1",
-                        Units.RawToFormat(m_inletControl.Setpoints.Operation.SplitRatio, UnitsTypes.RATIO)));
-                    t.Add(new ParameterType("SPLIT_FLOW", UnitsTypes.FLOW, GetSplitFlow()));
+                        Units.RawToFormat(m_inletControl.Setpoints.Operation.SplitRatio, UnitsTypes.Dimensionless)));
+                    t.Add(new ParameterType("SPLIT_FLOW", UnitsTypes.Flow, GetSplitFlow()));
                 }
             }
             // Pressure Pulse
@@ -705,7 +704,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 || m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.SPLITLESS_PULSE)
             {
                 t.Add(new ParameterType("INJ_PULSE_PRESSURE", m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME));
+                    UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time));
                 if (DoesAdvancedPulse())
                 {
                     AdvancedPressurePulseOptions pulseOptions;
@@ -719,9 +718,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     }
 
                     if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.SPLIT_PULSE)
-                        t.Add(ParameterType.ParameterOnOff("PULSEP_FlowIncrease", pulseOptions.ForwardPressurePulse, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("PULSEP_FlowIncrease", pulseOptions.ForwardPressurePulse, -1, UnitsTypes.None));
                     if (AuxInFlowPath())
-                        t.Add(ParameterType.ParameterOnOff("PULSEP_AllSources", pulseOptions.PulseAuxPneumatics, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("PULSEP_AllSources", pulseOptions.PulseAuxPneumatics, -1, UnitsTypes.None));
                 }
             }
             // Splitless modes have a purge flow
@@ -732,7 +731,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // EPX modules report no purge flow.
                 if (!base.m_theGC.IsEPX)
                     t.Add(new ParameterType("PURGE_FLOW_SPLIT_VENT", m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME));
+                        UnitsTypes.Flow, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time));
             }
             return t;
         }
@@ -747,13 +746,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_RATIO),
                     m_inletControl.Setpoints.Operation.SplitRatio, other.m_inletControl.Setpoints.Operation.SplitRatio, ":1"));
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_FLOW),
-                    GetSplitFlow(), other.GetSplitFlow(), UnitsTypes.FLOW));
+                    GetSplitFlow(), other.GetSplitFlow(), UnitsTypes.Flow));
             }
             if (IsSplitMode() && !other.IsSplitMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_RATIO))));
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED, string.Format("{0} {1}", ConnectionX(), u18N.SPLIT_FLOW))));
             }
             if (!IsSplitMode() && other.IsSplitMode())
@@ -761,56 +760,56 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The ratio added here is the raw ToString value, while the report formats it as a
                 // ratio.
                 var splitRatio = new ParameterType("SPLIT_RATIO", ":1", other.m_inletControl.Setpoints.Operation.SplitRatio.ToString());
-                var splitFlow = new ParameterType("SPLIT_FLOW", UnitsTypes.FLOW, other.GetSplitFlow());
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                var splitFlow = new ParameterType("SPLIT_FLOW", UnitsTypes.Flow, other.GetSplitFlow());
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), splitRatio.Name), splitRatio.Value + splitRatio.Unit)));
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, string.Format("{0} {1}", ConnectionX(), splitFlow.Name), splitFlow.Value + splitFlow.Unit)));
             }
 
             if (IsPulsedMode() && other.IsPulsedMode())
             {
                 var myPulse = new ParameterType("INJ_PULSE_PRESSURE", m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
+                    UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
                 var otherPulse = new ParameterType("INJ_PULSE_PRESSURE", other.m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
+                    UnitsTypes.Pressure, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareStringSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE),
                                                     myPulse.Value + myPulse.Unit, otherPulse.Value + otherPulse.Unit, StringComparison.CurrentCulture));
             }
             if (IsPulsedMode() && !other.IsPulsedMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                         string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE))));
             }
             if (!IsPulsedMode() && other.IsPulsedMode())
             {
                 var otherPulse = new ParameterType("INJ_PULSE_PRESSURE", other.m_inletControl.Setpoints.Operation.PulsePressure,
-                    UnitsTypes.PRESSURE, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.TIME);
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                    UnitsTypes.Pressure, u18N.UNTIL, other.m_inletControl.Setpoints.Operation.PulseTime, UnitsTypes.Time);
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.INJ_PULSE_PRESSURE), otherPulse.Value + otherPulse.Unit)));
             }
             if (IsSplitlessMode() && other.IsSplitlessMode())
             {
                 var myVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
+                        UnitsTypes.Flow, u18N.AT, m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
                 var otherVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", other.m_inletControl.Setpoints.Operation.PurgeFlow,
-                    UnitsTypes.FLOW, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
+                    UnitsTypes.Flow, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareStringSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT),
                                                     myVent.Value + myVent.Unit, otherVent.Value + otherVent.Unit, StringComparison.CurrentCulture));
             }
             if (IsSplitlessMode() && !other.IsSplitlessMode())
             {
-                list.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                list.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                     string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                         string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT))));
             }
             if (!IsSplitlessMode() && other.IsSplitlessMode())
             {
                 var otherVent = new ParameterType("PURGE_FLOW_SPLIT_VENT", other.m_inletControl.Setpoints.Operation.PurgeFlow,
-                        UnitsTypes.FLOW, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.TIME);
-                list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                        UnitsTypes.Flow, u18N.AT, other.m_inletControl.Setpoints.Operation.PurgeTime, UnitsTypes.Time);
+                list.Add(new AuditTrailEntryType(OperationEnum.Added,
                     string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                         string.Format("{0} {1}", ConnectionX(), u18N.PURGE_FLOW_SPLIT_VENT), otherVent.Value + otherVent.Unit)));
             }
@@ -835,16 +834,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     var parms = new List<ParameterType>();
                     if (CryoHasFastCooldown)
                     {
-                        parms.Add(ParameterType.ParameterOnOff("CryoFastCooldown", other.m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.NONE));
+                        parms.Add(ParameterType.ParameterOnOff("CryoFastCooldown", other.m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.None));
                     }
-                    parms.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.TEMPERATURE, other.m_inletControl.Setpoints.Cryo.UseTemp));
-                    parms.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_inletControl.Setpoints.Cryo.FaultDetection, -1, UnitsTypes.NONE));
+                    parms.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, other.m_inletControl.Setpoints.Cryo.UseTemp));
+                    parms.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_inletControl.Setpoints.Cryo.FaultDetection, -1, UnitsTypes.None));
                     parms.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_inletControl.Setpoints.Cryo.TimeoutDetection,
-                        other.m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.TIME));
+                        other.m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.Time));
 
                     foreach (ParameterType item in parms)
                     {
-                        list.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                        list.Add(new AuditTrailEntryType(OperationEnum.Added,
                             string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                 string.Format("{0} {1}", ConnectionX(), item.Name), item.Value + item.Unit)));
                     }
@@ -853,7 +852,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             else if (m_inletControl.Setpoints.Cryo.UseCryo == OnOffState.ON)
             {
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareDoubleSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.CRYO_USE_TEMP),
-                    m_inletControl.Setpoints.Cryo.UseTemp, other.m_inletControl.Setpoints.Cryo.UseTemp, UnitsTypes.TEMPERATURE));
+                    m_inletControl.Setpoints.Cryo.UseTemp, other.m_inletControl.Setpoints.Cryo.UseTemp, UnitsTypes.Temperature));
 
                 // Refer to the cryo hierarchy description in the inlet report
                 if (CryoHasFastCooldown)
@@ -865,7 +864,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     m_inletControl.Setpoints.Cryo.FaultDetection, other.m_inletControl.Setpoints.Cryo.FaultDetection));
                 GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", ConnectionX(), u18N.TIMEOUT_DETECTION),
                     m_inletControl.Setpoints.Cryo.TimeoutDetection, m_inletControl.Setpoints.Cryo.Timeout, other.m_inletControl.Setpoints.Cryo.TimeoutDetection, other.m_inletControl.Setpoints.Cryo.Timeout,
-                    UnitsTypes.TIME));
+                    UnitsTypes.Time));
             }
             return list;
         }
@@ -876,19 +875,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             var t = new List<ParameterType>();
             if (HasCryo)
             {
-                t.Add(ParameterType.ParameterOnOff("CRYO", m_inletControl.Setpoints.Cryo.UseCryo, -1, UnitsTypes.NONE));
+                t.Add(ParameterType.ParameterOnOff("CRYO", m_inletControl.Setpoints.Cryo.UseCryo, -1, UnitsTypes.None));
                 t.Add(new ParameterType("CR_CryoType", GCLists.CryoTypeIds.Display(this.Configuration.CryoType), false));
                 if (m_inletControl.Setpoints.Cryo.UseCryo == OnOffState.ON)
                 {
                     if (CryoHasFastCooldown)
                     {
-                        t.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.NONE));
+                        t.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_inletControl.Setpoints.Cryo.QuickCool, -1, UnitsTypes.None));
                     }
-                    t.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.TEMPERATURE, m_inletControl.Setpoints.Cryo.UseTemp));
+                    t.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, m_inletControl.Setpoints.Cryo.UseTemp));
                     t.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_inletControl.Setpoints.Cryo.TimeoutDetection,
-                        m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.TIME));
+                        m_inletControl.Setpoints.Cryo.Timeout, UnitsTypes.Time));
                     t.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_inletControl.Setpoints.Cryo.FaultDetection,
-                        -1, UnitsTypes.NONE));
+                        -1, UnitsTypes.None));
                 }
             }
             return t;
@@ -956,7 +955,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(t, ReportDeterminesReadinessX(m_inletControl.DeterminesReadiness));
             if (theGC.ThisGC.SupportsHeliumConservationModule() && m_gcInletInfo.HeConsControlledSpecified)
             {
-                t.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", m_gcInletInfo.HeConsControlled, -1, UnitsTypes.NONE));
+                t.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", m_gcInletInfo.HeConsControlled, -1, UnitsTypes.None));
             }
             if (!softConfigOnly)
             {
@@ -980,7 +979,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // If no thermal equilibration time is specified, the default of 0.5 min is used.
                 double TEQ = m_inletControl.Setpoints.ThermalEquilibrationTimeSpecified ? m_inletControl.Setpoints.ThermalEquilibrationTime : TEQdefault;
-                section.PrependNewParameters(new ParameterType("EQUIL_TIME", UnitsTypes.TIME, TEQ));
+                section.PrependNewParameters(new ParameterType("EQUIL_TIME", UnitsTypes.Time, TEQ));
             }
             result.Section = new[] { section };
         }
@@ -1035,7 +1034,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if (m_gcInletInfo != null)
                 return m_gcInletInfo.Gas;
-            return GasID.Undefined;
+            return GasID.None;
         }
         public override void SetGas(GasID id, int channel)
         {
@@ -1091,7 +1090,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     rampy = new RampControl();
                     rampy.InitialValue = m_inletControl.Setpoints.TotalFlow;
-                    mode = ColumnFlowModeEnum.CON_FLOW;
+                    mode = ColumnFlowModeEnum.ConstantFlow;
                 }
             }
             else
@@ -1100,13 +1099,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (rampy == null) rampy = new RampControl();
                 // An existing pressure mode passed in by the caller is kept. Only NONE or a flow
                 // mode is replaced by constant pressure.
-                if (mode == ColumnFlowModeEnum.NONE || Utility.IsFlowControl(mode))
-                    mode = ColumnFlowModeEnum.CON_P;
+                if (mode == ColumnFlowModeEnum.Unused || Utility.IsFlowControl(mode))
+                    mode = ColumnFlowModeEnum.ConstantPressure;
                 object[] ramps = rampy.Ramp;
                 if (!Utility.IsNullOrEmpty(ramps))
                 {
                     if ((rampy.Ramp[0].Rate) != 0.0)
-                        mode = ColumnFlowModeEnum.RAMP_P;
+                        mode = ColumnFlowModeEnum.PressureProgramming;
                 }
             }
             // The on/off state of the returned ramp always follows the inlet total-flow state.
@@ -1118,7 +1117,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             SetControlMode(channel, mode);
             // Preserve the current state across method loads
-            if (ramp != null && ramp.State == OnOffState.NA)
+            if (ramp != null && ramp.State == OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             m_inletControl.Setpoints.Pressure = ramp;
         }
@@ -1128,7 +1127,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // NA is ignored, so a method without a state cannot switch the inlet. Total-flow and
             // pressure states are kept equal.
-            if (state == OnOffState.NA)
+            if (state == OnOffState.UNKNOWN)
                 return;
             m_inletControl.Setpoints.TotalFlowState = state;
             if (m_inletControl.Setpoints.Pressure != null)
@@ -1154,10 +1153,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Types that cannot control flow always report constant pressure, whatever mode is
             // stored in the method.
             if (!DoesFlowControl(channel))
-                return ColumnFlowModeEnum.CON_P;
+                return ColumnFlowModeEnum.ConstantPressure;
             if (m_inletControl.Setpoints.ControlMode != PneumaticControlMode.FLOW)
-                return ColumnFlowModeEnum.CON_P;
-            return ColumnFlowModeEnum.CON_FLOW;
+                return ColumnFlowModeEnum.ConstantPressure;
+            return ColumnFlowModeEnum.ConstantFlow;
         }
 
         //***************************************************************************
@@ -1206,9 +1205,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             switch (m_id)
             {
-                case 0: return PneumaticConnectionEnum.E_INL_F;
-                case 1: return PneumaticConnectionEnum.E_INL_B;
-                default: return PneumaticConnectionEnum.UNDEFINED;
+                case 0: return PneumaticConnectionEnum.FRONT_INLET;
+                case 1: return PneumaticConnectionEnum.BACK_INLET;
+                default: return PneumaticConnectionEnum.NONE;
             }
         }
 
@@ -1219,7 +1218,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0: return SignalSourceModuleID.GC_FrontInlet;
                 case 1: return SignalSourceModuleID.GC_BackInlet;
-                default: return SignalSourceModuleID.UNDEFINED;
+                default: return SignalSourceModuleID.NC;
             }
         }
         
@@ -1240,7 +1239,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             var inlet = InletSignalModuleId(Id);
             // G1530 signals use a channel base offset. With that base the septum-purge branches
             // are omitted.
-            uint channelP0 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.G1530) ? 0x1000 : 0);
+            uint channelP0 = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000 : 0);
 
             var branches = new List<GTreeNode<SignalSourceInfo>>();
             // A Zen purged packed inlet on an EPX has no pressure-actual branch.
@@ -1295,7 +1294,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // A capillary column's flow setpoint is recomputed from the inlet pressure
                     // setpoint. The flow is written only if the calculation is valid.
                     // DeliveredFlow and the column setpoint receive the same value.
-                    Pneumatics pfv = theGC.GCColumns.GetPneumatics(connectedColumn, 0, m_inletControl.Setpoints.Pressure.InitialValue);
+                    Pneumatics pfv = theGC.GCColumns.GetPneumatics(connectedColumn, 0, m_inletControl.Setpoints.Pressure.InitialValue, 'P');
                     if (pfv.Valid)
                         theGC.GCColumns.ColumnMethod[connectedColumn].Setpoints.Flow.InitialValue = DeliveredFlow = pfv.Flow;
                 }
@@ -1307,11 +1306,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // pressure mode. A ramped mode keeps ramping as RAMP_P.
                 if (Utility.IsRampedControl(colSetpts.Mode))
                 {   // A ramped control mode is used, ramp pressure
-                    colSetpts.Mode = ColumnFlowModeEnum.RAMP_P;
+                    colSetpts.Mode = ColumnFlowModeEnum.PressureProgramming;
                 }
                 else
                 {   // A constant pressure mode is used, ensure flow is not controlled
-                    colSetpts.Mode = ColumnFlowModeEnum.CON_P;
+                    colSetpts.Mode = ColumnFlowModeEnum.ConstantPressure;
                 }
             }
         }
@@ -1320,19 +1319,19 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The septum purge setpoint is recomputed from pressure before the column flow update,
             // so later total-flow arithmetic sees the pressure-dependent purge.
-            if (theGC.ThisGC.IsGCModelNumber(GCType.G1530))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                 Method.Setpoints.SeptumPurgeFlow = this.GetSeptumPurgeFlow(pressure);
             UpdateColumnFlow(0, pressure);
         }
 
         public virtual bool SupportsMultipleInjections()
         {
-            return !theGC.ThisGC.IsGCModelNumber(GCType.G1530);
+            return !theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx);
         }
 
         public double GetSeptumPurgeFlow(double pInlet)
         {
-            if (theGC.ThisGC.IsGCModelNumber(GCType.G1530) == false)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) == false)
             {
                 // On other models the configured septum purge flow counts only while the purge is
                 // on. Otherwise it contributes 0.
@@ -1493,7 +1492,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Runs after every case above. The front inlet total is always reduced by the MSS
             // supplement flow, so the same call must not be repeated or the supplement would be
             // subtracted twice.
-            if (theGC != null && this.ConnectionId(0) == PneumaticConnectionEnum.E_INL_F
+            if (theGC != null && this.ConnectionId(0) == PneumaticConnectionEnum.FRONT_INLET
             && theGC.MSS != null)
             {
                 // Previous rows have been updated; must now subtract MSS supplement
@@ -1798,13 +1797,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (gasChromatograph == null)
                             gasChromatograph = new GasChromatograph(context);
                         var inl = gasChromatograph.InletAt(i);
-                        var mode = ColumnFlowModeEnum.NONE;
+                        var mode = ColumnFlowModeEnum.Unused;
                         gasChromatograph.GCColumns.GetRamp(inl.GetConnectedColumn(inl.ConnectionId(0)), ref mode);
                         bool errd = false;
                         switch (inl.TypeId)
                         {
                             case DeviceTypeID.INLPPZEN:
-                                errd = mode != ColumnFlowModeEnum.CON_FLOW;
+                                errd = mode != ColumnFlowModeEnum.ConstantFlow;
                                 break;
                             case DeviceTypeID.INLSPLIT:
                                 if (inl.Method.Setpoints.Operation.Mode != InletMethodSetpointsOperationMode.SPLIT
@@ -1813,7 +1812,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     numLocalIssues += GasChromatograph.CantChange;
                                     r.AppendFormat(u18N.EPXUnsupportedInletModeFmt, inl.FormatInletMode(), GCLists.DeviceTypeIds.Display(inl.TypeId)).AppendLine();
                                 }
-                                errd = mode != ColumnFlowModeEnum.CON_P;
+                                errd = mode != ColumnFlowModeEnum.ConstantPressure;
                                 break;
                         }
                         if (errd)
@@ -1849,12 +1848,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                                 null));
                         }
                     }
-                    var mHeCons = methConfigV.Inlet[i].HeConsControlledSpecified ? methConfigV.Inlet[i].HeConsControlled : OnOffState.NA;
-                    var gHeCons = gcConfigV.Inlet[i].HeConsControlledSpecified ? gcConfigV.Inlet[i].HeConsControlled : OnOffState.NA;
+                    var mHeCons = methConfigV.Inlet[i].HeConsControlledSpecified ? methConfigV.Inlet[i].HeConsControlled : OnOffState.UNKNOWN;
+                    var gHeCons = gcConfigV.Inlet[i].HeConsControlledSpecified ? gcConfigV.Inlet[i].HeConsControlled : OnOffState.UNKNOWN;
                     // Unspecified helium conservation is treated as OFF, so unspecified against
                     // OFF is not reported as a difference.
-                    if (mHeCons == OnOffState.NA) mHeCons = OnOffState.OFF; // separate the exhaust from NA to display
-                    if (gHeCons == OnOffState.NA) gHeCons = OnOffState.OFF;
+                    if (mHeCons == OnOffState.UNKNOWN) mHeCons = OnOffState.OFF; // separate the exhaust from NA to display
+                    if (gHeCons == OnOffState.UNKNOWN) gHeCons = OnOffState.OFF;
                     if (mHeCons != gHeCons)
                     {
                         if (!bIgnoreGases) ++numLocalIssues;
@@ -2344,7 +2343,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             a.Setpoints.Operation.VentPressure = m.Pressures.Minimum;
             b.Setpoints.Operation.VentPressure = m.Pressures.Maximum;
             double inletMaxPressure = m.Pressures.Maximum;
-            if (m_theGC.ThisGC.IsGCModelNumber(GCType.G1530) && m_theGC.ContextualMethod.configuration.IqConfigSettings != null)
+            if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) && m_theGC.ContextualMethod.configuration.IqConfigSettings != null)
             {
                 // G1530 can override the maximum inlet pressure per inlet from IQ settings. The
                 // metadata maximum is the default.
@@ -2373,7 +2372,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				return m_inletControl?.Setpoints?.PreRunFlowTest != null &&
 						m_inletControl?.Setpoints?.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.ON; }
         }
-        public ThermalZoneID TDXferLineZone => HasTDXferLine ? (Id == 0 ? ThermalZoneID.INLXFRF : ThermalZoneID.INLXFRB) : ThermalZoneID.UNDEFINED;
+        public ThermalZoneID TDXferLineZone => HasTDXferLine ? (Id == 0 ? ThermalZoneID.INLXFRF : ThermalZoneID.INLXFRB) : ThermalZoneID.Not_Installed;
         /// <summary>
         /// Only a ZSPLIT sampler has a transfer line. Its thermal zone depends on front or back
         /// position.

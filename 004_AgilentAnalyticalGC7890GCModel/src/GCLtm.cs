@@ -5,7 +5,6 @@ using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
-using RapidControlIF;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -325,7 +324,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				{
 					case "state":
 						// The state is encoded as 1 for On and 0 for any other state.
-						return m_method.LTM.Temperature.State == OnOffState.On ? 1 : 0;
+						return m_method.LTM.Temperature.State == OnOffState.ON ? 1 : 0;
 					case "setpoint":
 						return m_method.LTM.Temperature.InitialValue;
 				}
@@ -380,7 +379,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				switch (idItems[3])
 				{
 					// Any nonzero value turns the zone on; only exactly 0.0 turns it off.
-					case "state": m_method.LTM.Temperature.State = (value == 0.0) ? OnOffState.Off : OnOffState.On;
+					case "state": m_method.LTM.Temperature.State = (value == 0.0) ? OnOffState.OFF : OnOffState.ON;
 						return true;
 					case "setpoint": m_method.LTM.Temperature.InitialValue = value; return true;
 				}
@@ -445,11 +444,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// reports.
 				GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareIntSetpoints(scope, (int)m_id + 1, (int)bLtm.m_id + 1));
 				GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints(string.Format("{0} {1}", scope, u18N.MaxTempOverride),
-					this.IsMaxTempOverridden, this.ProgMaxTempUsed, bLtm.IsMaxTempOverridden, bLtm.ProgMaxTempUsed, UnitsTypes.UnitTemperature));
+					this.IsMaxTempOverridden, this.ProgMaxTempUsed, bLtm.IsMaxTempOverridden, bLtm.ProgMaxTempUsed, UnitsTypes.Temperature));
 				// Ramp differences are skipped when only the soft configuration is compared.
 				if (!softConfigOnly)
 				{
-					list.AddRange(CompareTemperatureRamps(scope, m_method.LTM.Temperature, bLtm.m_method.LTM.Temperature, ignoreTimeoutDataEntry: true, allowTempAbove450C: false));
+					list.AddRange(CompareTemperatureRamps(scope, m_method.LTM.Temperature, bLtm.m_method.LTM.Temperature, true, false));
 				}
 			}
 			return list;

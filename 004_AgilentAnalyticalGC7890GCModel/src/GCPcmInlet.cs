@@ -34,7 +34,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             cfgFixed.Heater = new AgW.HeaterFixedInfo();
 
-            cfgFixed.EPC.TypeID = AgW.DeviceTypeID.PCM;
+            cfgFixed.EPC.TypeID = AgW.DeviceTypeID.INLPCM;
             cfgVar.ChannelA = new AgW.ChannelType();
             cfgVar.ChannelA.Gas = AgW.GasID.Helium;
             // For example, i = 2 gives channel names "PCM2-A" and "PCM2-B".
@@ -42,24 +42,24 @@ namespace Agilent.Analytical.GC7890.GCModel
             cfgVar.ChannelB = new AgW.GC_PCMInfoChannelB();
             cfgVar.ChannelB.Gas = AgW.GasID.Hydrogen;
             cfgVar.ChannelB.Name = "PCM" + i.ToString() + "-B";
-            cfgVar.ChannelB.ControlMode = AgW.PressureControlModeID.pressure;
+            cfgVar.ChannelB.ControlMode = AgW.PressureControlModeID.FORWARD_PRESSURE;
             mth.ChannelA = new AgW.PCMModuleControlChannelA();
             mth.ChannelA.DeterminesReadiness = true;
             mth.ChannelA.Setpoints = new AgW.PCMModuleControlChannelASetpoints();
-            mth.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.pressure;
+            mth.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.FORWARD_PRESSURE;
             // Channel A starts on with an initial value of 2.0 and a second value of 0.0. Channel
             // B below starts on with 98000.0 and 0.0.
-            mth.ChannelA.Setpoints.Pneumatics = GasChromatograph.MakeRampControl(2.0, 0.0, AgW.OnOffState.on);
+            mth.ChannelA.Setpoints.Pneumatics = GasChromatograph.MakeRampControl(2.0, 0.0, AgW.OnOffState.ON);
             mth.ChannelB = new AgW.PCMModuleControlChannelB();
             mth.ChannelB.DeterminesReadiness = true;
-            mth.ChannelB.Pressure = GasChromatograph.MakeRampControl(98000.0, 0.0, AgW.OnOffState.on);
+            mth.ChannelB.Pressure = GasChromatograph.MakeRampControl(98000.0, 0.0, AgW.OnOffState.ON);
         }
 
         public GCPcmInlet(
             int id, AgW.GC_ConfigurationFixedPCM fixedConfig, AgW.GC_PCMInfo variableConfig)
             : base(id, string.Empty)
         {
-            m_type = AgW.DeviceTypeID.PCM;
+            m_type = AgW.DeviceTypeID.INLPCM;
             m_fixedConfig = fixedConfig;
             m_PcmInfo = variableConfig;
             // The name array is sized from the virtual channel count, which is always 2 here.
@@ -184,7 +184,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                 {
                     // The flow mode starts as unknown and is filled in by GetRamp.
-                    AgW.ColumnFlowModeEnum flowModeDummy = AgW.ColumnFlowModeEnum.unknown;
+                    AgW.ColumnFlowModeEnum flowModeDummy = AgW.ColumnFlowModeEnum.Unused;
                     AgW.RampControl ramp = theGC.GCColumns.GetRamp(columnId, this, i, ref flowModeDummy);
                     sections.Add(SectionType.MakePneumaticSection(flowModeDummy, ramp));
                 }
@@ -257,9 +257,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // column.
                     if (thisId < 0 && otherId < 0)
                     {
-                        AgW.ColumnFlowModeEnum flowMode = AgW.ColumnFlowModeEnum.unknown;
+                        AgW.ColumnFlowModeEnum flowMode = AgW.ColumnFlowModeEnum.Unused;
                         AgW.RampControl ramp = theGC.GCColumns.GetRamp(thisId, this, i, ref flowMode);
-                        AgW.ColumnFlowModeEnum flowModeOther = AgW.ColumnFlowModeEnum.unknown;
+                        AgW.ColumnFlowModeEnum flowModeOther = AgW.ColumnFlowModeEnum.Unused;
                         AgW.RampControl rampOther = o.theGC.GCColumns.GetRamp(otherId, o, i, ref flowModeOther);
                         audit.AddRange(ComparePneumaticRamps(thisName, flowMode, ramp, flowModeOther, rampOther));
                     }
@@ -314,7 +314,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private string FormatPCM()
         {
             AgW.SignalSourceModuleID ssmi = PCMSignalModuleId(Id);
-            if (ssmi == AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE) return null;
+            if (ssmi == AgW.SignalSourceModuleID.NC) return null;
             return GCLists.SignalModuleIds.Display(ssmi);
         }
 
@@ -324,17 +324,17 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             switch (m_PcmInfo.ChannelB.ControlMode)
             {
-                case AgW.PressureControlModeID.back_pressure:
+                case AgW.PressureControlModeID.BACK_PRESSURE:
                     mode = u18N.BACK_PRESSURE;
                     break;
-                case AgW.PressureControlModeID.flow:
+                case AgW.PressureControlModeID.FORWARD_FLOW:
                     mode = u18N.FORWARD_FLOW;
                     break;
-                case AgW.PressureControlModeID.pressure:
+                case AgW.PressureControlModeID.FORWARD_PRESSURE:
                     mode = u18N.FORWARD_PRESSURE;
                     break;
                 // Unknown and unlisted modes give an empty string.
-                case AgW.PressureControlModeID.unknown: default:
+                case AgW.PressureControlModeID.UNKNOWN: default:
                     break;
             }
             return mode;
@@ -376,7 +376,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // An unknown state means "leave as is". A method missing any part on the path is
             // silently left alone.
-            if (state == AgW.OnOffState.unknown) return;
+            if (state == AgW.OnOffState.UNKNOWN) return;
             try
             {
                 if (channel == 0)
@@ -399,7 +399,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             catch (NullReferenceException) { }
             // A channel whose method parts are missing reads as off.
-            return AgW.OnOffState.off;
+            return AgW.OnOffState.OFF;
         }
 
         public override void SetControlMode(int channel, AgW.ColumnFlowModeEnum mode)
@@ -408,14 +408,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             // configuration; see AuxControlMode.
             if (channel == 0)
                 m_pcmMethod.ChannelA.Setpoints.Mode =
-                    Utility.IsFlowControl(mode) ? AgW.PressureControlModeID.flow : AgW.PressureControlModeID.pressure;
+                    Utility.IsFlowControl(mode) ? AgW.PressureControlModeID.FORWARD_FLOW : AgW.PressureControlModeID.FORWARD_PRESSURE;
         }
 
         public override AgW.ColumnFlowModeEnum GetControlMode(int channel)
         {
             if (channel == 0)
-                return (m_pcmMethod.ChannelA.Setpoints.Mode != AgW.PressureControlModeID.flow) ?
-                    AgW.ColumnFlowModeEnum.pressure : AgW.ColumnFlowModeEnum.flow;
+                return (m_pcmMethod.ChannelA.Setpoints.Mode != AgW.PressureControlModeID.FORWARD_FLOW) ?
+                    AgW.ColumnFlowModeEnum.ConstantPressure : AgW.ColumnFlowModeEnum.ConstantFlow;
             return base.GetControlMode(channel);
         }
 
@@ -446,7 +446,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // Reached only for channels outside 0..1, where VerifyChannel throws.
             VerifyChannel(channel);
-            return AgW.GasID.Unknown;
+            return AgW.GasID.None;
         }
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return m_PcmInfo.ChannelB.HeConsControlled;
                 default:
                     VerifyChannel(channel);
-                    return AgW.OnOffState.unknown;
+                    return AgW.OnOffState.UNKNOWN;
             }
         }
 
@@ -563,19 +563,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM1_A : AgW.PneumaticConnectionEnum.PCM1_B;
+                         AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B;
                 case 1:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM2_A : AgW.PneumaticConnectionEnum.PCM2_B;
+                         AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B;
                 case 2:
                     return (channel == 0) ?
-                         AgW.PneumaticConnectionEnum.PCM3_A : AgW.PneumaticConnectionEnum.PCM3_B;
+                         AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B;
                 case 3:  return (channel == 0) ?
-                             AgW.PneumaticConnectionEnum.PCM4_A : AgW.PneumaticConnectionEnum.PCM4_B;
+                             AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_A : AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_B;
                 default:
                     break;
             }
-            return AgW.PneumaticConnectionEnum.Unknown;
+            return AgW.PneumaticConnectionEnum.NONE;
         }
 
         public override bool HasConnectionId(AgW.PneumaticConnectionEnum id)
@@ -583,17 +583,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             switch (m_id)
             {
                 case 0:
-                    return (id == AgW.PneumaticConnectionEnum.PCM1_A ||
-                        id == AgW.PneumaticConnectionEnum.PCM1_B );
+                    return (id == AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A ||
+                        id == AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B );
                 case 1:
-                    return (id == AgW.PneumaticConnectionEnum.PCM2_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM2_B );
+                    return (id == AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B );
                 case 2:
-                    return (id == AgW.PneumaticConnectionEnum.PCM3_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM3_B);
+                    return (id == AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B);
                 case 3:
-                    return (id == AgW.PneumaticConnectionEnum.PCM4_A ||
-                            id == AgW.PneumaticConnectionEnum.PCM4_B);
+                    return (id == AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_A ||
+                            id == AgW.PneumaticConnectionEnum.PCM_D_CHANNEL_B);
                 default:
                     return false;
             }
@@ -607,23 +607,23 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The mode is always overwritten below. The value here only covers an exception thrown
             // before that.
-            mode = AgW.ColumnFlowModeEnum.pressure_ramped;
+            mode = AgW.ColumnFlowModeEnum.PressureProgramming;
             if (channel == 0)
             {
                 AgW.RampControl pneu = m_pcmMethod.ChannelA.Setpoints.Pneumatics;
                 // A ramp control without ramp steps counts as a programmed, single-value setpoint
                 // rather than a ramp.
                 bool haveRamp = pneu != null && pneu.Ramp != null;
-                if (m_pcmMethod.ChannelA.Setpoints.Mode == AgW.PressureControlModeID.flow)
-                    mode = haveRamp ? AgW.ColumnFlowModeEnum.flow_ramped : AgW.ColumnFlowModeEnum.flow_programmed;
+                if (m_pcmMethod.ChannelA.Setpoints.Mode == AgW.PressureControlModeID.FORWARD_FLOW)
+                    mode = haveRamp ? AgW.ColumnFlowModeEnum.ProgrammedFlow : AgW.ColumnFlowModeEnum.ConstantFlow;
                 else
-                    mode = haveRamp ? AgW.ColumnFlowModeEnum.pressure_ramped : AgW.ColumnFlowModeEnum.pressure_programmed; 
+                    mode = haveRamp ? AgW.ColumnFlowModeEnum.PressureProgramming : AgW.ColumnFlowModeEnum.ConstantPressure; 
                 return pneu;
             }
             // Channel B is always pressure controlled, so only the ramped or programmed forms
             // apply. Any channel other than 0 lands here.
             AgW.RampControl aux = m_pcmMethod.ChannelB.Pressure;
-            mode = (aux != null && aux.Ramp != null) ? AgW.ColumnFlowModeEnum.pressure_ramped : AgW.ColumnFlowModeEnum.pressure_programmed; 
+            mode = (aux != null && aux.Ramp != null) ? AgW.ColumnFlowModeEnum.PressureProgramming : AgW.ColumnFlowModeEnum.ConstantPressure; 
             return aux;
         }
 
@@ -640,14 +640,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (ramp == null) return;
             // A ramp with an unknown state takes on the channel's current on/off state, which is
             // off when it cannot be read.
-            if (ramp.State == AgW.OnOffState.unknown)
+            if (ramp.State == AgW.OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             if (channel == 0)
             {
                 // Setting a ramp on channel A forces pressure mode and keeps the plain pressure
                 // setpoint equal to the ramp's initial value. The mode argument is not used.
                 m_pcmMethod.ChannelA.Setpoints.Pneumatics = ramp;
-                m_pcmMethod.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.pressure;
+                m_pcmMethod.ChannelA.Setpoints.Mode = AgW.PressureControlModeID.FORWARD_PRESSURE;
                 m_pcmMethod.ChannelA.Setpoints.Pressure = ramp.InitialValue;
             }
             else
@@ -691,7 +691,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case 2:  return AgW.SignalSourceModuleID.PCM3;
                 case 3:  return AgW.SignalSourceModuleID.PCM4;
             }
-            return AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE;
+            return AgW.SignalSourceModuleID.NC;
         }
 
         #region Stuff for contents search
@@ -700,7 +700,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public override GTreeNode<AgW.SignalSourceInfo> CreateSignalTree()
         {
             AgW.SignalSourceModuleID ssmi = PCMSignalModuleId(Id);
-            if (ssmi == AgW.SignalSourceModuleID.NO_SIGNAL_SOURCE) return null;
+            if (ssmi == AgW.SignalSourceModuleID.NC) return null;
             var trs = new List<GTreeNode<AgW.SignalSourceInfo>>();
             // There are three signal branches. Channel A's flow/pressure value and solenoid use
             // sub-index 0, and the aux flow/pressure value uses sub-index 1.
@@ -846,10 +846,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // An unspecified setting compares as unknown, so unspecified against specified
                     // off is still a difference here.
                     AgW.OnOffState methChannelAHeConsControlled = ((methConfigV.PCM[j].ChannelA.HeConsControlledSpecified) ?
-                        methConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.unknown);
+                        methConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     AgW.OnOffState gcChannelAHeConsControlled = ((gcConfigV.PCM[j].ChannelA.HeConsControlledSpecified) ?
-                        gcConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.unknown);
+                        gcConfigV.PCM[j].ChannelA.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     if (methChannelAHeConsControlled != gcChannelAHeConsControlled)
                     {
@@ -865,22 +865,22 @@ namespace Agilent.Analytical.GC7890.GCModel
                     }
 
                     AgW.OnOffState methChannelBHeConsControlled = ((methConfigV.PCM[j].ChannelB.HeConsControlledSpecified) ?
-                        methConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.unknown);
+                        methConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     AgW.OnOffState gcChannelBHeConsControlled = ((gcConfigV.PCM[j].ChannelB.HeConsControlledSpecified) ?
-                        gcConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.unknown);
+                        gcConfigV.PCM[j].ChannelB.HeConsControlled : AgW.OnOffState.UNKNOWN);
 
                     // Only channel B treats "not specified" as off. An unspecified channel B
                     // therefore matches an explicit off. On channel A, unknown and off still count
                     // as different.
-                    if (methChannelBHeConsControlled == AgW.OnOffState.unknown)
+                    if (methChannelBHeConsControlled == AgW.OnOffState.UNKNOWN)
                     {
-                        methChannelBHeConsControlled = AgW.OnOffState.off;
+                        methChannelBHeConsControlled = AgW.OnOffState.OFF;
                     }
 
-                    if (gcChannelBHeConsControlled == AgW.OnOffState.unknown)
+                    if (gcChannelBHeConsControlled == AgW.OnOffState.UNKNOWN)
                     {
-                        gcChannelBHeConsControlled = AgW.OnOffState.off;
+                        gcChannelBHeConsControlled = AgW.OnOffState.OFF;
                     }
 
                     if (methChannelBHeConsControlled != gcChannelBHeConsControlled)
@@ -933,7 +933,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // NOTE!  This block must preced any attempt to access PCM[n] for any n.
             // Don't mess with this block of code; GC8890 doesn't have PCMs.
-            if (thisGC.IsGCModelNumber(GCType.GC8890)) return;
+            if (thisGC.IsGCModelNumber(GCType.MODEL_8890)) return;
 
             for (int i = 0; i < resolvedObj.configuration.GCConfiguration.Fixed.PCM.Length; i++)
             {
@@ -952,16 +952,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     switch (i)
                     {
                         case 0:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM1_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM1_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_A_CHANNEL_B);
                             break;
                         case 1:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM2_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM2_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_B_CHANNEL_B);
                             break;
                         case 2:
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM3_A);
-                            connections.Add(AgW.PneumaticConnectionEnum.PCM3_B);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_A);
+                            connections.Add(AgW.PneumaticConnectionEnum.PCM_C_CHANNEL_B);
                             break;
                     }
                     // PCM?[i] guards a null array but not a shorter one. An index past its end is

@@ -38,7 +38,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_variableConfig = variableConfig;
 
             // a valve type of none means the valve is not installed
-            if (variableConfig != null && variableConfig.Type == ValveType.none)
+            if (variableConfig != null && variableConfig.Type == ValveType.notinstalled)
                 variableConfig.Type = ValveType.notinstalled;
         }
         #endregion
@@ -135,7 +135,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // of valves before this valve is stored.
             if (method.GC.Valve == null)
             {
-                theGC.ThisGC.IsGCModelNumber(GCType.gcValve);
+                theGC.ThisGC.IsGCModelNumber(GCType.MODEL_ALL);
                 method.GC.Valve = Utility.NewArray<ValveMethod>(theGC.ThisGC.MaxValves);
             }
             // A valve whose index does not fit the array is not exported.
@@ -153,7 +153,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_variableConfig = config.Variable.Valve[m_id];
             
             // an older configuration may not contain the notinstalled valve type
-            if (m_variableConfig.Type == ValveType.none)
+            if (m_variableConfig.Type == ValveType.notinstalled)
                 m_variableConfig.Type = ValveType.notinstalled;
 
             InstallableLimit = theGC.ThisGC.MaxValves;
@@ -181,7 +181,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         private bool HasInitialState()
         {
-            return (Type != ValveType.none &&
+            return (Type != ValveType.notinstalled &&
                     Type != ValveType.gsv &&
                     Type != ValveType.notinstalled &&
                     Type != ValveType.mpv);
@@ -225,7 +225,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // the report shows.
                 if (Type == ValveType.mpv &&
                     thatGCValve.Type == ValveType.mpv &&
-                    m_theGC.ThisGC.IsGCModelNumber(GCType.ddBackup | GCType.gcMPVDriver))
+                    m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
                 {
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareIntSetpoints(valveLabel, (int)m_method.MultipositionValve.Position, (int)thatGCValve.m_method.MultipositionValve.Position));
                 }
@@ -249,15 +249,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                 AuditTrail.AuditTrailEntryType entry_0 = new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added,
                                                                          String.Format(u18N.FMT_AUDIT_TRAIL_ADDED
                                                                          , valveLabel + " " + u18N.GSV_LOOP_VOLUME
-                                                                         , new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.mL, false), null).Value +
-                                                                         new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.mL, false), null).Unit));
+                                                                         , new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null).Value +
+                                                                         new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(thatGCValve.m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null).Unit));
                 list.Add(entry_0);
 
                 if (!softConfigOnly && thatGCValve.m_method.GasSamplingValve != null)
                 {
-                    Reporting.ParameterType gcLoadTime = new Reporting.ParameterType("LOAD_TIME", UnitsTypes.s,
+                    Reporting.ParameterType gcLoadTime = new Reporting.ParameterType("LOAD_TIME", UnitsTypes.Time,
                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, null);
-                    Reporting.ParameterType gcInjectTime = new Reporting.ParameterType("INJECT_TIME", UnitsTypes.s,
+                    Reporting.ParameterType gcInjectTime = new Reporting.ParameterType("INJECT_TIME", UnitsTypes.Time,
                                                                                        thatGCValve.m_method.GasSamplingValve.InjectTime, null);
                     AuditTrail.AuditTrailEntryType entry_1 = new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added,
                                                                              String.Format(u18N.FMT_AUDIT_TRAIL_ADDED
@@ -280,10 +280,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(valveLabel + " " + u18N.LOAD_TIME,
                                                                                                       m_method.GasSamplingValve.LoadTime,
-                                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, UnitsTypes.s));
+                                                                                                      thatGCValve.m_method.GasSamplingValve.LoadTime, UnitsTypes.Time));
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(valveLabel + " " + u18N.INJECT_TIME,
                                                                                                       m_method.GasSamplingValve.InjectTime,
-                                                                                                      thatGCValve.m_method.GasSamplingValve.InjectTime, UnitsTypes.s));
+                                                                                                      thatGCValve.m_method.GasSamplingValve.InjectTime, UnitsTypes.Time));
                 }
             }
             // Leaving the MPV type logs the BCD input and step time as deleted; these are
@@ -336,7 +336,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // No section is produced without a method or for a not-installed valve, so callers
             // must accept a null result.
             if (m_method != null &&
-                Type != ValveType.notinstalled && Type != ValveType.none)
+                Type != ValveType.notinstalled && Type != ValveType.notinstalled)
             {
                 valveState = new Reporting.SectionType();
                 List<Reporting.ParameterType> parameters = new List<Reporting.ParameterType>();
@@ -348,7 +348,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (HasInitialState())
                 {
-                    parameters.Add(Reporting.ParameterType.ParameterOnOff("TYPE", m_method.InitialState, -1, UnitsTypes.none, GCLists.ValveTypeIds.Display(Type)));
+                    parameters.Add(Reporting.ParameterType.ParameterOnOff("TYPE", m_method.InitialState, -1, UnitsTypes.None, GCLists.ValveTypeIds.Display(Type)));
                 }
                 else
                 {
@@ -358,7 +358,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     case ValveType.mpv:
                         // MPV position is reported only on instruments that drive the MPV.
-                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.ddBackup | GCType.gcMPVDriver))
+                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
                             parameters.Add(new Reporting.ParameterType("POSITION", System.Convert.ToString(m_method.MultipositionValve.Position), false, null));
 
                         parameters.Add(new Reporting.ParameterType("VALVE_BCD_INPUT", null, (m_variableConfig.BCDInverted == true) ? u18N.INVERTED : u18N.NOT_INVERTED, null));
@@ -366,13 +366,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         break;
 
                     case ValveType.gsv:
-                        parameters.Add(new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(m_variableConfig.LoopVolume, UnitsTypes.mL, false), null));
+                        parameters.Add(new Reporting.ParameterType("GSV_LOOP_VOLUME", u18N.milliLiters, Units.RawToFormat(m_variableConfig.LoopVolume, UnitsTypes.Volume, false), null));
                         // GSV times are reported only when the method has a GSV block; the loop
                         // volume comes from configuration and is always shown.
                         if (m_method.GasSamplingValve != null)
                         {
-                            parameters.Add(new Reporting.ParameterType("LOAD_TIME", UnitsTypes.s, m_method.GasSamplingValve.LoadTime, null));
-                            parameters.Add(new Reporting.ParameterType("INJECT_TIME", UnitsTypes.s, m_method.GasSamplingValve.InjectTime, null));
+                            parameters.Add(new Reporting.ParameterType("LOAD_TIME", UnitsTypes.Time, m_method.GasSamplingValve.LoadTime, null));
+                            parameters.Add(new Reporting.ParameterType("INJECT_TIME", UnitsTypes.Time, m_method.GasSamplingValve.InjectTime, null));
                         }
                         break;
                 }
@@ -413,7 +413,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         // For other valves the setpoint is the initial state as 1 for on and 0 for
                         // anything else.
-                        return ((m_method.InitialState == OnOffState.on) ? 1 : 0);
+                        return ((m_method.InitialState == OnOffState.ON) ? 1 : 0);
                     }
                 }
             }
@@ -452,7 +452,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     else
                     {
                         // Any nonzero value turns the valve on; only exactly 0 turns it off.
-                        m_method.InitialState = (value != 0) ? OnOffState.on : OnOffState.off;
+                        m_method.InitialState = (value != 0) ? OnOffState.ON : OnOffState.OFF;
                         return (true);
                     }
                 }
@@ -495,8 +495,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 StringBuilder errorsForm = new StringBuilder();
 
                 // treat none as notinstalled
-                ValveType methodType = ((methConfigV.Valve[i].Type == ValveType.none) ? ValveType.notinstalled : methConfigV.Valve[i].Type);
-                ValveType gcTpe = ((gcConfigV.Valve[i].Type == ValveType.none) ? ValveType.notinstalled : gcConfigV.Valve[i].Type);
+                ValveType methodType = ((methConfigV.Valve[i].Type == ValveType.notinstalled) ? ValveType.notinstalled : methConfigV.Valve[i].Type);
+                ValveType gcTpe = ((gcConfigV.Valve[i].Type == ValveType.notinstalled) ? ValveType.notinstalled : gcConfigV.Valve[i].Type);
                 
                 // A type mismatch counts as one failure and skips every per-type check, since loop
                 // volume or step time of different valve types are not comparable.
@@ -567,7 +567,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         public static void ResolveValve(GCContextualMethod resolvedObj, GCContextualMethod loadedObj, Identity thisGC)
         {
-            if (thisGC.IsGCModelNumber(GCType.gcDB))
+            if (thisGC.IsGCModelNumber(GCType.MODEL_9000))
                 return;
 
             // the valve configuration arrays may be missing when the method was created with default values
@@ -600,7 +600,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 // A loaded initial state of notinstalled is written as off, so the
                                 // resolved method always holds a state the valve can take.
-                                resolvedObj.method.GC.Valve[i].InitialState = (loadedObj.method.GC.Valve[i].InitialState == OnOffState.notinstalled) ? OnOffState.off : loadedObj.method.GC.Valve[i].InitialState;
+                                resolvedObj.method.GC.Valve[i].InitialState = (loadedObj.method.GC.Valve[i].InitialState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedObj.method.GC.Valve[i].InitialState;
                                 // The loaded sub-settings win, but a missing one in the loaded
                                 // method keeps the resolved value, so GSV or MPV settings are
                                 // never cleared by a method that lacks them.
@@ -619,7 +619,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // whatever fields were already copied.
             try
             {
-                if (thisGC.IsGCModelNumber(GCType.gcDB))
+                if (thisGC.IsGCModelNumber(GCType.MODEL_9000))
                     return;
 
                 if (resolvedObj.configuration.GCConfiguration.Fixed.ValveBox != null && resolvedObj.configuration.GCConfiguration.Fixed.ValveBox.ConfiguredForGC &&
@@ -634,8 +634,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     resolvedObj.method.GC.ValveBox.DeterminesReadinessSpecified = true;
 
-                    resolvedObj.method.GC.ValveBox.HeaterState = (loadedObj.method.GC.ValveBox.HeaterState == OnOffState.notinstalled)
-                        ? OnOffState.off
+                    resolvedObj.method.GC.ValveBox.HeaterState = (loadedObj.method.GC.ValveBox.HeaterState == OnOffState.UNKNOWN)
+                        ? OnOffState.OFF
                         : loadedObj.method.GC.ValveBox.HeaterState;
 
                     // Temperature is copied only when both sides specify it, so an unspecified

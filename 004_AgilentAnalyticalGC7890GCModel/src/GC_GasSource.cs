@@ -29,7 +29,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		{
 			// Pneumatic_Else and the zero value both mean no real connection, so they never match
 			// a column even if a column configuration also holds that value.
-			if (connectionId == WS7890.Client.PneumaticConnectionEnum.Pneumatic_Else || (int)connectionId == 0)
+			if (connectionId == WS7890.Client.PneumaticConnectionEnum.NONE || (int)connectionId == 0)
 				return -1;
 			for (int j = 0; j < theGC.GCColumns.ColumnConfiguration.Length; j++)
 			{
@@ -162,9 +162,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 							// other state.
 							switch (GetState(channel))
 							{
-								case WS7890.Client.OnOffState.OnOffState_Off:
+								case WS7890.Client.OnOffState.OFF:
 									return (0.0);
-								case WS7890.Client.OnOffState.OnOffState_On:
+								case WS7890.Client.OnOffState.ON:
 									return (1.0);
 								default:
 									return (-1.0);
@@ -223,8 +223,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 							// Any nonzero value, including NaN or a negative number, switches the
 							// channel on.
 							SetState(channel, (value == 0.0)
-								? WS7890.Client.OnOffState.OnOffState_Off
-								: WS7890.Client.OnOffState.OnOffState_On);
+								? WS7890.Client.OnOffState.OFF
+								: WS7890.Client.OnOffState.ON);
 							return true;
 						default:
 							break;
@@ -239,12 +239,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 		public virtual double GetPressureAt(int channel, double atTime)
 		{
 			WS7890.Client.ColumnFlowModeEnum mode =
-				WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram;
+				WS7890.Client.ColumnFlowModeEnum.PressureProgramming;
 			WS7890.Client.RampControl ramp = GetRamp(channel, ref mode);
 			// Only pressure-program and constant modes carry a ramp that can be evaluated over
 			// time; other modes report 0.0.
-			if ((mode != WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram) &&
-				(mode != WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_Constant))
+			if ((mode != WS7890.Client.ColumnFlowModeEnum.PressureProgramming) &&
+				(mode != WS7890.Client.ColumnFlowModeEnum.ConstantPressure))
 				return 0.0;
 			return theGC.ValueAt(ramp, atTime);
 		}
@@ -254,7 +254,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		}
 		public virtual WS7890.Client.ColumnFlowModeEnum GetControlMode(int channel)
 		{
-			return WS7890.Client.ColumnFlowModeEnum.ColumnFlowMode_PressureProgram;
+			return WS7890.Client.ColumnFlowModeEnum.PressureProgramming;
 		}
 		public virtual void SetControlMode(int channel, WS7890.Client.ColumnFlowModeEnum mode)
 		{
@@ -347,7 +347,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 				return ValueRange.Empty;
 			WS7890.Client.GasID gasId = Gas(channel);
 			// He and H2 share one flow limit and every other gas uses the Ar/N2 limit.
-			if ((gasId == WS7890.Client.GasID.He) || (gasId == WS7890.Client.GasID.H2))
+			if ((gasId == WS7890.Client.GasID.Helium) || (gasId == WS7890.Client.GasID.Hydrogen))
 			{
 				if (metadata.TotalFlowHeH2 != null)
 					return new ValueRange(metadata.TotalFlowHeH2.Minimum, metadata.TotalFlowHeH2.Maximum);

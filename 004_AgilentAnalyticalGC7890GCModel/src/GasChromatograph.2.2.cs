@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using Agilent.Analytical.WS7890.Client;
 using System.Diagnostics;
 using Agilent.Analytical.GC7890.Driver;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.GC7890.MSS;
-using Agilent.Analytical.UIShared.Valve;
 using System.Xml.Serialization;
-using FlowCalculations;
-using RapidControlIF;
 using Agilent.Analytical.GC7890.DataHelper;
-using Agilent.RapidControl.CommonTypes;
 using Agilent.RapidControl.DataInterfaces;
-using C2010 = Agilent.Analytical.GC7890.Utility.C2010;
 using thisGC = Agilent.Analytical.GC7890.GCModel.GasChromatograph;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -62,6 +57,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
         }
 
+#if GASCHROMATOGRAPH_2_2_REPEATS // MSS, Selector and SamplerConfiguration are built from GasChromatograph.cs
         /// <summary>
         /// Accesses the MINISampleStation component of the model GC
         /// </summary>
@@ -84,6 +80,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// May be null. GetInjectorInfo then lists no GC injectors.
         /// </summary>
         public ALSInfo SamplerConfiguration { get; set; }
+#endif
 
         #endregion Properties and its Methods
 
@@ -222,7 +219,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private static void CreateAPCModule(bool isPresent, out PoP_DeviceInfo apcFixed, out APCInfoType apcVar, out AuxPressureMethod[] apcMth)
         {
             apcFixed = new PoP_DeviceInfo();
-            apcFixed.TypeID = DeviceTypeID.PneumaticsControlModule;
+            apcFixed.TypeID = DeviceTypeID.INLPCM;
             apcFixed.ConfiguredForGC = isPresent;
 
             // Three channels and three method entries are always allocated, even when the module
@@ -242,11 +239,11 @@ namespace Agilent.Analytical.GC7890.GCModel
                 apcMth[0].DeterminesReadiness = true;
                 // Each channel gets its own distinct pressure setpoint (100000, 101000, 102000),
                 // so the three channels can be told apart in the output.
-                apcMth[0].Pressure = MakeRampControl(100000, 0, OnOffState.Off, null);
+                apcMth[0].Pressure = MakeRampControl(100000, 0, OnOffState.OFF, null);
                 apcMth[1].DeterminesReadiness = true;
-                apcMth[1].Pressure = MakeRampControl(101000, 0, OnOffState.Off, null);
+                apcMth[1].Pressure = MakeRampControl(101000, 0, OnOffState.OFF, null);
                 apcMth[2].DeterminesReadiness = true;
-                apcMth[2].Pressure = MakeRampControl(102000, 0, OnOffState.Off, null);
+                apcMth[2].Pressure = MakeRampControl(102000, 0, OnOffState.OFF, null);
             }
         }
 
@@ -292,7 +289,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     evt.Value = Math.Round(s_random.NextDouble(), 4);
                     break;
                 case 5:
-                    evt.Type = EventType.Valve;
+                    evt.Type = EventType.VALVE;
                     evt.Position = s_random.Next(0, 3);
                     evt.Value = Math.Round(s_random.NextDouble(), 4);
                     break;
@@ -519,7 +516,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     for (int iValve = 0; iValve < Valves.Length; iValve++)
                     {
-                        if (Valves[iValve] != null && m_theGC.ThisGC.IsValvePositionAllowed(iValve) && Valves[iValve].Type == ValveType.GasSampling)
+                        if (Valves[iValve] != null && m_theGC.ThisGC.IsValvePositionAllowed(iValve) && Valves[iValve].Type == ValveType.gsv)
                         {
                             // Valve numbers reported to callers are 1-based (Id + 1), while the
                             // loop index passed to IsValvePositionAllowed is 0-based.

@@ -1,13 +1,9 @@
-using Agilent.AcuteData.GCMDI;
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
-using Agilent.Analytical.GCv2;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using AgUIShared;
-using Driver78xx = Agilent.Analytical.GC7890.GCModel.Driver78xx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,11 +16,7 @@ using System.Threading;
 using System.Timers;
 using System.Web.Script.Serialization;
 
-using GC2G = Agilent.Analytical.WS7890.Client.GCConfiguration;
 using AG_CONFIG = Agilent.Analytical.WS7890.Client.Settings;
-using GCModelException = Agilent.Analytical.WS7890.Client.GCModelException;
-using Agilent.Analytical.GC7890.Utility.Events;
-using Agilent.MassSpectrometry.Utility;
 
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -59,7 +51,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     SignalSourceInfo signal = ContextualMethod.supplement.signal[signalIndex];
                     // A null entry, or one whose module and subsystem are both NC, is reported as
                     // an empty "none" section. This keeps the SIGNALn numbering continuous.
-                    if (null == signal || ((SignalSourceModuleID.NC == signal.P0) && (SignalSourceSubSystemID.NC == signal.P1)))
+                    if (null == signal || ((SignalSourceModuleID.NC == signal.P0) && (SignalSourceSubSystemID.None == signal.P1)))
                     {
                         SectionType sectionSignalNone = new SectionType();
                         sectionSignalNone.ID = "SIGNAL" + (signalIndex + 1).ToString();
@@ -74,7 +66,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         DriverSignalSpecification sigspec = new DriverSignalSpecification(signal, true, null);
                         // On a GC8860, the specification is refreshed from the supplement for this
                         // index before the data rate and name are derived from it.
-                        if (ThisGC.IsGCModelNumber(GCType.GC8860) == true)
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) == true)
                         {
                             sigspec.GetFromSupplemment(signalIndex, ContextualMethod.supplement);
                         }
@@ -115,7 +107,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             {
                                 signalName = detector.DisplaySignalSourceModuleID(sigspec.P0);
                                 // A/D Converter's signal
-                                if (signal.P2 != SignalSourceSignalID.NC)
+                                if (signal.P2 != SignalSourceSignalID.UNKNOWN)
                                 {
                                     signalName += @" (" + GCLists.SignalIds.Display(sigspec.P2) + @")";
                                     if (!ccInfo.IsNullOrEmpty())
@@ -149,7 +141,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 						// must be at least as long as the loop range reaches.
 						paramsReportSignal.Add(new ParameterType(ParamIds.SAVE, null, ContextualMethod.supplement.signalIsSaved[signalIndex] ? u18N.ON : u18N.OFF, null));
                         paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RATE, u18N.HERTZ, Convert.ToString(dataRate), null));
-                        if (ThisGC.IsGCModelNumber(GCType.GC8860) == true)
+                        if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) == true)
                         {
                             AG_CONFIG IqMethodSettings = ContextualMethod.supplement.IqMethodSettings;
                             // Only two IQ setting pairs exist. Index 0 reads the Sig1 keys, and
@@ -159,7 +151,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             if (enableSaveStart != 0)
                             {
                                 double dataSaveStart = IqMethodSettings.GetValue<double>((signalIndex == 0) ? IQ.Sig1SaveStart : IQ.Sig2SaveStart, 0), dataSaveStop = IqMethodSettings.GetValue<double>((signalIndex == 0) ? IQ.Sig1SaveStop : IQ.Sig2SaveStop, 0);
-                                paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RANGE, dataSaveStart, UnitsTypes.MINUTE, @"-->", dataSaveStop, UnitsTypes.MINUTE, null));
+                                paramsReportSignal.Add(new ParameterType(ParamIds.DATA_RANGE, dataSaveStart, UnitsTypes.Time, @"-->", dataSaveStop, UnitsTypes.Time, null));
                             }
                         }
                         if (ThisGC.SupportsDualInjection())
@@ -308,7 +300,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     for (int k = 0; k < arrPSelected.Length; k++)
                     {
-                        arrDeviceType[k] = DeviceTypeID.NC;
+                        arrDeviceType[k] = DeviceTypeID.None;
                         arrDetectorUnits[k] = null;
                         arrPSelected[k] = false;
                         braHasSignalEvents[k] = false;
@@ -354,7 +346,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                 {
                                     signalName = detector.DisplaySignalSourceModuleID(signal.P0); 
                                     // A/D Converter's signal
-                                    if (signal.P2 != SignalSourceSignalID.NC)
+                                    if (signal.P2 != SignalSourceSignalID.UNKNOWN)
                                     {
                                         signalName += @" (" + GCLists.SignalIds.Display(signal.P2) + @")";
                                     }
@@ -547,7 +539,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         public string DescribeSignal(SignalSourceModuleID id)
         {
             // On a GC8860, AUXEPC gets a fixed name before the general switch runs.
-            if (ThisGC.IsGCModelNumber(GCType.GC8860) && (SignalSourceModuleID.AUXEPC == id))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_8860) && (SignalSourceModuleID.AUXEPC == id))
             {
                 return u18N.AUXEPC;
             }
@@ -652,7 +644,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     parameters.Add(ParameterType.ParameterOnOff("MODULATION_ENABLED", m_GCxGCValve.Enabled));
                 }
-                if (ThisGC.IsGCModelNumber(GCType.GC6850))
+                if (ThisGC.IsGCModelNumber(GCType.MODEL_6850))
                 {
                     parameters.Add(ParameterType.ParameterOnOff("VALVE_IDLE_STATE", m_GCxGCValve.ValveIdleState));
                 }
@@ -662,7 +654,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The field is set up in seconds, but DisplayMultiplier and DisplayUnits are
                 // overwritten before each FormatDisplay call, and those settings decide the shown
                 // value and unit.
-                qpinfo.SetupField(Agilent.Analytical.UIShared.UnitsTypes.SECOND);
+                qpinfo.SetupField(Agilent.Analytical.UIShared.UnitsTypes.Time);
 
                 // The multiplier equals 1/60000, so the raw DelayTime is scaled as milliseconds to
                 // minutes. For example, 90000 gives 1.5 minutes. It must be set before

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Agilent.Analytical.WS7890.Client;
-using Agilent.UIShared.DB;
 using Agilent.Analytical.GC7890.GCModel;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -20,7 +19,7 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		{
 			return null;
 		}
-		SignalSourceModuleID moduleId = SignalSourceModuleID._UNINITIALIZED;
+		SignalSourceModuleID moduleId = SignalSourceModuleID.NC;
 		// Position 0 maps to module B and 1 to module C. Any other position leaves the module as
 		// _UNINITIALIZED, yet the node is still built with that id.
 		switch(position)
@@ -521,17 +520,17 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		switch (conn)
 		{
 			default: return null;
-			case PneumaticConnectionEnum.FRONT_APC_S0:
-			case PneumaticConnectionEnum.FRONT_APC_S1:
-			case PneumaticConnectionEnum.FRONT_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_1:
+			case PneumaticConnectionEnum.AUX_PRESSURE_2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_3:
 				return ApcAt(0);
-			case PneumaticConnectionEnum.BACK_APC_S0:
-			case PneumaticConnectionEnum.BACK_APC_S1:
-			case PneumaticConnectionEnum.BACK_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_4:
+			case PneumaticConnectionEnum.AUX_PRESSURE_5:
+			case PneumaticConnectionEnum.AUX_PRESSURE_6:
 				return ApcAt(1);
-			case PneumaticConnectionEnum.AUX_APC_S0:
-			case PneumaticConnectionEnum.AUX_APC_S1:
-			case PneumaticConnectionEnum.AUX_APC_S2:
+			case PneumaticConnectionEnum.AUX_PRESSURE_7:
+			case PneumaticConnectionEnum.AUX_PRESSURE_8:
+			case PneumaticConnectionEnum.AUX_PRESSURE_9:
 				return ApcAt(2);
 		}
 	}
@@ -573,13 +572,13 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		switch (conn)
 		{
 			default: return null;
-			case PneumaticConnectionEnum.FRONT_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC1:
 				return PsdAt(0);
-			case PneumaticConnectionEnum.BACK_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC2:
 				return PsdAt(1);
-			case PneumaticConnectionEnum.BACKFLUSH_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC3:
 				return PsdAt(2);
-			case PneumaticConnectionEnum.SECONDARY_BACKFLUSH_PSD_PLUS:
+			case PneumaticConnectionEnum.PSDEPC4:
 				return PsdAt(3);
 		}
 	}
@@ -639,20 +638,20 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 			default:
 				return null;
 
-			case PneumaticConnectionEnum.AUX_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_A_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_A_CHANNEL_B:
 				return PcmAt(0);
 
-			case PneumaticConnectionEnum.AUX2_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX2_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_B_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_B_CHANNEL_B:
 				return PcmAt(1);
 
-			case PneumaticConnectionEnum.AUX3_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX3_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_C_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_C_CHANNEL_B:
 				return PcmAt(2);
 
-			case PneumaticConnectionEnum.AUX4_3KPC_LAMP_ON:
-			case PneumaticConnectionEnum.AUX4_3KPC_VENT:
+			case PneumaticConnectionEnum.PCM_D_CHANNEL_A:
+			case PneumaticConnectionEnum.PCM_D_CHANNEL_B:
                 return PcmAt(3);
 		}
 	}
@@ -683,13 +682,13 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 			default:
 				break;
 			case "1":
-				retval = Heater(ThermalZoneID.AUX_1);
+				retval = Heater(ThermalZoneID.Aux);
 				break;
 			case "2":
-				retval = Heater(ThermalZoneID.AUX_2);
+				retval = Heater(ThermalZoneID.Aux2);
 				break;
 			case "3":
-				retval = Heater(ThermalZoneID.AUX_3);
+				retval = Heater(ThermalZoneID.Aux3);
 				break;
 		}
 		return retval;
@@ -746,7 +745,7 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 				retval = DetectorAt(PneumaticConnectionEnum.BACK_DETECTOR);
 				break;
 			case "aux":
-				retval = DetectorAt(PneumaticConnectionEnum.AUX_DETECTOR);
+				retval = DetectorAt(PneumaticConnectionEnum.THIRD_DETECTOR);
 				break;
 		}
 		return retval;
@@ -806,15 +805,15 @@ public partial class GasChromatograph  : GCComponent, IDisposable
 		List<Driver.RCResourcePropValue> myRCResourcePropValuesList = new List<Driver.RCResourcePropValue>();
 		// These entries are the GC-level driver items. Each entry's access mode marks whether the
 		// driver may only get it or may also set it.
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("test_oh", "", "", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PostRun", 0.0, u18N.POSTRUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.RunLength", 0.0, u18N.RUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.OutletPressure", 0.0, u18N.ColumnOutletPressure, "uBar", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PressureUnits", 0.0, u18N.PRESSURE_UNITS, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropInt("gc.SignalPref", 0, "SignalPref", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Set));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("gc.FW", "", u18N.CR_FirmwareRev, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("ControllerVersion", "", u18N.ControllerVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
-		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("DriverVersion", "", u18N.DriverVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Get));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("test_oh", "", "", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PostRun", 0.0, u18N.POSTRUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.RunLength", 0.0, u18N.RUN_TIME, u18N.minute, RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.OutletPressure", 0.0, u18N.ColumnOutletPressure, "uBar", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropDouble("gc.PressureUnits", 0.0, u18N.PRESSURE_UNITS, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropInt("gc.SignalPref", 0, "SignalPref", "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("gc.FW", "", u18N.CR_FirmwareRev, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("ControllerVersion", "", u18N.ControllerVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+		myRCResourcePropValuesList.Add(new Driver.RCResourcePropString("DriverVersion", "", u18N.DriverVersion, "", RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
 
 		// Each child's items are appended after the GC's own, in m_parts order. A child returning
 		// null is skipped.

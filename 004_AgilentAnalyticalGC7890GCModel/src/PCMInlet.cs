@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.Analytical.GC7890.CommonLib.DOTNET;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.SQ;
-using Agilent.Analytical.GC7890.GCModel.Utility;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.WSMetadata.Extensions;
 using GC_ConfigurationFixedInlet = Agilent.Analytical.WS7890.Client.GC_ConfigurationFixedInlet;
 using GC_InletInfo = Agilent.Analytical.WS7890.Client.GC_InletInfo;
 using IGC_Configuration = Agilent.Analytical.WS7890.Client.GC_Configuration;
@@ -18,7 +14,8 @@ using InletMethod = Agilent.Analytical.WS7890.Client.InletMethod;
 using InletMethodSetpointsOperationMode = Agilent.Analytical.WS7890.Client.InletMethodSetpointsOperationMode;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticControlMode = Agilent.Analytical.WS7890.Client.PneumaticControlMode;
-using u18N = Agilent.Analytical.GC7890.GCModel.u18N;
+using u18N = Agilent.Analytical.GC7890.u18N;
+using Inlet = Agilent.Analytical.WSMetadata.Extensions.Inlet;
 
 // ReSharper disable once CheckNamespace
 namespace Agilent.Analytical.GC7890.GCModel
@@ -94,18 +91,18 @@ namespace Agilent.Analytical.GC7890.GCModel
 				// Control Mode changed
 				GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareStringSetpoints(
 					ConnectionX() + " " + u18N.CONTROL_MODE, 
-					m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow ? u18N.FLOW : u18N.PRESSURE,
-					other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow ? u18N.FLOW : u18N.PRESSURE, StringComparison.CurrentCulture));
+					m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW ? u18N.FLOW : u18N.PRESSURE,
+					other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW ? u18N.FLOW : u18N.PRESSURE, StringComparison.CurrentCulture));
 				// The deleted entry names the quantity of the old mode and the added entry carries
 				// the value from other, so the pair reads as one swap.
-				if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+				if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 				{
 					// add flow delete pressure add/delete flow
 					rv.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, ConnectionX() + " " + u18N.PRESSURE)));
-					var param1Flow = ParameterType.ParameterOnOff("TOTAL_FLOW", other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null);
+					var param1Flow = ParameterType.ParameterOnOff("TOTAL_FLOW", other.m_inletControl.Setpoints.TotalFlowState, other.m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow, null);
 					rv.Add(new AuditTrailEntryType(OperationEnum.Added, String.Format(u18N.FMT_AUDIT_TRAIL_ADDED, ConnectionX() + " " + u18N.TOTAL_FLOW, param1Flow.Value + param1Flow.Unit)));
 				}
-				else if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+				else if (other.m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 				{
 					// add pressure delete flow add/delete pressure
 					rv.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, ConnectionX() + " " + u18N.TOTAL_FLOW)));
@@ -115,7 +112,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else
 			{
-				if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+				if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 				{
 					// flow values changed
 					GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareOnOffSetpoints(
@@ -124,9 +121,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 						m_inletControl.Setpoints.TotalFlow,
 						other.m_inletControl.Setpoints.TotalFlowState,
 						other.m_inletControl.Setpoints.TotalFlow,
-						UnitsTypes.FlowUnits));
+						UnitsTypes.Flow));
 				}
-				else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+				else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 				{
 					// pressure values changed
 					GasChromatograph.ListAccumulate(rv, AuditTrailEntryType.CompareOnOffSetpoints(
@@ -149,13 +146,13 @@ namespace Agilent.Analytical.GC7890.GCModel
         private IEnumerable<ParameterType> FormatAndPrintInletModeX()
 		{
 			var modeParams = new List<ParameterType>();
-			if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+			if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
 			{
 				// add flow delete pressure add/delete flow
 				modeParams.Add(new ParameterType("CONTROL_MODE", null, u18N.FLOW, null));
-				modeParams.Add(ParameterType.ParameterOnOff("TOTAL_FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.FlowUnits, null));
+				modeParams.Add(ParameterType.ParameterOnOff("TOTAL_FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow, null));
 			}
-			else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+			else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
 			{
 				// add pressure delete flow add/delete pressure
 				modeParams.Add(new ParameterType("CONTROL_MODE", null, u18N.PRESSURE, null));
@@ -175,16 +172,16 @@ namespace Agilent.Analytical.GC7890.GCModel
             var rv = new System.Text.StringBuilder();
             try
             {
-                if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow)
+                if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW)
                 {
                     // add flow delete pressure add/delete flow
                     rv.AppendLine(Format_One_Param(u18N.CONTROL_MODE, u18N.FLOW, null));
                     rv.AppendLine(FormatOnOffValEx(u18N.TOTAL_FLOW, GetState(0),
                                                     m_inletControl.Setpoints.TotalFlow,
-                                                    UnitsTypes.FlowUnits,
+                                                    UnitsTypes.Flow,
                                                     true));
                 }
-                else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Pressure)
+                else if (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.PRESSURE)
                 {
                     // add pressure delete flow add/delete pressure
                     rv.AppendLine(Format_One_Param(u18N.CONTROL_MODE, u18N.PRESSURE, null));
@@ -282,7 +279,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // make sure we have a valid column
             if (columnId >= 0)
             {
-                if (pcmMode == PneumaticControlMode.Flow)    // pcm changed to flow, update column to flow
+                if (pcmMode == PneumaticControlMode.FLOW)    // pcm changed to flow, update column to flow
                 {
                     var tmpConfig = theGC.GCColumns.ColumnMethod[columnId].Setpoints;
                     
@@ -291,7 +288,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         // A column that already has a flow ramp becomes FlowRamp, otherwise
                         // ConstantFlow, so an existing ramp is kept.
-                        tmpConfig.Mode = tmpConfig.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.FlowRamp;
+                        tmpConfig.Mode = tmpConfig.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                     }
 
 					// In flow mode the column's initial flow follows the inlet's delivered flow,
@@ -316,7 +313,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         public override ColumnFlowModeEnum GetControlMode(int channel)
         {
-            return (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.Flow) ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ConstantPressure;
+            return (m_inletControl.Setpoints.ControlMode == PneumaticControlMode.FLOW) ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ConstantPressure;
         }
         #endregion
 
@@ -352,7 +349,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         protected override void GetDefaultMetadata()
         {
             base.GetDefaultMetadata();
-            var il68 = theGC?.ThisGC?.IsGCModelNumber(GCType.GC6890) ?? false;
+            var il68 = theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) ?? false;
             if (il68)
             {
                 var tt = (m_mins as Agilent.Analytical.WS7890.Client.InletMethod)?.Setpoints?.Temperature;
@@ -389,7 +386,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			resolvedInlet.Setpoints.Temperature = loadedInlet.Setpoints.Temperature;		// report
 
 			// An Unknown mode from the loaded method falls back to Pressure.
-			resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.Unknown ? PneumaticControlMode.Pressure : loadedInlet.Setpoints.ControlMode;
+			resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.UNKNOWN ? PneumaticControlMode.PRESSURE : loadedInlet.Setpoints.ControlMode;
 
             // Cryo settings are copied only when both configurations have cryo. When only the
             // resolved hardware has cryo, it is switched on.
@@ -399,7 +396,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else if (resolvedConfig.CryoPresent)
 			{
-				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.On;
+				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.ON;
 			}
 
 			// The loaded Operation is assigned and then its Mode is forced to Purge, so the loaded
@@ -409,7 +406,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
 			// A loaded Off is turned On, so the resolved inlet always has total flow on.
-			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.TotalFlowState;
+			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.TotalFlowState;
 		}
 	}
 }

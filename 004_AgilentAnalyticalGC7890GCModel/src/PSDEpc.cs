@@ -6,12 +6,12 @@ using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using WSMetadata;
 
 using GasID = Agilent.Analytical.WS7890.Client.GasID;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticConnectionEnum = Agilent.Analytical.WS7890.Client.PneumaticConnectionEnum;
 using PSDEPCMethod = Agilent.Analytical.WS7890.Client.PSDEPCMethod;
+using Extensions = Agilent.Analytical.WSMetadata.Extensions;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -143,7 +143,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 throw new ArgumentException("PSDEpc.SetRamp cannot use a null ramp");
             // we can't let the ramp state overrule the on/off state of the gas's state; thus
             // if the ramp state is undefined, stuff it with the current state.
-            if (ramp.State == OnOffState.Undefined)
+            if (ramp.State == OnOffState.UNKNOWN)
                 ramp.State = GetState(channel);
             // The caller's RampControl instance becomes the method's pressure setting, and it is
             // not copied. Later changes to the ramp change the method.
@@ -154,15 +154,15 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if (Method == null)
             {
-                mode = ColumnFlowModeEnum.Undefined;
+                mode = ColumnFlowModeEnum.Unused;
                 return null;
             }
             // A pressure with a non-null Ramp array is reported as a programmed mode. Otherwise it
             // is reported as a constant-pressure mode. A null Method gives Undefined mode and a
             // null ramp.
             mode = Method.Pressure != null && Method.Pressure.Ramp != null
-                ? ColumnFlowModeEnum.ConstPressureflowProgram
-                : ColumnFlowModeEnum.ConstPressureFlow;
+                ? ColumnFlowModeEnum.PressureProgramming
+                : ColumnFlowModeEnum.ConstantPressure;
             return Method.Pressure;
         }
 
@@ -209,7 +209,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return VarConfig.Gas;
             GCInlet inlet = theGC.InletAt(0);
             // With no inlet at position 0, the module reports NotUsed.
-            return inlet?.Gas(0) ?? GasID.NotUsed;
+            return inlet?.Gas(0) ?? GasID.None;
         }
 
         public override int NumberOfChannels { get { return 1; } }
@@ -340,7 +340,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 case 0:
                 return PneumaticConnectionEnum.PSDEPC1;
                 default:
-                return PneumaticConnectionEnum.MainInlet;
+                return PneumaticConnectionEnum.NONE;
             }
         }
 
@@ -396,19 +396,19 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // The purge entry shows the module's on/off state, Pressure.State, together with the
             // purge flow. The audit trail compares the separate Purge flag instead.
-            var purge_params = ParameterType.ParameterOnOff("PSDPurge", Method.Pressure.State, Method.PurgeFlow, UnitsTypes.Std);
+            var purge_params = ParameterType.ParameterOnOff("PSDPurge", Method.Pressure.State, Method.PurgeFlow, UnitsTypes.Flow);
             a_lstParams.Add(purge_params);
 
             int anycolind = GetConnectedColumn(ConnectionId(0));
             // The pressure program is reported only when no column is attached. When a column is
             // attached, the entry names the column the module supplies.
             if (anycolind < 0)
-                section.Section = new[] {SectionType.MakePneumaticSection(ColumnFlowModeEnum.ConstPressureflowProgram, Method.Pressure, true)};
+                section.Section = new[] {SectionType.MakePneumaticSection(ColumnFlowModeEnum.PressureProgramming, Method.Pressure, true)};
             else
                 a_lstParams.Add(new ParameterType() { ID = "SUPPLIES_COLUMN", Name = Description(0), Value = SuppliesColumn(anycolind) });
 
             if (m_theGC.ThisGC.SupportsHeliumConservationModule() && getHeConsCtrlSpecified())
-                a_lstParams.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", getHeConsControlled(), -1, UnitsTypes.Undefined));
+                a_lstParams.Add(ParameterType.ParameterOnOff("HELIUM_CONSERVATION_CONTROLLED", getHeConsControlled(), -1, UnitsTypes.None));
 
             section.Parameter = a_lstParams.ToArray();
             return section;
@@ -450,7 +450,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (softConfigOnly)
                 return list;
             // Purge
-            GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints("PSDPurge", Method.Purge, Method.PurgeFlow, otherSrc.Method.Purge, otherSrc.Method.PurgeFlow, UnitsTypes.Std));
+            GasChromatograph.ListAccumulate(list, AuditTrailEntryType.CompareOnOffSetpoints("PSDPurge", Method.Purge, Method.PurgeFlow, otherSrc.Method.Purge, otherSrc.Method.PurgeFlow, UnitsTypes.Flow));
             // Connected to a column?
             PneumaticConnectionEnum connection = ConnectionId(0);
             int columnInd = GetConnectedColumn(connection);
@@ -464,7 +464,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Ramps are compared only when neither module feeds a column, which matches how the
             // report shows the pressure program.
             if (columnInd < 0 && otherColumnInd < 0)
-                list.AddRange(ComparePneumaticRamps(name, ColumnFlowModeEnum.ConstPressureflowProgram, Method.Pressure, ColumnFlowModeEnum.ConstPressureflowProgram, otherSrc.Method.Pressure));
+                list.AddRange(ComparePneumaticRamps(name, ColumnFlowModeEnum.PressureProgramming, Method.Pressure, ColumnFlowModeEnum.PressureProgramming, otherSrc.Method.Pressure));
 
             return list;
 
@@ -485,7 +485,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 case 0:
                     psdName = u18N.PSDEPC1;
-                    sourceId = SignalSourceModuleID.PSDEpc1;
+                    sourceId = SignalSourceModuleID.PSDEPC1;
                     break;
                 case 1:
                     psdName = u18N.PSDEPC2;
@@ -501,7 +501,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     break;
                 default:
                     psdName = u18N.PSDEPC1;
-                    sourceId = SignalSourceModuleID.PSDEpc1;
+                    sourceId = SignalSourceModuleID.PSDEPC1;
                     break;
             }
 
@@ -652,13 +652,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // is then treated as Off. So unspecified compared with Off is not a
                     // difference, while unspecified compared with On is.
                     OnOffState methConsState = methConfigF.PSDEPC[ch].ConfiguredForGC && methConfigV.PSDEPC[ch].HeConsControlledSpecified ? 
-                        methConfigV.PSDEPC[ch].HeConsControlled : OnOffState.Undefined;
+                        methConfigV.PSDEPC[ch].HeConsControlled : OnOffState.UNKNOWN;
                     OnOffState gcConsState = gcConfigF.PSDEPC[ch].ConfiguredForGC && gcConfigV.PSDEPC[ch].HeConsControlledSpecified ?
-                        gcConfigV.PSDEPC[ch].HeConsControlled : OnOffState.Undefined;
-                    if(methConsState == OnOffState.Undefined)
-                        methConsState = OnOffState.Off;
-                    if (gcConsState == OnOffState.Undefined)
-                        gcConsState = OnOffState.Off;
+                        gcConfigV.PSDEPC[ch].HeConsControlled : OnOffState.UNKNOWN;
+                    if(methConsState == OnOffState.UNKNOWN)
+                        methConsState = OnOffState.OFF;
+                    if (gcConsState == OnOffState.UNKNOWN)
+                        gcConsState = OnOffState.OFF;
                     if (methConsState != gcConsState)
                     {
                         chErrString.AppendLine(
@@ -703,7 +703,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On a GC5977 no connections are added and nothing is copied, even when PSD modules
             // are configured.
-            if (thisGC.IsGCModelNumber(GCType.GC5977))
+            if (thisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                 return;
 
             for (int ch = 0; ch < resolvedObj.configuration.GCConfiguration.Fixed.PSDEPC.Length; ++ch)

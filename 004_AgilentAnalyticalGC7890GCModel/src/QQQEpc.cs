@@ -5,8 +5,6 @@ namespace Agilent.Analytical.GC7890.GCModel
    using System.Linq;
    using System.Text;
 
-   using Reporting = Agilent.Analytical.GC7890.GCModel.Reporting;
-   using AuditTrail = Agilent.Analytical.GC7890.GCModel.AuditTrail;
    using WSMetadata = Agilent.Analytical.WS7890.Client;
 
    public class QQQEpc : GCGasSource
@@ -62,7 +60,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
       protected override WSMetadata.InletMetadataType Metadata()
       {
-         return WSMetadata.Extensions.Inlet.QQQ;
+         return Analytical.WSMetadata.Extensions.Inlet.QQQ;
       }
 
       public override String ToString()
@@ -77,12 +75,12 @@ namespace Agilent.Analytical.GC7890.GCModel
          var list = new List<Reporting.ParameterType>();
 
          var param = Reporting.ParameterType.ParameterOnOff("QQQ_HeQuenchGas", this.m_QQQMethod.StateHe,
-                      this.m_QQQMethod.FlowHe, Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow);
+                      this.m_QQQMethod.FlowHe, Agilent.Analytical.UIShared.UnitsTypes.Flow);
          param.Name = Description(HeQuenchChannel);
          list.Add(param);
 
          param = Reporting.ParameterType.ParameterOnOff("QQQ_N2ArCollisionGas", this.m_QQQMethod.StateN2Ar,
-                      this.m_QQQMethod.FlowN2Ar, Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow);
+                      this.m_QQQMethod.FlowN2Ar, Agilent.Analytical.UIShared.UnitsTypes.Flow);
          param.Name = Description(CollisionGasChannel);
          list.Add(param);
 
@@ -91,7 +89,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          // column it supplies instead.
          if (this.TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
          {
-            Int32 col = GetConnectedColumn(WSMetadata.PneumaticConnectionEnum.BackflushExit);
+            Int32 col = GetConnectedColumn(WSMetadata.PneumaticConnectionEnum.QQQBF);
             if (col < 0)
             {
                config.Section = new[] { Reporting.SectionType.MakePneumaticSection(WSMetadata.ColumnFlowModeEnum.PressureProgramming,
@@ -161,7 +159,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(ChannelName(HeQuenchChannel),
                this.m_QQQMethod.StateHe, this.m_QQQMethod.FlowHe, q3Other.m_QQQMethod.StateHe, q3Other.m_QQQMethod.FlowHe,
-               Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow));
+               Agilent.Analytical.UIShared.UnitsTypes.Flow));
          }
          GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareStringSetpoints(ChannelName(CollisionGasChannel),
             GCLists.GasIds.Display(Gas(CollisionGasChannel)), GCLists.GasIds.Display(q3Other.Gas(CollisionGasChannel)),
@@ -172,7 +170,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             GasChromatograph.ListAccumulate(atList, AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(ChannelName(CollisionGasChannel),
                this.m_QQQMethod.StateN2Ar, this.m_QQQMethod.FlowN2Ar,
                q3Other.m_QQQMethod.StateN2Ar, q3Other.m_QQQMethod.FlowN2Ar,
-               Agilent.Analytical.UIShared.UnitsTypes.UnitsFlow));
+               Agilent.Analytical.UIShared.UnitsTypes.Flow));
          }
 
          if (this.TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
@@ -237,7 +235,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public override void SetState(Int32 channel, WSMetadata.OnOffState state)
       {
          // NotSet is ignored so a state can never be cleared back to unset through this call.
-         if (m_QQQMethod == null || state == WSMetadata.OnOffState.NotSet)
+         if (m_QQQMethod == null || state == WSMetadata.OnOffState.UNKNOWN)
             return;
 
          switch (channel)
@@ -278,7 +276,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   break;
             }
          }
-         return WSMetadata.OnOffState.NotSet;
+         return WSMetadata.OnOffState.UNKNOWN;
       }
 
       public void VerifyChannel(int channel)
@@ -359,7 +357,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public WSMetadata.OnOffState getHeConsControlled(int channel)
       {
          // Only channel 2 carries a helium-conservation setting; other channels report NotSet.
-         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
       }
 
       public void SetHeConsControlled(WSMetadata.OnOffState value, int channel)
@@ -417,7 +415,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          if (channel == EpcChannel && m_fixedConfig.TypeID == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
          {
-            return WSMetadata.PneumaticConnectionEnum.BackflushExit;
+            return WSMetadata.PneumaticConnectionEnum.QQQBF;
          }
          else
          {
@@ -494,7 +492,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
          // A NotSet state in the incoming ramp keeps the channel's current state, so a value-only
          // update does not clear on/off.
-         if (ramp.State == WSMetadata.OnOffState.NotSet)
+         if (ramp.State == WSMetadata.OnOffState.UNKNOWN)
          {
             ramp.State = this.GetState(channel);
          }
@@ -701,7 +699,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      return ramp.InitialValue;
 
                   case "state":
-                     return ramp.State == WSMetadata.OnOffState.On ? 1.0 : 0.0;
+                     return ramp.State == WSMetadata.OnOffState.ON ? 1.0 : 0.0;
                }
             }
 
@@ -766,7 +764,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   case "state":
                      // Any nonzero value, including negatives, switches the channel on; only
                      // exactly 0.0 switches it off.
-                     ramp.State = (value == 0.0) ? WSMetadata.OnOffState.Off : WSMetadata.OnOffState.On;
+                     ramp.State = (value == 0.0) ? WSMetadata.OnOffState.OFF : WSMetadata.OnOffState.ON;
                      break;
 
                   default:
@@ -804,8 +802,8 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!methodHasInlet && !gcHasInlet)
             return 0;
 
-         WSMetadata.DeviceTypeID methodType = methodHasInlet ? methodConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.Unspecified;
-         WSMetadata.DeviceTypeID gcType = gcHasInlet ? gcConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.Unspecified;
+         WSMetadata.DeviceTypeID methodType = methodHasInlet ? methodConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.None;
+         WSMetadata.DeviceTypeID gcType = gcHasInlet ? gcConfigF.QQQ.TypeID : WSMetadata.DeviceTypeID.None;
 
          // A QQQ that is present on only one side cannot be reconciled, so CantChange is added
          // instead of counting one difference.
@@ -867,12 +865,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                }
 
                WSMetadata.OnOffState methodHeCons = (methodConfigV.QQQ != null) && (methodConfigV.QQQ.BFChannel != null) ?
-                                              methodConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+                                              methodConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
                WSMetadata.OnOffState gcHeCons = (gcConfigV.QQQ != null) && (gcConfigV.QQQ.BFChannel != null) ?
-                                                gcConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.NotSet;
+                                                gcConfigV.QQQ.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
                // allow not set as an equivalent to off
-               if (methodHeCons == WSMetadata.OnOffState.NotSet)  methodHeCons = WSMetadata.OnOffState.Off;
-               if (gcHeCons == WSMetadata.OnOffState.NotSet)  gcHeCons = WSMetadata.OnOffState.Off;
+               if (methodHeCons == WSMetadata.OnOffState.UNKNOWN)  methodHeCons = WSMetadata.OnOffState.OFF;
+               if (gcHeCons == WSMetadata.OnOffState.UNKNOWN)  gcHeCons = WSMetadata.OnOffState.OFF;
                if (methodHeCons != gcHeCons)
                {
                   if (!ignore)
@@ -943,8 +941,8 @@ namespace Agilent.Analytical.GC7890.GCModel
          this.m_mins = theMin;
          WSMetadata.QQQMethod theMax = this.theGC.ContextualMethod.configuration.Metadata.Maximum.GC.QQQ;
          this.m_maxs = theMax;
-         FixMetaRamp(theMin.BFPressure, WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum, false);
-         FixMetaRamp(theMax.BFPressure, WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum, false);
+         FixMetaRamp(theMin.BFPressure, Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum, false);
+         FixMetaRamp(theMax.BFPressure, Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum, false);
       }
 
       protected override void GetDefaultMetadata()
@@ -956,8 +954,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             FlowHe = 0.5,
             FlowN2Ar = 0.5,
             BFPressure = GasChromatograph.MakeRampLimiter(
-                              WSMetadata.Extensions.Inlet.QQQ.Pressures.Minimum,
-                              WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum)
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.Pressures.Minimum,
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Minimum)
          };
 
          m_maxs = new WSMetadata.QQQMethod()
@@ -965,8 +963,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             FlowHe = 6.0,
             FlowN2Ar = 6.0,
             BFPressure = GasChromatograph.MakeRampLimiter(
-                              WSMetadata.Extensions.Inlet.QQQ.Pressures.Maximum,
-                              WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum)
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.Pressures.Maximum,
+                              Analytical.WSMetadata.Extensions.Inlet.QQQ.PressureRamps.Maximum)
          };
       }
    }

@@ -234,25 +234,25 @@ namespace Agilent.Analytical.GC7890.GCModel
             //
             GasChromatograph.ListAccumulate<Reporting.ParameterType>(parameters, ReportDeterminesReadinessX(m_selectorMethod.DeterminesReadiness));
             string parmName = "Load_Time";
-            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.LoadOnOff, m_selectorMethod.LoadTime, UnitsTypes.Minutes));
+            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.LoadOnOff, m_selectorMethod.LoadTime, UnitsTypes.Time));
             //
             parmName = "Equilibrium_Time";
-            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.EquilibriumOnOff, m_selectorMethod.EquilibriumTime, UnitsTypes.Minutes));
+            parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.EquilibriumOnOff, m_selectorMethod.EquilibriumTime, UnitsTypes.Time));
             //
             parmName = "Purge_Time";
             // When purge is on, the report line also shows the purge start time after the
             // separator text. When off, only the on/off state and time are shown.
-            if (m_selectorMethod.PurgeOnOff == OnOffState.On)
-                parameters.Add(Reporting.ParameterType.ParameterOnOff_Sep_P2("Purge_Time", m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes, u18N.AFTER, m_selectorMethod.PurgeAt, UnitsTypes.Minutes));
+            if (m_selectorMethod.PurgeOnOff == OnOffState.ON)
+                parameters.Add(Reporting.ParameterType.ParameterOnOff_Sep_P2("Purge_Time", m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Time, u18N.AFTER, m_selectorMethod.PurgeAt, UnitsTypes.Time));
             else
-                parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Minutes));
+                parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, m_selectorMethod.PurgeOnOff, m_selectorMethod.PurgeTime, UnitsTypes.Time));
 
             // The as-valve row exists only when this configuration flag is set. It also needs a
             // contextual method with a supplement, or the next line throws.
             if (Utility.GetConfigSetting<bool>("CDSisBronco", false))
             {
                 parmName = "SELECTOR_AsValve";
-                var val = m_theGC.ContextualMethod.supplement.useSampleSelectorAsValve ? OnOffState.On : OnOffState.Off;
+                var val = m_theGC.ContextualMethod.supplement.useSampleSelectorAsValve ? OnOffState.ON : OnOffState.OFF;
                 // -1 together with UnitsTypes.None stands in for "no numeric value" on this on/off
                 // row.
                 parameters.Add(Reporting.ParameterType.ParameterOnOff(parmName, val, -1, UnitsTypes.None));

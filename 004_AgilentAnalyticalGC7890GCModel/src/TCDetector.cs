@@ -4,7 +4,7 @@ using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -88,14 +88,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             // filament rows are skipped.
             if (!IsEPX)
             {
-                l.Add(ParameterType.ParameterOnOff("REF_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, Agilent.Analytical.UIShared.UnitsTypes.customUnits));
+                l.Add(ParameterType.ParameterOnOff("REF_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, Agilent.Analytical.UIShared.UnitsTypes.Flow));
                 l.AddRange(ReportMakeupFlowX());
                 GasChromatograph.ListAccumulate(l, ReportCarrierFlowCorrection());
                 l.Add(ParameterType.ParameterOnOff("FILAMENT", m_method.Setpoints.Electronics));
             }
             // Polarity has no setpoint of its own. It is On only when the detector state is
             // On_Negative and Off for every other state.
-            l.Add(ParameterType.ParameterOnOff("NEG_POLARITY", (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off));
+            l.Add(ParameterType.ParameterOnOff("NEG_POLARITY", (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF));
             return l.ToArray();
         }
 
@@ -111,14 +111,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 TCDetector other = o as TCDetector;
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.REF_FLOW, m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow,
-                    other.m_method.Setpoints.Utility, other.m_method.Setpoints.UtilityFlow, UIShared.UnitsTypes.customUnits));
+                    other.m_method.Setpoints.Utility, other.m_method.Setpoints.UtilityFlow, UIShared.UnitsTypes.Flow));
                 l.AddRange(CompareMakeupFlow(o));
                 l.AddRange(CompareCarrierFlowCorrection(o));
                 // Polarity is derived from State on both sides the same way as in the report, so a
                 // change between On and On_Negative is logged as a polarity change.
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.NEG_POLARITY,
-                    (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off,
-                    (other.m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.On : OnOffState.Off));
+                    (m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF,
+                    (other.m_method.Setpoints.State == DetectorMethodSetpointsState.On_Negative) ? OnOffState.ON : OnOffState.OFF));
                 GasChromatograph.ListAccumulate(l, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + u18N.FILAMENT, m_method.Setpoints.Electronics, other.m_method.Setpoints.Electronics));
             }
             return l;
@@ -145,8 +145,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             // The TCD gas tree lists the Aux2 and Back flows for this detector's signal module.
             SignalSourceModuleID id = DetectorSignalModuleId(Id);
-            AddGasTree(tree, id, GCLists.DetectorFlows.Aux2);
-            AddGasTree(tree, id, GCLists.DetectorFlows.Back);
+            AddGasTree(tree, id, GCLists.DetectorFlows.UTILITY);
+            AddGasTree(tree, id, GCLists.DetectorFlows.MAKEUP);
         }
 
         /// <summary>Gets the default device metadata for device grading.
@@ -161,11 +161,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Set after the TCD metadata is extracted, so the gas-dependent maximum replaces the
             // metadata value.
             maxs.MakeupFlow = DefaultMaxMakeupFlow; // from metadata.
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType.SevenNine) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_78xx) == true)
             {
                 // The SS7K caps the temperature at 375 before the model limits are applied, so the
                 // custom 68xx limits can still override it.
-                if (theGC?.ThisGC?.IsGCModelNumber(GCType.SS7K) == true)
+                if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820) == true)
                     maxs.Temperature = 375.0;
                 Get68xxDetectorLimits(mins, maxs);
             }

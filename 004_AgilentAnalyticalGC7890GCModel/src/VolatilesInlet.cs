@@ -5,7 +5,6 @@ using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 
-using my = Agilent.Analytical.GC7890.GCModel.Properties.Resources;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -48,7 +47,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // Only a 6890N gets these overrides; every other model keeps the base limits
             // unchanged.
-            if (this.theGC.ThisGC.IsGCModelNumber((GCType)GC6890Model.iGCModel_6890N))
+            if (this.theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890))
             {
                 // Null when the maximums are not an InletMethod, in which case the flow maximums
                 // are left alone.
@@ -107,7 +106,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (loadedInlet.Setpoints.GasSaver == null && !resolvedConfig.Capped)
             {
                 // missing from V1 and Volatiles so add it in, if not capped
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.On;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.ON;
             }
             else
             {
@@ -133,17 +132,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case InletMethodSetpointsOperationMode.VolatileIn:
                     case InletMethodSetpointsOperationMode.VolatileSplitless:
                         // if loaded but inlet not capped
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Splitless;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLITLESS;
                         // The purge time is set only for modes converted from the volatiles modes.
                         // SplitSplitless and PurgedSplitless keep their loaded purge time.
                         resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
                         break;
                     case InletMethodSetpointsOperationMode.SplitSplitless:
                     case InletMethodSetpointsOperationMode.PurgedSplitless:
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Splitless;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLITLESS;
                         break;
                     case InletMethodSetpointsOperationMode.Constant:
-                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Split;
+                        resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.SPLIT;
                         break;
                     default:
                         break;
@@ -161,7 +160,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (loadedInlet.Setpoints.PreRunFlowTest == null)
                     {
                         // missing details so add it in
-                        resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.On;
+                        resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.ON;
                     }
                     else
                     {
@@ -173,7 +172,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An Off septum purge state is replaced with On, so septum purge is never left Off
             // after resolving. Any other loaded state is copied as is.
-            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState != OnOffState.Off) ? loadedInlet.Setpoints.SeptumPurgeState : OnOffState.On;
+            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState != OnOffState.OFF) ? loadedInlet.Setpoints.SeptumPurgeState : OnOffState.ON;
             // Removes the temperature ramp and keeps only one initial value, taken from
             // Utility.MaxRampValue of the loaded temperature. Because Temperature was assigned by
             // reference above, this also clears loadedInlet's ramp.
@@ -181,7 +180,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             // An Off total flow state is forced to On, in the same way as the septum purge state.
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState != OnOffState.Off) ? loadedInlet.Setpoints.TotalFlowState : OnOffState.On;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState != OnOffState.OFF) ? loadedInlet.Setpoints.TotalFlowState : OnOffState.ON;
         }
 
         /// <summary>Export inlet method contract to specified configuration contract.</summary>
@@ -238,9 +237,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 // The VI inject time applies only to non-split modes, so split mode omits it from
                 // the report.
-                if (((InletMethodSetpoints)m_inletControl.Setpoints).Operation.Mode != InletMethodSetpointsOperationMode.Split)
+                if (((InletMethodSetpoints)m_inletControl.Setpoints).Operation.Mode != InletMethodSetpointsOperationMode.SPLIT)
                 {
-                    parameter.Add(new ParameterType("VIInjectTime", UnitsTypes.SECOND, 
+                    parameter.Add(new ParameterType("VIInjectTime", UnitsTypes.Time, 
                         ((InletMethodSetpoints)m_inletControl.Setpoints).Operation.VIInjectTime));
                 }
 
