@@ -733,7 +733,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
     else
     {
       // Fixed splitter "Q" for passive type
-      splitter = PneumaticConnectionEnum.AUX_PRESSURE_1;
+      splitter = PneumaticConnectionEnum.CFT_1;
     }
 
     if (Identity.Create(method).SupportsCFTVariableConfig())
@@ -751,10 +751,10 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         {
           method.configuration.GCConfiguration.Variable.CFTDevice[emptyIdx].ActivePressure = PneumaticConnectionEnum.NONE;
           method.configuration.GCConfiguration.Variable.CFTDevice[emptyIdx].CFTType = CFTTypeEnum.Passive;
-          // Assumes the aux pressure connections are consecutive enum values starting at
-          // Aux_Pressure; slot 2 maps to the value two after Aux_Pressure. If the table has no
-          // free slot, the splitter stays Aux_Pressure.
-          splitter = PneumaticConnectionEnum.AUX_PRESSURE_1 + emptyIdx;
+          // Assumes the CFT device connections are consecutive enum values starting at
+          // CFT_1; slot 2 maps to the value two after CFT_1. If the table has no
+          // free slot, the splitter stays CFT_1.
+          splitter = PneumaticConnectionEnum.CFT_1 + emptyIdx;
         }
       }
       else

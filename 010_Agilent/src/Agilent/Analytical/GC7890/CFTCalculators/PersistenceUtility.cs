@@ -175,7 +175,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
 
             // apply the user's detector choice on the model. 
             model.SelectedDetector1Info = GetBestDetectorInfo(DetectorInfo1, model);
-            // GetBestDetectorInfo returns DetectorInfoList[0] both for null or NONE and for no
+            // GetBestDetectorInfo returns DetectorInfoList[0] both for null or UNKNOWN (None) and for no
             // exact match, so the first entry serves as the "not matched" marker tested by
             // reference below.
             model.SelectedDetector2Info = GetBestDetectorInfo(DetectorInfo2, model);
@@ -386,7 +386,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         /// </summary>
         private static DetectorInfo GetBestDetectorInfo(DetectorInfo userSelectedDetector, ConfigurationDataModel model)
         {
-            if (userSelectedDetector == null || userSelectedDetector.DetectorType == DetectorSelectionType.NONE)
+            if (userSelectedDetector == null || userSelectedDetector.DetectorType == DetectorSelectionType.UNKNOWN)
             {
                 return model.DetectorInfoList[0];
             }
@@ -412,9 +412,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         /// </summary>
         private static DetectorInfo GetBackupDetectorInfo(DetectorInfo userSelectedDetector, ConfigurationDataModel model, StringBuilder sb, string detPos)
         {
-            // Null or NONE returns the first entry without any message, as in GetBestDetectorInfo.
+            // Null or UNKNOWN (None) returns the first entry without any message, as in GetBestDetectorInfo.
             // Otherwise the saved detector is always reported missing before the search.
-            if (userSelectedDetector == null || userSelectedDetector.DetectorType == DetectorSelectionType.NONE)
+            if (userSelectedDetector == null || userSelectedDetector.DetectorType == DetectorSelectionType.UNKNOWN)
             {
                 return model.DetectorInfoList[0];
             }
