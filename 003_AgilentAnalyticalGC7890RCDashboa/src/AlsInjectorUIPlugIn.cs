@@ -164,8 +164,8 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                     // they were. Only the header and status text change.
                     if (tower.InstallState == EInstalledState.Offline)
                     {
-                        SetModuleDescription(string.Format("{0} {1}", u18N.GC, id), Driver.Properties.Resources.OfflineText, string.Empty, string.Empty);
-                        AdditionalText = Driver.Properties.Resources.OfflineText;
+                        SetModuleDescription(string.Format("{0} {1}", u18N.GC, id), u18N.OFFLINE, string.Empty, string.Empty);
+                        AdditionalText = u18N.OFFLINE;
                     }
                     else
                     {
@@ -220,57 +220,57 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         {
             // Offline and not-initialized both reset all states through ALSInit and return before
             // the run state is mapped.
-            if (data.States.ConnectionState == EDeviceConnectionStates.Offline)
+            if (data.States.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 ALSInit();
                 AdditionalText = u18N.OFFLINE;
                 return;
             }
-            else if (data.States.ConnectionState == EDeviceConnectionStates.NotInitilized)
+            else if (data.States.ConnectionState == EDeviceConnectionStates.eNotInitialized)
             {
                 ALSInit();
                 AdditionalText = Properties.Resources.NotInitialized;
                 return;
             }
-            EDeviceRunStates runStates = EDeviceRunStates.None;
+            EDeviceRunStates runStates = EDeviceRunStates.eUnknown;
             if (!m_notInstalled)
             {
                 switch (AlsRunState)
                 {
                     case ALSStatusRunState.RUNNING:
                         {
-                            runStates = EDeviceRunStates.Running;
+                            runStates = EDeviceRunStates.eRRun;
                         }
                         break;
                     case ALSStatusRunState.FLUSHING:
                     case ALSStatusRunState.FLUSHING_VIAL:
                     case ALSStatusRunState.PREPARING:
                         {
-                            runStates = EDeviceRunStates.Busy;
+                            runStates = EDeviceRunStates.eRPrerun;
                         }
                         break;
                     case ALSStatusRunState.ABORTING:
                         {
-                            runStates = EDeviceRunStates.Aborting;
+                            runStates = EDeviceRunStates.eRPostrun;
                         }
                         break;
                     case ALSStatusRunState.STANDBY:
                     case ALSStatusRunState.PAUSED:
                     case ALSStatusRunState.DEGLITCHING:
                         {
-                            runStates = EDeviceRunStates.Standby;
+                            runStates = EDeviceRunStates.eRStandby;
                         }
                         break;
                     case ALSStatusRunState.SERVICE:
                         {
-                            runStates = EDeviceRunStates.ReadyForAction;
+                            runStates = EDeviceRunStates.eRIdle;
                         }
                         break;
                     case ALSStatusRunState.NOT_INSTALLED:
                     // Any run state not listed here also reports None.
                     default: // just in case
                         {
-                            runStates = EDeviceRunStates.None;
+                            runStates = EDeviceRunStates.eUnknown;
                         }
                         break;
                 }
@@ -278,8 +278,8 @@ namespace Agilent.Analytical.GC7890.RCDashboard
             DeviceStates = new RCBasicStates
             {
                 ConnectionState = data.States.ConnectionState,
-                ErrorState = AlsFailureState == null ? EDeviceErrorStates.No : EDeviceErrorStates.Error,
-                ReadyState = EDeviceReadyStates.Ready,
+                ErrorState = AlsFailureState == null ? EDeviceErrorStates.eNoError : EDeviceErrorStates.eError,
+                ReadyState = EDeviceReadyStates.eReady,
                 RunState = runStates
             };
             DeviceStateInfos = new RCBasicStateInfos
@@ -452,13 +452,13 @@ namespace Agilent.Analytical.GC7890.RCDashboard
             // set.
             switch (injectorModel)
             {
-                case EAlsOptionsX.TRANSFER:
+                case EAlsOptionsX.SpotRover:
                     TurretUI = new TransferTurretUI();
                     break;
-                case EAlsOptionsX.SIMPLE:
+                case EAlsOptionsX.SpotSA:
                     TurretUI = new StandaloneTurretUI();
                     break;
-                case EAlsOptionsX.QUANTITATIVE:
+                case EAlsOptionsX.Fractal:
                     TurretUI = new Turret50VialUI();
                     break;
             }
@@ -689,7 +689,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         private string IntrepretRunInformation(RunInformation runInfo)
         {
             var requests = new StringBuilder();
-            if (runInfo.Category == RunCategory.NEW_RUN)
+            if (runInfo.Category == RunCategory.Als)
             {
                 AddStartRequest(requests, Properties.Resources.InjectionRequest, runInfo.RequestForGC, false);
                 if (runInfo.NextRequestForGC != null)

@@ -314,15 +314,15 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         {
             // Offline and unknown both reset the texts and states through ALSInit and return
             // before the run state is mapped.
-            if ((data.States.ConnectionState == EDeviceConnectionStates.offline) ||
-                (data.States.ConnectionState == EDeviceConnectionStates.unknown))
+            if ((data.States.ConnectionState == EDeviceConnectionStates.eOffline) ||
+                (data.States.ConnectionState == EDeviceConnectionStates.eNotInitialized))
             {
                 ALSInit();
-                if (data.States.ConnectionState == EDeviceConnectionStates.offline)
+                if (data.States.ConnectionState == EDeviceConnectionStates.eOffline)
                 {
                     AdditionalText = u18N.OFFLINE;
                 }
-                if (data.States.ConnectionState == EDeviceConnectionStates.unknown)
+                if (data.States.ConnectionState == EDeviceConnectionStates.eNotInitialized)
                 {
                     AdditionalText = Properties.Resources.NotInitialized;
                 }
@@ -331,34 +331,34 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 
             EDeviceRunStates stateRun;
             // A tray that is not installed reports noRunInfo whatever the last run state was.
-            if (m_notInstalled) { stateRun = EDeviceRunStates.noRunInfo; }
+            if (m_notInstalled) { stateRun = EDeviceRunStates.eUnknown; }
             else
             {
                 switch (AlsRunState)
                 {
-                    case ALSStatusRunState.Purging: stateRun = EDeviceRunStates.milestone; break;
+                    case ALSStatusRunState.Purging: stateRun = EDeviceRunStates.eRRun; break;
                     case ALSStatusRunState.Preparing:
                     case ALSStatusRunState.MovingTo:
-                    case ALSStatusRunState.MovingHome: stateRun = EDeviceRunStates.notStarted; break;
-                    case ALSStatusRunState.Failed: stateRun = EDeviceRunStates.failed; break;
+                    case ALSStatusRunState.MovingHome: stateRun = EDeviceRunStates.eRPrerun; break;
+                    case ALSStatusRunState.Failed: stateRun = EDeviceRunStates.eUnknown; break;
                     case ALSStatusRunState.Idle:
                     case ALSStatusRunState.Reset:
-                    case ALSStatusRunState.Equilibrating: stateRun = EDeviceRunStates.ready; break;
-                    case ALSStatusRunState.Standby: stateRun = EDeviceRunStates.stopped; break;
+                    case ALSStatusRunState.Equilibrating: stateRun = EDeviceRunStates.eRIdle; break;
+                    case ALSStatusRunState.Standby: stateRun = EDeviceRunStates.eRStandby; break;
                     // Run states not listed above map to noRunInfo.
-                    default: stateRun = EDeviceRunStates.noRunInfo; break;
+                    default: stateRun = EDeviceRunStates.eUnknown; break;
                 }
             }
 
-            EDeviceReadyStates stateReady = EDeviceReadyStates.ready;
+            EDeviceReadyStates stateReady = EDeviceReadyStates.eReady;
             // Parked is the only cause of not ready. SetNotReadyInfo lists the same condition.
-            if (IsTrayParked) { stateReady = EDeviceReadyStates.notReady; }
+            if (IsTrayParked) { stateReady = EDeviceReadyStates.eNotReady; }
 
             DeviceStates = new RCBasicStates
             {
                 ConnectionState = data.States.ConnectionState,
                 ErrorState = (null == AlsFailureState)
-                        ? EDeviceErrorStates.noError : EDeviceErrorStates.settingError,
+                        ? EDeviceErrorStates.eNoError : EDeviceErrorStates.eError,
                 ReadyState = stateReady,
                 RunState = stateRun,
             };
@@ -479,7 +479,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         {
             StringBuilder sb = new StringBuilder();
 
-            if (runInfo.Category == RunCategory.acquire)
+            if (runInfo.Category == RunCategory.Als)
             {
                 // The order of appending lines to the stringBuilder determines the order of lines in the
                 // presentation by ALS.StatusUI; do not alter the order
@@ -594,11 +594,11 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 
                 if (alsTrayStatus.G4514StyleTrayStatus != null)
                 {
-                    // The flag passed is true when the rack state is anything other than
+                    // The flag passed is true when the rack state is
                     // NotInstalled.
-                    ALSTrayUI.SetSubTrayNotInstalled(1, alsTrayStatus.G4514StyleTrayStatus.Rack1State != ALSTrayRackState.NotInstalled);
-                    ALSTrayUI.SetSubTrayNotInstalled(2, alsTrayStatus.G4514StyleTrayStatus.Rack2State != ALSTrayRackState.NotInstalled);
-                    ALSTrayUI.SetSubTrayNotInstalled(3, alsTrayStatus.G4514StyleTrayStatus.Rack3State != ALSTrayRackState.NotInstalled);
+                    ALSTrayUI.SetSubTrayNotInstalled(1, alsTrayStatus.G4514StyleTrayStatus.Rack1State == ALSTrayRackState.NotInstalled);
+                    ALSTrayUI.SetSubTrayNotInstalled(2, alsTrayStatus.G4514StyleTrayStatus.Rack2State == ALSTrayRackState.NotInstalled);
+                    ALSTrayUI.SetSubTrayNotInstalled(3, alsTrayStatus.G4514StyleTrayStatus.Rack3State == ALSTrayRackState.NotInstalled);
                 }
 
                 // An empty sequence leaves the vial states as the clear left them.

@@ -23,7 +23,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         {
             return null != statusEx
                 && statusEx.connectionState == ConnectionState.Connected 
-                && statusEx.DriverRunState == (int)(EDeviceRunStates.Ready);
+                && statusEx.DriverRunState == (int)(EDeviceRunStates.eRIdle);
         }
 
         /// <summary>
@@ -31,8 +31,8 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         /// </summary>
         public static bool CanStartColComp(IRCBasicStates basicStates)
         {
-            return basicStates.ConnectionState == EDeviceConnectionStates.Connected
-                && basicStates.RunState == EDeviceRunStates.Ready ;
+            return basicStates.ConnectionState == EDeviceConnectionStates.eOnline
+                && basicStates.RunState == EDeviceRunStates.eRIdle ;
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
     using Agilent.Analytical.UIShared;
     using Agilent.Analytical.WS7890.Client;
     using Agilent.RapidControl.ConfigInterfaces;
+    using Agilent.RapidControl.DataInterfaces;
     using Agilent.RapidControl.Types;
     using Agilent.RapidControl.UI.DashboardPlugInInterfaces;
 
@@ -104,7 +105,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                 var firmwareRevision = gcContextualMethod.configuration.GCConfiguration.Fixed.FWRevision;
                 moduleDescription.ConnectionInfo.Address = "--";
                 moduleDescription.FirmwareRevision = firmwareRevision.GCApplication;
-                moduleDescription.ModuleID = Utility.GetModelNumberSuccinct(gcContextualMethod);
+                moduleDescription.ModuleID = GC7890.Utility.GetModelNumberSuccinct(gcContextualMethod);
                 moduleDescription.ModuleDisplayName = "Signals";
                 if (this.HeaderInformationChangedEvent != null) { this.HeaderInformationChangedEvent(this, EventArgs.Empty); }
             }
@@ -210,8 +211,8 @@ namespace Agilent.Analytical.GC7890.RCDashboard
         {
             // Disconnected or Unknown connection resets the status bar instead of mapping run
             // state.
-            if (data.States.ConnectionState == EDeviceConnectionStates.Disconnected
-                || data.States.ConnectionState == EDeviceConnectionStates.Unknown)
+            if (data.States.ConnectionState == EDeviceConnectionStates.eOffline
+                || data.States.ConnectionState == EDeviceConnectionStates.eNotInitialized)
             {
                 this.SigInit();
                 return;
@@ -224,40 +225,40 @@ namespace Agilent.Analytical.GC7890.RCDashboard
             switch (this.AlsRunState)
             {
                 case ALSStatusRunState.InjectedNoRun:
-                    runState = EDeviceRunStates.Ready;
+                    runState = EDeviceRunStates.eRIdle;
                     break;
 
                 case ALSStatusRunState.InjectionCompletedSignalDataSaved:
                 case ALSStatusRunState.Injecting:
                 case ALSStatusRunState.StartingSequenceOrSample:
-                    runState = EDeviceRunStates.Run;
+                    runState = EDeviceRunStates.eRRun;
                     break;
                 
                 case ALSStatusRunState.StoppingSequenceOrSample:
-                    runState = EDeviceRunStates.Stopping;
+                    runState = EDeviceRunStates.eRPostrun;
                     break;
 
                 case ALSStatusRunState.ReadyStandby:
                 case ALSStatusRunState.WaitingForColumnOven:
                 case ALSStatusRunState.WaitingForTimeToInitiateSequenceOrSample:
-                    runState = EDeviceRunStates.Waiting;
+                    runState = EDeviceRunStates.eRPrerun;
                     break;
 
                 case ALSStatusRunState.StopCompletedWithErrorOrUnavailable:
-                    runState = EDeviceRunStates.Error;
+                    runState = EDeviceRunStates.eUnknown;
                     break;
 
                 case ALSStatusRunState.Unknown:
                 default:
-                    runState = EDeviceRunStates.Unknown;
+                    runState = EDeviceRunStates.eUnknown;
                     break;
             }
 
             this.DeviceStates = new RCBasicStates
             {
                 ConnectionState = data.States.ConnectionState,
-                ErrorState = this.AlsFailureState == null ? EDeviceErrorStates.NoError : EDeviceErrorStates.Error,
-                ReadyState = EDeviceReadyStates.Ready,     // It's not "not ready" if we are in connected mode!
+                ErrorState = this.AlsFailureState == null ? EDeviceErrorStates.eNoError : EDeviceErrorStates.eError,
+                ReadyState = EDeviceReadyStates.eReady,     // It's not "not ready" if we are in connected mode!
                 RunState = runState
             };
             

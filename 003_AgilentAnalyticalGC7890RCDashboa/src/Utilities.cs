@@ -13,7 +13,6 @@ using Agilent.Analytical.WS7890.Client.Details;
 using System.Globalization;
 using System.Resources;
 using Agilent.Analytical.GC7890.Driver;
-using Agilent.Analytical.Desktop.ALS.GCEmf78xx;
 using System.Xml;
 using System.Reflection;
 using Agilent.Analytical.GC7890.RCDashboard.Properties;
@@ -83,13 +82,13 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 		{
 			switch (resourceType)
 			{
-				case EzspResourceTypeEnum._Chemical:
+				case EzspResourceTypeEnum.ChemicalResource:
 					return Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.ChemicalResource;
-				case EzspResourceTypeEnum._EmptyContainer:
+				case EzspResourceTypeEnum.EmptyContainer:
 					return Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.EmptyContainer;
-				case EzspResourceTypeEnum._Location:
+				case EzspResourceTypeEnum.TrayLocation:
 					return Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.TrayLocation;
-				case EzspResourceTypeEnum._Turret:
+				case EzspResourceTypeEnum.TurretLocation:
 					return Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.TurretLocation;
 				default:
 					// Resource types without a localized name show the raw enum name.
@@ -154,7 +153,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 			toolTipText.AppendLine(String.Format(Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.ResourceName, ha.EzspLayout.DisplayName));
 			// A hole allocation is always labelled as a tray location, whatever type its layout
 			// has.
-			toolTipText.AppendLine(LocalizedResourceType(EzspResourceTypeEnum._Location));
+			toolTipText.AppendLine(LocalizedResourceType(EzspResourceTypeEnum.TrayLocation));
 			toolTipText.AppendLine(String.Format(Agilent.Analytical.GC7890.RCDashboard.Properties.Resources.ResourceVialRange, ha.EzspLayout.VialRangeSpec));
 
 			if (ha.EzspLayout.EszpLayoutInfo != null)
@@ -218,7 +217,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 		/// </summary>
 		public static bool SupportSamplingDiagram(GasChromatograph gc)
         {
-			return Agilent.Analytical.WS7890.Utility.GetConfigSetting<bool>("CDSisOpenLAB2", false) &&
+			return Agilent.Analytical.GC7890.Utility.GetConfigSetting<bool>("CDSisOpenLAB2", false) &&
 				   CanDSASupportSamplingDiagram(gc);
 		}
 
@@ -232,12 +231,12 @@ namespace Agilent.Analytical.GC7890.RCDashboard
 
             // Below 2.8 there is never support, and from 2.9 on there always is. Only 2.8.x needs
             // the build check below.
-            if (!Analytical.WS7890.Utility.OpenLAB2VersionIsGreaterOrEqual("2.8"))
+            if (!Analytical.GC7890.Utility.OpenLAB2VersionIsGreaterOrEqual("2.8"))
             {
                 return isOpenLabCdsSupportQueuequery;
             }
 
-            if (Analytical.WS7890.Utility.OpenLAB2VersionIsGreaterOrEqual("2.9"))
+            if (Analytical.GC7890.Utility.OpenLAB2VersionIsGreaterOrEqual("2.9"))
             {
                 return true;
             }
@@ -310,7 +309,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                 // The DSA version text has the form "x.y [z]" and is rewritten to "x.y.z" before
                 // the comparison with "4.3". For example, "4.3 [12]" becomes "4.3.12".
                 if (gc.ThisGC?.Configuration?.DSAVersion != null &&
-                    Agilent.Analytical.WS7890.Utility.CompareDSAVersion(gc.ThisGC.Configuration.DSAVersion.Replace(" [", ".").Replace("]", string.Empty), "4.3"))
+                    Agilent.Analytical.GC7890.Utility.CompareDSAVersion(gc.ThisGC.Configuration.DSAVersion.Replace(" [", ".").Replace("]", string.Empty), "4.3"))
                 {
                     canDsaSupportSamplingDiagram = true;
                 }
