@@ -718,13 +718,13 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                 int vii = 0;
                 switch (src.ItemElementName)
                 {
-                    case ItemChoiceType2.Turret1Vial:
-                    case ItemChoiceType2.TrayVial: // GC fetches vial from tray for purging or other preparation
+                    case ItemChoiceType2.TurretLocation:
+                    case ItemChoiceType2.TrayLocation: // GC fetches vial from tray for purging or other preparation
                         // A vial number of zero or less still uses up a slot. That slot's request
                         // text is cleared and, for the current request, its vial is set to 0.
                         if ((vii = (int)src.Item) > 0)
                         {
-                            string vis = ind + string.Format(src.ItemElementName == ItemChoiceType2.TrayVial ? u18N.TRAY_VIAL_N : u18N.TURRET_VIAL_N, vii);
+                            string vis = ind + string.Format(src.ItemElementName == ItemChoiceType2.TrayLocation ? u18N.TRAY_VIAL_N : u18N.TURRET_VIAL_N, vii);
                             // An overlap request adds a "(next)" line to the text already in the
                             // slot instead of replacing it. It must therefore run after the
                             // current request has filled the slots.

@@ -337,14 +337,14 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                 switch (AlsRunState)
                 {
                     case ALSStatusRunState.Purging: stateRun = EDeviceRunStates.eRRun; break;
-                    case ALSStatusRunState.Preparing:
+                    case ALSStatusRunState.PREPARING:
                     case ALSStatusRunState.MovingTo:
                     case ALSStatusRunState.MovingHome: stateRun = EDeviceRunStates.eRPrerun; break;
                     case ALSStatusRunState.Failed: stateRun = EDeviceRunStates.eUnknown; break;
                     case ALSStatusRunState.Idle:
                     case ALSStatusRunState.Reset:
                     case ALSStatusRunState.Equilibrating: stateRun = EDeviceRunStates.eRIdle; break;
-                    case ALSStatusRunState.Standby: stateRun = EDeviceRunStates.eRStandby; break;
+                    case ALSStatusRunState.STANDBY: stateRun = EDeviceRunStates.eRStandby; break;
                     // Run states not listed above map to noRunInfo.
                     default: stateRun = EDeviceRunStates.eUnknown; break;
                 }
@@ -512,8 +512,8 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                 int opt = 0; // 0 = method option, 1 = new option
                 switch (SampleSource.ItemElementName)
                 {
-                    case ItemChoiceType2.tray:
-                    case ItemChoiceType2.tray2:
+                    case ItemChoiceType2.TrayLocation:
+                    case ItemChoiceType2.TurretLocation:
                         // Zero or less is the method option and selects no vial, so that plane's
                         // request text is cleared.
                         opt = (int)SampleSource.Item;
@@ -521,7 +521,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                         if (opt > 0)
                         {
                             string request = s_indent + string.Format(
-                                (SampleSource.ItemElementName == ItemChoiceType2.tray)
+                                (SampleSource.ItemElementName == ItemChoiceType2.TrayLocation)
                                 ? u18N.TRAY_VIAL_N : u18N.TURRET_VIAL_N, opt
                             );
                             // A next request adds to the slot the current request just filled, so
@@ -548,7 +548,7 @@ namespace Agilent.Analytical.GC7890.RCDashboard
                         // next injector
                         ++i;
                         break;
-                    case ItemChoiceType2.none:
+                    case ItemChoiceType2.ALSDefaultLocation:
                     default: break;
                 }
             }
