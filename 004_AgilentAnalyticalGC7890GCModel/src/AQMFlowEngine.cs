@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.Aqm.FlowCalculations;
@@ -87,7 +87,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         case DeviceTypeID.PurgedSS:
                         case DeviceTypeID.DirectSS:
-                        case DeviceTypeID.PCM:
+                        case DeviceTypeID.INLPCM:
                         case DeviceTypeID.PtvSS:
                             // SS
                             if (trapLen > SsChips[1].Length_cm)
@@ -133,7 +133,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private static string ShowF(double rawF)
         {
-            return Units.RawToFormat(rawF, UnitsTypes.FlowOrTemp, true);
+            return Units.RawToFormat(rawF, UnitsTypes.Flow, true);
         }
         public static string ShowPneumatics(AqmPneumaticSetpoints pneum)
         {

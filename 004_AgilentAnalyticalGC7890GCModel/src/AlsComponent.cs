@@ -6,21 +6,15 @@ using System.Drawing.Design;
 using System.Collections.Generic;
 
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.Units;
-using Agilent.Analytical.Plot.PlotData;
-using Agilent.Analytical.UI.DataUtility;
-using Agilent.Analytical.Utility;
+using static Agilent.Analytical.UIShared.Units;
 
 using Agilent.Analytical.WS7890.Client;
 
-using Agilent.Analytical.GC7890.GCModel.Validator;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 
 using Agilent.Analytical.JaldeZa;
 
-using WSMetadata = Agilent.Analytical.GC7890.GCModel.WSMetadata;
-using TheRBControl = Agilent.Analytical.GC7890.GCModel.GasChromatograph.TheRBControl;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -46,6 +40,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         public static int MinPctSample = 1;
         public static int MaxPctGap = 10;
         public static int MinPctGap = 0;
+        /// <summary>Tower positions: front and back.</summary>
+        public const int FrontS = 0, BackS = 1;
 
         public static double SYRINGE_VOLUME_RANGE_MIN => WSMetadata.Extensions.ALS.SyringVolumeMinimum;
 
@@ -321,7 +317,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (theGC.ThisGC.SupportsRecoverableAlsErrors())
                 {
                     if (!Utility.UseDataSystemRecoverableErrors() ||
-                        theGC.ThisGC.IsGCModelNumber(GC.modG6890))
+                        theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890))
                     {
                         // This throws if m_alsConfig or either injector is null.
                         needed = m_alsConfig.BackInjector.Present || m_alsConfig.FrontInjector.Present;
@@ -343,9 +339,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return false;
                 if (m_alsConfig.Tray.Present)
                     return true;
-                if (theGC.ThisGC.IsGCModelNumber(GC.modGCGC))
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                     return false;
-                if (theGC.ThisGC.IsGCModelNumber(GC.mod6850) &&
+                if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) &&
                     Utility.GetConfigSetting("HideOverlap", false))
                     return false;
                 return true;
@@ -411,7 +407,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // A GC bench whose model name ends in "A" returns the spot-tower result only;
                     // listed tower models are not added.
-                    if (identity?.IsGCModelNumber(GC.modGCBENCH) == true &&
+                    if (identity?.IsGCModelNumber(GCType.MODEL_WORKBENCH) == true &&
                         (identity?.ModelName?.EndsWith("A") == true))
                     {
                         // G8610A does not support SolventSaver.
@@ -727,7 +723,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (AlsTrayInfo.BCRHeating.Enable)
                 {
                     // If this is enabled ...
-                    parms.Add(new ParameterType("BCR_HEATER_TEMP", UnitsTypes.Temp, AlsTrayInfo.BCRHeating.Setpt));
+                    parms.Add(new ParameterType("BCR_HEATER_TEMP", UnitsTypes.Temperature, AlsTrayInfo.BCRHeating.Setpt));
                     parms.Add(new ParameterType("BCR_HEATER_TIME", u18N.minute, AlsTrayInfo.BCRHeating.Duration.ToString()));
                 }
             }
@@ -795,11 +791,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             var parms = new List<ParameterType>();
 
             var sOverlapMode = string.Empty;
-            if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlappedInjection)
+            if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlap)
             {
                 sOverlapMode = u18N.SAMPLE_OVERLAP_NOT_ENABLED;
             }
-            else if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.ImmediateOverlap)
+            else if (methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.immediateOverlap)
             {
                 sOverlapMode = u18N.SAMPLE_OVERLAP_IMMEDIATE;
             }
@@ -834,11 +830,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             StringBuilder strParams = new StringBuilder();
             try
             {
-                if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlappedInjection)
+                if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.noOverlap)
                 {
                     strParams.AppendLine(u18N.SAMPLE_OVERLAP_NOT_ENABLED);
                 }
-                else if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.ImmediateOverlap)
+                else if (m_methodSupplement.overlappedInjectionMode == MethodSupplement.OverlappedInjectionMode.immediateOverlap)
                 {
                     strParams.AppendLine(u18N.SAMPLE_OVERLAP_IMMEDIATE);
                 }
@@ -915,16 +911,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     string errorAction;
                     switch (m_theGC.ContextualMethod.supplement.AlsErrorAction)
                     {
-                        case SequenceAction.Abort:
+                        case SequenceAction.ABORT:
                             errorAction = u18N.ALS_ERROR_ABORT;
                             break;
-                        case SequenceAction.Continue:
+                        case SequenceAction.CONTINUE:
                             errorAction = u18N.ALS_ERROR_CONTINUE;
                             break;
-                        case SequenceAction.Pause:
+                        case SequenceAction.PAUSE:
                             errorAction = u18N.ALS_ERROR_PAUSE;
                             break;
-                        case SequenceAction.Skip:
+                        case SequenceAction.SKIP:
                             errorAction = u18N.ALS_ERROR_SKIP;
                             break;
                         default:
@@ -970,10 +966,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (info.TrayChiller != null)
             {
                 list.Add(ParameterType.ParameterOnOff("TRAY_CHILLER_ENABLED", info.TrayChiller.Enable));
-                if (info.TrayChiller.Enable == OnOffState.On)
+                if (info.TrayChiller.Enable == OnOffState.ON)
                 {
-                    list.Add(new ParameterType("TRAY_CHLLER_TEMP", UnitsTypes.Temp, (double)info.TrayChiller.TargetTemp));
-                    list.Add(new ParameterType("TRAY_CHILLER_RANGE", UnitsTypes.Temp, (double)info.TrayChiller.ErrorBand));
+                    list.Add(new ParameterType("TRAY_CHLLER_TEMP", UnitsTypes.Temperature, (double)info.TrayChiller.TargetTemp));
+                    list.Add(new ParameterType("TRAY_CHILLER_RANGE", UnitsTypes.Temperature, (double)info.TrayChiller.ErrorBand));
                 }
             }
             else
@@ -1362,15 +1358,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (methodConfigV.BarcodeReader != null && gcConfigV.BarcodeReader != null)
                     {
                         // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                        if (methodConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither)
-                            methodConfigV.BarcodeReader.EnableChecksum = OnOffState.Selected;
-                        if (gcConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither)
-                            gcConfigV.BarcodeReader.EnableChecksum = OnOffState.Selected;
+                        if (methodConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN)
+                            methodConfigV.BarcodeReader.EnableChecksum = OnOffState.OFF;
+                        if (gcConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN)
+                            gcConfigV.BarcodeReader.EnableChecksum = OnOffState.OFF;
                         if (methodConfigV.BarcodeReader.EnableChecksum != gcConfigV.BarcodeReader.EnableChecksum)
                         {
                             itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
-                                u18N.BCR_CHECKSUM, methodConfigV.BarcodeReader.EnableChecksum == OnOffState.On ? u18N.ON : u18N.OFF,
-                                gcConfigV.BarcodeReader.EnableChecksum == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                u18N.BCR_CHECKSUM, methodConfigV.BarcodeReader.EnableChecksum == OnOffState.ON ? u18N.ON : u18N.OFF,
+                                gcConfigV.BarcodeReader.EnableChecksum == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                             checkCount++;
                         }
                         // Rover trays compare symbology; all other cases, including a symbology
@@ -1386,47 +1382,47 @@ namespace Agilent.Analytical.GC7890.GCModel
                         else
                         {   // Symbology checkboxes are not applicable for Rover
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.Enable2Of5 = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.Enable2Of5 = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.Enable2Of5 = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.Enable2Of5 = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.Enable2Of5 != gcConfigV.BarcodeReader.Enable2Of5)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_2of5, 
-                                    methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.Enable2Of5 == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.Enable2Of5 == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
 
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.Enable3Of9 = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.Enable3Of9 = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.Enable3Of9 = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.Enable3Of9 = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.Enable3Of9 != gcConfigV.BarcodeReader.Enable3Of9)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_3of9,
-                                    methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.Enable3Of9 == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.Enable3Of9 == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
 
                             // CLOC-14317: Fix policy of 0=N but can't be changed if Autofill is off.
-                            if (methodConfigV.BarcodeReader.EnableUPC == OnOffState.Neither)
-                                methodConfigV.BarcodeReader.EnableUPC = OnOffState.Selected;
-                            if (gcConfigV.BarcodeReader.EnableUPC == OnOffState.Neither)
-                                gcConfigV.BarcodeReader.EnableUPC = OnOffState.Selected;
+                            if (methodConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN)
+                                methodConfigV.BarcodeReader.EnableUPC = OnOffState.OFF;
+                            if (gcConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN)
+                                gcConfigV.BarcodeReader.EnableUPC = OnOffState.OFF;
 
                             if (methodConfigV.BarcodeReader.EnableUPC != gcConfigV.BarcodeReader.EnableUPC)
                             {
                                 itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                                     u18N.BCR_UPC,
-                                    methodConfigV.BarcodeReader.EnableUPC == OnOffState.On ? u18N.ON : u18N.OFF, 
-                                    gcConfigV.BarcodeReader.EnableUPC == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                                    methodConfigV.BarcodeReader.EnableUPC == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                                    gcConfigV.BarcodeReader.EnableUPC == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                                 checkCount++;
                             }
                         }
@@ -1441,19 +1437,19 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (methodConfigV.TrayChiller != null && gcConfigV.TrayChiller != null)
                 {
-                    if (methodConfigV.TrayChiller.Enable == OnOffState.Neither)
-                        methodConfigV.TrayChiller.Enable = OnOffState.Selected;
-                    if (gcConfigV.TrayChiller.Enable == OnOffState.Neither)
-                        gcConfigV.TrayChiller.Enable = OnOffState.Selected;
+                    if (methodConfigV.TrayChiller.Enable == OnOffState.UNKNOWN)
+                        methodConfigV.TrayChiller.Enable = OnOffState.OFF;
+                    if (gcConfigV.TrayChiller.Enable == OnOffState.UNKNOWN)
+                        gcConfigV.TrayChiller.Enable = OnOffState.OFF;
                     if (methodConfigV.TrayChiller.Enable != gcConfigV.TrayChiller.Enable)
                     {
                         itemReport.AppendFormat(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                             u18N.TRAY_CHILLER_ENABLED, 
-                            methodConfigV.TrayChiller.Enable == OnOffState.On ? u18N.ON : u18N.OFF, 
-                            gcConfigV.TrayChiller.Enable == OnOffState.On?u18N.ON:u18N.OFF, null).AppendLine();
+                            methodConfigV.TrayChiller.Enable == OnOffState.ON ? u18N.ON : u18N.OFF, 
+                            gcConfigV.TrayChiller.Enable == OnOffState.ON?u18N.ON:u18N.OFF, null).AppendLine();
                         checkCount++;
                     }
-                    else if (methodConfigV.TrayChiller.Enable == OnOffState.On)
+                    else if (methodConfigV.TrayChiller.Enable == OnOffState.ON)
                     {
                         if (methodConfigV.TrayChiller.TargetTemp != gcConfigV.TrayChiller.TargetTemp)
                         {
@@ -1546,8 +1542,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                             if (automaticResolutionIDs != null)
                             {
                                 automaticResolutionIDs.Add(towerPos == 0 ?
-                                    GasChromatograph.AutomaticResolutionIDEnum.ALS_FRONT_INJECTOR_SOLVENT_MODE :
-                                    GasChromatograph.AutomaticResolutionIDEnum.ALS_BACK_INJECTOR_SOLVENT_MODE);
+                                    GasChromatograph.AutomaticResolutionIDEnum.ALS :
+                                    GasChromatograph.AutomaticResolutionIDEnum.ALS);
                             }
                         }
                     }
@@ -1740,12 +1736,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (cfgMethLoaded.injmodeSpecified)
                     cfgMethResolved.injmode = cfgMethLoaded.injmode;
-                cfgMethResolved.Fan = OnOffState.Selected;       // Don't ask me why.  This is how it was implemented.
+                cfgMethResolved.Fan = OnOffState.OFF;       // Don't ask me why.  This is how it was implemented.
             }
             else if (towerModel == OTHER_TOWER || towerModel == OLDER_TOWER || towerModel == SMALL_WONDER_TOWER)
             {
-                cfgMethResolved.Fan = (cfgMethLoaded.Fan == OnOffState.Neither) ?
-                    OnOffState.Selected : cfgMethLoaded.Fan;
+                cfgMethResolved.Fan = (cfgMethLoaded.Fan == OnOffState.UNKNOWN) ?
+                    OnOffState.OFF : cfgMethLoaded.Fan;
             }
             // No other contents of Method.Supplement apply to us
         }
@@ -1920,14 +1916,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                         resolvedConfigV.BarcodeReader.BCRSymbol = loadedConfigV.BarcodeReader.BCRSymbol;
 
                         // No hardcoded checksum
-                    resolvedConfigV.BarcodeReader.Enable2Of5 = (loadedConfigV.BarcodeReader.Enable2Of5 == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.Enable2Of5;
-                    resolvedConfigV.BarcodeReader.Enable3Of9 = (loadedConfigV.BarcodeReader.Enable3Of9 == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.Enable3Of9;
-                    resolvedConfigV.BarcodeReader.EnableChecksum = (loadedConfigV.BarcodeReader.EnableChecksum == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.EnableChecksum;
-                    resolvedConfigV.BarcodeReader.EnableUPC = (loadedConfigV.BarcodeReader.EnableUPC == OnOffState.Neither) ?
-                        OnOffState.Selected : loadedConfigV.BarcodeReader.EnableUPC;
+                    resolvedConfigV.BarcodeReader.Enable2Of5 = (loadedConfigV.BarcodeReader.Enable2Of5 == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.Enable2Of5;
+                    resolvedConfigV.BarcodeReader.Enable3Of9 = (loadedConfigV.BarcodeReader.Enable3Of9 == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.Enable3Of9;
+                    resolvedConfigV.BarcodeReader.EnableChecksum = (loadedConfigV.BarcodeReader.EnableChecksum == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.EnableChecksum;
+                    resolvedConfigV.BarcodeReader.EnableUPC = (loadedConfigV.BarcodeReader.EnableUPC == OnOffState.UNKNOWN) ?
+                        OnOffState.OFF : loadedConfigV.BarcodeReader.EnableUPC;
                 }
             }
         }

@@ -15,6 +15,9 @@ namespace Agilent.Analytical.GC7890.GCModel {
 
         public enum eWash { PRE, POST }
 
+        /// <summary>Solvent wash modes: index of the tower model's wash mode description.</summary>
+        public const int WASHMODE_AB = 0, WASHMODE_A_ONLY = 1;
+
         #region Variables
 
         /// <summary>
@@ -59,6 +62,10 @@ namespace Agilent.Analytical.GC7890.GCModel {
 
         /// <summary>Method configuration of the ALS</summary>
         public Client.ALSInjectorControl Method { get; set; }
+
+        /// <summary>Not installed without a present tower; offline while a present tower is not mounted.</summary>
+        public EInstalledState InstallState =>
+            Config == null || !Config.Present ? EInstalledState.NotInstalled : Config.Mounted ? EInstalledState.Installed : EInstalledState.Offline;
 
 
         /// <summary>
@@ -169,11 +176,11 @@ namespace Agilent.Analytical.GC7890.GCModel {
             // Only the first turret decides the model.
             Client.ALSTurretInfo turret = config.TurretInfo[0];
             switch (turret.TurretType) {
-            case Client.TurretType.SpotSA:
+            case Client.TurretType.ttSpotWaste:
                 return EAlsOptionsX.SpotSA;
-            case Client.TurretType.SpotRover:
+            case Client.TurretType.ttSpotWasteTray:
                 return EAlsOptionsX.SpotRover;
-            case Client.TurretType.Fractal:
+            case Client.TurretType.ttSpotFractal:
                 return EAlsOptionsX.Fractal;
             default:
                 return fallback;
@@ -466,8 +473,8 @@ namespace Agilent.Analytical.GC7890.GCModel {
                 #endregion
                 if (!spotTower) {
                     #region Ballistic heating
-                    if (!m_theGC.ThisGC.IsGCModelNumber(GCType.HP_5891))
-                        reportparameters.Add(new ParameterType("TOWER_FAN", Method.Fan == Client.OnOffState.On ? u18N.ON : u18N.OFF, false));
+                    if (!m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850))
+                        reportparameters.Add(new ParameterType("TOWER_FAN", Method.Fan == Client.OnOffState.ON ? u18N.ON : u18N.OFF, false));
                     #endregion
                 } else {
                     #region Spot Sampler Injections

@@ -1,6 +1,5 @@
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.ManualRapidRegen;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
 using System;
@@ -11,7 +10,6 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Text;
-using Agilent.Analytical.GC7890.GC7890_Utility;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -138,9 +136,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (m_variableConfig == null)
                 {
-                    // With no variable configuration the heater reports PositionID.None, which is
+                    // With no variable configuration the heater reports PositionID.NONE, which is
                     // never hidden unless the setting names None.
-                    return PositionID.None;
+                    return PositionID.NONE;
                 }
 
                 return m_variableConfig.Type;
@@ -158,16 +156,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (this.Id)
                 {
                     case 0:
-                        return ThermalZoneID.AuxHeater1;
+                        return ThermalZoneID.Aux;
 
                     case 1:
-                        return ThermalZoneID.AuxHeater2;
+                        return ThermalZoneID.Aux2;
 
                     case 2:
-                        return ThermalZoneID.AuxHeater3;
+                        return ThermalZoneID.Aux3;
 
                     default:
-                        return ThermalZoneID.None;
+                        return ThermalZoneID.Not_Installed;
                 }
             }
         }
@@ -196,7 +194,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The hidden heater type comes from the "HideHeater" config setting and defaults to
             // NoHeater; the match ignores case. A heater whose type name equals that setting is
             // hidden.
-            return String.Equals(Utility.GetConfigSetting("HideHeater", PositionID.NoHeater.ToString()),
+            return String.Equals(Utility.GetConfigSetting("HideHeater", PositionID.NONE.ToString()),
                                  heaterType.ToString(), StringComparison.OrdinalIgnoreCase);
         }
 
@@ -210,14 +208,14 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // Run-time events exist only on the G3110B6850 model, and never for hidden heaters
                 // or cryo valve box / ValveBox2 zones.
-                if (!theGC.ThisGC.IsGCModelNumber(GCType.G3110B6850) || HideHeater)
+                if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) || HideHeater)
                 {
                     return false;
                 }
                 switch (this.HeaterType)
                 {
-                    case PositionID.CryoValveBox:
-                    case PositionID.ValveBox2:
+                    case PositionID.CRYO_TRAP:
+                    case PositionID.CRYO_FOCUS:
                         return false;
                     default:
                         return true;
@@ -276,19 +274,19 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 switch (this.HeaterType)
                 {
-                    case PositionID.AedTransferLine:
+                    case PositionID.AED_TRANSFER_LINE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.AEDTransferLine.Maximum;
-                    case PositionID.MsdTransferLine:
+                    case PositionID.MSD_TRANSFER_LINE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.MSDTransferLine.Maximum;
-                    case PositionID.NickelCatalystTube:
+                    case PositionID.NICKEL_CATALYST:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.NickelCatalystTube.Maximum;
-                    case PositionID.UserInstalled:
+                    case PositionID.USER_CONFIGURABLE:
                         return WSMetadata.Extensions.ThermalAuxZones.UserConfigurableMaxTemp;
-                    case PositionID.HeatingPlate:
+                    case PositionID.HEATING_PLATE:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.HeatingPlate.Maximum;
-                    case PositionID.IsoOven:
+                    case PositionID.ISOTHERMAL_OVEN:
                         return WSMetadata.Extensions.LTM.IsoOven.Maximum;
-                    case PositionID.ValveBox:
+                    case PositionID.VALVE_BOX:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.ValveBox.Maximum;
                     default:
                         return WSMetadata.Supplier.Current.ThermalAuxZones.Other.Maximum;
@@ -324,7 +322,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             minVal = WSMetadata.Extensions.ThermalAuxZones.MinimumCO2Cryo;
                             break;
 
-                        case CryoTypeID.N2:
+                        case CryoTypeID.LN2:
                             minVal = WSMetadata.Extensions.ThermalAuxZones.MinimumN2Cryo;
                             break;
                     }
@@ -358,7 +356,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return m_variableConfig.MaxRate;
                 }
 
-                if (HeaterType == PositionID.UserInstalled)
+                if (HeaterType == PositionID.USER_CONFIGURABLE)
                 {
                     return WSMetadata.Extensions.ThermalAuxZones.UserConfigurableMaxRate;
                 }
@@ -506,7 +504,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 : GCLists.SignalModuleIds.Display(moduleId);
 
             // G3072 passes 4096 as the tree width argument; all other models pass 0.
-            var wid = theGC.ThisGC.IsGCModelNumber(GCType.G3072) ? (uint)4096 : (uint)0;
+            var wid = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? (uint)4096 : (uint)0;
 
             GTreeNode<SignalSourceInfo> tree = GasChromatograph.CreateZoneHeaterTree(text
                 , moduleId
@@ -573,7 +571,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (idItems[3])
                 {
                     case "state":
-                        return (m_hhMethod.Temperature.State == OnOffState.On ? 1 : 0);
+                        return (m_hhMethod.Temperature.State == OnOffState.ON ? 1 : 0);
                     case "setpoint":
                         return m_hhMethod.Temperature.InitialValue;
                 }
@@ -634,7 +632,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     case "state":
                         // Any nonzero value turns the zone on; only exactly 0 turns it off.
-                        m_hhMethod.Temperature.State = (value == 0 ? OnOffState.Off : OnOffState.On);
+                        m_hhMethod.Temperature.State = (value == 0 ? OnOffState.OFF : OnOffState.ON);
                         break;
                     case "setpoint":
                         m_hhMethod.Temperature.InitialValue = value;
@@ -826,29 +824,29 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // The detailed cryo lines appear only when cryo is on; otherwise only the on/off state
             // and cryo type are listed.
-            if (m_auxHMethod.CryoSetpoints.UseCryo == OnOffState.On)
+            if (m_auxHMethod.CryoSetpoints.UseCryo == OnOffState.ON)
             {
                 OnOffState onOffState;
                 if (m_auxHMethod.CryoSetpoints.CryoSaverSpecified)
                 {
-                    onOffState = (m_auxHMethod.CryoSetpoints.CryoSaver == OnOffState.On) ? OnOffState.On : OnOffState.Off;
+                    onOffState = (m_auxHMethod.CryoSetpoints.CryoSaver == OnOffState.ON) ? OnOffState.ON : OnOffState.OFF;
                     ret.Add(ParameterType.ParameterOnOff("CRYO_SAVER", onOffState));
                 }
 
                 // The hold time line applies only to ValveBox2; its on/off state shows whether a
                 // hold time was specified.
-                if (m_variableConfig.Type == PositionID.ValveBox2)
+                if (m_variableConfig.Type == PositionID.CRYO_FOCUS)
                 {
-                    onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.On : OnOffState.Off;
-                    ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Minutes));
+                    onOffState = m_auxHMethod.CryoSetpoints.HoldTimeSpecified ? OnOffState.ON : OnOffState.OFF;
+                    ret.Add(ParameterType.ParameterOnOff("HOLD_TIME", onOffState, m_auxHMethod.CryoSetpoints.HoldTime, UnitsTypes.Time));
                 }
 
-                onOffState = m_auxHMethod.CryoSetpoints.ColdTrapTempSpecified ? OnOffState.On : OnOffState.Off;
-                ret.Add(ParameterType.ParameterOnOff("CRYO_COLDTRAPTEMP", onOffState, m_auxHMethod.CryoSetpoints.ColdTrapTemp, UnitsTypes.Celsius));
+                onOffState = m_auxHMethod.CryoSetpoints.ColdTrapTempSpecified ? OnOffState.ON : OnOffState.OFF;
+                ret.Add(ParameterType.ParameterOnOff("CRYO_COLDTRAPTEMP", onOffState, m_auxHMethod.CryoSetpoints.ColdTrapTemp, UnitsTypes.Temperature));
 
                 ret.Add(ParameterType.ParameterOnOff("CryoFastCooldown", m_auxHMethod.CryoSetpoints.QuickCool));
-                ret.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Celsius, m_auxHMethod.CryoSetpoints.UseTemp));
-                ret.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_auxHMethod.CryoSetpoints.TimeoutDetection, m_auxHMethod.CryoSetpoints.Timeout, UnitsTypes.Minutes));
+                ret.Add(new ParameterType("CRYO_USE_TEMP", UnitsTypes.Temperature, m_auxHMethod.CryoSetpoints.UseTemp));
+                ret.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_auxHMethod.CryoSetpoints.TimeoutDetection, m_auxHMethod.CryoSetpoints.Timeout, UnitsTypes.Time));
                 ret.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_auxHMethod.CryoSetpoints.FaultDetection));
             }
 
@@ -936,7 +934,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             , GCLists.PositionIds.Display(gcOneV.Type)));
                         // A type change on G3072 adds only 1, while other models treat it as a
                         // change that cannot be made.
-                        if (identity.IsGCModelNumber(GCType.G3072))
+                        if (identity.IsGCModelNumber(GCType.MODEL_68xx))
                         {
                             oneErrors += 1;
                         }
@@ -987,7 +985,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     if (!MSDTLineMissingFromMethod)
                     {
                         if (methConfigF.AuxHeater[i].ConfiguredForGC &&
-                            methConfigV.AuxHeater[i].Type == PositionID.MsdTransferLine)
+                            methConfigV.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE)
                         {
                             MSDTLineMissingFromMethod = true;
                         }
@@ -1020,9 +1018,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Only these zone types count as able to carry cryo for the consistency check.
             switch (type)
             {
-                case PositionID.CryoValveBox:
-                case PositionID.ValveBox2:
-                case PositionID.UserInstalled:
+                case PositionID.CRYO_TRAP:
+                case PositionID.CRYO_FOCUS:
+                case PositionID.USER_CONFIGURABLE:
                     return true;
                 default:
                     return false;
@@ -1051,7 +1049,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // On G3456, resolved aux zone 0 takes inlet 0's temperature when the loaded
                     // inlet 0 is configured. The loaded method must have an inlet 0 with
                     // setpoints, as nothing here guards against a null.
-                    if (thisGC.IsGCModelNumber(GCType.G3456) &&
+                    if (thisGC.IsGCModelNumber(GCType.MODEL_9000) &&
                         i == 0 &&
                         resolvedObj.configuration.GCConfiguration.Fixed.AuxHeater[0].ConfiguredForGC &&
                         loadedObj.configuration.GCConfiguration.Fixed.Inlet[0] != null &&
@@ -1070,7 +1068,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                             resolvedObj.method.GC.AuxThermalZone[0].Temperature.InitialValue = 280.0;
                         }
                     }
-                    else if (resolvedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MsdTransferLine &&
+                    else if (resolvedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE &&
                         loadedObj.method.GC.MSD != null)
                     {
                         // An MSD transfer line zone takes the loaded MSD transfer line setpoint;
@@ -1140,15 +1138,15 @@ namespace Agilent.Analytical.GC7890.GCModel
             // On 7693 compatible instruments, the valve box
             // and AED usage cannot be changed.  Usage in GCMS
             // is always mandatory.
-            if (!theGC.ThisGC.IsGCModelNumber(GCType.G3072))
+            if (!theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 return true;
             }
 
-            DetectorInfo aedDetector = theGC.DetectorAt(Id);
-            if (aedDetector != null && aedDetector.TypeId.HasValue)
+            GCDetector aedDetector = theGC.DetectorAt(Id);
+            if (aedDetector != null)
             {
-                switch (aedDetector.TypeId.Value)
+                switch (aedDetector.TypeId)
                 {
                     case DeviceTypeID.AED:
                     case DeviceTypeID.StandaloneAED:
@@ -1190,7 +1188,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // G3072 uses its own limits: first the IQ custom limits (heater 1 uses Aux2 keys,
             // every other id uses Aux1 keys), then per-model fixed tables.
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType.G3072) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_68xx) == true)
             {
                 var lims = Id == 1
                     ? new {MinT = IQ.Aux2MinT, MaxT = IQ.Aux2MaxT, MaxRate = IQ.Aux2MaxRate}
@@ -1211,15 +1209,15 @@ namespace Agilent.Analytical.GC7890.GCModel
                         ? osml
                         : DefaultMaximumRampRate;
                 }
-                else if (theGC?.ThisGC?.IsGCModelNumber(GCType.G6890) == true)
+                else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
                 {
                     switch (VariableAuxT.Type)
                     {
                         // The G6890 table caps the rate at 650 for every type; the fallback table
                         // below gives 75 to valve boxes and transfer lines.
-                        case PositionID.CryoValveBox: minTemp = -185; maxTemp = 375; break;
-                        case PositionID.NickelCatalystTube: minTemp = 0; maxTemp = 650; break;
-                        case PositionID.ValveBox: minTemp = 0; maxTemp = 350; break;
+                        case PositionID.CRYO_TRAP: minTemp = -185; maxTemp = 375; break;
+                        case PositionID.NICKEL_CATALYST: minTemp = 0; maxTemp = 650; break;
+                        case PositionID.VALVE_BOX: minTemp = 0; maxTemp = 350; break;
                         default: minTemp = 0; maxTemp = 375; break;
                     }
                     maxRate = 650;
@@ -1228,12 +1226,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     switch (VariableAuxT.Type)
                     {
-                        case PositionID.ValveBox: minTemp = 0; maxTemp = 350; maxRate = 75; break;
-                        case PositionID.NickelCatalystTube: minTemp = 0; maxTemp = 400; maxRate = 650; break;
-                        case PositionID.CryoValveBox: minTemp = -185; maxTemp = 400; maxRate = 650; break;
-                        case PositionID.AedTransferLine:
-                        case PositionID.MsdTransferLine:
-                        case PositionID.None: minTemp = 0; maxTemp = 400; maxRate = 75; break;
+                        case PositionID.VALVE_BOX: minTemp = 0; maxTemp = 350; maxRate = 75; break;
+                        case PositionID.NICKEL_CATALYST: minTemp = 0; maxTemp = 400; maxRate = 650; break;
+                        case PositionID.CRYO_TRAP: minTemp = -185; maxTemp = 400; maxRate = 650; break;
+                        case PositionID.AED_TRANSFER_LINE:
+                        case PositionID.MSD_TRANSFER_LINE:
+                        case PositionID.NONE: minTemp = 0; maxTemp = 400; maxRate = 75; break;
                         default: minTemp = 0; maxTemp = 400; maxRate = 650; break;
                     }
                 }

@@ -6,14 +6,15 @@ namespace Agilent.Analytical.GC7890.GCModel
     using Agilent.Analytical.UIShared;
     using Agilent.Analytical.GC7890.GCModel.Reporting;
     using Agilent.Analytical.GC7890.GCModel.AuditTrail;
+    using Utility = Agilent.Analytical.GC7890.Utility;
 
     /// <summary>
     /// Holds one backflush path's identity and limits, and reaches the post-run flow device through
-    /// PostRunPfv, which is null until something assigns it.
+    /// PostRunPfv, which is empty until something assigns it.
     /// </summary>
     public class BackflushFlowPath
     {
-        private Pneumatics m_postrunPfv = null;
+        private Pneumatics m_postrunPfv;
         public int id;
         public int sveValve;
         public double maxFlow;
@@ -65,7 +66,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return Double.NaN;
             // Passed by ref; GetRamp may replace it with the mode the column is actually in, which
             // is what the flow-control test reads.
-            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.FLOW;
+            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.ConstantFlow;
             WS7890.Client.RampControl bfRamp = GetRamp(gc, ref controlMode);
             if (Utility.IsFlowControl(controlMode))
                 return Double.NaN;
@@ -83,7 +84,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// </summary>
         public void UpdateBFSetpoint(GasChromatograph gc, double pressure, double flow)
         {
-            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.PRESSURE;
+            ColumnFlowModeEnum controlMode = ColumnFlowModeEnum.ConstantPressure;
             WS7890.Client.RampControl bfRamp = GetRamp(gc, ref controlMode);         // insure bfRamp for PRESSURE mode
             // A null ramp means there is no column ramp for this path, and nothing is written.
             if (bfRamp != null)

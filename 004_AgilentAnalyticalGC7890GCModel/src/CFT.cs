@@ -63,7 +63,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         foreach (GasType g in Enum.GetValues(typeof(GasID)))
                             if (g.ToString().StartsWith(value, true, null))
                             {
-                                if (g != GasType.Undefined)
+                                if (g != GasType.Unknown)
                                     cft.gas = g;
                                 return true;
                             }
@@ -217,7 +217,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     case "ramp":
                         if (cft.id >= 0)
                         {
-                            cfm = ColumnFlowModeEnum.Pressure;
+                            cfm = ColumnFlowModeEnum.ConstantPressure;
                             itemValue = Utility.RampToString(cft.gc.GCColumns.GetRamp(cft.id, ref cfm));
                             itemValue = ((Utility.IsFlowControl(cfm) ? "F=" : "P=")) + itemValue;
                         }
@@ -350,7 +350,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 this.D = 0.00032;
                 this.th = 5.0E-7;
                 this.T = 50.0;
-                this.gas = GasType.Helium;
+                this.gas = GasType.He;
                 this.F = 0.0;
                 this.V = 0.0;
                 this.Pi = 0.0;
@@ -489,7 +489,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return;
             if (id >= 0)
             {
-                ColumnFlowModeEnum cfm = ColumnFlowModeEnum.Pressure;
+                ColumnFlowModeEnum cfm = ColumnFlowModeEnum.ConstantPressure;
                 // For a live column the ramp value at the current time feeds the chromatograph's
                 // own pneumatics, which replace m_pfv entirely, including Valid.
                 double f = Utility.RampValue(gc.GCColumns.GetRamp(id, ref cfm), time);
@@ -545,9 +545,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                         Units.RawToFormat(Po, UnitsTypes.Pressure, true));
                 forReturn.AppendLine(String.Format("{1} @ {2}{0}{3} x {4} x {5}{0}{6} {7}", Environment.NewLine,
                     GCLists.GasIds.Display(FlowEngine.UIWSGas(gas)),
-                    Units.RawToFormat(T, UnitsTypes.Temperature, true), Units.RawToFormat(L, UnitsTypes.Length, true),
-                    Units.RawToFormat(D, UnitsTypes.ColumnDiameter, true),
-                    Units.RawToFormat(th, UnitsTypes.ColumnDiameter, true),
+                    Units.RawToFormat(T, UnitsTypes.Temperature, true), Units.RawToFormat(L, UnitsTypes.LongLengths, true),
+                    Units.RawToFormat(D, UnitsTypes.ShortLengths, true),
+                    Units.RawToFormat(th, UnitsTypes.ShortLengths, true),
                     pout, u18N.OUT));
                 forReturn.AppendLine(Units.RawToFormat(Pi, UnitsTypes.Pressure, true));
                 forReturn.AppendLine(Units.RawToFormat(F, UnitsTypes.Flow, true));

@@ -15,6 +15,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 	/// </summary>
 	public class ECDetector:GCDetector
 	{
+		/// <summary>Detector tail limits of the ECD metadata, degrees C.</summary>
+		private const double StartOfTemperatureRamp = 0, MaximumTemperatureRamp = 400;
+
 		/// <summary>Initializes a new instance of the <see cref="ECDetector"/> class.</summary>
 		/// <param name="id">The id.</param>
 		/// <param name="fixedConfig">The fixed configuration.</param>
@@ -89,7 +92,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			if(!IsEPX)
 			{
 				if(!IsMicro)
-				{ parameters.Add(ParameterType.ParameterOnOff(@"ANODE_FLOW",m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow,UnitsTypes.Flowrate)); }
+				{ parameters.Add(ParameterType.ParameterOnOff(@"ANODE_FLOW",m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow,UnitsTypes.Flow)); }
 
 				// Makeup flow and carrier flow correction are reported only when the GC is not
 				// EPX; ListAccumulate is used for the correction so that a null or empty result
@@ -142,7 +145,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			ListAccumulate(entries,AuditTrailEntryType.CompareOnOffSetpoints(NameX() + @" " + u18N.ANODE_FLOW
 				               ,m_method.Setpoints.Utility,m_method.Setpoints.UtilityFlow
 				               ,o.m_method.Setpoints.Utility,o.m_method.Setpoints.UtilityFlow
-				               ,UnitsTypes.Flowrate
+				               ,UnitsTypes.Flow
 				               )
 			              );
 			return entries;
@@ -154,7 +157,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <param name="tree">The tree.</param>
 		protected override void AddDetectorGases(List<GTreeNode<SignalSourceInfo>> tree)
 		{
-			AddGasTree(tree,DetectorSignalModuleId(Id),GCLists.DetectorFlows.Anode);
+			AddGasTree(tree,DetectorSignalModuleId(Id),GCLists.DetectorFlows.UTILITY);
 		}
 
 		/// <summary>
@@ -180,9 +183,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			// The 6890 test sits inside the 7890 test, so it is reached only when the GC reports
 			// both model numbers, and it then caps the maximum temperature at the 6890 value.
-			if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_7890) == true)
+			if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7890) == true)
 			{
-				if(theGC?.ThisGC?.IsGCModelNumber(GCType.GC_6890) == true)
+				if(theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
 					{ maxs.Temperature = Utilities.MaximumGCTemp6890; }
 
 				// Get68xxDetectorLimits runs after the ECD defaults are set and may overwrite them
@@ -202,7 +205,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <value>
 		///   <c>true</c> if this instance is micro; otherwise, <c>false</c>.
 		/// </value>
-		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPC_DeviceFlags.F_ECD_MICRO ) == 0);
+		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPCTypeFlags.F_ECD_MICRO ) == 0);
 
 		/// <summary>
 		/// Gets the name of the type of the detector.
@@ -214,7 +217,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			{
 				// The micro name is used only on a 7890; other models show the base type name
 				// whatever IsMicro returns.
-				if((theGC.ThisGC.IsGCModelNumber(GCType.GC_7890)) && IsMicro)
+				if((theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890)) && IsMicro)
 					{ return u18N.uECD; }
 				else
 					{ return base.DetectorTypeName; }

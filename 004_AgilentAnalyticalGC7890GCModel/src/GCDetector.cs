@@ -9,7 +9,8 @@ namespace Agilent.Analytical.GC7890.GCModel
    using Agilent.Analytical.GC7890.GCModel.AuditTrail;
    using Agilent.Analytical.GC7890.GCModel.Reporting;
    using Agilent.Analytical.GC7890.Driver;
-   using Agilent.Analytical.GC7890.Utility;
+   using static Agilent.Analytical.GC7890.Utility;
+   using Utility = Agilent.Analytical.GC7890.Utility;
 
    #region class GCDetector
 
@@ -205,7 +206,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             if (Utility.IsNullOrEmpty(fixedConfig.Heater) || !fixedConfig.Heater[0].ConfiguredForGC)
             {
-               return DeviceTypeID.NONE; // yes, this can happen!
+               return DeviceTypeID.None; // yes, this can happen!
             }
             return DeviceTypeID.HEATER;   // likely TCD Heater
          }
@@ -243,7 +244,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             // NONE, HEATER, CP_BCD, AIB and the XTR types have no metadata and fall through to
             // null. Callers must handle null, as DefaultMaxMakeupFlow does.
-            case DeviceTypeID.NONE:
+            case DeviceTypeID.None:
             case DeviceTypeID.HEATER:
                break;
             case DeviceTypeID.ECD:
@@ -252,7 +253,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case DeviceTypeID.CP_FID:
                return WSMetadata.Supplier.Current.Detector.FID;
             case DeviceTypeID.FPD_PULSED:
-            case DeviceTypeID.FPD_PLUS:
+            case DeviceTypeID.FPD_Plus:
             case DeviceTypeID.FPD_2_PMT_PULSED:
                return WSMetadata.Supplier.Current.Detector.FPD;
             case DeviceTypeID.NPD:
@@ -474,7 +475,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
 
          // A detector with no pneumatic connection, or only a pressure sensor, has no column.
-         if (connectionId != PneumaticConnectionEnum.NONE_28_0 && connectionId != PneumaticConnectionEnum.AUXPRESSURESENSOR)
+         if (connectionId != PneumaticConnectionEnum.NONE && connectionId != PneumaticConnectionEnum.UNKNOWN)
          {
             for (int i = 0; i < this.theGC.GCColumns.ColumnConfiguration.Length; i++)
             {
@@ -483,7 +484,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   PneumaticConnectionEnum r = theGC.GCColumns.ColumnConfiguration[i].InletConnection;
                   // Only columns fed by a real inlet count. If several columns end at this
                   // detector, the first one fed by a real inlet wins.
-                  if (r != PneumaticConnectionEnum.NONE_28_0 && r != PneumaticConnectionEnum.AUXPRESSURESENSOR)
+                  if (r != PneumaticConnectionEnum.NONE && r != PneumaticConnectionEnum.UNKNOWN)
                   {
                      return i;
                   }
@@ -511,10 +512,10 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          int c = GetConnectedColumn(connectionId);
          // -1 from GetConnectedColumn means there is no column, reported here as no gas.
-         if (c < 0) return GasID.NONE_0;
+         if (c < 0) return GasID.None;
          PneumaticConnectionEnum carrierID = this.theGC.GCColumns.ColumnConfiguration[c].InletConnection;
          GCGasSource observedSource = theGC.Source(carrierID);
-         return (observedSource != null) ? observedSource.GetColumnGas(carrierID) : GasID.NONE_0;
+         return (observedSource != null) ? observedSource.GetColumnGas(carrierID) : GasID.None;
       }
 
       /// <summary>
@@ -574,21 +575,21 @@ namespace Agilent.Analytical.GC7890.GCModel
          // types in the aux positions.
          if (this.IsSignalOnly || m_type == DeviceTypeID.HEATER)
          {
-            return PneumaticConnectionEnum.NONE_28_0;
+            return PneumaticConnectionEnum.NONE;
          }
 
          switch (this.m_id)
          {
             case (int)GasChromatograph.Positions.FrontDetector:
-               return PneumaticConnectionEnum.FRONTDETFID;
+               return PneumaticConnectionEnum.FRONT_DETECTOR;
             case (int)GasChromatograph.Positions.BackDetector:
-               return PneumaticConnectionEnum.BACKDETFID;
+               return PneumaticConnectionEnum.BACK_DETECTOR;
             case (int)GasChromatograph.Positions.Aux1Detector:
-               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE_28_0 : PneumaticConnectionEnum.AUXDET1FID;
+               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE : PneumaticConnectionEnum.THIRD_DETECTOR;
             case (int)GasChromatograph.Positions.Aux3Detector:
-               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE_28_0 : PneumaticConnectionEnum.AUXDET2FID;
+               return this.TypeId.IsXcd() ? PneumaticConnectionEnum.NONE : PneumaticConnectionEnum.FOURTH_DETECTOR;
             default:
-               return PneumaticConnectionEnum.NONE_28_0;
+               return PneumaticConnectionEnum.NONE;
          }
       }
 
@@ -777,12 +778,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             (NameX() + " " + u18N.H2_FLOW),
             m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
             o.m_method.Setpoints.Fuel, o.m_method.Setpoints.FuelFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          lst.ListAccumulate(AuditTrailEntryType.CompareOnOffSetpoints(
             (NameX() + " " + u18N.AIR_FLOW),
             m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow,
             o.m_method.Setpoints.Utility, o.m_method.Setpoints.UtilityFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          lst.AddRange(CompareMakeupFlow(o));
          lst.AddRange(CompareCarrierFlowCorrection(o));
          return lst;
@@ -805,14 +806,14 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (attr1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                string.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              u18N.BR_SETPOINTS + " {" + this.NameX() + "}", null)));
             return lst;
          }
          else if (attr2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                string.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              u18N.BR_SETPOINTS + " {" + this.NameX() + "}", null)));
             return lst;
@@ -829,10 +830,10 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!Utility.UseDataSystemRecoverableErrors())
          {
             SequenceActionEnum action01 = (m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline != null) ?
-                                          m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction : SequenceActionEnum.LOG;
+                                          m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction : SequenceActionEnum.CONTINUE;
             SequenceActionEnum action02 = (o.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline != null)
                ? o.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction
-               : SequenceActionEnum.LOG;
+               : SequenceActionEnum.CONTINUE;
             if (action01 != action02)
             {
                lst.ListAccumulate(AuditTrailEntryType.CompareStringSetpoints(
@@ -868,13 +869,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (IB1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_INITIAL_BASELINE_SETPOINTS, string.Empty)));
          }
          else if (IB2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_INITIAL_BASELINE_SETPOINTS, string.Empty)));
          }
@@ -902,13 +903,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (FB1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_FINAL_BASELINE_SETPOINTS, string.Empty)));
          }
          else if (FB2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_FINAL_BASELINE_SETPOINTS, string.Empty)));
          }
@@ -947,22 +948,22 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else if (tw1 == null)
             {
-               lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                              pre + u18N.BR_TIME_WINDOW_START,
                                                              tw2[0].Start.ToString() + " " + u18N.minute)));
-               lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                              pre + u18N.BR_TIME_WINDOW_END,
                                                              tw2[0].End.ToString() + " " + u18N.minute)));
             }
             else if (tw2 == null)
             {
-               lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                                                              pre + u18N.BR_TIME_WINDOW_START,
                                                              tw1[0].Start.ToString() + " " + u18N.minute)));
-               lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+               lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                                                              pre + u18N.BR_TIME_WINDOW_END,
                                                              tw1[0].End.ToString() + " " + u18N.minute)));
@@ -970,13 +971,13 @@ namespace Agilent.Analytical.GC7890.GCModel
          }
          else if (PA1 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                              pre + u18N.BR_PEAK_ANALYSIS_SETPOINTS, string.Empty)));
          }
          else if (PA2 == null)
          {
-            lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+            lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                              pre + u18N.BR_PEAK_ANALYSIS_SETPOINTS, string.Empty)));
          }
@@ -1050,19 +1051,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                string h2l = string.IsNullOrEmpty(h2Label) ? null : string.Format(u18N.CPF_GAS_FLOW_COMBINED, h2Label);
                lst.Add(ParameterType.ParameterOnOff("H2_FLOW_COMBINED", m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
-                                                      UnitsTypes.FLOW, h2l));
+                                                      UnitsTypes.Flow, h2l));
             }
             else
             {
                string h2l = string.IsNullOrEmpty(h2Label) ? null : string.Format(u18N.CPF_GAS_FLOW, h2Label);
                lst.Add(ParameterType.ParameterOnOff("H2_FLOW", m_method.Setpoints.Fuel, m_method.Setpoints.FuelFlow,
-                                                      UnitsTypes.FLOW, h2l));
+                                                      UnitsTypes.Flow, h2l));
             }
 
             string airLabel = (HasChannelPartnerLabels && FixedConfiguration?.CPNames != null
                             && FixedConfiguration.CPNames.Length > (int)GCDetector.gasIndex.UTILITY) ? FixedConfiguration.CPNames[(int)GCDetector.gasIndex.UTILITY] : null;
             string airlabel = string.IsNullOrEmpty(airLabel) ? null : string.Format(u18N.CPF_GAS_FLOW, airLabel);
-            lst.Add(ParameterType.ParameterOnOff("AIR_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, UnitsTypes.FLOW, airlabel));
+            lst.Add(ParameterType.ParameterOnOff("AIR_FLOW", m_method.Setpoints.Utility, m_method.Setpoints.UtilityFlow, UnitsTypes.Flow, airlabel));
             lst.AddRange(ReportMakeupFlowX());
             lst.ListAccumulate(ReportCarrierFlowCorrection());
          }
@@ -1159,12 +1160,12 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (this.m_method.Setpoints.ConstantTotalFlow)
          {
             lst.Add(ParameterType.ParameterOnOff("MAKEUP_FLOW_COMBINED",
-               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.FLOW));
+               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.Flow));
          }
          else
          {
             lst.Add(ParameterType.ParameterOnOff("MAKEUP_FLOW",
-               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.FLOW));
+               this.m_method.Setpoints.Makeup, this.m_method.Setpoints.MakeupFlow, UnitsTypes.Flow));
          }
          return lst.ToArray();
       }
@@ -1201,7 +1202,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             this.NameX() + " " + u18N.MAKEUP_FLOW,
             m_method.Setpoints.Makeup, m_method.Setpoints.MakeupFlow,
             o.m_method.Setpoints.Makeup, o.m_method.Setpoints.MakeupFlow,
-            UnitsTypes.FLOW));
+            UnitsTypes.Flow));
          return lst;
       }
 
@@ -1215,9 +1216,9 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          PneumaticConnectionEnum connectionId = this.ConnectionId();
          // A detector with no connection is named as if it were at the front FID connection.
-         if (connectionId == PneumaticConnectionEnum.NONE_28_0)
+         if (connectionId == PneumaticConnectionEnum.NONE)
          {
-            connectionId = PneumaticConnectionEnum.FRONTDETFID;
+            connectionId = PneumaticConnectionEnum.FRONT_DETECTOR;
          }
 
          return string.Format(u18N.FMT_LOCATION_MODULE, this.theGC.ConnectionName(connectionId), this.DetectorTypeName);
@@ -1314,11 +1315,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // heater
             if (this.HasHeater == true)
             {
-               parameters.Add(ParameterType.ParameterOnOff("HEATER1", this.m_method.Setpoints.Heater, this.m_method.Setpoints.Temperature, UnitsTypes.TEMP, this.Zone1HeaterDescription));
+               parameters.Add(ParameterType.ParameterOnOff("HEATER1", this.m_method.Setpoints.Heater, this.m_method.Setpoints.Temperature, UnitsTypes.Temperature, this.Zone1HeaterDescription));
                // Only an FPD Plus reports a second heater zone.
                if ((this is FPDetector) && ((FPDetector)this).IsPlus == true)
                {
-                  parameters.Add(new ParameterType("HEATER2", UnitsTypes.TEMP, this.m_method.Setpoints.Temperature2, this.Zone2HeaterDescription));
+                  parameters.Add(new ParameterType("HEATER2", UnitsTypes.Temperature, this.m_method.Setpoints.Temperature2, this.Zone2HeaterDescription));
                }
             }
 
@@ -1417,7 +1418,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                      lst.ListAccumulate(AuditTrailEntryType.CompareOnOffSetpoints(
                             NameX() + " " + u18N.HEATER,
                             m_method.Setpoints.Heater, m_method.Setpoints.Temperature,
-                            o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.TEMP));
+                            o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.Temperature));
                      if (this is FPDetector)
                      {
                         FPDetector fpd = this as FPDetector;
@@ -1425,7 +1426,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                            lst.ListAccumulate(AuditTrailEntryType.CompareDoubleSetpoints(
                                           NameX() + " " + fpd.Zone2HeaterDescription,
-                                          m_method.Setpoints.Temperature2, o.m_method.Setpoints.Temperature2, UnitsTypes.TEMP));
+                                          m_method.Setpoints.Temperature2, o.m_method.Setpoints.Temperature2, UnitsTypes.Temperature));
                         }
                      }
                   }
@@ -1433,7 +1434,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   // heater was just deleted
                   if (this.HasHeater && !o.HasHeater)
                   {
-                     lst.Add(new AuditTrailEntryType(OperationEnum.DELETED,
+                     lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                         String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
                           NameX() + " " + u18N.HEATER)));
                   }
@@ -1443,8 +1444,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                      // The added-heater text uses the new method's heater values. The FPD zone 2
                      // temperature comes from this method's setpoints.
                      ParameterType pt = ParameterType.ParameterOnOff((u18N.HEATER),
-                        o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.TEMP, null);
-                     lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                        o.m_method.Setpoints.Heater, o.m_method.Setpoints.Temperature, UnitsTypes.Temperature, null);
+                     lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                         String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                           NameX() + " " + u18N.HEATER, pt.Value + pt.Unit)));
                      if (this is FPDetector)
@@ -1453,8 +1454,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (fpd.IsPlus)
                         {
                            string temp2 = Agilent.Analytical.UIShared.Units.RawToFormat(
-                                                                  m_method.Setpoints.Temperature2, UnitsTypes.TEMP);
-                           lst.Add(new AuditTrailEntryType(OperationEnum.ADDED,
+                                                                  m_method.Setpoints.Temperature2, UnitsTypes.Temperature);
+                           lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                            String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
                                                                          NameX() + " " + fpd.Zone2HeaterDescription, temp2)));
                         }
@@ -1494,7 +1495,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             st.Name = this.theGC.ThisGC.DetectorNameAt(this.m_id);
             st.ID = "DETECTOR " + (this.m_id + 1).ToString();
             string signaltype;
-            if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE) == true)
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) == true)
             {
                signaltype = this.Name;
             }
@@ -1610,7 +1611,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public virtual List<GTreeNode<SignalSourceInfo>> CreateDetectorSignalTree()
       {
          // Nothing to add for a detector without a type or signal
-         if (this.TypeId == DeviceTypeID.NONE || this.Id > (int)GasChromatograph.Positions.Aux3Detector || !this.HasSignal)
+         if (this.TypeId == DeviceTypeID.None || this.Id > (int)GasChromatograph.Positions.Aux3Detector || !this.HasSignal)
          {
             return null;
          }
@@ -1680,8 +1681,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
          // One compensated channel on the first model type, two on the second, and four otherwise.
          // They are numbered from 1.
-         int colCompCount = theGC.ThisGC.IsGCModelNumber(GCType.BELLOWS_AND_A_HALF) ? 1
-                            : theGC.ThisGC.IsGCModelNumber(GCType.ONE_AND_A_HALF_TYPE_1) ? 2
+         int colCompCount = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6850) ? 1
+                            : theGC.ThisGC.IsGCModelNumber(GCType.MODEL_6890) ? 2
                             : 4;
 
          for (int i = 1; i <= colCompCount; i++)
@@ -1706,7 +1707,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case (int)GasChromatograph.Positions.Aux3Detector: return SignalSourceModuleID.AUX3_DETECTOR;
          }
 
-         return SignalSourceModuleID.NONE_0;
+         return SignalSourceModuleID.NC;
       }
 
       /// <summary>
@@ -1733,7 +1734,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (HasHeater)
          {
             // Channel partner GCs pass 0x1000 as the zone 1 channel, and other GCs pass 0.
-            uint attr1Channel = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE) ? 0x1000 : 0);
+            uint attr1Channel = (uint)(theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000 : 0);
             tree.Add(GasChromatograph.CreateZoneHeaterTree(
                         GCLists.SignalSubSystemIds.Display(SignalSourceSubSystemID.HEATER_ZONE1), position, attr1Channel));
          }
@@ -1742,7 +1743,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          if (!string.IsNullOrEmpty(Zone2HeaterDescription))
          {
             tree.Add(GasChromatograph.CreateZoneHeaterTree(
-                        Zone2HeaterDescription, position, SignalSourceSubSystemID.HEATER_ZONE2));
+                        Zone2HeaterDescription, position, SignalSourceSubSystemID.HEATER_ZONE2, 0));
          }
 
          this.AddDetectorGases(tree);
@@ -1769,7 +1770,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             SignalSourceModuleID position = DetectorSignalModuleId(this.Id);
             AddGasTree(tree, position, GCLists.DetectorFlows.FUEL);
-            AddGasTree(tree, position, GCLists.DetectorFlows.UTIL);
+            AddGasTree(tree, position, GCLists.DetectorFlows.UTILITY);
             AddGasTree(tree, position, GCLists.DetectorFlows.MAKEUP);
          }
       }
@@ -1817,7 +1818,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       public virtual void AddGasTree(List<GTreeNode<SignalSourceInfo>> items, SignalSourceModuleID detModule, GCLists.DetectorFlows gasStream)
       {
          uint signalChannel = (uint)gasStream;
-         if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE))
+         if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
          {
             // Channel partner GCs offset the channel by 0x1000. The same channel is used for both
             // the pressure and the flow branch.
@@ -1951,7 +1952,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             case 2: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_2; break;
             case 3: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_3; break;
             case 4: signalID = SignalSourceSignalID.COLUMN_COMPENSATED_4; break;
-            default: signalID = SignalSourceSignalID.NONE_0; break;
+            default: signalID = SignalSourceSignalID.UNKNOWN; break;
          }
          return theGC.MakeSSI(moduleId, SignalSourceSubSystemID.PRESS_SIG, signalID, 0);
       }
@@ -2081,10 +2082,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
             new RCResourcePropDouble(
                prefix + "T.Setpoint", double.NaN,
-               u18N.TEMPERATURE, u18N.degC,  Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.GETAndSET),
+               u18N.TEMPERATURE, u18N.degC,  Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite),
             new RCResourcePropDouble(
                prefix + "T.State", double.NaN,
-               u18N.ON_OFF, "", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.GETAndSET)
+               u18N.ON_OFF, "", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite)
          };
       }
       #endregion DRIVERINTERFACE
@@ -2228,17 +2229,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (gcConfigF.Detector[i].Signal[0].TypeID == DeviceTypeID.TCD)
                         {
                            OnOffState methConsCtrl = methConfigV.Detector[i].HeConsControlledSpecified ?
-                                                     methConfigV.Detector[i].HeConsControlled : OnOffState.NONE_0;
+                                                     methConfigV.Detector[i].HeConsControlled : OnOffState.UNKNOWN;
                            OnOffState GCConsCtrl = gcConfigV.Detector[i].HeConsControlledSpecified ?
-                                                   gcConfigV.Detector[i].HeConsControlled : OnOffState.NONE_0;
+                                                   gcConfigV.Detector[i].HeConsControlled : OnOffState.UNKNOWN;
 
                            // An unspecified helium conservation state is treated as OFF on both
                            // sides. So "unspecified" versus "OFF" is not reported as a mismatch.
-                           if (methConsCtrl == OnOffState.NONE_0)
+                           if (methConsCtrl == OnOffState.UNKNOWN)
                            {
                               methConsCtrl = OnOffState.OFF;
                            }
-                           if (GCConsCtrl == OnOffState.NONE_0)
+                           if (GCConsCtrl == OnOffState.UNKNOWN)
                            {
                               GCConsCtrl = OnOffState.OFF;
                            }
@@ -2454,7 +2455,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       {
          // Channel partner GCs take their limits from the defaults plus IQ flow limits. They do
          // not use the method's min/max metadata or the hardware flow table.
-         if (theGC.ThisGC.IsGCModelNumber(GCType.CHANNEL_PARTNER_TYPE))
+         if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
          {
             GetDefaultMetadata();
             // This cast relies on GetDefaultMetadata having filled m_maxs with a
@@ -2465,7 +2466,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // lookup and divided by 1000 after. For example, a maximum of 0.5 is passed as the
             // default 500, and a stored value of 400 gives 0.4. When no stored value exists, the
             // existing maximum comes back unchanged.
-            mm.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTIL, m_variableConfig.UtilityGas), 1000 * mm.UtilityFlow) / 1000;
+            mm.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTILITY, m_variableConfig.UtilityGas), 1000 * mm.UtilityFlow) / 1000;
             mm.MakeupFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.MAKEUP, m_variableConfig.MakeupGas), 1000 * mm.MakeupFlow) / 1000;
             mm.FuelFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.FUEL, m_variableConfig.FuelGas), 1000 * mm.FuelFlow) / 1000;
          }
@@ -2517,7 +2518,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                   mins.FuelFlow = Math.Max(mins.FuelFlow, row.MinFlow);
                   maxs.FuelFlow = Math.Min(maxs.FuelFlow, row.MaxFlow);
                   break;
-               case GCLists.DetectorFlows.UTIL:
+               case GCLists.DetectorFlows.UTILITY:
                   // Same narrowing as FUEL, written as an if block instead of continue. A row
                   // whose gas does not match leaves the utility limits unchanged.
                   if (m_variableConfig.UtilityGas == row.Gas)
@@ -2581,7 +2582,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                // The minimums get only their temperature limits, from
                // Get68xxDetectorTemperatureLimits.
                maxs.UtilityFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(
-                                         IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTIL, m_variableConfig.UtilityGas),
+                                         IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.UTILITY, m_variableConfig.UtilityGas),
                                                            1000 * maxs.UtilityFlow) / 1000;
                maxs.MakeupFlow = theGC.ContextualMethod.supplement.IqMethodSettings.GetValue(
                                          IQ.idxDetFlowLimit(Id, (int)GCLists.DetectorFlows.MAKEUP, m_variableConfig.MakeupGas),

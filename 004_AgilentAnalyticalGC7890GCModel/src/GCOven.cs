@@ -2,6 +2,7 @@
 
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.Driver;
+using Agilent.Analytical.WSMetadata;
 using Agilent.Analytical.UIShared;
 using System;
 using System.Collections.Generic;
@@ -10,9 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Metadata;
 using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using WSMetadata;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -29,7 +28,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         private OvenMethod m_method;
         private FixedOvenInfo m_fixedConfig;
 
-        private CryoTypeID m_cryoType = CryoTypeID.NotInstalled;
+        private CryoTypeID m_cryoType = CryoTypeID.NoInstalledCryo;
 
         public static TraceSource tsGC = new TraceSource("GC7890:", SourceLevels.Off);
 
@@ -128,7 +127,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 CryoTypeID cryoType = m_theGC.ContextualMethod.configuration.GCConfiguration.Fixed.CryoType;
                 // Cryo counts as absent both for NotInstalled and for a raw value of zero.
-                return cryoType != CryoTypeID.NotInstalled && (uint)cryoType != 0;
+                return cryoType != CryoTypeID.NoInstalledCryo && (uint)cryoType != 0;
             }
         }
 
@@ -151,7 +150,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareBoolSetpoints(u18N.OVEN + " " + u18N.DETERMINES_READINESS, m_method.DeterminesReadiness, otherOven.m_method.DeterminesReadiness));
                 if (!bIsRiptide)
                 {
-                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.EQUIL_TIME, m_method.Setpoints.EquilibrationTime, otherOven.m_method.Setpoints.EquilibrationTime, UnitsTypes.TIME));
+                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.EQUIL_TIME, m_method.Setpoints.EquilibrationTime, otherOven.m_method.Setpoints.EquilibrationTime, UnitsTypes.Time));
                 }
             }
 
@@ -159,7 +158,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (!(theGC.ThisGC.Is9000()) || !(theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP")))
             {
                 // only take upper limit of temp from method, which is derived from config.
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.MAX_TEMPERATURE, m_config.MaximumTemperature, otherOven.m_config.MaximumTemperature, UnitsTypes.TEMPERATURE));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.MAX_TEMPERATURE, m_config.MaximumTemperature, otherOven.m_config.MaximumTemperature, UnitsTypes.Temperature));
             }
 
             GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareStringSetpoints(u18N.OVEN + " " + u18N.CR_SlowFan, ReportEnabledness(m_config.SlowFan), ReportEnabledness(otherOven.m_config.SlowFan)));
@@ -175,7 +174,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     itemsToReport.AddRange(this.CompareCryoParameters(otherOven));
                     itemsToReport.AddRange(CompareTemperatureRamps(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature, otherOven.m_method.Setpoints.Temperature, false, true));
                     //post run temp lives here for the oven
-                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.ComparePostRunSetpoints(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature.PostRunValue, m_theGC.PostRunTime, otherOven.m_method.Setpoints.Temperature.PostRunValue, otherOven.m_theGC.PostRunTime, UnitsTypes.TEMPERATURE));
+                    GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.ComparePostRunSetpoints(u18N.OVEN + " " + u18N.PROGRAM, m_method.Setpoints.Temperature.PostRunValue, m_theGC.PostRunTime, otherOven.m_method.Setpoints.Temperature.PostRunValue, otherOven.m_theGC.PostRunTime, UnitsTypes.Temperature));
                     //Intuvo cool mode is GC level now, but it lives in this file.  
                     IntuvoCooldownModes thisICMode = m_theGC.IntuvoCooldownMode;
                     IntuvoCooldownModes otherICMode = otherOven.m_theGC.IntuvoCooldownMode;
@@ -216,12 +215,12 @@ namespace Agilent.Analytical.GC7890.GCModel
             var sec = new SectionType("OVEN");
             var parameters = new List<ParameterType>();
             GasChromatograph.ListAccumulate(parameters, ReportDeterminesReadinessX(m_method.DeterminesReadiness));
-            parameters.Add(new ParameterType("EQUIL_TIME", UnitsTypes.TIME, m_method.Setpoints.EquilibrationTime) );
+            parameters.Add(new ParameterType("EQUIL_TIME", UnitsTypes.Time, m_method.Setpoints.EquilibrationTime) );
 
             //Hiding "Max Temperature" and  "Ignore OT" for 9000 Series 
             if ((!(theGC.ThisGC.Is9000()) || (theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP"))))
             {
-                parameters.Add(new ParameterType("MAX_TEMPERATURE", UnitsTypes.TEMPERATURE, m_config.MaximumTemperature));
+                parameters.Add(new ParameterType("MAX_TEMPERATURE", UnitsTypes.Temperature, m_config.MaximumTemperature));
                 parameters.Add(new ParameterType("MaxTempOverride", m_method.OverideColumnMaxTempSpecified && m_method.OverideColumnMaxTemp ? u18N.CR_Enabled : u18N.CR_Disabled, false));
 
             }
@@ -261,23 +260,23 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     List<ParameterType> cryoParams = new List<ParameterType>();
                     //The only one that can be different is temp
-                    cryoParams.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.TEMPERATURE, other.m_method.Setpoints.UseTemp));
+                    cryoParams.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.Temperature, other.m_method.Setpoints.UseTemp));
                     cryoParams.Add(ParameterType.ParameterOnOff("QUICKCOOL", other.m_method.Setpoints.QuickCool));
                     cryoParams.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", other.m_method.Setpoints.FaultDetection));
-                    cryoParams.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                    cryoParams.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.Time));
                     foreach (var cryoParam in cryoParams)
                     {
                         //only add/remove for these subitems.
-                        itemsToReport.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Add, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.OVEN + " " + cryoParam.Name, cryoParam.Value + cryoParam.Unit)));
+                        itemsToReport.Add(new AuditTrail.AuditTrailEntryType(AuditTrail.OperationEnum.Added, string.Format(u18N.FMT_AUDIT_TRAIL_ADDED, u18N.OVEN + " " + cryoParam.Name, cryoParam.Value + cryoParam.Unit)));
                     }
                 }
             }
             else if (m_method.Setpoints.UseCryo == OnOffState.ON)
             {//fall through, if they match and cryo is on, do this
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.QUICKCOOL, m_method.Setpoints.QuickCool, other.m_method.Setpoints.QuickCool));
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.AMBIENT_TEMPERATURE, m_method.Setpoints.UseTemp, other.m_method.Setpoints.UseTemp, UnitsTypes.TEMPERATURE));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.AMBIENT_TEMPERATURE, m_method.Setpoints.UseTemp, other.m_method.Setpoints.UseTemp, UnitsTypes.Temperature));
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.FAULT_DETECTION, m_method.Setpoints.FaultDetection, other.m_method.Setpoints.FaultDetection));
-                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(u18N.OVEN + " " + u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, other.m_method.Setpoints.TimeoutDetection, other.m_method.Setpoints.Timeout, UnitsTypes.Time));
             }
 
             return itemsToReport;
@@ -294,8 +293,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (m_method.Setpoints.UseCryo == OnOffState.ON)
             {
                 parameters.Add(ParameterType.ParameterOnOff("QUICKCOOL", m_method.Setpoints.QuickCool));
-                parameters.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.TEMPERATURE, m_method.Setpoints.UseTemp));
-                parameters.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.TIME));
+                parameters.Add(new ParameterType("AMBIENT_TEMPERATURE", UnitsTypes.Temperature, m_method.Setpoints.UseTemp));
+                parameters.Add(ParameterType.ParameterOnOff("TIMEOUT_DETECTION", m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.Time));
                 parameters.Add(ParameterType.ParameterOnOff("FAULT_DETECTION", m_method.Setpoints.FaultDetection));
             }
             return parameters;
@@ -314,7 +313,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 sb.AppendLine(Format_One_Param(u18N.AMBIENT_TEMPERATURE,m_method.Setpoints.UseTemp, u18N.degC));
                 sb.AppendLine(FormatOnOffVal(u18N.FAULT_DETECTION, m_method.Setpoints.FaultDetection));
                 sb.AppendLine(FormatOnOffVal(u18N.QUICKCOOL, m_method.Setpoints.QuickCool));
-                sb.AppendLine(FormatOnOffValEx(u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.TIME, true));
+                sb.AppendLine(FormatOnOffValEx(u18N.TIMEOUT_DETECTION, m_method.Setpoints.TimeoutDetection, m_method.Setpoints.Timeout, UnitsTypes.Time, true));
             }
             return sb.ToString();
         }
@@ -351,7 +350,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return null;
 
             // HS models get 0x1000 as the ordering value, other models get 0.
-            uint order = theGC.ThisGC.IsGCModelNumber(GCType.HS) ? 0x1000U : 0U;
+            uint order = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx) ? 0x1000U : 0U;
 
             return GasChromatograph.CreateZoneHeaterTree(GCLists.SignalModuleIds.Display(SignalSourceModuleID.S16440_60000), SignalSourceModuleID.S16440_60000, order);
         }
@@ -747,25 +746,25 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                 "",                         //no current value
                                                 u18N.OVEN_TEMPERATURE,      //displayed name
                                                 u18N.degC,                  //assumes Celsius
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.EquilibrationTime.Setpoint",
                                                 0.0,                        //no current value
                                                 u18N.EQUIL_TIME,            //displayed name
                                                 u18N.minute,                //assumes minutes
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.T.Setpoint",
                                                 0.0,                        //no current value
                                                 u18N.TEMPERATURE,           //displayed name
                                                 u18N.degC,                  //assumes degC
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             idList.Add(new RCResourcePropDouble("Oven.T.State",
                                                 0.0,                        //no current value
                                                 u18N.ON_OFF,                //displayed name
                                                 "",                         //no units
-                                                eKeyIdentificationAccessModeTypes.READWRITE
+                                                eKeyIdentificationAccessModeTypes.ReadWrite
                                                 ));
             return idList;
         }
@@ -899,8 +898,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 sb.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
                     u18N.OVEN + " " + u18N.MAX_TEMPERATURE,
-                    Units.RawToFormat(cMaxOvenTemp, UnitsTypes.TEMPERATURE, true),
-                    Units.RawToFormat(eMaxOvenTemp, UnitsTypes.TEMPERATURE, true)
+                    Units.RawToFormat(cMaxOvenTemp, UnitsTypes.Temperature, true),
+                    Units.RawToFormat(eMaxOvenTemp, UnitsTypes.Temperature, true)
                ));
                 ++errCount;
             }
@@ -1040,7 +1039,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             OvenMethodSetpoints minMethod, maxMethod;
 
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.SQM1) == true))
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6850) == true))
             {
                 GC68xxCustomLimits limits = Get6850OvenTempLimits();
                 minMethod = MakeOvenMethod(limits.Minimum, 0);
@@ -1054,7 +1053,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 maxMethod.UseTemp = 55;
                 maxMethod.Timeout = 120;
             }
-            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.ASCENTUM) == true)
+            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
             {
                 // LN2 cryo allows -80. Anything else, including a missing configuration (treated
                 // as CO2), gives -60.

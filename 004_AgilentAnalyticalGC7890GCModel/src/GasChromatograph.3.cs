@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.WS7890.Client;
 using System.Collections;
-using Agilent.Analytical.GC7890.WS;
 using Agilent.Analytical.Aqm.FlowCalculations;
 
 
@@ -52,25 +51,25 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // An empty position maps to AQM_DET_NONE, as does any detector type not listed below.
             if ( d == null )
-                return AqmDetType.AQM_DET_NONE;
+                return AqmDetType.NO_DET;
             switch ( d.TypeId )
             {
-                case DeviceTypeID.DevtypeIDECD:
-                    return AqmDetType.AQM_DET_ECD;
-                case DeviceTypeID.DevtypeIDTCD:
-                    return AqmDetType.AQM_DET_TCD;
-                case DeviceTypeID.DevtypeIDFID:
-                    return AqmDetType.AQM_DET_FID;
-                case DeviceTypeID.DevtypeIDFPD:
-                    return AqmDetType.AQM_DET_FPD;
-                case DeviceTypeID.DevtypeIDPFPD:
-                    return AqmDetType.AQM_DET_PFPD;
-                case DeviceTypeID.DevtypeIDNPD:
-                    return AqmDetType.AQM_DET_NPD;
-                case DeviceTypeID.DevtypeIDMSD:
-                    return AqmDetType.AQM_DET_MSD;
-                case DeviceTypeID.DevtypeIDAED:
-                    return AqmDetType.AQM_DET_AED;
+                case DeviceTypeID.ECD:
+                    return AqmDetType.ECD;
+                case DeviceTypeID.TCD:
+                    return AqmDetType.TCD;
+                case DeviceTypeID.FID:
+                    return AqmDetType.FID;
+                case DeviceTypeID.FPD:
+                    return AqmDetType.FPD;
+                case DeviceTypeID.PFPD:
+                    return AqmDetType.FPD_II;
+                case DeviceTypeID.NPD:
+                    return AqmDetType.NPD;
+                case DeviceTypeID.MSD:
+                    return AqmDetType.MSD_DET;
+                case DeviceTypeID.AED:
+                    return AqmDetType.DET_AED;
                 // These detector types share the no-calculation flow model.
                 case DeviceTypeID.DevtypeIDTOFD:
                 case DeviceTypeID.DevtypeIDEimas:
@@ -78,7 +77,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     return AqmDetType.AQM_DET_NOC;
             }
 
-            return AqmDetType.AQM_DET_NONE;
+            return AqmDetType.NO_DET;
         }
 
 
@@ -302,17 +301,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 default:
                     break;
-                case MethodSupplement.OverlappedInjectionMode.Off:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.Off;
+                case MethodSupplement.OverlappedInjectionMode.noOverlap:
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.OFF;
                     break;
-                case MethodSupplement.OverlappedInjectionMode.defaultData:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.On;
-                    IntuvoOverlapSettings.OverlapMode = OverlapModeEnum.Default;
+                case MethodSupplement.OverlappedInjectionMode.immediateOverlap:
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
+                    IntuvoOverlapSettings.OverlapMode = OverlapModeEnum.AFTER_PREV_INJECTION;
                     break;
-                case MethodSupplement.OverlappedInjectionMode.on:
-                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.On;
+                case MethodSupplement.OverlappedInjectionMode.delayedOverlap:
+                    IntuvoOverlapSettings.OverlapOnOff = OnOffState.ON;
                     double dmode = ContextualMethod.supplement.overlappedInjectionDelay;
-                    IntuvoOverlapSettings.OverlapMode = (dmode >= 0) ? OverlapModeEnum.DelayAfter : OverlapModeEnum.DelayBefore;
+                    IntuvoOverlapSettings.OverlapMode = (dmode >= 0) ? OverlapModeEnum.AFTER_END_OF_RUN : OverlapModeEnum.BEFORE_END_OF_RUN;
                     // A stored delay of exactly -MinOverlapDelay is the marker written for a zero
                     // delay-before, so it is turned back into 0. This mirrors
                     // SynchronizeSupplementWithOverlap.
@@ -423,11 +422,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // Check for FID detectors in the upper zone
             List<GCDetector> fids = new List<GCDetector> ();
             d = DetectorAt(0);
-            if ( d != null && d.TypeId == DeviceTypeID.DevtypeIDFID )
+            if ( d != null && d.TypeId == DeviceTypeID.FID )
                 fids.Add ( d );
 
             d = DetectorAt(1);
-            if ( d != null && d.TypeId == DeviceTypeID.DevtypeIDFID )
+            if ( d != null && d.TypeId == DeviceTypeID.FID )
                 fids.Add ( d );
 
             switch ( fids.Count )
@@ -540,7 +539,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // If the flag was not specified in the method, the value becomes Unknown rather than
             // Off.
             if ( ThisGC.SupportsNexusStyleMethodChangesDuringRun () )
-                AllowRunTimeDownload = method.GC.AllowMethodDownloadDuringRunSpecified ? method.GC.AllowMethodDownloadDuringRun : OnOffState.Unknown;
+                AllowRunTimeDownload = method.GC.AllowMethodDownloadDuringRunSpecified ? method.GC.AllowMethodDownloadDuringRun : OnOffState.UNKNOWN;
         }
 
         /// <summary>
@@ -556,23 +555,23 @@ namespace Agilent.Analytical.GC7890.GCModel
             if ( ContextualMethod.supplement == null )
                 return;
 
-            if ( IntuvoOverlapSettings.OverlapOnOff == OnOffState.On )
+            if ( IntuvoOverlapSettings.OverlapOnOff == OnOffState.ON )
             {
                 double delay = IntuvoOverlapSettings.OverlapTime;
                 switch ( IntuvoOverlapSettings.OverlapMode )
                 {
                     default:
                         break;
-                    case OverlapModeEnum.Default:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.defaultData;
+                    case OverlapModeEnum.AFTER_PREV_INJECTION:
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.immediateOverlap;
                         ContextualMethod.supplement.overlappedInjectionDelay = 0;
                         break;
-                    case OverlapModeEnum.DelayAfter:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
+                    case OverlapModeEnum.AFTER_END_OF_RUN:
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.delayedOverlap;
                         ContextualMethod.supplement.overlappedInjectionDelay = delay;
                         break;
-                    case OverlapModeEnum.DelayBefore:
-                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.on;
+                    case OverlapModeEnum.BEFORE_END_OF_RUN:
+                        ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.delayedOverlap;
                         // A delay-before of zero can't be stored as -0, because that would read
                         // back as delay-after, so MinOverlapDelay is stored in its place.
                         if ( delay == 0 )
@@ -583,7 +582,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else
             {
-                ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.Off;
+                ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.noOverlap;
                 ContextualMethod.supplement.overlappedInjectionDelay = 0;
             }
         }

@@ -4,18 +4,13 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.GCDB.v6._1;
-using Agilent.Analytical.UIShared.v6._1.Client;
-using Agilent.Analytical.GC7890.GCModel.CrossModule;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.RODB;
-using Agilent.Analytical.Method;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.GCModel;
 using System.Linq;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -45,7 +40,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // read as Off.
                 if (a.EnabledSpecified)
                 {
-                    OnOffState bEnabled = b.EnabledSpecified ? b.Enabled : OnOffState.Off;
+                    OnOffState bEnabled = b.EnabledSpecified ? b.Enabled : OnOffState.OFF;
                     ListAccumulate(changes, AuditTrailEntryType.CompareOnOffSetpoints(u18N.VALVE_GCxGC + " " + u18N.MODULATION_ENABLED, a.Enabled, bEnabled));
                 }
                 ListAccumulate(changes, AuditTrailEntryType.CompareOnOffSetpoints(u18N.VALVE_GCxGC + " " + u18N.VALVE_IDLE_STATE, a.ValveIdleState, b.ValveIdleState));
@@ -201,7 +196,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On G3072 the IQ id is written into the SSI. Signals built with a plain
             // SignalSourceInfo initializer, such as RemoteReadyPackets, skip this step.
-            if (ThisGC.IsGCModelNumber(GCType.G3072))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 DriverSignalSpecification.PutIqIdInSSI(ret);
             }
@@ -220,8 +215,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // G3072 trees start directly with detector nodes. Other models get a leading "None"
             // entry that pruning always keeps.
-            if (!ThisGC.IsGCModelNumber(GCType.G3072))
-                tree.Add(new GTreeNode<SignalSourceInfo> { Text = GCLists.SignalModuleIds.Display(SignalSourceModuleID.None) });
+            if (!ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
+                tree.Add(new GTreeNode<SignalSourceInfo> { Text = GCLists.SignalModuleIds.Display(SignalSourceModuleID.NC) });
 
             // With no detectors the tree holds at most the "None" entry, and no aux signals or
             // pruning are added.
@@ -229,7 +224,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return tree;
 
             GTreeNode<SignalSourceInfo> augBranch = new GTreeNode<SignalSourceInfo>();
-            if (!ThisGC.IsGCModelNumber(GCType.G3072))
+            if (!ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 
                 tree.Add(augBranch);
@@ -248,17 +243,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                         tree.AddRange(detectorSignalTree);
                 }
             }
-            if (ThisGC.IsGCModelNumber(GCType.G3072))
+            if (ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
             {
                 if (haveSignals)
                 {
                     //The selected compensation profile is exposed as a selectable signal in Intuvo
-                    tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE1, Item = MakeSSI(SignalSourceModuleID.None, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile1, 0) });
+                    tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE1, Item = MakeSSI(SignalSourceModuleID.NC, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile1, 0) });
 
                     if (ThisGC.Is6890())
                     {
                         //6890 does not support profiles. Only create a signal source for it if we need a signal source to backfill with sample rate info. This can happen if a 6890 is replaced with an Intuvo.
-                        tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE2, Item = MakeSSI(SignalSourceModuleID.None, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile2, 0) });
+                        tree.Add(new GTreeNode<SignalSourceInfo> { Text = u18N.COMPENSATION_PROFILE2, Item = MakeSSI(SignalSourceModuleID.NC, SignalSourceSubSystemID.None, SignalSourceSignalID.CompensationProfile2, 0) });
                     }
                 }
             }
@@ -489,7 +484,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The "None" entry is matched by its display text, not its Item. It therefore
                 // survives every pruning pass, including when the available set contains nothing
                 // that matches it.
-                if (node.Text == GCLists.SignalModuleIds.Display(SignalSourceModuleID.None))
+                if (node.Text == GCLists.SignalModuleIds.Display(SignalSourceModuleID.NC))
                 {
                     tree.Add(node);
                     continue;

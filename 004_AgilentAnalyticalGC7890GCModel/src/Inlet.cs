@@ -4,10 +4,6 @@ using System.Linq;
 
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using C = Agilent.Analytical.GC7890.GCModel.Control;
-using CD = Agilent.Analytical.ColumnDatabase;
-using D = Agilent.Analytical.GC7890.GCModel.Detector;
-using Flow = Agilent.Analytical.FlowCalculationsShim.Interface;
 using R = Agilent.Analytical.GC7890.GCModel.Reporting;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -190,8 +186,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // though the value comes from Temperature.
                 if (m_inletControl.Setpoints.PostRun != null)
                 {
-                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.unitsTEMPERATURE, u18N.POST_RUN_TEMPERATURE, false));
-                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.unitsFLOW, u18N.POST_RUN_TOTAL_FLOW, false));
+                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.Temperature, u18N.POST_RUN_TEMPERATURE, false));
+                    parameters.AddRange(m_theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.Flow, u18N.POST_RUN_TOTAL_FLOW, false));
                 }
                 parameters.AddRange(ReportSplitterParametersX());
 
@@ -200,8 +196,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.vent)
                 {
                     // Record the Vent Flow/Pressure Parameters.
-                    parameters.Add(new R.ParameterType("VENT_FLOW", UnitsTypes.unitsMINUTE_FLOW, m_inletControl.Setpoints.Operation.VentFlow));
-                    parameters.Add(new R.ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.unitsPRESSURE, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.unitsTIME));
+                    parameters.Add(new R.ParameterType("VENT_FLOW", UnitsTypes.Flow, m_inletControl.Setpoints.Operation.VentFlow));
+                    parameters.Add(new R.ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.Time));
                 }
                 parameters.AddRange(ReportCryoParametersX());
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());
@@ -232,7 +228,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             base.GetDefaultMetadata();
             // Only the 7820A gets these overrides. Every other model keeps the limits from the
             // base metadata.
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.GC7820A)).GetValueOrDefault())
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820)).GetValueOrDefault())
             {
                 string iqMinT, iqMaxT;
                 if (Id == 0) { iqMinT = IQ.InlFrMinT; iqMaxT = IQ.InlFrMaxT; }
@@ -259,16 +255,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                         double minT;
                         double maxT;
 
-                        if (theGC.ThisGC.IsGCModelNumber(GCType.GC2030A))
+                        if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                         {
                             // The 2030A has a narrower range. The CIS3 variant never goes below 0,
                             // and the CO2 cryo allows a lower minimum than other cryo types.
-                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.SubAmbCO2 ? -30.0 : -20.0);
+                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.CO2 ? -30.0 : -20.0);
                             maxT = 375.0;
                         }
                         else
                         {
-                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.SubAmbCO2 ? -160.0 : -60.0);
+                            minT = IsCIS3 ? 0.0 : (cryoModel == CryoTypeID.CO2 ? -160.0 : -60.0);
                             maxT = IsCIS3 ? 400.0 : 450.0;
                         }
                         min.InitialValue = min.Ramp[0].Next = minT;
@@ -278,7 +274,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 var minCryo = (m_mins as InletMethod)?.Setpoints?.Cryo;
                 if (minCryo != null)
                 {
-                    if (theGC.ThisGC.IsGCModelNumber(GCType.GC2025A))
+                    if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_68xx))
                     {
                         // The 2025A gets a minimum cryo timeout of 10. Every other model gets 5.
                         minCryo.Timeout = 10;
@@ -306,13 +302,13 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             else if (resolvedConfig.CryoPresent)
             {
-                resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.off;
+                resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.OFF;
             }
             // A method without gas saver settings leaves the installed gas saver in place but
             // turned off.
             if (loadedInlet.Setpoints.GasSaver == null)
             {
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -329,7 +325,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // Sleep mode is only kept when the instrument supports it. Otherwise it falls back to
             // off with the same 999.99 purge time.
-            if (!thisGC.SupportsInletSleepMode() && resolvedInlet.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.sleep) {
+            if (!thisGC.SupportsInletSleepMode() && resolvedInlet.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.Sleep) {
                 resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.off;
                 resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
             }
@@ -345,7 +341,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // of leaving it null.
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -354,11 +350,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An unset (default) state from the loaded method is treated as off.
-            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;
             resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
     }
 
@@ -443,8 +439,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         /// On the 7820A the control type depends on the column. A capillary column means pressure
         /// control and a packed column means flow control. Every other model reports both.
         /// </summary>
-        public override bool DoesPressureControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A) || CheckForCapillaryColumn();
-        public override bool DoesFlowControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A) || !CheckForCapillaryColumn();
+        public override bool DoesPressureControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) || CheckForCapillaryColumn();
+        public override bool DoesFlowControl(int channel) => !m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) || !CheckForCapillaryColumn();
 
         // GC7820A
         public void UpdatePPIColumn(PneumaticControlMode ppiMode)
@@ -457,11 +453,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // In flow mode the column follows the inlet. A non-flow column mode is switched to
             // constant flow, or to ramp-to-constant-flow when a flow ramp exists, so that an
             // existing ramp is kept.
-            if (ppiMode == PneumaticControlMode.constantFlow)
+            if (ppiMode == PneumaticControlMode.FLOW)
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))
-                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.constantFlow : ColumnFlowModeEnum.rampToConstantFlow;
+                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                 s.Flow.InitialValue = DeliveredFlow;
             }
             else
@@ -478,7 +474,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     // mode moves to programmed pressure, and it stays ramped if it was ramped
                     // before.
                     ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
-                    s.Mode = Utility.IsRampedControl(s.Mode) ? ColumnFlowModeEnum.rampToProgrammedPressure : ColumnFlowModeEnum.programmedPressure;
+                    s.Mode = Utility.IsRampedControl(s.Mode) ? ColumnFlowModeEnum.PressureProgramming : ColumnFlowModeEnum.ConstantPressure;
                 }
             }
         }
@@ -500,7 +496,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         private double GetActualPurgeFlow()
         {
-            return (m_inletControl.Setpoints.SeptumPurgeState == OnOffState.on) ? m_inletControl.Setpoints.SeptumPurgeFlow : 0.0;
+            return (m_inletControl.Setpoints.SeptumPurgeState == OnOffState.ON) ? m_inletControl.Setpoints.SeptumPurgeFlow : 0.0;
         }
 
         #region Reporting
@@ -525,17 +521,17 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (!softConfigOnly)
             {
-                parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.unitsTEMPERATURE));
+                parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
 
                 switch (m_inletControl.Setpoints.ControlMode)
                 {
-                    case PneumaticControlMode.constantPressure:
+                    case PneumaticControlMode.PRESSURE:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.PRESSURE));
-                        parameters.Add(R.ParameterType.ParameterOnOff("PRESSURE", m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.unitsPRESSURE));
+                        parameters.Add(R.ParameterType.ParameterOnOff("PRESSURE", m_inletControl.Setpoints.Pressure.State, m_inletControl.Setpoints.Pressure.InitialValue, UnitsTypes.Pressure));
                         break;
-                    case PneumaticControlMode.constantFlow:
+                    case PneumaticControlMode.FLOW:
                         parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.FLOW));
-                        parameters.Add(R.ParameterType.ParameterOnOff("FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.unitsFLOW));
+                        parameters.Add(R.ParameterType.ParameterOnOff("FLOW", m_inletControl.Setpoints.TotalFlowState, m_inletControl.Setpoints.TotalFlow, UnitsTypes.Flow));
                         break;
                 }
                 if (m_inletControl.Setpoints.PreRunFlowTest != null)
@@ -544,16 +540,16 @@ namespace Agilent.Analytical.GC7890.GCModel
                     parameters.Add(R.ParameterType.ParameterOnOff(paramName, m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff));
                     // The failure action is listed only when the test is on and the data system
                     // does not handle recoverable errors itself.
-                    if (!Utility.UseDataSystemRecoverableErrors() && m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.on)
+                    if (!Utility.UseDataSystemRecoverableErrors() && m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff == OnOffState.ON)
                     {
                         paramName = "INLET_LEAK_TEST_ACTION";
                         parameters.Add(new R.ParameterType(paramName, GCLists.SequenceActions.Display(m_inletControl.Setpoints.PreRunFlowTest.PreRunFlowTestFailureAction)));
                     }
                 }
                 // The 7820A does not report a septum purge flow.
-                if (!m_theGC.ThisGC.IsGCModelNumber(GCType.GC7820A))
+                if (!m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820))
                 {
-                    parameters.Add(R.ParameterType.ParameterOnOff("SEPTUM_PURGE_FLOW", m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.unitsFLOW));
+                    parameters.Add(R.ParameterType.ParameterOnOff("SEPTUM_PURGE_FLOW", m_inletControl.Setpoints.SeptumPurgeState, m_inletControl.Setpoints.SeptumPurgeFlow, UnitsTypes.Flow));
                 }
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());
             }
@@ -573,7 +569,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         protected override void GetDefaultMetadata()
         {
             base.GetDefaultMetadata();
-            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.GC7820A)).GetValueOrDefault())
+            if ((theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_7820)).GetValueOrDefault())
             {
                 double minT, maxT;
                 string iqMinT, iqMaxT;
@@ -588,7 +584,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     minT = 0.0;
                     // The default minimum is 0. The maximum is 375 on the 2030A and 400 on other
                     // models.
-                    maxT = theGC.ThisGC.IsGCModelNumber(GCType.GC2030A) ? 375.0 : 400.0;
+                    maxT = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) ? 375.0 : 400.0;
                 }
                 (m_mins as InletMethod).Setpoints.Temperature.InitialValue = minT;
                 (m_maxs as InletMethod).Setpoints.Temperature.InitialValue = maxT;
@@ -603,7 +599,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.Pressure = loadedInlet.Setpoints.Pressure;
             resolvedInlet.Setpoints.Temperature = loadedInlet.Setpoints.Temperature;
             // A control mode of unknown in the loaded method falls back to constant pressure.
-            resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.unknown ? PneumaticControlMode.constantPressure : loadedInlet.Setpoints.ControlMode;
+            resolvedInlet.Setpoints.ControlMode = loadedInlet.Setpoints.ControlMode == PneumaticControlMode.UNKNOWN ? PneumaticControlMode.PRESSURE : loadedInlet.Setpoints.ControlMode;
             resolvedInlet.Setpoints.Operation = loadedInlet.Setpoints.Operation;
             // The operation block is copied, but this inlet always ends up with mode off, whatever
             // the loaded method held.
@@ -612,7 +608,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -620,7 +616,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
-            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             // Clearing the ramp has to happen before the initial value is set. This model keeps a
             // single temperature with no program.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
@@ -629,9 +625,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // object. If the assignment above shares the object, the ramp is already gone when
             // this runs. This inlet gets no ramp, so the merged method holds the highest ramp
             // value as one isothermal setpoint.
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
     }
 
@@ -730,11 +726,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (iCol < 0) return;
             // This follows the same logic as the purged packed inlet. Flow mode pushes the
             // delivered flow into a flow-controlled column mode and keeps any flow ramp.
-            if (ppiMode == PneumaticControlMode.constantFlow)
+            if (ppiMode == PneumaticControlMode.FLOW)
             {
                 ColumnMethodSetpoints s = m_theGC.GCColumns.ColumnMethod[iCol].Setpoints;
                 if (!Utility.IsFlowControl(s.Mode))
-                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.constantFlow : ColumnFlowModeEnum.rampToConstantFlow;
+                    s.Mode = s.Flow.Ramp == null ? ColumnFlowModeEnum.ConstantFlow : ColumnFlowModeEnum.ProgrammedFlow;
                 s.Flow.InitialValue = DeliveredFlow;
             }
             else
@@ -790,7 +786,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 }
                 if (!softConfigOnly)
                 {
-                    parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.unitsTEMPERATURE));
+                    parameters.Add(R.ParameterType.ParameterOnOff("HEATER", m_inletControl.Setpoints.Temperature.State, m_inletControl.Setpoints.Temperature.InitialValue, UnitsTypes.Temperature));
                     parameters.Add(new R.ParameterType("CONTROL_MODE", null, u18N.FLOW));
                 }
                 GasChromatograph.ListAccumulate(parameters, ReportLinerInfo());
@@ -816,7 +812,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // highest value from the loaded temperature program becomes the only setpoint. Whether
             // the ramp can still be read here depends on whether the assignment above shares the
             // object.
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
 
         }
     }

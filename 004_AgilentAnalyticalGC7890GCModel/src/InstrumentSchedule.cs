@@ -4,9 +4,7 @@ using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 #if UIWPF
 #else
-using Agilent.UIShared.Prototypes;
 using UIMessageBox = System.Windows.Forms.MessageBox;
-using Agilent.UIShared.Controls;
 #endif
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -214,7 +212,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			return fullSchedule.OrderBy(r => r.Time).ToArray();
 		}
 
-		public static IEnumerable<PowerOptionDay> WSDLScheduleToUISchedule(InstrumentScheduleEntryType[] schedule, List<InstrumentScheduleEntryType> NonUISchedule)
+		public static IEnumerable<PowerOptionDay> WSDLScheduleToUISchedule(InstrumentScheduleEntryType[] schedule, List<InstrumentScheduleEntryType> NonUISchedule = null)
 		{
 			if (NonUISchedule != null)
 				NonUISchedule.Clear();
@@ -251,15 +249,15 @@ namespace Agilent.Analytical.GC7890.GCModel
 			switch (t)
 			{
 				case PowerScheduleType.AlwaysOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentNeverStandby;
+					return u18N.InstrumentNeverStandby;
 				case PowerScheduleType.SevenDaysOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSameSchedule7Days;
+					return u18N.InstrumentSameSchedule7Days;
 				case PowerScheduleType.FiveAndTwoOn:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSchedule5DaysOn2DaysOn;
+					return u18N.InstrumentSchedule5DaysOn2DaysOn;
 				case PowerScheduleType.FiveAndTwoOff:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentSchedule5DaysOn2DaysOff;
+					return u18N.InstrumentSchedule5DaysOn2DaysOff;
 				case PowerScheduleType.Custom:
-					return Agilent.UIShared.Prototypes.u18N.InstrumentScheduleCustom;
+					return u18N.InstrumentScheduleCustom;
 				default:
 					return string.Empty;
 			}

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using Agilent.Analytical.UIShared.Units;
+using static Agilent.Analytical.UIShared.Units;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.UIShared;
 using Agilent.Analytical.WS7890.Client;
-using AgGCDrv;
 
 namespace Agilent.Analytical.GC7890.GCModel
 {
@@ -224,7 +223,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         case "state":
                             // State is mapped to 1.0 for On and 0.0 otherwise, so Off and any
                             // other state both read as 0.
-                            return (this.MSDMethod.TransferLine.State == OnOffState.On)?1.0:0.0;
+                            return (this.MSDMethod.TransferLine.State == OnOffState.ON)?1.0:0.0;
 
                         case "setpoint":
                             return this.MSDMethod.TransferLine.InitialValue;
@@ -292,7 +291,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     {
                         case "state":
                             // Any nonzero value, including negatives, switches the zone On.
-                            this.MSDMethod.TransferLine.State = (value != 0) ? OnOffState.On : OnOffState.Off;
+                            this.MSDMethod.TransferLine.State = (value != 0) ? OnOffState.ON : OnOffState.OFF;
                             return true;
 
                         case "setpoint":
@@ -426,7 +425,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         if (loadedObj.configuration.GCConfiguration.Fixed.AuxHeater[i] != null
                             && loadedObj.configuration.GCConfiguration.Fixed.AuxHeater[i].ConfiguredForGC)
                         {
-                            if(loadedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSDTransferLine)
+                            if(loadedObj.configuration.GCConfiguration.Variable.AuxHeater[i].Type == PositionID.MSD_TRANSFER_LINE)
                             {
                                 resolvedObj.method.GC.MSD.TransferLine = loadedObj.method.GC.AuxThermalZone[i].Temperature;
                                 resolvedObj.method.GC.MSD.DeterminesReadiness = loadedObj.method.GC.AuxThermalZone[i].DeterminesReadiness;

@@ -6,7 +6,6 @@ using Agilent.Analytical.GC7890.GCModel.Reporting;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.UIShared;
 #if !UIWPF
-using Agilent.UIShared.Prototypes;
 #endif
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -76,7 +75,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 atel.AddRange(base.CompareMoreDetectorParams(o));
 
                 NPDetector a = o as NPDetector;
-                GasChromatograph.ListAccumulate(atel, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + Agilent.Analytical.GC7890.GCModel.u18N.BEAD,
+                GasChromatograph.ListAccumulate(atel, AuditTrailEntryType.CompareOnOffSetpoints(NameX() + " " + Agilent.Analytical.GC7890.u18N.BEAD,
                     this.m_method.Setpoints.Flame, a.m_method.Setpoints.Flame));
                 atel.AddRange(CompareNPDSoftConfigParameters(a));
             }
@@ -89,7 +88,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             List<ParameterType> lpt = new List<ParameterType>();
             lpt.AddRange(base.MoreDetectorParamsX());
 
-            lpt.Add(ParameterType.ParameterOnOff("BEAD", this.m_method.Setpoints.Flame, -1, Agilent.Analytical.UIShared.UnitsTypes.Unknown));
+            lpt.Add(ParameterType.ParameterOnOff("BEAD", this.m_method.Setpoints.Flame, -1, Agilent.Analytical.UIShared.UnitsTypes.None));
             lpt.AddRange(NPDSoftConfigParametersX());
 
             return lpt.ToArray();
@@ -103,7 +102,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_variableConfig.MaxBeadVoltageSpecified)
                 {
                     Agilent.Analytical.UIShared.QPInfo qpi = new Agilent.Analytical.UIShared.QPInfo();
-                    qpi.SetupField(UnitsTypes.Percent);
+                    qpi.SetupField(UnitsTypes.Percentage);
                     qpi.DisplayMultiplier = 1E-03;
                     qpi.DisplayUnits = u18N.VOLTS;
 
@@ -133,7 +132,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             if (m_variableConfig != null)
             {
                 var qpi = new Agilent.Analytical.UIShared.QPInfo();
-                qpi.SetupField(UnitsTypes.Percent);
+                qpi.SetupField(UnitsTypes.Percentage);
                 qpi.DisplayMultiplier = 1E-03;
                 qpi.DisplayUnits = u18N.VOLTS;
 
@@ -170,7 +169,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             ExtractDefaultMetadata(WSMetadata.Supplier.Current.Detector.NPD);
 
-            if (theGC?.ThisGC?.IsGCModelNumber(GCType._6890) == true)
+            if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)
                 Get68xxDetectorLimits(m_mins as DetectorMethodSetpoints, m_maxs as DetectorMethodSetpoints);
             else
             {

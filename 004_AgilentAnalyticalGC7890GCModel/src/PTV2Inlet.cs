@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using Agilent.Analytical.GC7890.CommonLib.DOTNET;
 using Agilent.Analytical.GC7890.GCModel.AuditTrail;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.GCModel.SQ;
-using Agilent.Analytical.GC7890.GCModel.Utility;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.WSMetadata.Extensions;
 using GC_ConfigurationFixedInlet = Agilent.Analytical.WS7890.Client.GC_ConfigurationFixedInlet;
 using GC_InletInfo = Agilent.Analytical.WS7890.Client.GC_InletInfo;
 using InletMetadataType = Agilent.Analytical.WS7890.Client.InletMetadataType;
@@ -16,6 +12,7 @@ using IGC_Configuration = Agilent.Analytical.WS7890.Client.GC_Configuration;
 using IMethod = Agilent.Analytical.WS7890.Client.Method;
 using OnOffState = Agilent.Analytical.WS7890.Client.OnOffState;
 using PneumaticControlMode = Agilent.Analytical.WS7890.Client.PneumaticControlMode;
+using Inlet = Agilent.Analytical.WSMetadata.Extensions.Inlet;
 
 // ReSharper disable once CheckNamespace
 namespace Agilent.Analytical.GC7890.GCModel
@@ -129,14 +126,14 @@ namespace Agilent.Analytical.GC7890.GCModel
 					// Post-run entries are reported only when a PostRun block exists, although the
 					// temperature value comes from Temperature.PostRunValue.
 					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.Temperature.PostRunValue, UnitsTypes.Temperature, u18N.POST_RUN_TEMPERATURE, false));
-					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.FlowUnits, u18N.POST_RUN_TOTAL_FLOW, false));
+					paramsList.AddRange(theGC.FormatPostRunAdditionalX(m_inletControl.Setpoints.PostRun.TotalFlow, UnitsTypes.Flow, u18N.POST_RUN_TOTAL_FLOW, false));
 				}
 
 				// Add ST set-point reports
 				paramsList.AddRange(ReportSplitterParametersX());
 
 				// Vent flow and pressure are reported only in Vent mode.
-				if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.Vent)
+				if (m_inletControl.Setpoints.Operation.Mode == InletMethodSetpointsOperationMode.vent)
 				{
 					paramsList.Add(new ParameterType("VENT_FLOW", UnitsTypes.Flow, m_inletControl.Setpoints.Operation.VentFlow, null));
 					paramsList.Add(new ParameterType("VENT_PRESSURE", m_inletControl.Setpoints.Operation.VentPressure, UnitsTypes.Pressure, u18N.UNTIL, m_inletControl.Setpoints.Operation.VentTime, UnitsTypes.Time, null));
@@ -178,14 +175,14 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else if (resolvedConfigF.CryoPresent)
 			{
-				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.On;
+				resolvedInlet.Setpoints.Cryo.UseCryo = OnOffState.ON;
 			}
 
 			// A loaded method with no gas saver block leaves the resolved defaults in place but
 			// forces the gas saver on.
 			if (loadedInlet.Setpoints.GasSaver == null)
 			{
-				resolvedInlet.Setpoints.GasSaver.State = OnOffState.On;
+				resolvedInlet.Setpoints.GasSaver.State = OnOffState.ON;
 			}
 			else
 			{
@@ -216,7 +213,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					if (loadedInlet.Setpoints.PreRunFlowTest == null)
 					{
 						// if it doesn't exist in the loaded method, default to on
-						resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.On;
+						resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.ON;
 					}
 					else
 					{
@@ -227,12 +224,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 			resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;				// report
 			// A loaded Off becomes On for both septum purge and total flow.
-			resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.SeptumPurgeState;	// report
+			resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.SeptumPurgeState;	// report
 			resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;		// report
 			resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;	// report
 
 			resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;							// report
-			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.Off ?  OnOffState.On : loadedInlet.Setpoints.TotalFlowState;	// report
+			resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == OnOffState.OFF ?  OnOffState.ON : loadedInlet.Setpoints.TotalFlowState;	// report
 
 			// The transfer line temperature is copied only when both configurations are Ptv_2_TD
 			// samplers and both methods mark the value as specified.

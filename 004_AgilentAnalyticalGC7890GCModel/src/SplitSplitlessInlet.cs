@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -150,7 +150,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // The transfer line row is added only when the hardware has the line and the
                 // method actually specifies its temperature.
                 if (HasTDXferLine && m_inletControl.Setpoints.TransferLineTemperatureSpecified)
-                    l.Add(new ParameterType("TD_XFERLINE_TEMP", UnitsTypes.temperature, m_inletControl.Setpoints.TransferLineTemperature));
+                    l.Add(new ParameterType("TD_XFERLINE_TEMP", UnitsTypes.Temperature, m_inletControl.Setpoints.TransferLineTemperature));
                 l.AddRange(ReportSplitterParametersX());
                 GasChromatograph.ListAccumulate(l, ReportLinerInfo());
                 parameters.Parameter = l.ToArray();
@@ -176,9 +176,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
             // On a Micro model only the maximum temperature is raised, to 350. The other limits
             // keep the base defaults.
-            if (theGC.ThisGC.IsGCModelNumber(GCType.Micro))
+            if (theGC.ThisGC.IsGCModelNumber(GCType.MODEL_RIPTIDE))
                 ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = 350.0;
-            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.SevenNine) == true)
+            else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_78xx) == true)
             {
                 // Id 0 reads the front inlet limits and every other Id reads the back ones.
                 string miqt = (this.Id == 0) ? IQ.InlFrMinT : IQ.InlBkMinT;
@@ -194,7 +194,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 else
                 {
                     ((InletMethod)m_mins).Setpoints.Temperature.InitialValue = 0;
-                    ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = theGC.ThisGC.IsGCModelNumber(GCType.SS7K) ? 375.0 : 400.0;
+                    ((InletMethod)m_maxs).Setpoints.Temperature.InitialValue = theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7820) ? 375.0 : 400.0;
                 }
                 // Any missing link in the contextual method chain gives the default gas id. That
                 // is neither hydrogen nor helium, so the gas saver maximum becomes 200.
@@ -237,7 +237,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // A method without a gas saver block leaves the resolved block in place but turns
                 // it off. This assumes the resolved inlet already has a GasSaver instance.
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.Off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -262,7 +262,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         resolvedInlet.Setpoints.Operation.PurgeTime = 999.99;
                         break;
                     // Off becomes Constant without touching the purge time, unlike Closed.
-                    case InletMethodSetpointsOperationMode.Off:
+                    case InletMethodSetpointsOperationMode.off:
                         resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Constant;
                         break;
                     case InletMethodSetpointsOperationMode.Sleep:
@@ -284,7 +284,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 // inlet already has one. A method without it switches the test off.
                 if (loadedInlet.Setpoints.PreRunFlowTest == null)
                 {
-                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.Off;
+                    resolvedInlet.Setpoints.PreRunFlowTest.PreRunFlowTestOnOff = OnOffState.OFF;
                 }
                 else
                 {
@@ -293,16 +293,16 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             // An unset septum purge state (None) resolves to Off.
-            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState == OnOffState.None)
-                ? OnOffState.Off : loadedInlet.Setpoints.SeptumPurgeState;
+            resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState == OnOffState.UNKNOWN)
+                ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;
             resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;
             // The ramp is dropped, and the initial value becomes the highest temperature the
             // loaded ramp reaches, so the resolved setpoint is a single isothermal value.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.None) ? OnOffState.Off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The transfer line temperature is carried over only when both configurations use the
             // SS1177 sampler and both methods specify the value.
             if (resolvedConfigV.SamplerSpecified

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Agilent.Analytical.WS7890.Client;
 using Agilent.Analytical.GC7890.GCModel.Reporting;
-using Agilent.Analytical.GC7890.Utility;
+using static Agilent.Analytical.GC7890.Utility;
 using Agilent.Analytical.UIShared;
 
 namespace Agilent.Analytical.GC7890.GCModel
@@ -145,7 +145,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             {
                 // A method without a gas saver turns the existing resolved gas saver off. This
                 // needs a non-null resolved block.
-                resolvedInlet.Setpoints.GasSaver.State = OnOffState.Off;
+                resolvedInlet.Setpoints.GasSaver.State = OnOffState.OFF;
             }
             else
             {
@@ -165,7 +165,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     // Uncapped, both Off and Closed become Constant, and the purge time is left as
                     // loaded. Sleep is passed through unchecked.
-                    case InletMethodSetpointsOperationMode.Off:
+                    case InletMethodSetpointsOperationMode.off:
                     case InletMethodSetpointsOperationMode.Closed:
                         resolvedInlet.Setpoints.Operation.Mode = InletMethodSetpointsOperationMode.Constant;
                         break;
@@ -173,11 +173,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             // An unset total flow state (None) resolves to Off.
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
-            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.None) ? OnOffState.Off : loadedInlet.Setpoints.TotalFlowState;
+            resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The ramp is flattened to its highest reached temperature, giving one isothermal
             // setpoint.
             resolvedInlet.Setpoints.Temperature.Ramp = null;
-            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.Utility.MaxRampValue(loadedInlet.Setpoints.Temperature);
+            resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class CounterEnable {
         
         private uint idField;
@@ -43,7 +43,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_Configuration {
         
         private GC_ConfigurationFixed fixedField;
@@ -75,7 +75,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_ConfigurationFixed {
         
         private FirmwareRevisionInfo fWRevisionField;
@@ -425,13 +425,19 @@ namespace Agilent.Analytical.WS7890.Client {
                 this.hydrogenSensorTypeFieldSpecified = value;
             }
         }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool MivolinConfigured { get; set; }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool MivolinConfiguredSpecified { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class FirmwareRevisionInfo {
         
         private string bootLoaderField;
@@ -499,7 +505,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSInfo {
         
         private ALSControllerInfo controllerField;
@@ -555,7 +561,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSControllerInfo {
         
         private string modelField;
@@ -611,7 +617,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSInjectorInfo {
         
         private ALSTurretInfo[] turretInfoField;
@@ -787,7 +793,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSTurretInfo {
         
         private int numberOfSamplesField;
@@ -819,7 +825,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class ALSTrayInfo {
         
         private string modelField;
@@ -899,7 +905,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class GC_ConfigurationFixedInlet : PoP_DeviceInfo {
         
         private HeaterFixedInfo heaterField;
@@ -1015,7 +1021,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class HeaterFixedInfo {
         
         private bool configuredForGCField;
@@ -1083,7 +1089,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GC_ConfigurationFixedInlet))]
     public class PoP_DeviceInfo {
         
@@ -1237,7 +1243,7 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.gcvendor.example/schemas/Analytical/Instrument/GC7890/2006/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public class FlowTableRow {
         
         private uint channelField;

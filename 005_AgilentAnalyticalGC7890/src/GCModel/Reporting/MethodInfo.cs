@@ -417,12 +417,12 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
             return string.Format("{0} {1} {2}", Name, Value, !string.IsNullOrEmpty(this.Unit) ? this.Unit : string.Empty);
         }
 
-        public static ParameterType ParameterOnOff(string id, OnOffState state, double value, UnitsTypes units, string nameOverride = null)
+        public static ParameterType ParameterOnOff(string id, OnOffState state, double value = -1d, UnitsTypes units = UnitsTypes.None, string nameOverride = null)
         {
             try
             {
                 string PtX;
-                if (state == OnOffState.On)
+                if (state == OnOffState.ON)
                 {
                     PtX = u18N.ON;
                 }
@@ -438,7 +438,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
                         PtX = PtX + "    " + PstrTmp;
                     }
                 }
-                return new ParameterType(id, units == UnitsTypes.None || state != OnOffState.On ? null : Units.DisplayUnits(units), PtX, nameOverride);
+                return new ParameterType(id, units == UnitsTypes.None || state != OnOffState.ON ? null : Units.DisplayUnits(units), PtX, nameOverride);
             }
             catch
             {
@@ -597,7 +597,7 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
 
         #region PeakEvaluationTable
 
-        public static RowType CreateBaselineAttributesRow(int i, string metric, double? min, double? max, string sigUnits, double? start, double? end)
+        public static RowType CreateBaselineAttributesRow(int i, string metric, double? min, double? max, string sigUnits, double? start = null, double? end = null)
         {
             var row = new RowType();
 
