@@ -11,7 +11,7 @@ using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.GC7890.Driver;
 using System.ComponentModel;
 using Agilent.Analytical.UIShared;
-using Agilent.Analytical.UIShared.DataManagement;
+using Agilent.Analytical.GC7890.DataHelper;
 using System.Windows.Media;
 using Agilent.Analytical.Als.SamplingDiagram;
 using Agilent.RapidControl.Types;

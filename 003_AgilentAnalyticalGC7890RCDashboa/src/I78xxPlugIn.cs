@@ -1,6 +1,5 @@
 using Agilent.Analytical.GC7890.GCModel;
 using Agilent.Analytical.WS7890.Client;
-using Agilent.Analytical.WS7890.Client.Details;
 using Agilent.Analytical.GC7890.Driver;
 
 namespace Agilent.Analytical.GC7890.RCDashboard

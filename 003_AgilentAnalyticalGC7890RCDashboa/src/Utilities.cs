@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using Agilent.Analytical.WS7890;
-using Agilent.Analytical.WS7890.Client.Details;
 using System.Globalization;
 using System.Resources;
 using Agilent.Analytical.GC7890.Driver;
