@@ -38,12 +38,25 @@ namespace GCCalculatorsContainer
                 Controls.Clear();
                 Control content;
                 Func<Control> create;
-                if (Calculators.TryGetValue(value, out create))
+                if (value == CalculatorEnum.CFT)
+                {
+                    // The CFT set-up is a sequence of WPF windows: shown once this container is up,
+                    // which then closes.
+                    Load += (s, e) => { CftCalculator.Show(this); Close(); };
+                    content = new Control();
+                }
+                else if (Calculators.TryGetValue(value, out create))
                     content = create();
                 else
                 {
-                    var chooser = new CalculatorChooser(Calculators.Keys);
-                    chooser.CalculatorChosen += (s, e) => new Container { Calculator = e.Calculator, Owner = this }.Show();
+                    var chooser = new CalculatorChooser(new List<CalculatorEnum>(Calculators.Keys) { CalculatorEnum.CFT });
+                    chooser.CalculatorChosen += (s, e) =>
+                    {
+                        if (e.Calculator == CalculatorEnum.CFT)
+                            CftCalculator.Show(this);
+                        else
+                            new Container { Calculator = e.Calculator, Owner = this }.Show();
+                    };
                     content = chooser;
                 }
                 Text = Title(calculator);

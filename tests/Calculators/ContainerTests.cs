@@ -37,7 +37,10 @@ namespace GC.Tests.Calculators
             {
                 main.Show();
                 var chooser = Assert.IsType<CalculatorChooser>(main.Content);
-                foreach (Button b in chooser.Controls[0].Controls)
+                var buttons = chooser.Controls[0].Controls.Cast<Button>().ToList();
+                Assert.Contains(buttons, b => (CalculatorEnum)b.Tag == CalculatorEnum.CFT);
+                // The CFT set-up is WPF (modal windows, a message under Mono): not clicked here.
+                foreach (Button b in buttons.Where(b => (CalculatorEnum)b.Tag != CalculatorEnum.CFT))
                     b.PerformClick();
                 var shown = main.OwnedForms.Cast<Container>().ToDictionary(c => c.Calculator, c => c.Content.GetType());
                 Assert.Equal(typeof(VaporCalc), shown[CalculatorEnum.VaporVolume]);
