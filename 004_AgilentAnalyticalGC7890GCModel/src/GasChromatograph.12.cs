@@ -305,8 +305,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             connForFlowCalc = connection;
             for (int depth = 0; depth < m_CFTSplitters.Count + 1; depth++)
             {
-                if (!m_CFTSplitters.TryGetValue((int)connForFlowCalc - (int)PneumaticConnectionEnum.CFT_1, out GCCFTSplitter splitter))
-                    return Source(connForFlowCalc);
+                int index = (int)connForFlowCalc - (int)PneumaticConnectionEnum.CFT_1;
+                if (!m_CFTSplitters.TryGetValue(index, out GCCFTSplitter splitter))
+                    // A CFT device that is not registered has no source (Source would ask again).
+                    return index >= 0 && index < 4 ? null : Source(connForFlowCalc);
                 CFTDeviceVariableConfig cfg = splitter.VariableConfig;
                 if (cfg != null && cfg.ActivePressure != PneumaticConnectionEnum.NONE)
                 {

@@ -31,10 +31,13 @@ namespace Agilent.Analytical.WSMetadata
 namespace Agilent.Analytical.WSMetadata.Extensions
 {
     // Setpoint limits that the instrument's metadata does not carry, for the modules and settings
-    // it leaves out. The raw units are those of the metadata (°C, psi, mL/min, min).
+    // it leaves out. The raw units are those of the metadata (°C, microbar, mL/min, min).
 
     internal static class Limits
     {
+        /// <summary>One psi in microbar, the raw pressure unit.</summary>
+        internal const double Psi = 68947.572932;
+
         internal static MetadataElementType Range(double min, double max) =>
             new MetadataElementType { Minimum = min, Maximum = max };
 
@@ -47,8 +50,8 @@ namespace Agilent.Analytical.WSMetadata.Extensions
                 TotalFlowArN2 = Range(0, 200),
                 SeptumPurgeFlow = Range(0, 30),
                 FlowRamps = Range(0, 1000),
-                Pressures = Range(0, maxPressure),
-                PressureRamps = Range(0, 150),
+                Pressures = Range(0, maxPressure * Psi),
+                PressureRamps = Range(0, 150 * Psi),
                 SplitRatio = Range(0, 7500)
             };
     }
@@ -101,7 +104,7 @@ namespace Agilent.Analytical.WSMetadata.Extensions
 
     public static class ColumnOutlet
     {
-        public static readonly MetadataElementType Pressure = Limits.Range(0, 100);
+        public static readonly MetadataElementType Pressure = Limits.Range(0, 100 * Limits.Psi);
     }
 
     public static class FPD_Plus
@@ -132,7 +135,7 @@ namespace Agilent.Analytical.WSMetadata.Extensions
     public static class XCD
     {
         public static readonly MetadataElementType BaseTemperature = Limits.Range(0, 400);
-        public static readonly MetadataElementType BurnerPressure = Limits.Range(0, 760);
+        public static readonly MetadataElementType BurnerPressure = Limits.Range(0, Agilent.Analytical.UIShared.FlowEngine.PNTP);
         public static readonly MetadataElementType BurnerTemperature = Limits.Range(0, 1000);
         public static readonly MetadataElementType NCDLowerH2Flow = Limits.Range(0, 50);
         public static readonly MetadataElementType SCDLowerH2Flow = Limits.Range(0, 100);
