@@ -88,7 +88,7 @@ namespace GC.Tests.ColumnDB
             Assert.Equal(("exported", 15.0, DBAccess.colForm5inch), (imported.Description, imported.Length, imported.FormFactor));
             var inv = Column.GetInventoryColumn("XS-1");
             Assert.Equal(("X-1", 14.5), (inv.PartNumber, inv.ActualLength));
-            Assert.Equal(3 + 1, new XPCollection<GCColumnType>(DBAccess.session).Count);
+            Assert.Equal(6 + 1, new XPCollection<GCColumnType>(DBAccess.session).Count); // six seed columns and the import
         }
 
         [Fact]
