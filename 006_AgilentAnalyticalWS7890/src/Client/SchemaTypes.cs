@@ -2603,6 +2603,8 @@ namespace Agilent.Analytical.WS7890.Client {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.agilent.com/schemas/Analytical/Instrument/GC7890/2006/")]
     public partial class SetDefaultThresholdRequest {
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public _EMF_ID_Type ID { get; set; }
     }
 
     [System.SerializableAttribute()]
