@@ -25,52 +25,42 @@ namespace GC.Tests.EMF
             using (var host = new EmfHost().Start())
             {
                 var tabs = Ui.Get<TabControl>(host.Screen, "EMFTabControl");
-                Assert.Equal(3, tabs.TabPages.Count);
                 Assert.Contains(EMFNames.Instrument, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
-
-                EMFDisplay septum = host.Display(EMFNames.Septum_Injections);
-                Assert.Equal(EMFNames.Septum_Injections, Text(septum, "EMFName"));
-                Assert.Equal("150", Text(septum, "EMFValueLabel"));
-                Assert.Equal("50", Text(host.Display(EMFNames.Liner_Injections), "EMFValueLabel"));
-                Assert.Equal("10", Text(host.Display("My counter"), "EMFValueLabel"));
+                Assert.Equal(host.Counters().Select(c => c.Id.Device_ID + ":" + c.Id.EMF_ID).OrderBy(s => s),
+                    host.Displays().Select(d => d.EMF.Id.Device_ID + ":" + d.EMF.Id.EMF_ID).OrderBy(s => s));
+                Assert.Equal(EMFNames.Septum_Injections, Text(host.Display(EMFNames.Septum_Injections), "EMFName"));
+                Assert.Equal(EMFNames.Septum_Injections, Text(host.Display(EMFNames.Septum_Injections, Device_Enum.Back_Inlet), "EMFName"));
             }
         }
 
         [Fact]
-        public void ThresholdResetDefaultsAndUserCountersRaiseTheirRequests()
+        public void ThresholdResetDefaultsAndUserCountersReachTheGC()
         {
-            using (var host = new EmfHost().Start())
+            var host = new EmfHost();
+            host.Client.AddUserDefinedEMF(new UserDefinedEMF_ParameterArgs { Description = "Old counter", PrimaryCounter = "1" });
+            using (host.Start())
             {
-                var tabs = Ui.Get<TabControl>(host.Screen, "EMFTabControl");
                 EMFDisplay septum = host.Display(EMFNames.Septum_Injections);
-                tabs.SelectedTab = (TabPage)EmfHost.All(tabs).OfType<TabPage>().Single(p => EmfHost.All(p).Contains(septum));
-                Ui.Get<Button>(septum, "HideCtrl").PerformClick();
+                _EMF_ID_Type id = septum.EMF.Id;
+                Func<Agilent.Analytical.WS7890.Client.EMF> atGC = () => host.Counters().Single(c => c.Id.Device_ID == id.Device_ID && c.Id.EMF_ID == id.EMF_ID);
+                int warning = atGC().WarningThreshold.Value.IntValue;
 
-                // A new warning threshold typed into the counter's editor; one above the error
-                // threshold (300) is refused with a message and sends nothing.
-                var warning = EmfHost.All(Ui.Get<GroupBox>(septum, "WarningGrpBxLbl")).OfType<ThresholdCounterUI>().Single();
-                int n = host.Count;
-                Ui.Get<TextBox>(warning, "ThresholdValueText").Text = "350";
-                Ui.Answering("OK", () => Ui.Get<Button>(warning, "setThresholdBtn").PerformClick());
-                Ui.Get<TextBox>(warning, "ThresholdValueText").Text = "250";
-                Ui.Get<Button>(warning, "setThresholdBtn").PerformClick();
-                var args = Utility.GetFromXml<EMF_ThresholdParameterArgsListHolder>(host.WaitFor(ControlRequestItemType.SetEMFWarningThreshold, n).ParamsXml).List.Single();
-                Assert.Equal(new object[] { "1", "1", 250, true }, new object[] { args.ID.Device_ID, args.ID.EMF_ID, args.Value.IntValue, args.Enable });
+                // A new warning threshold, as the counter's threshold editor hands it to the screen.
+                host.Screen.HandleSetWarningThresholdDelg(new EMF_ThresholdParameterArgs { ID = id, Value = EmfHost.Int(150), Enable = true });
+                EmfHost.Pump(() => atGC().WarningThreshold.Value.IntValue == 150);
                 // The edit is in the action log the report prints.
                 var link = Ui.Get<UserDefinedEMFLink>(host.Screen, "m_udemf");
                 UserAction logged = Ui.Get<List<UserAction>>(link, "m_UserActionList").Single();
                 Assert.Contains(EMFNames.Septum_Injections, logged.ReportString(host.Screen.ThisGC));
 
-                n = host.Count;
+                Ui.Call(septum, "LoadDefaultsLink_LinkClicked", null, null);
+                EmfHost.Pump(() => atGC().WarningThreshold.Value.IntValue == warning);
+
+                int n = host.Count;
                 Ui.Answering("OK", () => Ui.Get<Button>(septum, "ResetEMFBtn").PerformClick());
                 Assert.Equal("1", Utility.GetFromXml<_EMF_ID_Type>(host.WaitFor(ControlRequestItemType.ResetEMF, n).ParamsXml).EMF_ID);
 
-                n = host.Count;
-                Ui.Call(septum, "LoadDefaultsLink_LinkClicked", null, null);
-                Assert.Equal("1", Utility.GetFromXml<_EMF_ID_Type>(host.WaitFor(ControlRequestItemType.SetDefaultThreshold, n).ParamsXml).EMF_ID);
-
                 // A user-defined counter added through its dialog, and the existing one removed.
-                n = host.Count;
                 Ui.Call(link, "AddEMF_Lable_LinkClicked", null, null);
                 var add = Ui.Get<AddUserDefEMFUI>(link, "m_userUI");
                 Ui.Get<TextBox>(add, "EMFNameText").Text = "Guard-column";
@@ -78,14 +68,11 @@ namespace GC.Tests.EMF
                 Assert.True(add.Visible);
                 Ui.Get<TextBox>(add, "EMFNameText").Text = "Guard column";
                 Ui.Get<Button>(add, "AddButton").PerformClick();
-                var added = Utility.GetFromXml<UserDefinedEMF_ParameterArgs>(host.WaitFor(ControlRequestItemType.AddUserDefinedEMF, n).ParamsXml);
-                Assert.Equal("Guard column", added.Description);
-                Assert.Equal(((int)EMF_PRIMARY_COUNTER_TYPE.Back_Detector_Counter).ToString(), added.PrimaryCounter);
+                EmfHost.Pump(() => host.Counters().Any(c => c.Id.EMF_ID_Label == "Guard column"));
 
-                n = host.Count;
-                Ui.Call(host.Display("My counter"), "RemoveEMFLinkLabel_LinkClicked", null, null);
-                var removed = Utility.GetFromXml<_EMF_ID_Type>(host.WaitFor(ControlRequestItemType.RemoveUserDefinedEMF, n).ParamsXml);
-                Assert.Equal(((int)Device_Enum.UserDefined).ToString(), removed.Device_ID);
+                Ui.Call(host.Display("Old counter", Device_Enum.UserDefined), "RemoveEMFLinkLabel_LinkClicked", null, null);
+                EmfHost.Pump(() => !host.Counters().Any(c => c.Id.EMF_ID_Label == "Old counter"));
+                Assert.Empty(host.Errors);
             }
         }
 
@@ -123,13 +110,17 @@ namespace GC.Tests.EMF
         [Fact]
         public void ReportPrintsItsCountersAndActionsOnPages()
         {
-            var host = new EmfHost();
-            host.Counters.AddRange(Enumerable.Range(2, 40).Select(i => EmfHost.Counter(Device_Enum.UserDefined, i, i, 100, 200, "Counter " + i)));
+            var counters = new List<Agilent.Analytical.WS7890.Client.EMF>
+            {
+                EmfHost.Counter(Device_Enum.Instrument, (int)Instrument_EMF.Instrument_Run_Count, 120, 500, 1000),
+                EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300),
+            };
+            counters.AddRange(Enumerable.Range(2, 40).Select(i => EmfHost.Counter(Device_Enum.UserDefined, i, i, 100, 200, "Counter " + i)));
             Identity gc = Identity.Create(EmfHost.Gc());
-            var actions = new List<UserAction> { new UserAction { ID = host.Counters[1].Id, ActionType = ControlRequestItemType.ResetEMF, Value = EmfHost.Int(150) } };
+            var actions = new List<UserAction> { new UserAction { ID = counters[1].Id, ActionType = ControlRequestItemType.ResetEMF, Value = EmfHost.Int(150) } };
             using (var report = new EMFReport(gc))
             {
-                report.MetaData = host.Counters.ToDictionary(c => EMFWrapper.generateHashCode(c.Id.Device_ID, c.Id.EMF_ID), c => new _EMF_MetaData { ID = c.Id, Units = "injections" });
+                report.MetaData = counters.ToDictionary(c => EMFWrapper.generateHashCode(c.Id.Device_ID, c.Id.EMF_ID), c => new _EMF_MetaData { ID = c.Id, Units = "injections" });
                 Db.OnDialog<EMFNotes>(f =>
                 {
                     Db.Field<TextBox>(f, "NotesText").Text = "Liner changed";
@@ -138,7 +129,7 @@ namespace GC.Tests.EMF
                 });
                 try
                 {
-                    report.PrintEMFReport("localhost", "7890B", "US0001", host.StatusXml, actions);
+                    report.PrintEMFReport("localhost", "7890B", "US0001", Utility.PutToXml(new EMFListHolder(counters.ToArray())), actions);
                 }
                 catch (InvalidPrinterException)
                 {

@@ -7,28 +7,38 @@ using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.Driver;
 using Agilent.Analytical.GC7890.Driver.EMFNameSpace;
 using Agilent.Analytical.WS7890.Client;
+using GC7890Device;
+using DriverTests = GC.Tests.Driver.DriverTests;
 
 namespace GC.Tests.EMF
 {
     /// <summary>
-    /// Plays the host of the EMF plug-in: creates EMFGenericItemUI's control in a form, answers its
-    /// requests within the call (as the host does) from a small GC (front/back inlet, instrument,
-    /// one user-defined counter) and records every request.
+    /// Plays the host of the EMF plug-in: the GC stand-in in-process on a free port, the driver
+    /// (RCDriver) given its connection settings, the driver's EMF item's control in a form; the driver
+    /// answers the item's requests from the stand-in, and every request and driver log line is recorded.
     /// </summary>
     sealed class EmfHost : IDisposable
     {
-        public readonly EMFGenericItemUI Item = new EMFGenericItemUI();
+        public readonly DeviceServer Device;
+        public readonly RCDriver Driver = new RCDriver { StatusInterval = 500 };
+        public EMFGenericItemUI Item => Driver.EMF;
         public readonly List<ControlRequestItem> Requests = new List<ControlRequestItem>();
         public readonly string Serial = "EMFTEST-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        public readonly GCDevice Client = new GCDevice();
         public Form Form;
         public EMFTabDisplayFormat Screen;
         public int Resets;
-        public readonly List<Exception> Errors = new List<Exception>();
+        public readonly List<string> Errors = new List<string>();
 
         public EmfHost()
         {
-            Item.RequestResponse += Answer;
+            int port = DriverTests.FreePort();
+            Device = new DeviceServer(port);
+            Client.Url = "http://localhost:" + port;
+            Item.RequestResponse += xml => { lock (Requests) Requests.Add(Utility.GetFromXml<ControlRequestItem>(xml)); };
             Item.RequestReset += () => Resets++;
+            Driver.LogEntry += (message, english) => { lock (Errors) Errors.Add(message); };
+            Driver.SetConfigSettings(DriverTests.Settings(port, Serial));
         }
 
         public static _EMF_ValueType Int(int v) => new _EMF_ValueType { IntValue = v, IntValueSpecified = true };
@@ -44,15 +54,8 @@ namespace GC.Tests.EMF
             };
         }
 
-        public List<Agilent.Analytical.WS7890.Client.EMF> Counters = new List<Agilent.Analytical.WS7890.Client.EMF>
-        {
-            Counter(Device_Enum.Instrument, (int)Instrument_EMF.Instrument_Run_Count, 120, 500, 1000),
-            Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300),
-            Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Liner_Injections, 50, 200, 300),
-            Counter(Device_Enum.UserDefined, 1, 10, 100, 200, "My counter"),
-        };
-
-        public string StatusXml => Utility.PutToXml(new EMFListHolder(Counters.ToArray()));
+        /// <summary>The stand-in's counters as it answers now.</summary>
+        public Agilent.Analytical.WS7890.Client.EMF[] Counters() => Client.GetEMF_Status(new GetEMF_StatusRequestType());
 
         public static GCContextualMethod Gc()
         {
@@ -72,41 +75,6 @@ namespace GC.Tests.EMF
             return gc;
         }
 
-        private string Response(ControlRequestItem cri)
-        {
-            switch (cri.Type)
-            {
-                case ControlRequestItemType.GetHWText: return Utility.PutToXml(new IdValue<string>("GC.SN", Serial));
-                case ControlRequestItemType.GetMethod: return Utility.PutToXml(Gc());
-                case ControlRequestItemType.HasOwnership: return Utility.PutToXml(true);
-                case ControlRequestItemType.GetGCTimeZone: return Utility.PutToXml(new LocalClockType());
-                case ControlRequestItemType.GetEMFMetaData:
-                    return Utility.PutToXml(new ListHolder<_EMF_MetaData>(Counters.Select(c => new _EMF_MetaData { ID = c.Id, Units = "injections", DefaultValue = Int(100) }).ToArray()));
-                case ControlRequestItemType.GetEMFStatus:
-                    return Utility.PutToXml(new EMFCommandResponse(true) { Response = StatusXml });
-                default: return null;
-            }
-        }
-
-        private void Answer(string xml)
-        {
-            var cri = Utility.GetFromXml<ControlRequestItem>(xml);
-            lock (Requests)
-                Requests.Add(cri);
-            string response = Response(cri);
-            if (response == null)
-                return;
-            try
-            {
-                Item.ReturnedRequestResponse(Utility.PutToXml(new ControlResponseItem { Type = (ControlResponseItemType)Enum.Parse(typeof(ControlResponseItemType), cri.Type.ToString()), Response = response }));
-            }
-            catch (Exception e)
-            {
-                // Kept for the test to report: thrown on a pool thread it would end the run.
-                Errors.Add(e);
-            }
-        }
-
         /// <summary>The host's start: the control in a form, then StartEMF; returns once the counters are shown.</summary>
         public EmfHost Start()
         {
@@ -114,16 +82,18 @@ namespace GC.Tests.EMF
             Form = new Form { Size = new System.Drawing.Size(830, 520) };
             Form.Controls.Add(Screen);
             Form.Show();
-            Item.StartEMF();
-            Pump(() => Checked(Displays().Count() == Counters.Count));
+            // The driver starts the item (StartEMF) at its next status poll.
+            int counters = Counters().Length;
+            Pump(() => Checked(Displays().Count() == counters));
             return this;
         }
 
         /// <summary>An answer the plug-in threw on is the test's failure.</summary>
         private bool Checked(bool done)
         {
-            if (Errors.Count > 0)
-                throw new AggregateException(Errors);
+            lock (Errors)
+                if (Errors.Count > 0)
+                    throw new Exception(string.Join("\n", Errors));
             return done;
         }
 
@@ -143,7 +113,8 @@ namespace GC.Tests.EMF
 
         public IEnumerable<EMFDisplay> Displays() => All(Screen).OfType<EMFDisplay>();
 
-        public EMFDisplay Display(string name) => Displays().Single(d => d.EMF.EMFName() == name);
+        public EMFDisplay Display(string name, Device_Enum device = Device_Enum.Front_Inlet) =>
+            Displays().Single(d => d.EMF.EMFName() == name && d.EMF.Id.Device_ID == ((int)device).ToString());
 
         /// <summary>Waits for the first request of that type made after the given count.</summary>
         public ControlRequestItem WaitFor(ControlRequestItemType type, int after)
@@ -157,7 +128,8 @@ namespace GC.Tests.EMF
 
         public void Dispose()
         {
-            Item.OnUIExiting(null);
+            Driver.Dispose();
+            Device.Dispose();
             Form?.Dispose();
         }
     }
