@@ -29,11 +29,23 @@ namespace Agilent.Analytical.GC7890.Driver
 
         public RCDriver()
         {
-            EMF.RequestResponse += AnswerEMF;
+            NewEMFItem();
         }
 
         /// <summary>The EMF screen item the host shows (its RequestReset is the host's).</summary>
-        public EMFGenericItemUI EMF { get; } = new EMFGenericItemUI();
+        public EMFGenericItemUI EMF { get; private set; }
+
+        /// <summary>
+        /// A fresh EMF item in place of the last one, which stops polling: the host's answer to the
+        /// item's RequestReset (an item sends its first requests once, for its first screen).
+        /// </summary>
+        public EMFGenericItemUI NewEMFItem()
+        {
+            EMF?.OnUIExiting(null);
+            var item = new EMFGenericItemUI();
+            item.RequestResponse += xml => AnswerEMF(item, xml);
+            return EMF = item;
+        }
 
         /// <summary>The dashboard tiles the host gives the driver.</summary>
         public List<I78xxPlugIn> DashboardPlugIns { get; } = new List<I78xxPlugIn>();
@@ -185,7 +197,7 @@ namespace Agilent.Analytical.GC7890.Driver
         #region EMF item
 
         /// <summary>Answers one request of the EMF item within the call, as 001 parses the answers.</summary>
-        private void AnswerEMF(string xml)
+        private void AnswerEMF(EMFGenericItemUI item, string xml)
         {
             var request = Utility.GetFromXml<ControlRequestItem>(xml);
             string answer;
@@ -205,7 +217,7 @@ namespace Agilent.Analytical.GC7890.Driver
             try
             {
                 var type = (ControlResponseItemType)Enum.Parse(typeof(ControlResponseItemType), request.Type.ToString());
-                EMF.ReturnedRequestResponse(Utility.PutToXml(new ControlResponseItem { Type = type, Response = answer }));
+                item.ReturnedRequestResponse(Utility.PutToXml(new ControlResponseItem { Type = type, Response = answer }));
             }
             catch (Exception e)
             {

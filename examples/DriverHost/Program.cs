@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.Driver;
+using Agilent.Analytical.GC7890.Driver.EMFNameSpace;
 using Agilent.Analytical.WS7890.Client;
 
 namespace DriverHost
@@ -45,18 +46,20 @@ namespace DriverHost
             showInfo();
             new Timer { Interval = 5000, Enabled = true }.Tick += (s, e) => showInfo();
 
-            // The EMF screen; after its options' OK (RequestReset) the host shows a fresh one.
+            // The EMF screen; after its options' OK (RequestReset) the host shows a fresh item's screen.
             Control screen = null;
-            Action showEMF = () =>
+            Action showEMF = null;
+            showEMF = () =>
             {
+                EMFGenericItemUI item = screen == null ? driver.EMF : driver.NewEMFItem();
                 if (screen != null)
-                    form.Controls.Remove(screen);
-                screen = (Control)driver.EMF.CreateControl();
+                    screen.Dispose();
+                item.RequestReset += () => form.BeginInvoke(showEMF);
+                screen = (Control)item.CreateControl();
                 screen.Dock = DockStyle.Fill;
                 form.Controls.Add(screen);
                 screen.BringToFront();
             };
-            driver.EMF.RequestReset += () => form.BeginInvoke(showEMF);
             showEMF();
             form.FormClosed += (s, e) => driver.Dispose();
             Application.Run(form);

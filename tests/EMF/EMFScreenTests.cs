@@ -93,7 +93,7 @@ namespace GC.Tests.EMF
         }
 
         [Fact]
-        public void OptionsAreSavedInTheInstrumentSettingsAndAskTheHostToReset()
+        public void OptionsAreSavedInTheInstrumentSettingsAndTheHostShowsAFreshItem()
         {
             using (var host = new EmfHost().Start())
             {
@@ -102,6 +102,9 @@ namespace GC.Tests.EMF
                 Assert.Equal(1, host.Resets);
                 using (var saved = new DriverSettings("EMFInfo.xml", host.Serial))
                     Assert.True(saved.GetBoolean("SingleTabDisplay", false));
+                // The host's answer: a fresh item from the driver, its screen filled as the first one, on one tab now.
+                host.Start(host.Driver.NewEMFItem());
+                Assert.Equal(1, Ui.Get<TabControl>(host.Screen, "EMFTabControl").TabPages.Count);
                 EMFUISettings.SaveValue("SingleTabDisplay", false);
                 EMFUISettings.ReloadValues();
             }

@@ -75,14 +75,17 @@ namespace GC.Tests.EMF
             return gc;
         }
 
-        /// <summary>The host's start: the control in a form, then StartEMF; returns once the counters are shown.</summary>
-        public EmfHost Start()
+        /// <summary>
+        /// The host's start: the item's control in a form (in place of the last one); returns once the
+        /// counters are shown. The driver starts the item (StartEMF) at its next status poll.
+        /// </summary>
+        public EmfHost Start(EMFGenericItemUI item = null)
         {
-            Screen = (EMFTabDisplayFormat)Item.CreateControl();
-            Form = new Form { Size = new System.Drawing.Size(830, 520) };
+            Form = Form ?? new Form { Size = new System.Drawing.Size(830, 520) };
+            Form.Controls.Remove(Screen);
+            Screen = (EMFTabDisplayFormat)(item ?? Item).CreateControl();
             Form.Controls.Add(Screen);
             Form.Show();
-            // The driver starts the item (StartEMF) at its next status poll.
             int counters = Counters().Length;
             Pump(() => Checked(Displays().Count() == counters));
             return this;
