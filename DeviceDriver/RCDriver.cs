@@ -25,7 +25,7 @@ namespace Agilent.Analytical.GC7890.Driver
         private GCConnectionConfiguration m_settings;
         private SynchronizationContext m_host;
         private Timer m_statusTimer;
-        private bool m_online;
+        private bool? m_online;     // null until the first try
 
         public RCDriver()
         {
@@ -54,13 +54,14 @@ namespace Agilent.Analytical.GC7890.Driver
         public GasChromatograph Model { get; private set; }
 
         /// <summary>Whether the GC answered the last call.</summary>
-        public bool Connected => m_online;
+        public bool Connected => m_online == true;
 
         /// <summary>Milliseconds between status polls.</summary>
         public int StatusInterval { get; set; } = 5000;
 
         public event LogEntryEventHandler LogEntry;
-        public event DriverRequestEventHandler DriverRequest;
+        /// <summary>Not raised: no driver request of this driver has a back-end in the tree.</summary>
+        public event DriverRequestEventHandler DriverRequest { add { } remove { } }
 
         #region IRCProcessIFBase
 
@@ -101,19 +102,26 @@ namespace Agilent.Analytical.GC7890.Driver
             }
             catch (Exception e)
             {
-                m_online = false;
-                Log("GC " + m_device.Url + " is offline: " + e.Message);
+                Offline(e);
             }
+        }
+
+        /// <summary>Logs the GC going offline (or being so at the first try), not each failed retry.</summary>
+        private void Offline(Exception e)
+        {
+            if (m_online != false)
+                Log("GC " + m_device.Url + " is offline: " + e.Message);
+            m_online = false;
         }
 
         private void PollStatus()
         {
             lock (m_device)
             {
-                if (!m_online)
+                if (!Connected)
                     Connect();
                 Status status = null;
-                if (m_online)
+                if (Connected)
                 {
                     try
                     {
@@ -122,13 +130,12 @@ namespace Agilent.Analytical.GC7890.Driver
                     }
                     catch (Exception e)
                     {
-                        m_online = false;
-                        Log("GC " + m_device.Url + " is offline: " + e.Message);
+                        Offline(e);
                     }
                 }
                 var statusEx = new StatusEx
                 {
-                    connectionState = m_online ? ConnectionState.Connected : ConnectionState.Offline,
+                    connectionState = Connected ? ConnectionState.Connected : ConnectionState.Offline,
                     status = status,
                     Config = Model?.ContextualMethod,
                     DriverRunState = (int)RunState(status),
@@ -243,7 +250,7 @@ namespace Agilent.Analytical.GC7890.Driver
                 case ControlRequestItemType.GetHWText:
                     return Utility.PutToXml(new IdValue<string>(request.ParamsXml, Model?.GCSerialNumber ?? m_settings?.ConnectionSettings.SerialNumber));
                 case ControlRequestItemType.HasOwnership:
-                    return Utility.PutToXml(m_online);
+                    return Utility.PutToXml(Connected);
                 case ControlRequestItemType.SetEMFWarningThreshold:
                     return Utility.PutToXml(m_device.SetEMF_WarningThreshold(Utility.GetFromXml<EMF_ThresholdParameterArgsListHolder>(request.ParamsXml).List));
                 case ControlRequestItemType.SetEMFErrorThreshold:

@@ -104,7 +104,7 @@ namespace GC.Tests.EMF
                     Assert.True(saved.GetBoolean("SingleTabDisplay", false));
                 // The host's answer: a fresh item from the driver, its screen filled as the first one, on one tab now.
                 host.Start(host.Driver.NewEMFItem());
-                Assert.Equal(1, Ui.Get<TabControl>(host.Screen, "EMFTabControl").TabPages.Count);
+                Assert.Single(Ui.Get<TabControl>(host.Screen, "EMFTabControl").TabPages.Cast<TabPage>());
                 EMFUISettings.SaveValue("SingleTabDisplay", false);
                 EMFUISettings.ReloadValues();
             }
