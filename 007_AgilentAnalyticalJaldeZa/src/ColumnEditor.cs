@@ -330,12 +330,12 @@ namespace Agilent.Analytical.JaldeZa
         /// <returns>Returns a new column info</returns>
         static public Column GetNewColumn(bool isMsLtm = false)
         {
-            // Returns null when the dialog ends without a successful OK, since m_colInfo is set
-            // only in UpdatedColumnInfo.
+            // Returns null when the dialog ends without a successful OK: UpdatedColumnInfo sets
+            // m_colInfo before its checks, so a refused OK followed by Cancel leaves it set.
             using (var editor = new ColumnEditor(isMsLtm))
             {
                 editor.ShowDialog();
-                return editor.m_colInfo;
+                return editor.DialogResult == DialogResult.OK ? editor.m_colInfo : null;
             }
         }
 

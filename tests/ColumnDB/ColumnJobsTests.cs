@@ -109,6 +109,29 @@ namespace GC.Tests.ColumnDB
             Assert.Equal(CalibrationModeID.LENGTH_ONLY, fromHoldup.CalibrationMode);
         }
 
+        /// <summary>A new catalog part whose OK was refused (length out of range) and then cancelled is not stored.</summary>
+        [Fact]
+        public void NewCatalogColumn_RefusedOkThenCancel_StoresNothing()
+        {
+            Db.UseNewFolder();
+            Db.OnDialog<ColumnSelection>(sel =>
+            {
+                Db.OnDialog<ColumnEditor>(ed =>
+                {
+                    Db.Field<ComboBox>(ed, "cboManufacturer").Text = "Acme";
+                    Db.Field<TextBox>(ed, "tbModelNumber").Text = "AC-530";
+                    Db.Field<TextBox>(ed, "tbDescription").Text = "Too long";
+                    Db.Field<QuantityProvider>(ed, "qtyProvider").SetRawValue(Db.Field<TextBox>(ed, "tbLength"), 530);
+                    using (Db.DismissMessageBoxes()) Db.Click(ed, "btnOk");
+                    Db.Click(ed, "btnCancel");
+                });
+                Db.Field<ToolStripMenuItem>(sel, "mnuCreateCatalog").PerformClick();
+                Db.Click(sel, "btnCancel");
+            });
+            ColumnSelection.ShowDB();
+            Assert.False(DBAccess.IsCatalogItem<GCColumnType>("AC-530"));
+        }
+
         [Fact]
         public void RetrieveColumn_BySerial_MovesItIntoTheSlotAndEmptiesTheSlotsPreviousColumn()
         {
