@@ -10,7 +10,7 @@ namespace Agilent.Analytical.UIShared
     /// </summary>
     public class DialogBox : Form
     {
-        private readonly Label m_message = new Label { AutoSize = true, MaximumSize = new Size(560, 0), Location = new Point(12, 12) };
+        private readonly Label m_message = new Label { AutoSize = true, MaximumSize = new Size(560, 0), Dock = DockStyle.Fill, Padding = new Padding(12) };
         private readonly FlowLayoutPanel m_buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Bottom, AutoSize = true, Padding = new Padding(6) };
 
         /// <summary>Index of the button that closed the box; -1 if none did.</summary>

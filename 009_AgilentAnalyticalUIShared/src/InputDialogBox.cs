@@ -70,7 +70,7 @@ namespace Agilent.Analytical.UIShared
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(8);
 
-            var table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Top };
+            var table = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Dock = DockStyle.Fill };
             table.Controls.Add(new Label { Text = prompt, AutoSize = true, MaximumSize = new Size(500, 0), Margin = new Padding(3, 3, 3, 9) }, 0, 0);
             table.SetColumnSpan(table.GetControlFromPosition(0, 0), 2);
             foreach (var item in items)
@@ -91,11 +91,11 @@ namespace Agilent.Analytical.UIShared
             var ok = new Button { Text = i18N.OK, DialogResult = DialogResult.None, AutoSize = true };
             var cancel = new Button { Text = i18N.CANCEL, DialogResult = DialogResult.Cancel, AutoSize = true };
             ok.Click += (s, e) => { if (AcceptValues()) DialogResult = DialogResult.OK; };
-            var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Top, AutoSize = true };
+            var buttons = new FlowLayoutPanel { FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Bottom, AutoSize = true };
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);
-            Controls.Add(buttons);
             Controls.Add(table);
+            Controls.Add(buttons);
             AcceptButton = ok;
             CancelButton = cancel;
             Lucid.StyleForm(this);
