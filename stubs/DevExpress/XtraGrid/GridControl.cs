@@ -34,6 +34,8 @@ namespace DevExpress.XtraGrid
         public NavigatorButtonCollection Buttons { get; } = new NavigatorButtonCollection();
         public Utils.AppearanceObject Appearance { get; } = new Utils.AppearanceObject();
         public XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+        /// <summary>Kept as a setting only: the grid docks the navigator at its bottom, and a WinForms Anchor would undock it.</summary>
+        public new AnchorStyles Anchor { get; set; }
         /// <summary>Record text: {0} is the focused record number, {1} the record count.</summary>
         public string TextStringFormat { get; set; } = "Record {0} of {1}";
         public event NavigatorButtonClickEventHandler ButtonClick;
@@ -43,8 +45,10 @@ namespace DevExpress.XtraGrid
         {
             var e = new NavigatorButtonClickEventArgs(button);
             ButtonClick?.Invoke(this, e);
-            if (e.Handled || button.ButtonType != NavigatorButtonType.Remove) return;
             var view = m_grid.FocusedView as ColumnView;
+            // A handler may have deleted the row's object itself; the view drops deleted objects.
+            if (e.Handled) view?.RefreshData();
+            if (e.Handled || button.ButtonType != NavigatorButtonType.Remove) return;
             int rh = view?.FocusedRowHandle ?? GridControl.InvalidRowHandle;
             if (rh != GridControl.InvalidRowHandle && view.DataSource is System.Collections.IList list)
                 list.Remove(list[view.ViewRowHandleToDataSourceIndex(rh)]);

@@ -201,6 +201,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         bool Fits(object item)
         {
+            if (item is Xpo.XPBaseObject xo && xo.IsDeleted) return false;
             Func<string, object> get = f => { var pd = m_props.Find(f, false) ?? TypeDescriptor.GetProperties(item).Find(f, false); return pd?.GetValue(item); };
             if (!CriteriaEvaluator.Fit(ActiveFilterString, get)) return false;
             if (m_findText.Length == 0) return true;
