@@ -36,7 +36,7 @@ namespace GC7890Device
         {
             context = context ?? GasChromatograph.SynthesizeWSDLConfiguration();
             var emf = new EmfCounters(context.configuration.GCConfiguration);
-            var instrument = new Instrument(context.method);
+            var instrument = new Instrument(context.method, context.configuration.GCConfiguration.Fixed?.ALS);
 
             Add(nameof(GCDevice.GetEffectiveConfiguration), _ => context.configuration.GCConfiguration);
             Add(nameof(GCDevice.GetMethod), _ => context.method);

@@ -28,8 +28,8 @@ namespace GC7890Device
 
             public void SetDefaults()
             {
-                Warning = Threshold((int)((long)DefaultError.Value * (100 - EMFUtilityClass.Default_Percentage) / 100));
-                Error = Threshold(DefaultError.Value);
+                Warning = Threshold(Id.Type, (int)((long)DefaultError.Value * (100 - EMFUtilityClass.Default_Percentage) / 100));
+                Error = Threshold(Id.Type, DefaultError.Value);
             }
         }
 
@@ -59,7 +59,7 @@ namespace GC7890Device
                 }
         }
 
-        void Add(Device_Enum device, Enum emf, string units, int defaultError, _EMF_Type type = _EMF_Type._PPCounter)
+        void Add(Device_Enum device, Enum emf, string units, int defaultError, _EMF_Type type = _EMF_Type.Integer)
         {
             var counter = new Counter
             {
@@ -73,7 +73,11 @@ namespace GC7890Device
 
         static _EMF_ValueType Int(int value) => new _EMF_ValueType { IntValue = value, IntValueSpecified = true };
 
-        static _Threshold Threshold(int value) => new _Threshold { Enable = true, Value = Int(value) };
+        /// <summary>A value as 001 reads it for the counter's type: seconds of a Duration as UIntValue, counts as IntValue.</summary>
+        static _EMF_ValueType Value(_EMF_Type type, int value) =>
+            type == _EMF_Type.Duration ? new _EMF_ValueType { UIntValue = (uint)value, UIntValueSpecified = true } : Int(value);
+
+        static _Threshold Threshold(_EMF_Type type, int value) => new _Threshold { Enable = true, Value = Value(type, value) };
 
         /// <summary>The value as a whole number, or null when none is given.</summary>
         static int? Number(_EMF_ValueType v) =>
@@ -90,7 +94,7 @@ namespace GC7890Device
             return new EMF
             {
                 Id = c.Id,
-                Value = Int(value),
+                Value = Value(c.Id.Type, value),
                 WarningThreshold = Report(c.Warning, value),
                 ErrorThreshold = Report(c.Error, value),
                 LastReset = (uint)(c.LastReset - new DateTime(1970, 1, 1)).TotalSeconds,
@@ -103,9 +107,9 @@ namespace GC7890Device
         public _EMF_MetaData[] MetaData() => counters.Select(c => new _EMF_MetaData
         {
             ID = c.Id,
-            DefaultValue = c.DefaultError.HasValue ? Int(c.DefaultError.Value) : null,
-            MinValue = Int(0),
-            MaxValue = Int(int.MaxValue),
+            DefaultValue = c.DefaultError.HasValue ? Value(c.Id.Type, c.DefaultError.Value) : null,
+            MinValue = Value(c.Id.Type, 0),
+            MaxValue = Value(c.Id.Type, int.MaxValue),
             Units = c.Units,
             ReadOnly = false, ReadOnlySpecified = true,
             SupportWarning = true, SupportWarningSpecified = true,
@@ -135,7 +139,7 @@ namespace GC7890Device
                 int? value = Number(arg?.Value);
                 if (c == null || (arg.Enable && value == null))
                     return false;
-                var t = new _Threshold { Enable = arg.Enable, Value = value.HasValue ? Int(value.Value) : (error ? c.Error : c.Warning).Value };
+                var t = new _Threshold { Enable = arg.Enable, Value = value.HasValue ? Value(c.Id.Type, value.Value) : (error ? c.Error : c.Warning).Value };
                 _Threshold warning = error ? c.Warning : t, err = error ? t : c.Error;
                 if (warning.Enable && err.Enable && Number(warning.Value) > Number(err.Value))
                     return false;
@@ -181,7 +185,7 @@ namespace GC7890Device
             int next = 1 + counters.Where(c => c.Id.Device_ID == userDefined).Select(c => int.Parse(c.Id.EMF_ID)).DefaultIfEmpty(0).Max();
             var counter = new Counter
             {
-                Id = new _EMF_ID_Type { Device_ID = userDefined, Device_ID_Label = Device_Enum.UserDefined.ToString(), EMF_ID = next.ToString(), EMF_ID_Label = args.Description, Type = _EMF_Type._PPCounter },
+                Id = new _EMF_ID_Type { Device_ID = userDefined, Device_ID_Label = Device_Enum.UserDefined.ToString(), EMF_ID = next.ToString(), EMF_ID_Label = args.Description, Type = _EMF_Type.Integer },
                 Primary = primary,
             };
             counters.Add(counter);

@@ -1,7 +1,7 @@
 // Part of the GC instrument stand-in (stubs/GC7890Device): its run state and readiness. The oven
 // starts at ambient when the stand-in starts and heats toward the method's initial oven temperature;
 // the instrument is ready when the oven is at its setpoint (or does not determine readiness). No run
-// is ever started, so the run state stays idle.
+// is ever started, so the run state stays idle, and the configured ALS injectors and tray idle too.
 using System;
 using Agilent.Analytical.WS7890.Client;
 
@@ -12,11 +12,13 @@ namespace GC7890Device
         const double Ambient = 25, HeatingRate = 20;    // degrees C, degrees C per second
 
         readonly Method method;
+        readonly ALSInfo als;
         readonly DateTime switchedOn = DateTime.UtcNow;
 
-        public Instrument(Method method)
+        public Instrument(Method method, ALSInfo als)
         {
             this.method = method;
+            this.als = als;
         }
 
         public static LocalClockType Clock() => new LocalClockType
@@ -45,6 +47,11 @@ namespace GC7890Device
                 Oven = new ThermalZoneStatus { Actual = actual, State = !on ? ThermalZoneState.Off : atSetpoint ? ThermalZoneState.ReadyAndIdle : ThermalZoneState.TemperatureError },
                 CumulativeUptime = (uint)(now - switchedOn).TotalSeconds,
                 TrippedEMFs = tripped,
+                ALS = als == null ? null : new ALSStatus
+                {
+                    FrontInjectorPresent = als.FrontInjector?.Present == true, BackInjectorPresent = als.BackInjector?.Present == true,
+                    TrayPresent = als.Tray?.Present == true, RunState = ALSStatusRunState.Idle, FailureState = ALSStatusRunState.Idle,
+                },
             };
         }
     }

@@ -141,6 +141,11 @@ namespace GC.Tests.Driver
                     Assert.Contains("IDLE", tile.Xml);
                     // The tiles' own check: a connected, idle GC's method may be edited.
                     Assert.True(PluginSupport.CanEditMethod(status));
+                    // The ALS tiles' part: the GC's injectors and tray, idle.
+                    ALSInfo als = driver.Model.ContextualMethod.configuration.GCConfiguration.Fixed.ALS;
+                    Assert.Equal(new[] { ALSLocation.FRONT, ALSLocation.BACK }.Where((at, i) => (i == 0 ? als.FrontInjector : als.BackInjector).Present),
+                        status.AlsStatusInfoForDashboard.Injectors.Select(i => i.Location));
+                    Assert.Equal(als.Tray.Present, status.AlsStatusInfoForDashboard.Tray?.RunState == ALSStatusRunState.Idle);
                 }
                 // The GC stops answering: the next poll tells the tiles it is offline.
                 Pump(() => tile.Last.connectionState == ConnectionState.Offline);

@@ -45,9 +45,20 @@ namespace GC.Tests.EMF
                 Func<Agilent.Analytical.WS7890.Client.EMF> atGC = () => host.Counters().Single(c => c.Id.Device_ID == id.Device_ID && c.Id.EMF_ID == id.EMF_ID);
                 int warning = atGC().WarningThreshold.Value.IntValue;
 
-                // A new warning threshold, as the counter's threshold editor hands it to the screen.
-                host.Screen.HandleSetWarningThresholdDelg(new EMF_ThresholdParameterArgs { ID = id, Value = EmfHost.Int(150), Enable = true });
+                var tabs = Ui.Get<TabControl>(host.Screen, "EMFTabControl");
+                tabs.SelectedTab = (TabPage)EmfHost.All(tabs).OfType<TabPage>().Single(p => EmfHost.All(p).Contains(septum));
+                Ui.Get<Button>(septum, "HideCtrl").PerformClick();
+
+                // A new warning threshold typed into the counter's editor; one above the error
+                // threshold is refused with a message and reaches nothing.
+                var editor = EmfHost.All(Ui.Get<GroupBox>(septum, "WarningGrpBxLbl")).OfType<ThresholdCounterUI>().Single();
+                int n = host.Count;
+                Ui.Get<TextBox>(editor, "ThresholdValueText").Text = (atGC().ErrorThreshold.Value.IntValue + 50).ToString();
+                Ui.Answering("OK", () => Ui.Get<Button>(editor, "setThresholdBtn").PerformClick());
+                Ui.Get<TextBox>(editor, "ThresholdValueText").Text = "150";
+                Ui.Get<Button>(editor, "setThresholdBtn").PerformClick();
                 EmfHost.Pump(() => atGC().WarningThreshold.Value.IntValue == 150);
+                Assert.Single(host.Requests.Skip(n), r => r.Type == ControlRequestItemType.SetEMFWarningThreshold);
                 // The edit is in the action log the report prints.
                 var link = Ui.Get<UserDefinedEMFLink>(host.Screen, "m_udemf");
                 UserAction logged = Ui.Get<List<UserAction>>(link, "m_UserActionList").Single();
@@ -56,7 +67,7 @@ namespace GC.Tests.EMF
                 Ui.Call(septum, "LoadDefaultsLink_LinkClicked", null, null);
                 EmfHost.Pump(() => atGC().WarningThreshold.Value.IntValue == warning);
 
-                int n = host.Count;
+                n = host.Count;
                 Ui.Answering("OK", () => Ui.Get<Button>(septum, "ResetEMFBtn").PerformClick());
                 Assert.Equal("1", Utility.GetFromXml<_EMF_ID_Type>(host.WaitFor(ControlRequestItemType.ResetEMF, n).ParamsXml).EMF_ID);
 
