@@ -143,7 +143,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 PrimaryEMFListBox.Items.Add(newPcl);
             }
                 
-            newPcl = new PrimaryCntrList(EMF_PRIMARY_COUNTER_TYPE.Back_Injector_Counter);
+            newPcl = new PrimaryCntrList(EMF_PRIMARY_COUNTER_TYPE.Front_Injector_Counter);
             PrimaryEMFListBox.Items.Add(newPcl);
             newPcl = new PrimaryCntrList(EMF_PRIMARY_COUNTER_TYPE.Back_Injector_Counter);
             PrimaryEMFListBox.Items.Add(newPcl);
