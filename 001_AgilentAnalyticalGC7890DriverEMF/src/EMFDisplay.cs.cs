@@ -634,8 +634,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // while the other one is already enabled. Disabling a threshold skips the order checks
             // but still goes through the min/max range checks below.
             if (
-                    ((typeArg == _ThresholdType.WARNING) && (bEnable != false) && EMF.ErrorThreshold.Enable) ||
-                    ((typeArg == _ThresholdType.ERROR) && (bEnable != false) && EMF.WarningThreshold.Enable)
+                    ((typeArg == _ThresholdType.WARNING) && (bEnable != false) && (EMF.ErrorThreshold != null) && EMF.ErrorThreshold.Enable) ||
+                    ((typeArg == _ThresholdType.ERROR) && (bEnable != false) && (EMF.WarningThreshold != null) && EMF.WarningThreshold.Enable)
                 )
             {
                 switch (EMF.Id.Type)
@@ -769,7 +769,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             // This unit is used only in the INT-range messages. AGE and SPAN messages name their
             // own time unit.
-            string unit = String.IsNullOrEmpty(EMF.MetaData.Units) ? EMFUtility.Injection_Unit : EMF.MetaData.Units;
+            string unit = (null == EMF.MetaData || String.IsNullOrEmpty(EMF.MetaData.Units)) ? EMFUtility.Injection_Unit : EMF.MetaData.Units;
 
             switch (EMF.Id.Type)
             {
@@ -781,8 +781,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         if (valueArg.IntValue > EMF.MetaData.MaxValue.IntValue)
                         {
                             MessageBox.Show(String.Format(EMFUtility.LimitValueGreaterThanMax, EMF.MetaData.MaxValue.IntValue, unit), EMFUtility.Error, MessageBoxButtons.OK);
-                            this.m_WarningUIInterface.RefreshUI();
-                            this.m_ErrorUIInterface.RefreshUI();
+                            if (this.m_WarningUIInterface != null) this.m_WarningUIInterface.RefreshUI();
+                            if (this.m_ErrorUIInterface != null) this.m_ErrorUIInterface.RefreshUI();
 
                             return;
                         }
@@ -793,8 +793,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         if (valueArg.IntValue < EMF.MetaData.MinValue.IntValue)
                         {
                             MessageBox.Show(String.Format(EMFUtility.LimitValueLessThanMin, EMF.MetaData.MinValue.IntValue, unit), EMFUtility.Error, MessageBoxButtons.OK);
-                            this.m_WarningUIInterface.RefreshUI();
-                            this.m_ErrorUIInterface.RefreshUI();
+                            if (this.m_WarningUIInterface != null) this.m_WarningUIInterface.RefreshUI();
+                            if (this.m_ErrorUIInterface != null) this.m_ErrorUIInterface.RefreshUI();
 
                             return;
                         }
@@ -811,8 +811,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             // 864000 / 86400 gives 10. Integer division truncates, so 90000 is
                             // reported as 1 day.
                             MessageBox.Show(String.Format(EMFUtility.LimitValueGreaterThanMax, (EMF.MetaData.MaxValue.UIntValue / (24 * 3600)), EMFUtility.Days), EMFUtility.Error, MessageBoxButtons.OK);
-                            this.m_WarningUIInterface.RefreshUI();
-                            this.m_ErrorUIInterface.RefreshUI();
+                            if (this.m_WarningUIInterface != null) this.m_WarningUIInterface.RefreshUI();
+                            if (this.m_ErrorUIInterface != null) this.m_ErrorUIInterface.RefreshUI();
 
                             return;
                         }
@@ -829,8 +829,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             // whole minutes for the minimum. For example, 7200 / 3600 gives 2
                             // hours, and 90 / 60 gives 1 minute.
                             MessageBox.Show(String.Format(EMFUtility.LimitValueGreaterThanMax, (EMF.MetaData.MaxValue.UIntValue / 3600), EMFUtility.Hours), EMFUtility.Error, MessageBoxButtons.OK);
-                            this.m_WarningUIInterface.RefreshUI();
-                            this.m_ErrorUIInterface.RefreshUI();
+                            if (this.m_WarningUIInterface != null) this.m_WarningUIInterface.RefreshUI();
+                            if (this.m_ErrorUIInterface != null) this.m_ErrorUIInterface.RefreshUI();
 
                             return;
                         }
@@ -841,8 +841,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         if (valueArg.UIntValue < EMF.MetaData.MinValue.UIntValue)
                         {
                             MessageBox.Show(String.Format(EMFUtility.LimitValueLessThanMin, (EMF.MetaData.MinValue.UIntValue / 60), EMFUtility.Minutes), EMFUtility.Error, MessageBoxButtons.OK);
-                            this.m_WarningUIInterface.RefreshUI();
-                            this.m_ErrorUIInterface.RefreshUI();
+                            if (this.m_WarningUIInterface != null) this.m_WarningUIInterface.RefreshUI();
+                            if (this.m_ErrorUIInterface != null) this.m_ErrorUIInterface.RefreshUI();
 
                             return;
                         }
