@@ -173,7 +173,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         {
             if (!(m_EMFScreen == null))
             {
-                MessageBox.Show("CanClose returning true.");
+                tsEMF.TraceEvent(TraceEventType.Verbose, 0, "CanClose returning true.");
             }
             return true;
         }
