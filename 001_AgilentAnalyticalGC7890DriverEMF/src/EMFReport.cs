@@ -439,7 +439,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
         /// <summary>
         /// Notes print as a single block: the title and all of the text must fit on the current
-        /// page, or the whole block moves to the next page. The block is never split.
+        /// page, or the whole block moves to the next page, unless that page is already fresh.
+        /// The block is never split.
         /// </summary>
         private bool PrintNotes(EMFReportTable reportTable, Graphics graphics, PrintPageEventArgs e)
         {
@@ -447,7 +448,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // will take.
             SizeF stringSize = graphics.MeasureString(this.Text, this.tableDataFont, this.width);
 
-            if (this.currentY + this.tableDataFont.Height + this.doubleLineSpacing + stringSize.Height < this.bottomMargin)
+            if (this.currentY + this.tableDataFont.Height + this.doubleLineSpacing + stringSize.Height < this.bottomMargin
+                || this.currentY == this.topMargin)
             {
                 RectangleF notesTitle = new RectangleF(this.currentX, this.currentY, this.width, this.tableDataFont.Height);
                 graphics.DrawString(reportTable.TitleKey, this.tabletitleFont,
@@ -876,14 +878,14 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                             }
                         }
 
-                        // WarningThreshold and ErrorThreshold are read without a null check here,
-                        // unlike the checks above.
-                        if (emf.WarningThreshold.Due)
+                        // WarningThreshold and ErrorThreshold may be missing, so both are checked
+                        // for null here as above.
+                        if (emf.WarningThreshold != null && emf.WarningThreshold.Due)
                         {
                             warningValue = warningValue + " (" + Resource.Due + ")";
                         }
 
-                        if (emf.ErrorThreshold.Due)
+                        if (emf.ErrorThreshold != null && emf.ErrorThreshold.Due)
                         {
                             serviceDueValue = serviceDueValue + " (" + Resource.Due + ")";
                         }
