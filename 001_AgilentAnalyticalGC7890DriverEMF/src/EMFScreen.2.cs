@@ -124,7 +124,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         {
                             EMFDisplay theEMFDisplay = (EMFDisplay)theDisplay;
                             Device_Enum theEMFDeviceEnum = (Device_Enum)Enum.Parse(typeof(Device_Enum), theEMF.Id.Device_ID);
-                            theEMFDisplay.PcTimeOffsetSeconds = PcTimeOffsetSeconds;
+                            theEMFDisplay.PcTimeOffsetSeconds = pcTimeOffsetSeconds;
                             // Hands the display a wrapper built from the latest status.
                             theEMFDisplay.EMF = instanceKey;
                         }
