@@ -931,7 +931,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         List<_EMF_ID_Type> resettableEMFId = new List<_EMF_ID_Type>();
                         foreach (EMFWrapper ew in m_EMFControlDict.Keys)
                         {
-                            if ((ew.MetaData != null && !ew.MetaData.ReadOnlySpecified) || (ew.MetaData.ReadOnly == false))
+                            if (ew.MetaData == null || !ew.MetaData.ReadOnlySpecified || ew.MetaData.ReadOnly == false)
                             {
                                 resettableEMFId.Add(ew.Id);
                             }
