@@ -198,7 +198,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         EMF_ID.Device_ID = ((int)Device_Enum.Column6).ToString();
         device = Device_Enum.Column1;
       }
-      else if (resourceIDArg.Contains("Valve1")) {
+      else if (resourceIDArg.Contains("Valve1") && !resourceIDArg.Contains("Valve10") && !resourceIDArg.Contains("Valve11") && !resourceIDArg.Contains("Valve12")) {
         EMF_ID.Device_ID = ((int)Device_Enum.Valve1).ToString();
         device = Device_Enum.Valve1;
       }
