@@ -280,11 +280,11 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
 
             try
             {
-                // A null id makes int.Parse throw ArgumentNullException, which is caught here as
-                // an ArgumentException and marks the ids as unusable.
+                // A null, non-numeric or out-of-range id makes int.Parse throw, which is caught
+                // here and marks the ids as unusable.
                 device_ID = int.Parse(DeviceID);
             }
-            catch (ArgumentException)
+            catch (SystemException)
             {
                 //Don't throw CanNotGenerateHashCode
                 //No Device_ID means invalid data.
@@ -295,7 +295,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 emf_ID = int.Parse(EMFID);
             }
-            catch (ArgumentException)
+            catch (SystemException)
             {
                 //Don't throw CanNotGenerateHashCode
                 //Some EMFs do NOT have Ids, can not create HashCode for them
@@ -337,9 +337,9 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 }
                 catch (CannotGenerateHashCodeException)
                 {
-                    // Falls back to the object-identity hash when the ids cannot be turned into
+                    // Falls back to a hash of the id strings when the ids cannot be turned into
                     // numbers.
-                    hashToReturn = base.GetHashCode();
+                    hashToReturn = (this.Id.Device_ID ?? string.Empty).GetHashCode() ^ (this.Id.EMF_ID ?? string.Empty).GetHashCode();
                 }
             }
             else
