@@ -312,14 +312,20 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 // The enable flag is written to the threshold object itself before the event is
                 // raised.
-                this.Threshold.Enable = true;
+                if (this.Threshold != null)
+                {
+                    this.Threshold.Enable = true;
+                }
 
                 this.ThresholdValueText.Enabled = true;
                 this.setThresholdBtn.Enabled = true;
             }
             else
             {
-                this.Threshold.Enable = false;
+                if (this.Threshold != null)
+                {
+                    this.Threshold.Enable = false;
+                }
 
                 this.ThresholdValueText.Enabled = false;
                 this.setThresholdBtn.Enabled = false;
