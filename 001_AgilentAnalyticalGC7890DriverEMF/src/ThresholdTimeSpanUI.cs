@@ -107,9 +107,8 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             {
                 if (ParentEMF.Value != null && ParentEMF.Value.UIntValueSpecified == true)
                 {
-                    // The raw uint is used as a tick count in 100 ns units. RefreshUI converts the
-                    // same kind of value with getTimeSpanFromUInt instead.
-                    return new TimeSpan(ParentEMF.Value.UIntValue);
+                    // The raw uint is converted with getTimeSpanFromUInt, as in RefreshUI.
+                    return new TimeSpan().getTimeSpanFromUInt(ParentEMF.Value.UIntValue);
                 }
                 else
                 {
@@ -125,7 +124,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 // Threshold must be set before this is read. A disabled threshold reads as zero.
                 if (Threshold.Enable == true && Threshold.Value != null && Threshold.Value.UIntValueSpecified == true)
                 {
-                    return new TimeSpan(Threshold.Value.UIntValue);
+                    return new TimeSpan().getTimeSpanFromUInt(Threshold.Value.UIntValue);
                 }
                 else
                 {
