@@ -262,7 +262,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             }
 
             //if was not handled specifically in the above set of conditions.
-            if (!ThirdLevelReachedForMinorComponent)
+            if (!ThirdLevelReachedForMinorComponent && string.IsNullOrEmpty(strMajorComponent))
             {
                 if (Hours > 0)
                 {
