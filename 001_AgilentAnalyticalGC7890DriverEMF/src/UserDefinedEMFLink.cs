@@ -40,8 +40,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
         private FlowLayoutPanel flp;
 
         /// <summary>
-        /// Defaults to true; setting it false disables the Add link, and nothing in this class
-        /// enables it again.
+        /// Defaults to true; setting it false disables the Add link until it is set true again.
         /// </summary>
         private Boolean m_HasOwnership = true;
         public UserDefinedEMFLink()
@@ -118,11 +117,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             set
             {
                 m_HasOwnership = value;
-
-                if (!m_HasOwnership)
-                {
-                    AddEMF_Lable.Enabled = false;
-                }
+                AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
 
             }
         }
@@ -144,15 +139,15 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // Duplicates are not filtered, so adding the same name twice uses two of the five
             // slots.
             m_UserDefNames.Add(name);
-            AddEMF_Lable.Enabled = m_UserDefNames.Count < MaxUserDefinedEMFs;
+            AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
         }
 
         public void RemoveUserName(string name)
         {
             // Removes only the first matching entry; the Add link re-enables once the count drops
-            // below five.
+            // below five while ownership is held.
             m_UserDefNames.Remove(name);
-            AddEMF_Lable.Enabled = m_UserDefNames.Count < MaxUserDefinedEMFs;
+            AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
         }
 
         private void HideEMF_Label_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
