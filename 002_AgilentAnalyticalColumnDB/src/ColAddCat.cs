@@ -90,10 +90,10 @@ namespace Agilent.Analytical.ColumnDB
 	    {
 		    using (ColAddCat frm = new ColAddCat(isMsLtm))
 		    {
-			    frm.ShowDialog();
-			    // m_colInfo is built only by UpdatedColumnInfo. If the dialog closes before OK is
-			    // pressed, nothing is built.
-			    return frm.m_colInfo;
+			    var result = frm.ShowDialog();
+			    // UpdatedColumnInfo builds m_colInfo before its checks, so a refused OK leaves it
+			    // set; only an OK result returns it.
+			    return result == DialogResult.OK ? frm.m_colInfo : null;
 		    }
 	    }
 
@@ -108,8 +108,8 @@ namespace Agilent.Analytical.ColumnDB
             {
                 // Presetting m_colInfoEx keeps the composite option visible in ColAddCat_Load.
                 frm.m_colInfoEx = new ColumnDescriptionEx();
-                frm.ShowDialog();
-                return frm.m_colInfoEx;
+                var result = frm.ShowDialog();
+                return result == DialogResult.OK ? frm.m_colInfoEx : null;
             }
         }
 
