@@ -58,6 +58,11 @@ namespace Agilent.Analytical.ColumnDB {
         /// </summary>
         Inventory m_calibrant;
 
+        /// <summary>
+        /// Session that loaded m_calibrant. It stays open until the form is disposed.
+        /// </summary>
+        Session m_session;
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblInventory;
         private System.Windows.Forms.Label lblInventoryValue;
@@ -135,7 +140,8 @@ namespace Agilent.Analytical.ColumnDB {
                 colinfo.SerialNumber = string.Empty;
             }
             else {
-                using ( Session objectSpace = DBAccess.session( DBAccess.InventoryDB ) ) {
+                Session objectSpace = m_session = DBAccess.session( DBAccess.InventoryDB );
+                {
 
                     using ( XPCollection<Inventory> inventories = new XPCollection<Inventory>( objectSpace ) ) {
                         try {
@@ -348,6 +354,10 @@ namespace Agilent.Analytical.ColumnDB {
             if ( disposing ) {
                 if ( components != null ) {
                     components.Dispose();
+                }
+                if ( m_session != null ) {
+                    m_session.Dispose();
+                    m_session = null;
                 }
             }
             base.Dispose( disposing );
