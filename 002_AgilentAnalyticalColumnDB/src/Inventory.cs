@@ -217,9 +217,9 @@ namespace Agilent.Analytical.ColumnDB
       public double Calibrated_Length
       {
           get { return fCalibrated_Length; }
-          // Must use the same name as the Persistent mapping above, the misspelled DB column, not
-          // the property name, or change notification reports a member that does not exist.
-          set { SetPropertyValue("Calibrated_Lenght", ref fCalibrated_Length, value); }
+          // Must use the property name, not the misspelled DB column from the Persistent mapping
+          // above, or change notification reports a member that does not exist.
+          set { SetPropertyValue("Calibrated_Length", ref fCalibrated_Length, value); }
       }
 
       [Browsable(false)]
@@ -248,9 +248,8 @@ namespace Agilent.Analytical.ColumnDB
     public double InstrumentNumber
     {
       get { return fInstrumentNumber; }
-      // Property name passed here is the mapped DB column "Instrument#", matching the Persistent
-      // attribute.
-      set {SetPropertyValue("Instrument#", ref  fInstrumentNumber, value); }
+      // Property name passed here is the property itself, not the mapped DB column "Instrument#".
+      set {SetPropertyValue("InstrumentNumber", ref  fInstrumentNumber, value); }
     }
 
       [Browsable(false)]
@@ -258,8 +257,8 @@ namespace Agilent.Analytical.ColumnDB
       public double ColumnNumber
       {
           get { return fColumnNumber; }
-          // Same rule as InstrumentNumber: the change name is the DB column "Column#".
-          set { SetPropertyValue("Column#", ref fColumnNumber, value); }
+          // Same rule as InstrumentNumber: the change name is the property, not the DB column "Column#".
+          set { SetPropertyValue("ColumnNumber", ref fColumnNumber, value); }
       }
       #endregion Getters/Setters
       #region Constructors
