@@ -478,7 +478,11 @@ namespace Agilent.Analytical.GC7890.GCModel
 				}
 				if (method.GC.Detector == null)
 				{
-					method.GC.Detector = new DetectorMethod[] { new DetectorMethod(), new DetectorMethod(), new DetectorMethod(), new DetectorMethod() };
+					method.GC.Detector = new DetectorMethod[] {
+						new DetectorMethod() { Setpoints = new DetectorMethodSetpoints() },
+						new DetectorMethod() { Setpoints = new DetectorMethodSetpoints() },
+						new DetectorMethod() { Setpoints = new DetectorMethodSetpoints() },
+						new DetectorMethod() { Setpoints = new DetectorMethodSetpoints() } };
 				}
 
 				if (m_id >= method.GC.Detector.Length)
@@ -498,7 +502,9 @@ namespace Agilent.Analytical.GC7890.GCModel
 
 				if (method.GC.Inlet == null)
 				{
-					method.GC.Inlet = new InletMethod[] { new InletMethod(), new InletMethod() };
+					method.GC.Inlet = new InletMethod[] {
+						new InletMethod() { Setpoints = new InletMethodSetpoints() },
+						new InletMethod() { Setpoints = new InletMethodSetpoints() } };
 				}
 
 				if (m_id >= method.GC.Inlet.Length)
@@ -684,7 +690,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 					passed += GasChromatograph.CantChange;
 				}
 			}
-			else
+			else if (methodVarConfig.Bus?[0] != null)
 			{
 				tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckAQMConsistency, Bus Type present in Method, not present in GC");
 				sb.AppendLine(string.Format(u18N.FMT_CONSISTENCY_CHECK_PARAMS,
