@@ -248,11 +248,10 @@ namespace Agilent.Analytical.GC7890.MSS
                     string item = idItems[1];
                     if (item == "tube")
                     {
-                        // A three-part id passes the length check above, so idItems[3] throws
-                        // here; the IndexOutOfRangeException catch below turns that into
-                        // double.MinValue. Any query of "actual" needs a null-free status,
+                        // A three-part id has no fourth element, so "actual" is only checked
+                        // when one is present. Any query of "actual" needs a null-free status,
                         // otherwise the NullReferenceException catch returns double.MinValue too.
-                        if (idItems[3] == "actual")
+                        if (idItems.Length > 3 && idItems[3] == "actual")
                             return status.MSS.TubeTemp;
                         switch (idItems[2])
                         {
@@ -264,7 +263,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     }
                     else if (item == "xferline")
                     {
-                        if (idItems[3] == "actual")
+                        if (idItems.Length > 3 && idItems[3] == "actual")
                             return status.MSS.XferLineTemp;
                         switch (idItems[2])
                         {
@@ -276,7 +275,7 @@ namespace Agilent.Analytical.GC7890.MSS
                     }
                     else if (item == "valvebox")
                     {
-                        if (idItems[3] == "actual")
+                        if (idItems.Length > 3 && idItems[3] == "actual")
                             return status.MSS.ValveBoxTemp;
                         switch (idItems[2])
                         {
