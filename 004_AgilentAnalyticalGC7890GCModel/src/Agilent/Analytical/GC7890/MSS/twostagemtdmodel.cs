@@ -875,7 +875,7 @@ namespace Agilent.Analytical.GC7890.MSS
 
         public override string GetWorkingState(Status status)
         {
-            if (status == null || status.MSS == null)
+            if (status == null || status.MSS == null || status.MSS.Status_TD2 == null)
             {
                 return string.Empty;
             }
