@@ -418,7 +418,8 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             if ((method != null) &&
                 (method.GC != null) &&
-                (method.GC.AuxThermalZone != null))
+                (method.GC.AuxThermalZone != null) &&
+                (m_id < method.GC.AuxThermalZone.Length))
             {
                 // get the Method data from the method.
                 m_auxHMethod = method.GC.AuxThermalZone[m_id];
