@@ -261,7 +261,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         itemValue = cft.Po + FlowEngine.PNTP;
                         break;
                     case "vacpsi":
-                        itemValue = (cft.Po + FlowEngine.PNTP) / Units.MicroBarToPsi;
+                        itemValue = (cft.Po + FlowEngine.PNTP) * Units.MicroBarToPsi;
                         break;
                     case "pipsi":
                         itemValue = cft.Pi * Units.MicroBarToPsi;
