@@ -163,9 +163,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 DetectorEval otherComponent = other as DetectorEval;
 
                 // When both sides have the same Enabled value and this side is disabled or
-                // missing, there is nothing to report. This reads otherComponent.CAMethod without
-                // a null check, and a resulting exception is caught below.
-                if ((this.CAMethod?.Enabled == otherComponent?.CAMethod.Enabled) && (!this.CAMethod?.Enabled ?? true))
+                // missing, there is nothing to report.
+                if ((this.CAMethod?.Enabled == otherComponent?.CAMethod?.Enabled) && (!this.CAMethod?.Enabled ?? true))
                     return auditTrail;
 
                 // Neither side has signal parameters, so there is nothing to compare.
