@@ -634,13 +634,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                     for (int j = 0; j < 3; j++)
                     {
-                        // This copies the pressure ramps for this module's three channels from
+                        // This copies the pressure ramps and readiness flags for this module's three channels from
                         // slots 3 * i to 3 * i + 2.
                         resolvedObj.method.GC.AuxPressure[j + (3 * i)].Pressure = loadedObj.method.GC.AuxPressure[j + (3 * i)].Pressure;
+                        resolvedObj.method.GC.AuxPressure[j + (3 * i)].DeterminesReadiness =
+                            loadedObj.method.GC.AuxPressure[j + (3 * i)].DeterminesReadiness;
                     }
-
-                    resolvedObj.method.GC.AuxPressure[i].DeterminesReadiness =
-                        loadedObj.method.GC.AuxPressure[i].DeterminesReadiness;
                 }
                 catch (IndexOutOfRangeException)
                 {
