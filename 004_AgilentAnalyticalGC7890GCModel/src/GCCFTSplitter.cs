@@ -335,11 +335,20 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			else if( ( mthConfigV.CFTDevice != null ) && ( gcConfigV.CFTDevice != null ) )
 			{
-				// This indexes the instrument array with the method's length, so the instrument
-				// array must be at least as long. Each device that differs in type or source adds
+				// This walks the method's array. A method device beyond the instrument array counts
+				// as a mismatch when enabled. Each device that differs in type or source adds
 				// 1.
 				for( int i = 0; i < mthConfigV.CFTDevice.Length; i++ )
 				{
+					if( i >= gcConfigV.CFTDevice.Length )
+					{
+						if( mthConfigV.CFTDevice[ i ].CFTType != CFTTypeEnum.Disabled )
+						{
+							report.AppendLine( string.Format( u18N.FMT_CONSISTENCY_CHECK_PARAMS, u18N.CFTDevice + string.Format( " {0}", i + 1 ), u18N.PRESENT, u18N.NOT_PRESENT, null ) );
+							score += 1;
+						}
+						continue;
+					}
 					bool sameType = mthConfigV.CFTDevice[ i ].CFTType == gcConfigV.CFTDevice[ i ].CFTType;
 					bool sameSrc = mthConfigV.CFTDevice[ i ].ActivePressure == gcConfigV.CFTDevice[ i ].ActivePressure;
 					if( !sameType || !sameSrc )
@@ -378,6 +387,12 @@ namespace Agilent.Analytical.GC7890.GCModel
 			}
 			if( resolvedConfig.CFTDevice == null )
 				resolvedConfig.CFTDevice = new CFTDeviceVariableConfig[ loadedConfig.CFTDevice.Length ];
+			else if( resolvedConfig.CFTDevice.Length < loadedConfig.CFTDevice.Length )
+			{
+				CFTDeviceVariableConfig[] grown = new CFTDeviceVariableConfig[ loadedConfig.CFTDevice.Length ];
+				Array.Copy( resolvedConfig.CFTDevice, grown, resolvedConfig.CFTDevice.Length );
+				resolvedConfig.CFTDevice = grown;
+			}
 			for( int i = 0; i < loadedConfig.CFTDevice.Length; i++ )
 			{
 				if( resolvedConfig.CFTDevice[ i ] == null )
