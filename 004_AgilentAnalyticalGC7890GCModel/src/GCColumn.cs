@@ -202,9 +202,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                 beg = end = col1;   // only set for this column
             }
 
-            // Stays true through the loop. A later column with an unmapped inlet can set it to
-            // false even if an earlier column was written.
-            retVal = true;
+            // Stays false until a column is written. The loop stops at the first column written.
+            retVal = false;
             // set only the first occurence at which the range is matched.
             for (col = beg - 1; col < end; col++)
             {
@@ -230,8 +229,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                     }
                 }
 
-                // Without a break, every column in the range gets its method pressure written, not
-                // only the first one.
+                // Only the first column in the range with a mapped inlet gets its method pressure
+                // written.
+                retVal = true;
                 switch (m_config[col].InletConnection)
                 {
                     case PneumaticConnectionEnum.FRONT_INLET:
@@ -289,6 +289,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                         retVal = false;
                         break;
                 }
+                if (retVal)
+                    break;
             }
 
             return retVal;
