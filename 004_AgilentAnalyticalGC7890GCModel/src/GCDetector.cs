@@ -946,7 +946,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                tw1[0].End,
                                tw2[0].End, u18N.minute));
             }
-            else if (tw1 == null)
+            else if (tw1 == null && tw2 != null)
             {
                lst.Add(new AuditTrailEntryType(OperationEnum.Added,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_ADDED,
@@ -957,7 +957,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                                              pre + u18N.BR_TIME_WINDOW_END,
                                                              tw2[0].End.ToString() + " " + u18N.minute)));
             }
-            else if (tw2 == null)
+            else if (tw2 == null && tw1 != null)
             {
                lst.Add(new AuditTrailEntryType(OperationEnum.Deleted,
                                                String.Format(u18N.FMT_AUDIT_TRAIL_DELETED,
