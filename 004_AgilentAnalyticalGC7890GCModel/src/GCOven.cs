@@ -155,7 +155,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
 
             //Hiding "Max Temperature" for 9000 Series 
-            if (!(theGC.ThisGC.Is9000()) || !(theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP")))
+            if (!(theGC.ThisGC.Is9000()) || (theGC.ThisGC.IsGCFeatureSupported("OVERRIDE_OVEN_MAX_TEMP")))
             {
                 // only take upper limit of temp from method, which is derived from config.
                 GasChromatograph.ListAccumulate(itemsToReport, Agilent.Analytical.GC7890.GCModel.AuditTrail.AuditTrailEntryType.CompareDoubleSetpoints(u18N.OVEN + " " + u18N.MAX_TEMPERATURE, m_config.MaximumTemperature, otherOven.m_config.MaximumTemperature, UnitsTypes.Temperature));
@@ -499,13 +499,13 @@ namespace Agilent.Analytical.GC7890.GCModel
                         {
                             string[] s = value[i].Split(';');
 
-                            double rate, t, holdtime;
+                            double rate, t = 0.0, holdtime;
 
                             if (!double.TryParse(s[0], out rate))
                             {
                                 throw new Exception();
                             }
-                            if (!double.TryParse(s[1], out t))
+                            if ((s.Length > 1 || i != value.Length - 2) && !double.TryParse(s[1], out t))
                             {
                                 throw new Exception();
                             }
