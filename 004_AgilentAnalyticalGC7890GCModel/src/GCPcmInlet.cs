@@ -730,7 +730,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // The checks run in order so that a null configuration, a missing array, a short array
             // or a missing EPC each give false before any indexing.
             return cfg != null && cfg.PCM != null && idx < cfg.PCM.Length &&
-                cfg.PCM[idx].EPC != null && cfg.PCM[idx].EPC.ConfiguredForGC;
+                cfg.PCM[idx]?.EPC != null && cfg.PCM[idx].EPC.ConfiguredForGC;
         }
         #endregion
 
