@@ -71,6 +71,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 				return;
 			UIShared.Pneumatics pneu =
 				m_theGC.GCColumns.GetPneumatics(column, 0.0, pressure, 'P');
+			if (!pneu.Valid)
+				return;
 			m_theGC.GCColumns.ColumnMethod[column].Setpoints.Flow.InitialValue = pneu.Flow;
 		}
 
