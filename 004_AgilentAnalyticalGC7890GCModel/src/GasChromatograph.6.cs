@@ -360,7 +360,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                                     braHasSignalEvents[idx] = (null != eventList && eventList.Events.Count > 0);
                                     // Blank-run analysis marks a signal only when its detector's
                                     // performance setpoints exist and PerformAnalysis is true.
-                                    if (null != this.ContextualMethod.method.GC.Detector[detectorIndex].Setpoints.Performance)
+                                    if (null != this.ContextualMethod.method.GC.Detector[detectorIndex]?.Setpoints?.Performance)
                                     {
                                         if (null != this.ContextualMethod.method.GC.Detector[detectorIndex].Setpoints.Performance.BlankRunAnalysis)
                                         {
