@@ -350,6 +350,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             double totaltime = RunTime() + this.PostRunTime;
 
+            if (this.Oven == null)
+                return (Total: totaltime, CoolDown: 0.0);
+
             double t1 = this.Oven.TempAt(totaltime);
             double t0 = this.Oven.TempAt(0.0);
 
