@@ -230,7 +230,7 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             SectionType forReturn = null;
 
-			if (this.m_fixedConfig.Gasifier.ConfiguredForGC)
+			if (theGC.ThisGC.SupportsGasifier() && this.m_fixedConfig.Gasifier != null && this.m_fixedConfig.Gasifier.ConfiguredForGC)
 			{
 				forReturn = new SectionType();
 				forReturn.ID = "GASIFIER";
