@@ -565,12 +565,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                 return 0;
 
             // When only one side has a PSDEPC array, it is an error only if some entry on that
-            // side is ConfiguredForGC. That entry must be non-null, since Any dereferences each
-            // element. The method then returns CantChange at once and skips the per-channel
+            // side is ConfiguredForGC. Null entries are skipped. The method then returns
+            // CantChange at once and skips the per-channel
             // checks.
             if (methConfigF.PSDEPC == null && gcConfigF.PSDEPC != null)
             {
-                if (gcConfigF.PSDEPC.Any(p => p.ConfiguredForGC))
+                if (gcConfigF.PSDEPC.Any(p => p != null && p.ConfiguredForGC))
                 {
                     report.AppendLine(u18N.PRESSURE + " " + u18N.PSDEPC);
                     report.AppendLine(
@@ -584,7 +584,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             if (gcConfigF.PSDEPC == null && methConfigF.PSDEPC != null)
             {
-                if (methConfigF.PSDEPC.Any(p => p.ConfiguredForGC))
+                if (methConfigF.PSDEPC.Any(p => p != null && p.ConfiguredForGC))
                 {
                     report.AppendLine(u18N.PRESSURE + " " + u18N.PSDEPC);
                     report.AppendLine(
