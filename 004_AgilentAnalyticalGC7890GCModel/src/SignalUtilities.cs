@@ -39,7 +39,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                         // relies on Detector1 through Detector4 having consecutive enum values
                         // starting at 10.
                         int detectorIndex = (int)ssi.P0 - 10;
-                        var detector = gc.DetectorAt(detectorIndex);
+                        var detector = gc?.DetectorAt(detectorIndex);
                         // For these detector types, the temperature signal is shown as burner
                         // temperature instead of the generic subsystem name.
                         if (ssi.P1 == SignalSourceSubSystemID.Temperature && (detector?.TypeId == DeviceTypeID.FIDSignalOffsetCfg || detector?.TypeId == DeviceTypeID.TCD || detector?.TypeId == DeviceTypeID.NCD))
