@@ -26,16 +26,18 @@ namespace Agilent.Analytical.GC7890.GCModel
       /// <returns>A structured GC report.</returns>
       public ReportType GCConfigurationParametersStructured(bool fullConfiguration = false)
       {
-         // Builds the top-level GC report with two sections: the firmware revisions, then the ALS
-         // configuration.
+         // Builds the top-level GC report with the firmware revisions section, then the ALS
+         // configuration section when an ALS is present.
          ReportType reportType = new ReportType();
          reportType.ID = "GCConfig";
          reportType.Name = u18N.GC;
          reportType.ModuleDisplayName = Utility.GetModelNumberFull(ContextualMethod);
          reportType.ModuleType = "GC";
-         // ALS is dereferenced here without a null check, unlike ReportParametersX. This call
-         // therefore requires an ALS to be present.
-         reportType.Section = new SectionType[] { GCConfigurationParametersX(), ALS.GCConfigurationParametersX() };
+         // ALS is checked for null here, as in ReportParametersX. Without an ALS only the firmware
+         // section is reported.
+         reportType.Section = ALS != null
+            ? new SectionType[] { GCConfigurationParametersX(), ALS.GCConfigurationParametersX() }
+            : new SectionType[] { GCConfigurationParametersX() };
          return reportType;
       }
 
