@@ -1035,7 +1035,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // 
             // btnFromFile
             // 
-            this.btnFromFile.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnFromFile.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnFromFile.Location = new System.Drawing.Point(158, 697);
             this.btnFromFile.Name = "btnFromFile";
             this.btnFromFile.Size = new System.Drawing.Size(92, 32);
@@ -1201,6 +1201,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             // 
             // cboHS
             // 
+            this.cboHS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboHS.FormattingEnabled = true;
             this.cboHS.Location = new System.Drawing.Point(65, 42);
             this.cboHS.Name = "cboHS";
