@@ -176,8 +176,8 @@ namespace Agilent.Analytical.GC7890.Driver
 	}
 
 	/// <summary>
-	/// Both injections are created empty by the default constructor so XML deserialization can fill
-	/// them in.
+	/// The injection is created empty by the default constructor so XML deserialization can fill
+	/// it in; the next injection starts as null.
 	/// </summary>
 	[Serializable]
 	public class DSAInjectorType : IRCInjectorType
@@ -189,7 +189,7 @@ namespace Agilent.Analytical.GC7890.Driver
 		public DSAInjectorType() :base()
 		{
 			m_injection = new DSAInjectionType();
-			m_nextInjection = new DSAInjectionType();
+			m_nextInjection = null;
 		}
 
 		/// <summary>
