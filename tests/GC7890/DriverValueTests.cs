@@ -81,7 +81,7 @@ namespace GC.Tests.GC7890
             };
             Assert.Equal(3.0, DriverSupport.GetStatusRunTime(Status(ws.RunStateEnum.IDLE, 10, 5, 13)));
             Assert.Equal(4.0, DriverSupport.GetStatusRunTime(Status(ws.RunStateEnum.IDLE, 10, 14, 20)));
-            Assert.Equal(6.0, DriverSupport.GetStatusRunTime(Status(ws.RunStateEnum.RUN, 10, 14, 20)));
+            Assert.Equal(10.0, DriverSupport.GetStatusRunTime(Status(ws.RunStateEnum.RUN, 10, 14, 20)));
             Assert.Equal(0.0, DriverSupport.GetStatusRunTime(Status(ws.RunStateEnum.POST_RUN, 10, 14, 20)));
             Assert.Equal(0.0, DriverSupport.GetStatusRunTime(null));
         }

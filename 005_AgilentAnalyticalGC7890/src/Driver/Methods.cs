@@ -148,8 +148,8 @@ namespace Agilent.Analytical.GC7890.Driver
                     else   // this means runtime is 0.0
                         return stopTime - startTime;
                 case ws7890.RunStateEnum.RUN:
-                    // This measures from StopTime, not StartTime, while Running.
-                    return curTime - stopTime;
+                    // This measures from StartTime while Running.
+                    return curTime - startTime;
             }
 
             return 0.0;
