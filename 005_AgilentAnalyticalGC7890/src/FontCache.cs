@@ -156,7 +156,7 @@ namespace Agilent.Analytical.GC7890
 
         /// <summary>
         /// Lookup is a linear scan, and each match needs the same style, a point size approximately
-        /// equal to the request, and the same family name. A miss creates a font and appends it, so
+        /// equal to the request, and the same family name or requested name. A miss creates a font and appends it, so
         /// the cache only grows until ClearCache.
         /// </summary>
         internal static Font SearchCache(string familyName, FontStyle style, float pointSize)
@@ -169,7 +169,7 @@ namespace Agilent.Analytical.GC7890
                 // miss those fonts and add duplicates.
                 if (f.Style == style &&
                     Utility.ApproximatelyEqual(f.SizeInPoints, pointSize) &&
-                    f.FontFamily.GetName(0) == familyName)
+                    (f.FontFamily.GetName(0) == familyName || f.OriginalFontName == familyName))
                     return f;
             }
 
