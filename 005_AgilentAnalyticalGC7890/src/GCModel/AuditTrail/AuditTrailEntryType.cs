@@ -1021,16 +1021,18 @@ namespace Agilent.Analytical.GC7890.GCModel.AuditTrail
                 header = String.Empty;
 
             List<AuditTrailEntryType> ret = new List<AuditTrailEntryType>();
-            int numRows = Math.Max(a.Row.Length, b.Row.Length);
+            int numRowsA = a.Row?.Length ?? 0;
+            int numRowsB = b.Row?.Length ?? 0;
+            int numRows = Math.Max(numRowsA, numRowsB);
             for(int row = 0; row < numRows; row++)
             {
-                if (row >= a.Row.Length)
+                if (row >= numRowsA)
                     ret.AddRange(b.Row[row].AddedRow(header + b.Name));
 
-                if (row >= b.Row.Length)
+                if (row >= numRowsB)
                     ret.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, String.Format("{0}{1}[{2}]", header, a.Name, row + 1))));
 
-                if(row < a.Row.Length && row < b.Row.Length)
+                if(row < numRowsA && row < numRowsB)
                 {
                     ret.AddRange(CompareRows(a.Row[row], b.Row[row], header+a.Name));
                 }
@@ -1046,16 +1048,18 @@ namespace Agilent.Analytical.GC7890.GCModel.AuditTrail
                 header = String.Empty;
 
             List<AuditTrailEntryType> ret = new List<AuditTrailEntryType>();
-            int numRows = Math.Max(a.Row.Length, b.Row.Length);
+            int numRowsA = a.Row?.Length ?? 0;
+            int numRowsB = b.Row?.Length ?? 0;
+            int numRows = Math.Max(numRowsA, numRowsB);
             for (int row = 0; row < numRows; row++)
             {
-                if (row >= a.Row.Length)
+                if (row >= numRowsA)
                     ret.AddRange(b.Row[row].AddedRow(header + b.Name));
 
-                if (row >= b.Row.Length)
+                if (row >= numRowsB)
                     ret.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, String.Format("{0}{1}[{2}]", header, a.Name, row + 1))));
 
-                if (row < a.Row.Length && row < b.Row.Length && !String.Equals(a.Row[row].Parameter[0].Value, b.Row[row].Parameter[0].Value, StringComparison.OrdinalIgnoreCase))
+                if (row < numRowsA && row < numRowsB && !String.Equals(a.Row[row].Parameter[0].Value, b.Row[row].Parameter[0].Value, StringComparison.OrdinalIgnoreCase))
                 {
                     ret.Add(new AuditTrailEntryType(OperationEnum.Changed, String.Format(u18N.FMT_AUDIT_TRAIL_PEAKLIST_CHANGED, a.Row[row].Parameter[1].Value, a.Row[row].Parameter[0].Value, b.Row[row].Parameter[0].Value)));
                     HasChanged = true;
@@ -1074,16 +1078,18 @@ namespace Agilent.Analytical.GC7890.GCModel.AuditTrail
                 header = String.Empty;
 
             List<AuditTrailEntryType> ret = new List<AuditTrailEntryType>();
-            int numRows = Math.Max(a.Row.Length, b.Row.Length);
+            int numRowsA = a.Row?.Length ?? 0;
+            int numRowsB = b.Row?.Length ?? 0;
+            int numRows = Math.Max(numRowsA, numRowsB);
             for (int row = 0; row < numRows; row++)
             {
-                if (row >= a.Row.Length)
+                if (row >= numRowsA)
                     ret.AddRange(AddedRowsPeakEvalTables(b.Row[row], b.Row[row].Parameter[0].Value));
 
-                if (row >= b.Row.Length)
+                if (row >= numRowsB)
                     ret.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, String.Format("{0}{1}[{2}]", header, a.Name, row + 1))));
 
-                if (row < a.Row.Length && row < b.Row.Length)
+                if (row < numRowsA && row < numRowsB)
                 {
                     ret.AddRange(CompareRowsPeakEvalTables(a.Row[row], b.Row[row], a.Row[row].Parameter[0].Value));
                     if (ret.Count > 0)
@@ -1105,16 +1111,18 @@ namespace Agilent.Analytical.GC7890.GCModel.AuditTrail
                 header = String.Empty;
 
             List<AuditTrailEntryType> ret = new List<AuditTrailEntryType>();
-            int numRows = Math.Max(a.Row.Length, b.Row.Length);
+            int numRowsA = a.Row?.Length ?? 0;
+            int numRowsB = b.Row?.Length ?? 0;
+            int numRows = Math.Max(numRowsA, numRowsB);
             for (int row = 0; row < numRows; row++)
             {
-                if (row >= a.Row.Length)
+                if (row >= numRowsA)
                     ret.AddRange(b.Row[row].AddedRow(header + b.Name));
 
-                if (row >= b.Row.Length)
+                if (row >= numRowsB)
                     ret.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, String.Format("{0}{1}[{2}]", header, a.Name, row + 1))));
 
-                if (row < a.Row.Length && row < b.Row.Length)
+                if (row < numRowsA && row < numRowsB)
                 {
                     ret.AddRange(CompareRowsPeakEvalTables(a.Row[row], b.Row[row], a.Row[row].Parameter[1].Value));
                     if (ret.Count > 0)
@@ -1137,16 +1145,18 @@ namespace Agilent.Analytical.GC7890.GCModel.AuditTrail
                 header = String.Empty;
 
             List<AuditTrailEntryType> ret = new List<AuditTrailEntryType>();
-            int numRows = Math.Max(a.Row.Length, b.Row.Length);
+            int numRowsA = a.Row?.Length ?? 0;
+            int numRowsB = b.Row?.Length ?? 0;
+            int numRows = Math.Max(numRowsA, numRowsB);
             for (int row = 0; row < numRows; row++)
             {
-                if (row >= a.Row.Length)
+                if (row >= numRowsA)
                     ret.AddRange(b.Row[row].AddedRow(header + b.Name));
 
-                if (row >= b.Row.Length)
+                if (row >= numRowsB)
                     ret.Add(new AuditTrailEntryType(OperationEnum.Deleted, String.Format(u18N.FMT_AUDIT_TRAIL_DELETED, String.Format("{0}{1}[{2}]", header, a.Name, row + 1))));
 
-                if (row < a.Row.Length && row < b.Row.Length)
+                if (row < numRowsA && row < numRowsB)
                 {
                     ret.AddRange(CompareRowsPeakEvalTables(a.Row[row], b.Row[row], a.Row[row].Parameter[1].Value));
                     if (ret.Count > 0)
