@@ -676,9 +676,11 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
                 {
                     if (parameter != null)
                     {
+                        var originalName = parameter.Name;
                         parameter.Name = tableName + " " + parameter.Name;
 
                         builder.AppendLine(parameter.ToFormattedString());
+                        parameter.Name = originalName;
                     }
                 }
             }
@@ -697,9 +699,11 @@ namespace Agilent.Analytical.GC7890.GCModel.Reporting {
                 {
                     if (parameter != null)
                     {
+                        var originalName = parameter.Name;
                         parameter.Name = tableName + " " + parameter.Name;
 
                         builder.AppendLine(parameter.ToTabbedFormattedString());
+                        parameter.Name = originalName;
                     }
                 }
             }
