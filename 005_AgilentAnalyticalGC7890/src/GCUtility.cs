@@ -378,7 +378,9 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public override bool SupportsSampleOverlapForInjectionVolumeOverride()
         {
-            string version = Configuration.GCConfiguration.Fixed.FWRevision.GCApplication;
+            string version = Configuration?.GCConfiguration?.Fixed?.FWRevision?.GCApplication;
+            if (version == null)
+                return false;
             if (version.StartsWith("A.01"))
             {
                 string[] tokens = version.Split('.');
@@ -388,7 +390,7 @@ namespace Agilent.Analytical.GC7890
                 // The third and fourth dot-separated tokens are read as build and release. For
                 // example, "A.01.03.4990" gives 3 + 4990 = 4993, which is below 5000, so the
                 // result is false.
-                bool conversionSuccessful = int.TryParse(tokens[2], out buildVersion);
+                bool conversionSuccessful = tokens.Length > 3 && int.TryParse(tokens[2], out buildVersion);
                 if (conversionSuccessful)
                 {
                     conversionSuccessful = int.TryParse(tokens[3], out releaseVersion);
@@ -1051,7 +1053,9 @@ namespace Agilent.Analytical.GC7890
             if (loc != 1)
                 loc = 0;
 
-            ALSInjectorInfo inject = loc == 0 ? Configuration.GCConfiguration.Fixed.ALS.FrontInjector : Configuration.GCConfiguration.Fixed.ALS.BackInjector;
+            ALSInjectorInfo inject = loc == 0 ? Configuration?.GCConfiguration?.Fixed?.ALS?.FrontInjector : Configuration?.GCConfiguration?.Fixed?.ALS?.BackInjector;
+            if (inject?.Model == null)
+                return false;
             // The prefix match ignores case, using the current culture.
             return inject.Model.StartsWith("hp7673", StringComparison.CurrentCultureIgnoreCase)
                 || inject.Model.StartsWith("G1513", StringComparison.CurrentCultureIgnoreCase)
