@@ -30,7 +30,7 @@ namespace Agilent.Analytical.GC7890 {
         /// </summary>
         [Description("8890")]
         MODEL_NEXUS_A   = 256,
-        [Description("7890B")]
+        [Description("8890")]
         MODEL_8890      = 256,
         [Description("Nexus")]
         MODEL_NEXUS_E   = 512,
