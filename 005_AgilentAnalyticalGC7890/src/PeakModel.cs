@@ -154,7 +154,7 @@ namespace Agilent.Analytical.GC7890
             // Outside (0, 1) the response is zero, so of the folded range only the part after the
             // offset, up to one time unit, can show a peak.
             if (x <= 0.0 || x >= 1.0) return 0.0;
-            return m_amplitude * Math.Pow(x, a - 1) * Math.Pow(1 - x, b - a);
+            return m_amplitude * Math.Pow(x, a - 1) * Math.Pow(1 - x, b - 1);
         }
 
         public override double Response(double time)
