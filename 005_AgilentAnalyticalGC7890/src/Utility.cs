@@ -2276,6 +2276,7 @@ namespace Agilent.Analytical.GC7890
                             // SaveTempFilesMM keeps it for inspection.
                             Directory.Delete(strTempPath, true);
                         }
+                        return true;
                     }
                 }
             }
@@ -4882,8 +4883,8 @@ namespace Agilent.Analytical.GC7890
         /// </summary>
         public static DateTime ConvertMsecToDateTime(ulong ms)
         {
-            // The count is multiplied by 10 before being used as 100 ns ticks.
-            var time1 = new DateTime(1970, 1, 1) + new TimeSpan((long)ms * 10);
+            // The count is multiplied by the ticks per millisecond before being used as 100 ns ticks.
+            var time1 = new DateTime(1970, 1, 1) + new TimeSpan((long)ms * TimeSpan.TicksPerMillisecond);
             return time1;
         }
 
