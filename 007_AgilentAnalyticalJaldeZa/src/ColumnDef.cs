@@ -72,7 +72,7 @@ namespace Agilent.Analytical.JaldeZa
 					return;
 				}
 				// The first two characters pick the cage form, so "7 ..." gives the 7 inch form.
-				switch (value.Substring(0, 2))
+				switch (value.Length < 2 ? value : value.Substring(0, 2))
 				{
 					case "4 ":
 						m_cageSize = DBAccess.colForm4inch;
