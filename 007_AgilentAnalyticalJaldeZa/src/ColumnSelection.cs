@@ -436,7 +436,7 @@ namespace Agilent.Analytical.JaldeZa
                     }
                     uow.CommitChanges();
                 }
-                m_catalog.Reload();
+                ForceRefresh(false);
                 // Reload replaces the row objects, so the row is found again by part number.
                 SetSelection(Column.RetrieveColumn(partNumber));
             };
