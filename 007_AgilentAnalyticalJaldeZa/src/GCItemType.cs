@@ -181,6 +181,8 @@ namespace Agilent.Analytical.JaldeZa
             {
                 // convert to UTC time as necessary
                 if (value.Kind == DateTimeKind.Unspecified)
+                    value = DateTime.SpecifyKind(value, DateTimeKind.Utc);
+                else if (value.Kind == DateTimeKind.Local)
                     value = value.ToUniversalTime();
 
                 DoSetPropertyValue("Timestamp", ref m_timestamp, value);
