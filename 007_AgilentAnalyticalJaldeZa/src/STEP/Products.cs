@@ -236,7 +236,7 @@ namespace Agilent.Analytical.JaldeZa.STEP
 			  cx.PhaseRatio   = Agilent.Analytical.UIShared.FlowEngine.ApproximatePhase_Ratio( cx.Diameter, cx.Film); 
         if (cx.Attribs.TryGetValue( "Phase", out value))
           cx.Phase = ReplaceCharacterEntities( value);
-        if (!String.IsNullOrEmpty( cx.Description)) // May be empty, but should not be null at this point
+        else if (!String.IsNullOrEmpty( cx.Description)) // May be empty, but should not be null at this point
           cx.Phase = cx.Description.Trim();
 			  if (cx.Attribs.TryGetValue( "TemperatureRange", out value) ||
 						cx.Attribs.TryGetValue( "GCColumnMaximumTemperature", out value))
