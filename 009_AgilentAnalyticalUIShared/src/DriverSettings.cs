@@ -179,8 +179,8 @@ namespace Agilent.Analytical.UIShared
 			if (string.IsNullOrEmpty(name))
 				return true;
 
-			// Unlike the other members, this dereferences m_dictSettings without a null check.
-			if (m_dictSettings.ContainsKey(name))
+			// Like the other members, a null m_dictSettings means nothing can be found.
+			if ((m_dictSettings != null) && m_dictSettings.ContainsKey(name))
 			{
 				m_dictSettings.Remove(name);
 				m_bSettingsModified = true;
