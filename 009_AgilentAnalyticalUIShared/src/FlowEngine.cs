@@ -1137,11 +1137,10 @@ namespace Agilent.Analytical.UIShared {
 			calD = D;
 			calL = L;
 
-			// The flow-based length mode raises the outer diameter to the fourth power, while the
-			// holdup modes use the bore.
+			// The flow-based and holdup-based modes all work with the bore.
 			switch (mode) {
 				case CalibrationMode.LFROMF:
-					r = calD;
+					r = calD - 2 * t;
 					r *= r;
 					r *= r;
 					calL = r / r1;
@@ -1439,7 +1438,7 @@ namespace Agilent.Analytical.UIShared {
 				// outlet term. Every interior row has zero on the right-hand side.
 				d[0] = lpFCO[0] * lpPinSq;
 				// For two columns the last row is also the first row.
-				d[n - 2] = lpFCO[n - 1] * lpPoutSq;
+				d[n - 2] += lpFCO[n - 1] * lpPoutSq;
 
 				double[] s; // Solution
 
