@@ -610,7 +610,7 @@ namespace Agilent.Analytical.UIShared
                         // The raw value is a fraction, so 0.25 displays as "25 %".
                         m_displayMultiplier = 100.0;
                         m_minValue = 0.0;
-                        m_maxValue = 100.0;
+                        m_maxValue = 1.0;
                     }
                     break;
                 // No limits are set here, so MinValue and MaxValue keep whatever the object
