@@ -861,7 +861,7 @@ namespace Agilent.Analytical.UIShared
             if (m_controls.TryGetValue(ctrl, out info))
 			{
 				// The current colour is saved as "normal" only when flagging an alarm. A control
-				// already showing the alarm colour would save that colour as normal.
+				// already showing the alarm colour keeps its previously saved normal colour.
 				if (!ok) info.NormalColor = ctrl.BackColor;
                 // A disabled control always shows its normal colour, even when out of range.
                 ctrl.BackColor = (ok || !ctrl.Enabled) ? info.NormalColor : AlarmColor;
@@ -973,7 +973,7 @@ namespace Agilent.Analytical.UIShared
 			Units.Notifier.PropertyChanged += new PropertyChangedEventHandler(OnChangedPressureUnits);
 
 			// prepare group control for use - created anew since Container may have been torn down
-			m_tools = new ToolTip(Container);
+			m_tools = (Container != null) ? new ToolTip(Container) : new ToolTip();
 			m_tools.AutoPopDelay = Utility.GetConfigSetting<int>("ToolAutoPopDelay", 10000);
 			m_tools.InitialDelay = Utility.GetConfigSetting<int>("ToolInitialDelay", 100);
 			m_tools.ReshowDelay = Utility.GetConfigSetting<int>("ToolReshowDelay", 50);
@@ -1531,9 +1531,8 @@ namespace Agilent.Analytical.UIShared
 		protected virtual void OnStateChanged(EventArgs e)
 		{
 			EventHandler<EventArgs> ms=StateChanged;
-			// Handlers run through BeginInvoke on a thread-pool thread, not the UI thread. They
-			// must marshal before touching controls, and exceptions do not return to the raiser.
-			if (ms != null) ms.BeginInvoke(this, e,null,null);
+			// Handlers run synchronously on the raising thread, and exceptions return to the raiser.
+			if (ms != null) ms(this, e);
 		}
 		#endregion
 		/// <summary>
