@@ -27,6 +27,8 @@ namespace Agilent.Analytical.UIShared {
       private void LinkedField_Validated(object sender, EventArgs e) {
          // The linked field writes through to row 0's value and recalculates even when the rate is
          // zero.
+         if (m_emptyGrid || LastRampRow() < 0)
+            return;
          this.rampGrid.Rows[0].Cells[this.ValueColumn.Index].Value = m_qtyProvider.GetRawValue(m_linkedField);
          AlwaysUpdateGrid();
       }
@@ -391,6 +393,8 @@ namespace Agilent.Analytical.UIShared {
       /// <summary>autofill number of rows</summary>
       private void rampGrid_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e) {
          int previousRow = e.Row.Index - 1;
+         if (previousRow < 0)
+            return;
          // A new row starts at the previous row's value with zero rate and hold. That zero rate
          // keeps it outside the program until a rate is entered.
          e.Row.Cells[this.ValueColumn.Index].Value = this.rampGrid.Rows[previousRow].Cells[this.ValueColumn.Index].Value;
