@@ -514,7 +514,7 @@ namespace Agilent.Analytical.UIShared
         {
             if (m_canTurnOff)
             {
-                txtSetpoint.Enabled = on && !txtSetpoint.ReadOnly;
+                txtSetpoint.Enabled = on && !txtSetpoint.ReadOnly && m_setpointEnabled;
                 if (m_setpointZoneOn != on)
                 {
                     m_setpointZoneOn = on;
