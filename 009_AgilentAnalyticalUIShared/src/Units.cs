@@ -141,14 +141,17 @@ namespace Agilent.Analytical.UIShared
                 // at that moment. After that, changing units on one thread does not reach the
                 // others.
                 int tid = Thread.CurrentThread.ManagedThreadId;
-                if( s_notifiers.Count <= 0 )
-                    s_notifiers.Add( tid, s_notifier );
+                lock( s_notifiers )
+                {
+                    if( s_notifiers.Count <= 0 )
+                        s_notifiers.Add( tid, s_notifier );
 
-                if( s_notifiers.ContainsKey( tid ) )
-                    return s_notifiers[ tid ];
-                Units notifier1 = new Units( s_notifier.CurrentUnits );
-                s_notifiers.Add( tid, notifier1 );
-                return notifier1;
+                    if( s_notifiers.ContainsKey( tid ) )
+                        return s_notifiers[ tid ];
+                    Units notifier1 = new Units( s_notifier.CurrentUnits );
+                    s_notifiers.Add( tid, notifier1 );
+                    return notifier1;
+                }
             }
         }
         /// <summary>
