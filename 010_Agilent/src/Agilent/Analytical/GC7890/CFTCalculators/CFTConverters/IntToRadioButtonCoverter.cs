@@ -23,7 +23,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.CFTConverters
             if (value == null || !value.Equals(true))
                 return Binding.DoNothing;
 
-            return parameter;
+            return int.Parse(parameter.ToString());
         }
     }
 }
