@@ -759,10 +759,10 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
       }
       else
       {
-         // An existing Active entry with the same pressure source is reused. Otherwise the first
-         // free slot is claimed, and if none is free nothing is recorded while the splitter is
-         // still used.
-         if (!IsSplitterInConfig(method, CFTTypeEnum.Active, splitter))
+         // An existing entry of the same type with the same pressure source is reused. Otherwise
+         // the first free slot is claimed, and if none is free nothing is recorded while the
+         // splitter is still used.
+         if (!IsSplitterInConfig(method, (splitterType == CFTSplitterType.DeansSwitch) ? CFTTypeEnum.Dean_Switch : CFTTypeEnum.Active, splitter))
         {
           int emptyIdx = EmptyCFTDeviceIndex(method);
           if (emptyIdx != -1)
