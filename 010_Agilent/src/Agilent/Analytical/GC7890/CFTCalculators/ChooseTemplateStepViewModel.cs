@@ -83,6 +83,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
             WorkflowStepperVisibility = Visibility.Visible;
 
             CanUseLoadedMethod = false;
+            CanUseDefaultMethod = _model.SelectedDetector1Info?.DetectorType != DetectorSelectionType.OTHER &&
+                _model.SelectedDetector2Info?.DetectorType != DetectorSelectionType.OTHER &&
+                _model.SelectedDetector3Info?.DetectorType != DetectorSelectionType.OTHER;
             
 
             // Next starts disabled with the no-template hint. Only a later SelectedTemplate change
