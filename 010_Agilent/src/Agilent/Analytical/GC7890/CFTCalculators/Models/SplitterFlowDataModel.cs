@@ -1188,8 +1188,9 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
                             {
                                 AddChangeToIgnore(restrictor.Input, "MakeupFlow", "InletRestrictorFlow", "InletPressure", "AvgLinearVelocity");
                                 RestrictorDataModel primaryCol = restrictor.Input;
-                                primaryCol.MakeupFlow.Value = primaryCol.MakeupFlow.QPInfo.MaxValue;
-                                primaryCol.InletRestrictorFlow.Value = flow;
+                                primaryCol.MakeupFlow.Value = primaryCol.MakeupFlow.QPInfo.MinValue;
+                                primaryCol.InletRestrictorFlow.Value = flow - primaryCol.MakeupFlow.Value
+                                    - (primaryCol.TwoByTwoOtherInlet != null ? primaryCol.TwoByTwoOtherInlet.InletRestrictorFlow.Value : 0);
                                 primaryCol.InletPressure.Value = Calculations.Calculate_InletPressure(_configurationDataModel.CarrierGas, primaryCol.Length.Value, primaryCol.InnerDiameter.Value,
                                     primaryCol.FilmThickness.Value, ovenTemp, primaryCol.NodePressure.Value, primaryCol.InletRestrictorFlow.Value);
                                 primaryCol.AvgLinearVelocity.Value = Calculations.Calculate_Velocity(_configurationDataModel.CarrierGas, ovenTemp, primaryCol.Length.Value, primaryCol.FilmThickness.Value, primaryCol.InletPressure.Value, primaryCol.NodePressure.Value, primaryCol.InnerDiameter.Value);
@@ -1824,6 +1825,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Models
         private void CheckMSDFlow()
         {
             RestrictorDataModel msdRestrictor = Restrictors.FirstOrDefault(r => r.OutputsToMSD);
+            if (msdRestrictor == null) return;
             if (msdRestrictor.FlowToDetector.IsSet &&  msdRestrictor.FlowToDetector.Value > _msdDataModel.RecommendedFlowMax)
                 msdRestrictor.AddOnlyWarning("FlowToDetector", String.Format(CFTResources.MSDFlowWarning, _msdDataModel.RecommendedFlowMax));
             else 
