@@ -192,7 +192,10 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
             if (entry == null)
                 entry = zip.CreateEntry(entryName);
             // Disposing the writer flushes the XML and closes the entry stream.
-            using (StreamWriter sw = new StreamWriter(entry.Open()))
+            Stream entryStream = entry.Open();
+            if (entryStream.CanSeek)
+                entryStream.SetLength(0);
+            using (StreamWriter sw = new StreamWriter(entryStream))
             {
                 sw.Write(Utility.PutToXml(obj));
             }
