@@ -212,6 +212,8 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Utilities
                         continue;
                     }
 
+                    paragraph.Inlines.Add(new Run(strLine.Substring(startOfRegularText, i - startOfRegularText)));
+
                     var hyper = new Hyperlink(new Run(strLine.Substring(closeT + 1, index - closeT - 1)));
                     // The href must be present and absolute, because the Uri constructor throws on
                     // an empty or relative address.
