@@ -73,7 +73,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators.Views
         /// </summary>
         public void Dispose()
         {
-
+            _model.OvenData.PropertyChanged -= _model_PropertyChanged;
             ovenRampTable.Dispose();
             formsHost.Dispose();
         }
