@@ -244,9 +244,8 @@ namespace CFTCalculators.Views
                 double nodeY = 0;
                 if (restrictor.Index == 0)
                 {
-                    // The first branch is pinned 50 from the top of the canvas, wherever the
-                    // parent sits.
-                    nodeY = MARGINX;
+                    // The first branch is placed 50 below the top of the parent's span.
+                    nodeY = avgY + MARGINX;
                 }
                 else if (restrictor.Index == numSplitters - 1)
                 {
@@ -311,10 +310,10 @@ namespace CFTCalculators.Views
             // draw the aux flow
             if(restrictor.MakeupFlow.IsUsed)
             {
-                // Example: with start.X 50 the makeup node sits at x 150, 50 below the incoming
+                // Example: with start.X 50 the makeup node sits at x 175, 50 below the incoming
                 // line. For a 2x2 it moves to mid-height, level with stop, so its connector is a
                 // straight line.
-                Point p = new Point((start.X + WIDTHPERCOLUMN) / 2, start.Y + MARGINY);
+                Point p = new Point(start.X + WIDTHPERCOLUMN / 2, start.Y + MARGINY);
                 if (restrictor.TwoByTwoOtherInlet != null)
                 {
                     p.Y = this.Height / 2;
