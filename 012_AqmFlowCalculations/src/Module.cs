@@ -227,6 +227,8 @@ internal partial class Module
 			double r;
 			double rate;
 
+			if (fd(source, i) == 0.0)
+				break;
 			// The step that would pass max adds only the fraction of its rise up to max, then the
 			// loop ends.
 			if ((ff(source, i) + offset) > max)
