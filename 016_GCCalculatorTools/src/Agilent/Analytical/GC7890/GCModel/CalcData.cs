@@ -49,6 +49,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             m_injectionVolume = cd.m_injectionVolume;
             m_injectionVolumeMax = cd.m_injectionVolumeMax;
             m_injectionVolumeMin = cd.m_injectionVolumeMin;
+            m_SyringeCapacity = cd.m_SyringeCapacity;
+            m_InjectorModelNumber = cd.m_InjectorModelNumber;
             m_inletTemperature = cd.m_inletTemperature;
             m_InletPressure = cd.m_InletPressure;
             OutletPressure = cd.OutletPressure;
