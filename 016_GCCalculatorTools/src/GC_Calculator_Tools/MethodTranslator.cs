@@ -201,9 +201,9 @@ namespace GC_Calculator_Tools
                 builder.AppendFormat(twoColFmtStr, Properties.Resources.rpt_OutletPressure, ui.ctrlPout.box.Text);
                 builder.AppendFormat(twoColFmtStr, Properties.Resources.rpt_OutletVelocity, ui.ctrlVelocityOut.box.Text);
                 builder.AppendFormat(twoColFmtStr, Properties.Resources.rpt_HoldupTime, ui.ctrlHoldup.box.Text);
-                // Unlike the comparison report, the oven temperature here is column 1 of row 0,
-                // printed raw with no unit formatting.
-                builder.AppendFormat(twoColFmtStr, "Oven Temperature", ui.dgvTemperatureProgram[1, 0].Value);
+                // The oven temperature here is column 2 of row 0, printed raw with no unit
+                // formatting.
+                builder.AppendFormat(twoColFmtStr, "Oven Temperature", ui.dgvTemperatureProgram[2, 0].Value);
                 return builder.ToString();
             }
             #endregion
