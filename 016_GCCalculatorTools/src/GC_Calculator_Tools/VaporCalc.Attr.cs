@@ -136,9 +136,9 @@ namespace GC_Calculator_Tools
                 Liner l;
 
                 // Requires a selected liner, since index -1 throws. The name comes from the
-                // add-liner text box, not the combo selection.
+                // combo selection.
                 l.volume = linerArray.Values[(cb_liner.SelectedIndex)].volume;
-				l.name = tbox_LinerName.Text;
+				l.name = linerArray.Values[(cb_liner.SelectedIndex)].name;
 
 
                 return l;
