@@ -1112,7 +1112,7 @@ namespace GC_Calculator_Tools
                     RemoveElement(s);
                     // Reselecting raises SelectedIndexChanged, which recalculates with the first
                     // solvent.
-                    cb_solvent.SelectedIndex = 0;
+                    if(cb_solvent.Items.Count > 0) cb_solvent.SelectedIndex = 0;
             }
         }
         
@@ -1124,7 +1124,7 @@ namespace GC_Calculator_Tools
                     cb_liner.Items.Remove(cb_liner.SelectedItem);
                     linerArray.Remove(s);
                     RemoveElement(s);
-                    cb_liner.SelectedIndex = 0;
+                    if(cb_liner.Items.Count > 0) cb_liner.SelectedIndex = 0;
                 }
         }
         
