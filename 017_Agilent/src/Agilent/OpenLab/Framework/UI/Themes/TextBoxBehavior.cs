@@ -105,9 +105,9 @@ namespace Agilent.OpenLab.Framework.UI.Themes
                     return;
                 }
 
-                // The cast requires that any non-bound tooltip is a string; a ToolTip object here
-                // would throw.
-                var text = (string)textBox.ToolTip;
+                // Only a non-bound tooltip that is a string is backed up; other tooltip content
+                // is left in place.
+                var text = textBox.ToolTip as string;
                 if (!string.IsNullOrEmpty(text))
                 {
                     textBox.SetValue(TextBoxToolTipBackupProperty.AgGCToolTipBackupProperty, text);
