@@ -65,7 +65,7 @@ namespace Agilent.OpenLab.Framework.UI.Themes
             "AgGCIsErrorState",
             typeof(bool),
             typeof(ThemeExtensions),
-            new PropertyMetadata((PropertyChangedCallback)null));
+            new PropertyMetadata((PropertyChangedCallback)OnIsErrorStateChanged));
 
         public static void SetAgGCIsErrorState(DependencyObject dependencyObject, bool value)
         {
@@ -75,6 +75,25 @@ namespace Agilent.OpenLab.Framework.UI.Themes
         public static bool GetAgGCIsErrorState(DependencyObject dependencyObject)
         {
             return dependencyObject != null && (bool)dependencyObject.GetValue(AgGCIsErrorStateProperty);
+        }
+
+        private static void OnIsErrorStateChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var element = d as FrameworkElement;
+            var info = element?.ReadLocalValue(AgGCCachedToolTipInfoProperty) as ErrorToolTipInfo;
+            if (info == null || !BindingOperations.IsDataBound(element, AgGCIsErrorStateProperty))
+            {
+                return;
+            }
+
+            if ((bool)e.NewValue)
+            {
+                SetErrorToolTip(element, info);
+            }
+            else
+            {
+                SetNormalToolTip(element, info);
+            }
         }
 
         public static readonly DependencyProperty AgGCUseValidationErrorInToolTipProperty = DependencyProperty.RegisterAttached(
@@ -264,6 +283,14 @@ namespace Agilent.OpenLab.Framework.UI.Themes
                 {
                     toolTipInfo.CachedNormalToolTip = element.ToolTip;
                     SetErrorToolTip(element, toolTipInfo);
+                }
+            }
+            else
+            {
+                var toolTipInfo = GetOrCreateErrorToolTipInfo(element);
+                if (!toolTipInfo.SettingToolTipInternal)
+                {
+                    toolTipInfo.CachedNormalToolTip = element.ToolTip;
                 }
             }
         }
