@@ -26,7 +26,7 @@ namespace Agilent.RapidControl.Utility
         {
             if ((object)a == null || (object)b == null)
             {
-                return false;
+                return (object)a == (object)b;
             }
 
             // Values of the same closed type compare by key text, using ordinal string equality.
