@@ -150,7 +150,10 @@ namespace Agilent.Analytical.Als.SamplingDiagram
                     {
 
                         ColumnDefinition colDef = new ColumnDefinition();
-                        grdSubTray.ColumnDefinitions.Add(colDef);
+                        if (rowNum == 0)
+                        {
+                            grdSubTray.ColumnDefinitions.Add(colDef);
+                        }
                         int vialNum;
                         if (this.VialNumFromLeft)
                         {
@@ -196,8 +199,7 @@ namespace Agilent.Analytical.Als.SamplingDiagram
                             }
                         }
                         
-                        // Priority trays have no end labels; their extra row goes through the vial
-                        // range check instead.
+                        // Priority trays have no end labels; their extra row gets no vials.
                         int columnNumCached = colNum;
                         // special case for last rows, we don't have vial under each column
                         if (rowNum == this.SubTrayUIRowsNum && !IsPrioritySampleTray)
@@ -213,7 +215,7 @@ namespace Agilent.Analytical.Als.SamplingDiagram
                                 Grid.SetColumn(tb, columnNumCached);
                             }
                         }
-                        else if (vialNum > 0 && vialNum <= this.MaxVialNumber)
+                        else if (rowNum < this.SubTrayUIRowsNum && vialNum > 0 && vialNum <= this.MaxVialNumber)
                         {
                             // Only numbers from 1 to MaxVialNumber get a vial. If MaxVialNumber is
                             // below rows times columns, the highest positions stay empty.
