@@ -285,15 +285,15 @@ namespace Agilent.Analytical.GC7890.MSS
                     return iResult;
                 }
                 // The second part picks the zone. For the heated zones the fourth part picks a
-                // live reading when it is IdActual; any other fourth part falls through to the
-                // third part, which picks the method state or setpoint.
+                // live reading when it is IdActual; any other or no fourth part falls through to
+                // the third part, which picks the method state or setpoint.
                 switch (idItems[1])
                 {
                     case MiniSampleStationHelper.IdTube:
                         // IdActual reads the live status, not the method. A null status therefore
                         // throws NullReferenceException here, and the catch below turns that into
                         // double.MinValue.
-                        switch (idItems[3])
+                        switch (idItems.Length > 3 ? idItems[3] : null)
                         {
                             case MiniSampleStationHelper.IdActual:
                                 iResult = status.MSS.Status_TD2.TubeTemp;
@@ -318,7 +318,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         }
                         break;
                     case MiniSampleStationHelper.IdTrap:
-                        switch (idItems[3])
+                        switch (idItems.Length > 3 ? idItems[3] : null)
                         {
                             case MiniSampleStationHelper.IdActual:
                                 iResult = status.MSS.Status_TD2.TrapTemp;
@@ -343,7 +343,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         }
                         break;
                     case MiniSampleStationHelper.IdXferLine:
-                        switch (idItems[3])
+                        switch (idItems.Length > 3 ? idItems[3] : null)
                         {
                             case MiniSampleStationHelper.IdActual:
                                 iResult = status.MSS.Status_TD2.XferLineTemp;
@@ -365,7 +365,7 @@ namespace Agilent.Analytical.GC7890.MSS
                         }
                         break;
                     case MiniSampleStationHelper.IdValveBox:
-                        switch (idItems[3])
+                        switch (idItems.Length > 3 ? idItems[3] : null)
                         {
                             case MiniSampleStationHelper.IdActual:
                                 iResult = status.MSS.Status_TD2.ValveBoxTemp;
