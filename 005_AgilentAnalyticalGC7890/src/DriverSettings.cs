@@ -56,8 +56,8 @@ namespace Agilent.Analytical.GC7890
                 "DriverSettings Constructor");
 
             // If anything here throws before the dictionary is created, it stays null; every
-            // getter then returns its default, SetValue does nothing, and RemoveName throws on the
-            // null dictionary.
+            // getter then returns its default, SetValue does nothing, and RemoveName finds
+            // nothing.
             try
             {
                 IsolatedStorageFile iso = IsolatedStorageFile.GetMachineStoreForAssembly();
@@ -306,7 +306,7 @@ namespace Agilent.Analytical.GC7890
             if (String.IsNullOrEmpty(name))
                 return true;
 
-            if (m_dictSettings.ContainsKey(name))
+            if (null != m_dictSettings && m_dictSettings.ContainsKey(name))
             {
                 m_dictSettings.Remove(name);
                 m_bSettingsModified = true;
