@@ -1457,10 +1457,14 @@ internal partial class Module
         {
             do
             {
+                if (GetRampRate(source, rampIndex) == 0.0)
+                {
+                    break;
+                }
+
                 if (GetRampFinalValue(source, rampIndex) + offset > max)
                 {
-                    // This is the time at which the offset source crosses max. A line with rate 0
-                    // here would divide by zero.
+                    // This is the time at which the offset source crosses max.
                     num = (max - offset - num3) / GetRampRate(source, rampIndex) + num;
                     break;
                 }
