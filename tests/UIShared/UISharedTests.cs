@@ -28,5 +28,16 @@ namespace GC.Tests.UIShared
                 Assert.Equal(100, sp.HeaderColumnWidth);
             }
         }
+
+        [Fact]
+        public void AProviderMadeWithoutAContainerStartsItsBindings()
+        {
+            // The CFT column oven view makes its provider this way.
+            using (var provider = new QuantityProvider())
+            {
+                provider.StartupBinding();
+                Assert.NotNull(provider.Tools);
+            }
+        }
     }
 }
