@@ -67,5 +67,14 @@ namespace GC.Tests.GC7890
             Assert.All(entries, e => Assert.Equal(OperationEnum.Changed, e.Operation));
             Assert.Equal(OperationEnum.Deleted, AuditTrailEntryType.CompareSectionTypes(a, null).Single().Operation);
         }
+
+        [Fact]
+        public void ATableWithoutRowsComparesAsAnEmptyTable()
+        {
+            var a = new SectionType("OVEN", Ramp(new RampSpec { Rate = 10, Next = 200, HoldTime = 2 }), Units.TemperatureUnits, Units.TemperatureChangeUnits, false, true);
+            var b = new SectionType("OVEN", Ramp(new RampSpec { Rate = 10, Next = 200, HoldTime = 2 }), Units.TemperatureUnits, Units.TemperatureChangeUnits, false, true);
+            a.Table[0].Row = null;
+            Assert.Equal(3, AuditTrailEntryType.CompareSectionTypes(a, b).Count(e => e.Operation == OperationEnum.Added));
+        }
     }
 }
