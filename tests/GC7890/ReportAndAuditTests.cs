@@ -76,5 +76,14 @@ namespace GC.Tests.GC7890
             a.Table[0].Row = null;
             Assert.Equal(3, AuditTrailEntryType.CompareSectionTypes(a, b).Count(e => e.Operation == OperationEnum.Added));
         }
+
+        [Fact]
+        public void FormattingARowTwiceGivesTheSameText()
+        {
+            var s = new SectionType("OVEN", Ramp(new RampSpec { Rate = 10, Next = 200, HoldTime = 2 }), Units.TemperatureUnits, Units.TemperatureChangeUnits, false, true);
+            string first = s.ToFormattedString();
+            Assert.Equal(first, s.ToFormattedString());
+            Assert.Equal(u18N.RATE, s.Table[0].Row[0].Parameter[0].Name);
+        }
     }
 }
