@@ -54,6 +54,13 @@ namespace GC.Tests.GC7890
         }
 
         [Fact]
+        public void AGcWithoutFirmwareOrSamplerAnswersNo()
+        {
+            Assert.False(Identity.Create(Config("Intuvo 9000")).SupportsSampleOverlapForInjectionVolumeOverride());
+            Assert.False(Identity.Create(Config("6890N")).NeedsNanoAdapter(1));
+        }
+
+        [Fact]
         public void The7820OvenLimitsFollowItsVoltage()
         {
             var c = Config("7820A");
