@@ -87,6 +87,12 @@ namespace GC.Tests.GC7890
         }
 
         [Fact]
+        public void MillisecondsSince1970BecomeTheirDate()
+        {
+            Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 1), Utility.ConvertMsecToDateTime(86401000));
+        }
+
+        [Fact]
         public void DriverVersionsAreNormalisedBeforeTheyAreCompared()
         {
             Assert.Equal(u18N.VER_3_4, DriverSupport.NormalizeDriverVersion(null));
