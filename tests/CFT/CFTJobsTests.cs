@@ -174,6 +174,16 @@ namespace GC.Tests.CFT
         }
 
         [Fact]
+        public void VacuumPumpCanBeChosenBeforeTheRestrictorsExist()
+        {
+            var model = new SplitterFlowDataModel(Method(msd: true), true);
+
+            model.MSDData.SelectedMSDVacuumPumpType = model.MSDData.MSDVacuumPumpTypeList.First(p => p.Type == VacuumPumpType.Turbo);
+
+            Assert.Equal(VacuumPumpType.Turbo, model.MSDData.SelectedMSDVacuumPumpType.Type);
+        }
+
+        [Fact]
         public void TwoByTwoSessionOnAGcWithoutBackInletFallsBackAndSaysWhy()
         {
             var model = new SplitterFlowDataModel(Method(), true);
