@@ -184,6 +184,26 @@ namespace GC.Tests.CFT
         }
 
         [Fact]
+        public void ConstantSplitRatioAboveTheInletFlowKeepsTheNodeFlowsBalanced()
+        {
+            var model = new SplitterFlowDataModel(Method(msd: true), true);
+            Choose(model.ConfigurationData, CFTSplitterType.Purged2Way, TemplateOption.NoTemplate);
+            model.ConfigurationData.SelectedDetector1Info = model.ConfigurationData.DetectorInfoList.First(d => d.DetectorType == DetectorSelectionType.MSD);
+            Initialize(model);
+            RestrictorDataModel column = model.Restrictors[0];
+            column.InletRestrictorFlow.Value = 2;
+            column.MakeupFlow.Value = 1;
+            model.MSDData.FlowSplitterSetupMode = FlowSplitterSetupMode.ConstantSplitRatio;
+            model.MSDData.Flow.Value = 1;
+
+            // 1 mL/min at a ratio of 0.8 needs 1.25 mL/min in all, less than the inlet's 2.
+            column.Outputs[0].FlowRatioToDetector.Value = 0.8;
+
+            Assert.Equal(1.25, column.InletRestrictorFlow.Value + column.MakeupFlow.Value, 6);
+            Assert.Equal(1.25, column.Outputs.Sum(o => o.FlowToDetector.Value), 6);
+        }
+
+        [Fact]
         public void TwoByTwoSessionOnAGcWithoutBackInletFallsBackAndSaysWhy()
         {
             var model = new SplitterFlowDataModel(Method(), true);
