@@ -284,7 +284,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                 case Threshold_Set_User_Action.SetButtonClick:
                     // When the new value is lesser than the previous EMF Set time AND EMF is Read-only. CR:10028344
                     // Read-only parts can not be set to values lesser than the last EMF set time.
-                    if ((ParentEMF.MetaData.ReadOnlySpecified) && (ParentEMF.MetaData.ReadOnly))
+                    if ((ParentEMF.MetaData != null) && (ParentEMF.MetaData.ReadOnlySpecified) && (ParentEMF.MetaData.ReadOnly))
                     {
                         newThreshold = nowTimestamp;
                     }
