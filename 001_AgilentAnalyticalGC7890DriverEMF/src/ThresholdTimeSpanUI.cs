@@ -266,7 +266,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                         // For a read-only EMF, Set starts from the current EMF value and adds the
                         // entered span. Otherwise newVal starts at zero, so the limit becomes just
                         // the entered span.
-                        if (ParentEMF.MetaData.ReadOnlySpecified == true && ParentEMF.MetaData.ReadOnly == true)
+                        if (ParentEMF.MetaData != null && ParentEMF.MetaData.ReadOnlySpecified == true && ParentEMF.MetaData.ReadOnly == true)
                         {
                             newVal = m_ParentEMF.Value.UIntValue;
                         }
