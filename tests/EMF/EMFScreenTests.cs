@@ -122,6 +122,33 @@ namespace GC.Tests.EMF
         }
 
         [Fact]
+        public void CountersWithoutMetadataAreOfferedForTheCustomOneClickReset()
+        {
+            Form form = null;
+            try
+            {
+                var counters = new[]
+                {
+                    EmfHost.Counter(Device_Enum.Instrument, (int)Instrument_EMF.Instrument_Run_Count, 120, 500, 1000),
+                    EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300),
+                };
+                GCContextualMethod gc = EmfHost.Gc();
+                var screen = new EMFTabDisplayFormat { ConnectionConfiguration = gc.configuration, GCConfiguration = gc.configuration.GCConfiguration, SerialNumber = "EMFTEST-" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+                form = new Form();
+                form.Controls.Add(screen);
+                EMFUtilityClass.InstrumentOnline = true;
+                // No metadata has reached the screen.
+                screen.setupUIComponents(Utility.PutToXml(new EMFListHolder(counters)));
+                Assert.Equal(counters.Select(c => c.Id.Device_ID + ":" + c.Id.EMF_ID).OrderBy(s => s), Ui.Get<OneClickActions>(screen, "m_actions").EMFList.Select(id => id.Device_ID + ":" + id.EMF_ID).OrderBy(s => s));
+            }
+            finally
+            {
+                EMFUtilityClass.InstrumentOnline = false;
+                form?.Dispose();
+            }
+        }
+
+        [Fact]
         public void ReportPrintsItsCountersAndActionsOnPages()
         {
             var counters = new List<Agilent.Analytical.WS7890.Client.EMF>
