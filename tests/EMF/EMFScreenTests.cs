@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.Driver;
@@ -145,6 +146,39 @@ namespace GC.Tests.EMF
             {
                 EMFUtilityClass.InstrumentOnline = false;
                 form?.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotesLongerThanAPageEndTheReport()
+        {
+            var counters = new[] { EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300) };
+            using (var report = new EMFReport(Identity.Create(EmfHost.Gc())))
+            {
+                report.MetaData = counters.ToDictionary(c => EMFWrapper.generateHashCode(c.Id.Device_ID, c.Id.EMF_ID), c => new _EMF_MetaData { ID = c.Id });
+                Db.OnDialog<EMFNotes>(f =>
+                {
+                    Db.Field<TextBox>(f, "NotesText").Text = string.Join(Environment.NewLine, Enumerable.Range(1, 200).Select(i => "Liner changed " + i));
+                    Db.Click(f, "OkButton");
+                });
+                try
+                {
+                    report.PrintEMFReport("localhost", "7890B", "US0001", Utility.PutToXml(new EMFListHolder(counters)), new List<UserAction>());
+                }
+                catch (InvalidPrinterException)
+                {
+                }
+
+                var doc = Ui.Get<PrintDocument>(report, "prnDocument");
+                Ui.Call(doc, "OnBeginPrint", new PrintEventArgs());
+                var first = Task.Run(() =>
+                {
+                    using (var bitmap = new Bitmap(850, 1100))
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                        Ui.Call(doc, "OnPrintPage", new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                });
+                Assert.True(first.Wait(TimeSpan.FromSeconds(30)), "the page count never ends");
+                Assert.Equal("3", doc.DocumentName);
             }
         }
 
