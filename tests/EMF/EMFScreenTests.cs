@@ -183,6 +183,20 @@ namespace GC.Tests.EMF
         }
 
         [Fact]
+        public void AThresholdOfACounterWithoutMetadataIsSent()
+        {
+            var display = new EMFDisplay(true);
+            display.setEMF(new EMFWrapper(Identity.Create(EmfHost.Gc()), EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300)), 0);
+            EMF_ThresholdParameterArgs sent = null;
+            display.setWarningThreshold += args => sent = args;
+            var editor = EmfHost.All(Ui.Get<GroupBox>(display, "WarningGrpBxLbl")).OfType<ThresholdCounterUI>().Single();
+            Ui.Get<TextBox>(editor, "ThresholdValueText").Text = "250";
+            Ui.Get<Button>(editor, "setThresholdBtn").PerformClick();
+            Assert.Equal(250, sent.Value.IntValue);
+            display.Dispose();
+        }
+
+        [Fact]
         public void ReportPrintsItsCountersAndActionsOnPages()
         {
             var counters = new List<Agilent.Analytical.WS7890.Client.EMF>
