@@ -356,11 +356,11 @@ namespace Agilent.Analytical.JaldeZa
         {
             using (ColumnEditor editor = new ColumnEditor(zoneNames))
             {
-                // Set before showing so the composite choice is offered. Cancel clears it and the
-                // method returns null.
+                // Set before showing so the composite choice is offered. Only an OK result
+                // returns it; any other close returns null.
                 editor.m_colInfoEx = new ColumnEx();
                 editor.ShowDialog();
-                return editor.m_colInfoEx;
+                return editor.DialogResult == DialogResult.OK ? editor.m_colInfoEx : null;
             }
         }
 
