@@ -125,8 +125,10 @@ namespace Agilent.Analytical.JaldeZa {
             get { return m_timestamp; }
             set
             {
-                // An Unspecified time is treated as local and converted to UTC before storing.
+                // An Unspecified time is taken as UTC; a local time is converted to UTC before storing.
                 if (value.Kind == DateTimeKind.Unspecified)
+                    value = DateTime.SpecifyKind(value, DateTimeKind.Utc);
+                else if (value.Kind == DateTimeKind.Local)
                     value = value.ToUniversalTime();
                 DoSetPropertyValue<DateTime>("Timestamp", ref m_timestamp, value);
             }
