@@ -132,6 +132,28 @@ namespace GC.Tests.ColumnDB
             Assert.False(DBAccess.IsCatalogItem<GCColumnType>("AC-530"));
         }
 
+        /// <summary>New column dialogs that end without a successful OK hand back no column.</summary>
+        [Fact]
+        public void NewColumnDialogs_EndedWithoutOk_ReturnNoColumn()
+        {
+            Db.OnDialog<ColAddCat>(dlg =>
+            {
+                Db.Field<ComboBox>(dlg, "cboManufacturer").Text = "Acme";
+                Db.Field<TextBox>(dlg, "tbModelNumber").Text = "AC-530";
+                Db.Field<TextBox>(dlg, "tbDescription").Text = "Too long";
+                Db.Field<QuantityProvider>(dlg, "qtyProvider").SetRawValue(Db.Field<TextBox>(dlg, "tbLength"), 530);
+                using (Db.DismissMessageBoxes()) Db.Click(dlg, "btnOk");
+                Db.Click(dlg, "btnCancel");
+            });
+            Assert.Null(ColAddCat.GetNewColumn());
+
+            // Closed by the window's close box: Cancel without the Cancel button.
+            Db.OnDialog<ColAddCat>(dlg => dlg.DialogResult = DialogResult.Cancel);
+            Assert.Null(ColAddCat.GetNewCompositeColumn());
+            Db.OnDialog<ColumnEditor>(ed => ed.DialogResult = DialogResult.Cancel);
+            Assert.Null(ColumnEditor.GetNewCompositeColumn());
+        }
+
         [Fact]
         public void RetrieveColumn_BySerial_MovesItIntoTheSlotAndEmptiesTheSlotsPreviousColumn()
         {
