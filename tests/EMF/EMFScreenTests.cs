@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Agilent.Analytical.GC7890;
 using Agilent.Analytical.GC7890.Driver;
@@ -119,6 +120,80 @@ namespace GC.Tests.EMF
                 EMFUISettings.SaveValue("SingleTabDisplay", false);
                 EMFUISettings.ReloadValues();
             }
+        }
+
+        [Fact]
+        public void CountersWithoutMetadataAreOfferedForTheCustomOneClickReset()
+        {
+            Form form = null;
+            try
+            {
+                var counters = new[]
+                {
+                    EmfHost.Counter(Device_Enum.Instrument, (int)Instrument_EMF.Instrument_Run_Count, 120, 500, 1000),
+                    EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300),
+                };
+                GCContextualMethod gc = EmfHost.Gc();
+                var screen = new EMFTabDisplayFormat { ConnectionConfiguration = gc.configuration, GCConfiguration = gc.configuration.GCConfiguration, SerialNumber = "EMFTEST-" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+                form = new Form();
+                form.Controls.Add(screen);
+                EMFUtilityClass.InstrumentOnline = true;
+                // No metadata has reached the screen.
+                screen.setupUIComponents(Utility.PutToXml(new EMFListHolder(counters)));
+                Assert.Equal(counters.Select(c => c.Id.Device_ID + ":" + c.Id.EMF_ID).OrderBy(s => s), Ui.Get<OneClickActions>(screen, "m_actions").EMFList.Select(id => id.Device_ID + ":" + id.EMF_ID).OrderBy(s => s));
+            }
+            finally
+            {
+                EMFUtilityClass.InstrumentOnline = false;
+                form?.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotesLongerThanAPageEndTheReport()
+        {
+            var counters = new[] { EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300) };
+            using (var report = new EMFReport(Identity.Create(EmfHost.Gc())))
+            {
+                report.MetaData = counters.ToDictionary(c => EMFWrapper.generateHashCode(c.Id.Device_ID, c.Id.EMF_ID), c => new _EMF_MetaData { ID = c.Id });
+                Db.OnDialog<EMFNotes>(f =>
+                {
+                    Db.Field<TextBox>(f, "NotesText").Text = string.Join(Environment.NewLine, Enumerable.Range(1, 200).Select(i => "Liner changed " + i));
+                    Db.Click(f, "OkButton");
+                });
+                try
+                {
+                    report.PrintEMFReport("localhost", "7890B", "US0001", Utility.PutToXml(new EMFListHolder(counters)), new List<UserAction>());
+                }
+                catch (InvalidPrinterException)
+                {
+                }
+
+                var doc = Ui.Get<PrintDocument>(report, "prnDocument");
+                Ui.Call(doc, "OnBeginPrint", new PrintEventArgs());
+                var first = Task.Run(() =>
+                {
+                    using (var bitmap = new Bitmap(850, 1100))
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                        Ui.Call(doc, "OnPrintPage", new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                });
+                Assert.True(first.Wait(TimeSpan.FromSeconds(30)), "the page count never ends");
+                Assert.Equal("3", doc.DocumentName);
+            }
+        }
+
+        [Fact]
+        public void AThresholdOfACounterWithoutMetadataIsSent()
+        {
+            var display = new EMFDisplay(true);
+            display.setEMF(new EMFWrapper(Identity.Create(EmfHost.Gc()), EmfHost.Counter(Device_Enum.Front_Inlet, (int)Inlet_EMF.Septum_Injections, 150, 200, 300)), 0);
+            EMF_ThresholdParameterArgs sent = null;
+            display.setWarningThreshold += args => sent = args;
+            var editor = EmfHost.All(Ui.Get<GroupBox>(display, "WarningGrpBxLbl")).OfType<ThresholdCounterUI>().Single();
+            Ui.Get<TextBox>(editor, "ThresholdValueText").Text = "250";
+            Ui.Get<Button>(editor, "setThresholdBtn").PerformClick();
+            Assert.Equal(250, sent.Value.IntValue);
+            display.Dispose();
         }
 
         [Fact]
