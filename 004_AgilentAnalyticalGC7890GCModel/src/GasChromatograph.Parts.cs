@@ -57,7 +57,7 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
         }
 
-#if GASCHROMATOGRAPH_2_2_REPEATS // MSS, Selector and SamplerConfiguration are built from GasChromatograph.cs
+#if GASCHROMATOGRAPH_SAMPLER_PROPERTY_REPEATS // MSS, Selector and SamplerConfiguration are built from GasChromatograph.cs
         /// <summary>
         /// Accesses the MINISampleStation component of the model GC
         /// </summary>
