@@ -1,5 +1,5 @@
 namespace Agilent.Analytical.GC7890 {
-    // Keys from OFF to PSDEPC (the chunk between u18N.2.Designer.cs and u18N.3.Designer.cs).
+    // Keys from OFF to PSDEPC (the chunk between u18N.InletToNpd.cs and u18N.PsdEpcToSubsystem.cs).
     public partial class u18N {
         
         public static string OFF {
