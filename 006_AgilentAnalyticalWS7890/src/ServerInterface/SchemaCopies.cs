@@ -1238,7 +1238,7 @@ namespace Agilent.Analytical.WS7890.ServerInterface {
         CALIBRATION,
     }
 
-    // from Client/ZenreVio.2.cs
+    // from Client/SequenceAndStartTypes.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1305,7 +1305,7 @@ namespace Agilent.Analytical.WS7890.ServerInterface {
         PAUSE,
     }
 
-    // from Client/ZenreVio.2.cs
+    // from Client/SequenceAndStartTypes.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1374,7 +1374,7 @@ namespace Agilent.Analytical.WS7890.ServerInterface {
         }
     }
 
-    // from Client/ZenreVio.2.cs
+    // from Client/SequenceAndStartTypes.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1570,7 +1570,7 @@ namespace Agilent.Analytical.WS7890.ServerInterface {
         }
     }
 
-    // from Client/ZenreVio.2.cs
+    // from Client/SequenceAndStartTypes.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1591,7 +1591,7 @@ namespace Agilent.Analytical.WS7890.ServerInterface {
         }
     }
 
-    // from Client/ZenreVio.2.cs
+    // from Client/SequenceAndStartTypes.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.8.3928.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
