@@ -1200,14 +1200,14 @@ namespace Agilent.Analytical.GC7890.GCModel
                 {
                     minTemp = limits.Minimum;
                     maxTemp = limits.Maximum;
-                    var osmlString = theGC?.ContextualMethod?.configuration?.IqConfigSettings?.GetValue(lims.MaxRate);
-                    double osml;
+                    var configuredMaxRateString = theGC?.ContextualMethod?.configuration?.IqConfigSettings?.GetValue(lims.MaxRate);
+                    double configuredMaxRate;
                     // A missing, unparsable or zero rate setting falls back to
                     // DefaultMaximumRampRate.
-                    maxRate = !string.IsNullOrEmpty(osmlString) &&
-                              double.TryParse(osmlString, NumberStyles.Float, CultureInfo.InvariantCulture, out osml) &&
-                              osml != 0
-                        ? osml
+                    maxRate = !string.IsNullOrEmpty(configuredMaxRateString) &&
+                              double.TryParse(configuredMaxRateString, NumberStyles.Float, CultureInfo.InvariantCulture, out configuredMaxRate) &&
+                              configuredMaxRate != 0
+                        ? configuredMaxRate
                         : DefaultMaximumRampRate;
                 }
                 else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_6890) == true)

@@ -1257,7 +1257,7 @@ namespace Agilent.Analytical.GC7890.GCModel
       /// <param name="values">report parameters to which one or more would be added.</param>
       public virtual void ReportGasTypes(List<ParameterType> values)
       {
-         string mkug = GCLists.GasIds.Display(this.VariableConfiguration.MakeupGas);
+         string makeupGas = GCLists.GasIds.Display(this.VariableConfiguration.MakeupGas);
          string cpLabelEX = null;
          if (this.HasChannelPartnerLabels)
          {
@@ -1266,7 +1266,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                cpLabelEX = FixedConfiguration.CPNames[(int)gasIndex.MAKEUP];
             }
          }
-         values.Add(new ParameterType("MAKEUP", mkug, this.HasChannelPartnerLabels, cpLabelEX));
+         values.Add(new ParameterType("MAKEUP", makeupGas, this.HasChannelPartnerLabels, cpLabelEX));
 
       }
 

@@ -872,9 +872,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             // XML is bad.
             if (Utility.GetConfigSetting<bool>("SavePeakEvalInfo", true))
             {
-                string rxdir = Utility.GetAgilentTempPath(@"\PeakEval");
+                string peakEvalDir = Utility.GetAgilentTempPath(@"\PeakEval");
                 string fnsuffix = System.DateTime.Now.ToString("yyyyMMddHHmmss");
-                System.IO.File.WriteAllText(string.Format("{0}\\PeakEvalCompounds_{1}.txt", rxdir, fnsuffix), xmlPeakEval);
+                System.IO.File.WriteAllText(string.Format("{0}\\PeakEvalCompounds_{1}.txt", peakEvalDir, fnsuffix), xmlPeakEval);
             }
 
             pecList = Utility.GetFromNonWsdlXml<PECompoundList>(xmlPeakEval);

@@ -377,8 +377,8 @@ namespace Agilent.Analytical.GC7890.GCModel
 							// identity or AOSignals is null, the raw value is shown. An index
 							// outside the array throws IndexOutOfRangeException, which the catch
 							// below turns into UNKNOWN.
-							string zxsigval = identity?.AOSignals?[(int) v.Value] ?? v.Value.ToString();
-							blankRteSetpoint = zxsigval;
+							string aoSignalName = identity?.AOSignals?[(int) v.Value] ?? v.Value.ToString();
+							blankRteSetpoint = aoSignalName;
 							break;
 						case EventType.MULTIPOSITION:
 							int ival = (int) v.Value;

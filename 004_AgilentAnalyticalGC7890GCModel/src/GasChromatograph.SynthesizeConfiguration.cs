@@ -321,8 +321,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             con.Variable.Valve = NewArray<VariableConfigurationValve>(valveLimit);
             meth.GC.Valve = NewArray<ValveMethod>(valveLimit);
 
-            for (var ivlv = 4; ivlv < con.Fixed.Valve.Length; ivlv++)
-                con.Fixed.Valve[ivlv].ConfiguredForGC = true;
+            for (var valveIndex = 4; valveIndex < con.Fixed.Valve.Length; valveIndex++)
+                con.Fixed.Valve[valveIndex].ConfiguredForGC = true;
 
             // Valve types are read in order starting at this index of the valves array. Once the
             // array runs out, the remaining slots become None and are not configured.

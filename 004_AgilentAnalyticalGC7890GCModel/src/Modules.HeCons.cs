@@ -451,17 +451,17 @@ namespace Agilent.Analytical.GC7890.GCModel
                 if (m_theGC.QQQ != null)
                 {
                     // Only QQQ channel 2 is switched.
-                    int qonchan = 2;
+                    int qqqChannel = 2;
                     QQQEpc qq = m_theGC.QQQ;
-                    if (qq.getHeConsControlled(qonchan) == OnOffState.ON)
+                    if (qq.getHeConsControlled(qqqChannel) == OnOffState.ON)
                     {
                         if (HeConsGas == GasID.AnyGas)
                         {
-                            qq.SetState(qonchan, OnOffState.OFF);
+                            qq.SetState(qqqChannel, OnOffState.OFF);
                         }
                         else
                         {
-                            qq.SetGas(HeConsGas, qonchan);
+                            qq.SetGas(HeConsGas, qqqChannel);
                         }
                     }
                 }

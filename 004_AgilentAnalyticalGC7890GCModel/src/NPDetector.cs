@@ -127,7 +127,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
         private IEnumerable<AuditTrailEntryType> CompareNPDSoftConfigParameters(NPDetector a)
         {
-            List<AuditTrailEntryType> aatel = new List<AuditTrailEntryType>();
+            List<AuditTrailEntryType> auditEntries = new List<AuditTrailEntryType>();
 
             if (m_variableConfig != null)
             {
@@ -138,18 +138,18 @@ namespace Agilent.Analytical.GC7890.GCModel
 
                 if (!theGC.ThisGC.IsNexus() && !theGC.ThisGC.IsNexusA() && !theGC.ThisGC.IsNexusE())
                 {
-                    GasChromatograph.ListAccumulate(aatel, AuditTrailEntryType.CompareStringSetpoints(NameX() + " " + u18N.MAXIMUM_BEAD_VOLTAGE,
+                    GasChromatograph.ListAccumulate(auditEntries, AuditTrailEntryType.CompareStringSetpoints(NameX() + " " + u18N.MAXIMUM_BEAD_VOLTAGE,
                         qpi.FormatDisplay(this.m_variableConfig.MaxBeadVoltage, true), qpi.FormatDisplay(a.m_variableConfig.MaxBeadVoltage, true), StringComparison.CurrentCulture));
-                    GasChromatograph.ListAccumulate(aatel, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.BLOS_BEAD,
+                    GasChromatograph.ListAccumulate(auditEntries, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.BLOS_BEAD,
                         this.m_variableConfig.BlosBead, a.m_variableConfig.BlosBead));
-                    GasChromatograph.ListAccumulate(aatel, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.DRY_BEAD,
+                    GasChromatograph.ListAccumulate(auditEntries, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.DRY_BEAD,
                         this.m_variableConfig.DryBead, a.m_variableConfig.DryBead));
-                    GasChromatograph.ListAccumulate(aatel, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.AUTO_ADJUST_BEAD,
+                    GasChromatograph.ListAccumulate(auditEntries, AuditTrailEntryType.CompareBoolSetpoints(NameX() + " " + u18N.AUTO_ADJUST_BEAD,
                         this.m_variableConfig.AutoAdjust, a.m_variableConfig.AutoAdjust));
                 }
             }
 
-            return aatel;
+            return auditEntries;
         }
 
         public override SectionType GCConfigurationParametersX()

@@ -181,9 +181,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             else if (theGC?.ThisGC?.IsGCModelNumber(GCType.MODEL_78xx) == true)
             {
                 // Id 0 reads the front inlet limits and every other Id reads the back ones.
-                string miqt = (this.Id == 0) ? IQ.InlFrMinT : IQ.InlBkMinT;
-                string maqt = (this.Id == 0) ? IQ.InlFrMaxT : IQ.InlBkMaxT;
-                GC68xxCustomLimits limits = Get68xxCustomConfigLimits(miqt, maqt);
+                string minTempKey = (this.Id == 0) ? IQ.InlFrMinT : IQ.InlBkMinT;
+                string maxTempKey = (this.Id == 0) ? IQ.InlFrMaxT : IQ.InlBkMaxT;
+                GC68xxCustomLimits limits = Get68xxCustomConfigLimits(minTempKey, maxTempKey);
                 // Custom limits replace both bounds when they are set. Otherwise the bounds become
                 // 0 and either 375 (SS7K) or 400.
                 if (limits.AreSet)
