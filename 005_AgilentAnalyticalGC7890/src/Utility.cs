@@ -1871,8 +1871,8 @@ namespace Agilent.Analytical.GC7890
                     asm = Assembly.GetExecutingAssembly();
                 Configuration config = ConfigurationManager.OpenExeConfiguration(asm.Location);
                 // A missing key gives null.
-                KeyValueConfigurationElement kvce = config.AppSettings.Settings[key];
-                return (null == kvce) ? null : kvce.Value;
+                KeyValueConfigurationElement setting = config.AppSettings.Settings[key];
+                return (null == setting) ? null : setting.Value;
             }
             catch (Exception e)
             {
