@@ -1570,8 +1570,8 @@ namespace Agilent.Analytical.JaldeZa
         {
             // This writes <TypeName>.xml, overwriting any existing file. GetItemsFromFile reads
             // back the same names, so the two must stay in step.
-            string srlzd = Utility.PutToXml(new DevExpress.Xpo.XPCollection<T>(DevExpress.Xpo.XpoDefault.Session));
-            File.WriteAllText(Path.Combine(targetDir, typeof(T).Name + ".xml"), srlzd);
+            string serialized = Utility.PutToXml(new DevExpress.Xpo.XPCollection<T>(DevExpress.Xpo.XpoDefault.Session));
+            File.WriteAllText(Path.Combine(targetDir, typeof(T).Name + ".xml"), serialized);
         }
 
         public static string GetUpdateFilePath()
