@@ -6,7 +6,7 @@ internal partial class Module
     /// Copies the whole thermal parameter block (17 ramps) from input into r; DeriveThermalParameters
     /// starts from this copy.
     /// </summary>
-    internal unsafe static void cm(ThermalAlgorithm.AqmThermalParameters* r, ThermalAlgorithm.AqmThermalParameters* input)
+    internal unsafe static void CopyThermalParameters(ThermalAlgorithm.AqmThermalParameters* r, ThermalAlgorithm.AqmThermalParameters* input)
     {
         Buffer.MemoryCopy(input, r, sizeof(ThermalAlgorithm.AqmThermalParameters), sizeof(ThermalAlgorithm.AqmThermalParameters));
     }

@@ -1273,7 +1273,7 @@ internal partial class Module
         ThermalAlgorithm.AqmThermalParameters* input, [MarshalAs(UnmanagedType.U1)] bool fseMode)
     {
         // fseMode returns the plain copy without deriving anything.
-        cm(r, input);
+        CopyThermalParameters(r, input);
         if (fseMode)
         {
             return r;
