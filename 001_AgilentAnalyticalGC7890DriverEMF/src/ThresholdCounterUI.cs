@@ -209,7 +209,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
                                     }
                                     else
                                     {
-                                        dVal = dErrValue * (double)0.8;
+                                        dVal = dErrValue * 0.8;
                                     }
                                 }
                                 else

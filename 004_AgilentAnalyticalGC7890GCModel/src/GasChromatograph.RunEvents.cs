@@ -438,8 +438,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 			// IndexOf returns -1 for a connection that is not listed. Clamping it to 0 keeps this
 			// function the inverse of FormatRtePneumPositions, which maps bad positions to 0 as
 			// well.
-			var ret = Math.Max(0, Array.IndexOf(RtePneumPositions, conn));
-			return ret;
+			return Math.Max(0, Array.IndexOf(RtePneumPositions, conn));
 		}
 
 		#region Signals

@@ -698,7 +698,7 @@ namespace SolventVentCalculator
 
     private static double CtoK(double tempC)
     {
-      return tempC + 273.15;
+      return tempC + FlowEngine.TK;
     }
 
     private void RadioButtonUnits_CheckedChanged(object sender, EventArgs e)

@@ -505,7 +505,7 @@ namespace Agilent.Analytical.GC7890.MSS
 
         public virtual int GetFailureCode(Status st)
         {
-            return (int)0;
+            return 0;
         }
 
         public virtual string GetWorkingState(Status st)
