@@ -19,6 +19,17 @@ namespace GC.Tests.GCModel
 
         static T Copy<T>(T o) where T : new() => Utility.GetFromXml<T>(Utility.PutToXml(o));
 
+        // The same GC with the ALS and sample-station options the synthesiser takes, and a sample station.
+        static GCContextualMethod Synthesized(MSSConfigEnum mss)
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.AlsOptions] = ValveType.GCxGCModulator;
+            options[(int)ESynthFlags.MSS] = ValveType.SixPort8LoopGCxGC;
+            return GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new bool[3], new bool[3], options, mss);
+        }
+
         [Fact]
         public void SynthesizedGcIsReadBackAsSynthesized()
         {
@@ -141,6 +152,63 @@ namespace GC.Tests.GCModel
                 false, false, false, true, false, true, false);
             Assert.Equal("Agilent 7820A", ripTideAndBBoard.configuration.ConnectionSettings.ModelName);
         }
+
+        [Theory]
+        [InlineData(MSSConfigEnum.OneStageTD, 35.0)]
+        [InlineData(MSSConfigEnum.TwoStageTD, 150.0)]
+        public void AThreePartMssIdReadsTheTubeSetpoint(MSSConfigEnum mss, double tubeSetpoint)
+        {
+            using (var gc = new GasChromatograph(Synthesized(mss)))
+            {
+                gc.GetDriverItem("mss.tube.setpoint", out double value);
+                Assert.Equal(tubeSetpoint, value);
+            }
+        }
+
+        [Fact]
+        public void TheCftVacuumInPsiReadsBackAsSet()
+        {
+            using (var gc = new GasChromatograph(Synthesized(MSSConfigEnum.UNKNOWN)))
+            {
+                Assert.True(gc.SetDriverItem("cft.vacpsi", 10.0));
+                gc.GetDriverItem("cft.vacpsi", out double value);
+                Assert.Equal(10.0, value, 6);
+            }
+        }
+
+        [Fact]
+        public void AMethodWithTwoAuxZonesImportsIntoAGcWithThreeHeaters()
+        {
+            GCContextualMethod context = Synthesized(MSSConfigEnum.UNKNOWN);
+            Method method = Copy(context.method);
+            method.GC.AuxThermalZone = method.GC.AuxThermalZone.Take(2).ToArray();
+            method.GC.AuxThermalZone[0].Temperature.InitialValue = 60;
+            using (var gc = new GasChromatograph(context))
+            {
+                gc.ImportFromContract(method);
+                Assert.Equal(60, gc.AuxHeaters[0].TempAt(0));
+            }
+        }
+
+        [Fact]
+        public void TheOvenProgramTakesBackWhatItGives()
+        {
+            using (var gc = new GasChromatograph(Synthesized()))
+            {
+                string[] program = gc.Oven.OvenProgram;
+                gc.Oven.OvenProgram = program;
+                Assert.Equal(program, gc.Oven.OvenProgram);
+            }
+        }
+
+        [Fact]
+        public void AGcWithoutSamplerReportsItsFirmware()
+        {
+            GCContextualMethod context = Synthesized();
+            context.configuration.GCConfiguration.Fixed.ALS = null;
+            using (var gc = new WBChromatograph(context))
+                Assert.Equal("CONFIG", Assert.Single(gc.GCConfigurationParametersStructured().Section).ID);
+        }
     }
 
     [Collection("WinForms")]
@@ -164,5 +232,6 @@ namespace GC.Tests.GCModel
             using (var gc = new GasChromatograph(context))
                 Assert.Contains(gc.Detectors, d => d.TypeId == DeviceTypeID.TCD);
         }
+
     }
 }
