@@ -117,7 +117,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             set
             {
                 m_HasOwnership = value;
-                AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
+                UpdateAddLink();
 
             }
         }
@@ -139,7 +139,7 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // Duplicates are not filtered, so adding the same name twice uses two of the five
             // slots.
             m_UserDefNames.Add(name);
-            AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
+            UpdateAddLink();
         }
 
         public void RemoveUserName(string name)
@@ -147,6 +147,12 @@ namespace Agilent.Analytical.GC7890.Driver.EMFNameSpace
             // Removes only the first matching entry; the Add link re-enables once the count drops
             // below five while ownership is held.
             m_UserDefNames.Remove(name);
+            UpdateAddLink();
+        }
+
+        // The Add link is on while ownership is held and a user-defined slot is free.
+        private void UpdateAddLink()
+        {
             AddEMF_Lable.Enabled = m_HasOwnership && m_UserDefNames.Count < MaxUserDefinedEMFs;
         }
 
