@@ -83,9 +83,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
             WorkflowStepperVisibility = Visibility.Visible;
 
             CanUseLoadedMethod = false;
-            CanUseDefaultMethod = _model.SelectedDetector1Info?.DetectorType != DetectorSelectionType.OTHER &&
-                _model.SelectedDetector2Info?.DetectorType != DetectorSelectionType.OTHER &&
-                _model.SelectedDetector3Info?.DetectorType != DetectorSelectionType.OTHER;
+            CanUseDefaultMethod = NoDetectorIsOther;
             
 
             // Next starts disabled with the no-template hint. Only a later SelectedTemplate change
@@ -134,6 +132,12 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
         }
         #endregion
 
+        // True when no detector slot is OTHER (see ConfigDataModel_PropertyChanged).
+        private bool NoDetectorIsOther =>
+            _model.SelectedDetector1Info?.DetectorType != DetectorSelectionType.OTHER &&
+            _model.SelectedDetector2Info?.DetectorType != DetectorSelectionType.OTHER &&
+            _model.SelectedDetector3Info?.DetectorType != DetectorSelectionType.OTHER;
+
         #region Event Handlers
 
         private void ConfigDataModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -146,9 +150,7 @@ namespace Agilent.Analytical.GC7890.CFTCalculators
                     // The default method is offered only when no detector slot is OTHER. A null
                     // detector info yields null through ?., which is not OTHER, so an empty slot
                     // does not block it.
-                    CanUseDefaultMethod = _model.SelectedDetector1Info?.DetectorType != DetectorSelectionType.OTHER &&
-                        _model.SelectedDetector2Info?.DetectorType != DetectorSelectionType.OTHER &&
-                        _model.SelectedDetector3Info?.DetectorType != DetectorSelectionType.OTHER;
+                    CanUseDefaultMethod = NoDetectorIsOther;
 
                     // Any detector change resets a Default template to None, even when the default
                     // stays usable. That disables Next through Config_PropertyChanged until the
