@@ -209,6 +209,17 @@ namespace GC.Tests.GCModel
             using (var gc = new WBChromatograph(context))
                 Assert.Equal("CONFIG", Assert.Single(gc.GCConfigurationParametersStructured().Section).ID);
         }
+
+        [Fact]
+        public void TheTwoStageMtdReportListsTheSplitFlagUnderItsOwnLabel()
+        {
+            using (var gc = new GasChromatograph(Synthesized(MSSConfigEnum.TwoStageTD)))
+            {
+                var parameters = gc.MSS.ReportParametersX().Parameter;
+                Assert.Single(parameters, p => p.ID == Agilent.Analytical.GC7890.MSS.mss18N.MSS_Purging);
+                Assert.Single(parameters, p => p.ID == Agilent.Analytical.GC7890.MSS.mss18N.MSS_SplitRatio);
+            }
+        }
     }
 
     [Collection("WinForms")]

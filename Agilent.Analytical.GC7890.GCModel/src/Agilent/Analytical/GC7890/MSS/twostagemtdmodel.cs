@@ -150,7 +150,7 @@ namespace Agilent.Analytical.GC7890.MSS
             parametersResult.Add(new ParameterType(mss18N.MSS_PurgingFlow, UnitsTypes.Flow, this.MssMethod.Setpoints_TD2.TubePurgeFlow));
             parametersResult.Add(new ParameterType(mss18N.MSS_PurgingTime, UnitsTypes.Time, this.MssMethod.Setpoints_TD2.TubePurgeTime));
             // This entry reports the split enable flag.
-            parametersResult.Add(new ParameterType(mss18N.MSS_Purging, null, this.MssMethod.Setpoints_TD2.EnableSplit ? mss18N.CR_Enabled : mss18N.CR_Disabled));
+            parametersResult.Add(new ParameterType(mss18N.MSS_SplitRatio, null, this.MssMethod.Setpoints_TD2.EnableSplit ? mss18N.CR_Enabled : mss18N.CR_Disabled));
             parametersResult.Add(new ParameterType(mss18N.MSS_TubeDesorbFlow, UnitsTypes.Flow, this.MssMethod.Setpoints_TD2.TubeDesorbFlow));
             parametersResult.Add(new ParameterType(mss18N.MSS_TubeDesorbTime, UnitsTypes.Time, this.MssMethod.Setpoints_TD2.TubeDesorbTime));
             parametersResult.Add(new ParameterType(mss18N.MSS_TubeDesorbTemp, UnitsTypes.Temperature, this.MssMethod.Setpoints_TD2.TubeDesorbTemp));
