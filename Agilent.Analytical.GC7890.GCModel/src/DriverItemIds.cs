@@ -75,7 +75,7 @@ namespace Agilent.Analytical.GC7890.GCModel
     {
         /// <summary>EPX pneumatics module.</summary>
         EPX = 0x2,
-        /// <summary>ECD that is not a micro-ECD.</summary>
+        /// <summary>Micro-ECD.</summary>
         F_ECD_MICRO = 0x4,
         /// <summary>Detector signal with two amplifiers.</summary>
         DualAmplifier = 0x8

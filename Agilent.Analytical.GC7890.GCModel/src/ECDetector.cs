@@ -205,7 +205,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 		/// <value>
 		///   <c>true</c> if this instance is micro; otherwise, <c>false</c>.
 		/// </value>
-		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPCTypeFlags.F_ECD_MICRO ) == 0);
+		public bool IsMicro => (! m_fixedConfig.EPC.TypeFlagsSpecified) || ((m_fixedConfig.EPC.TypeFlags & (uint)EPCTypeFlags.F_ECD_MICRO ) != 0);
 
 		/// <summary>
 		/// Gets the name of the type of the detector.

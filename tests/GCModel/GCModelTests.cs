@@ -220,6 +220,24 @@ namespace GC.Tests.GCModel
                 Assert.Single(parameters, p => p.ID == Agilent.Analytical.GC7890.MSS.mss18N.MSS_SplitRatio);
             }
         }
+
+        [Theory]
+        [InlineData(0u, false)]
+        [InlineData((uint)EPCTypeFlags.F_ECD_MICRO, true)]
+        public void AnEcdIsMicroOnlyWithTheMicroFlag(uint typeFlags, bool micro)
+        {
+            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.ECD, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new bool[3], new bool[3], false, false, false, false, false, false, false);
+            context.configuration.GCConfiguration.Fixed.Detector[0].EPC.TypeFlagsSpecified = true;
+            context.configuration.GCConfiguration.Fixed.Detector[0].EPC.TypeFlags = typeFlags;
+            using (var gc = new GasChromatograph(context))
+            {
+                var ecd = Assert.IsType<ECDetector>(gc.Detectors[0]);
+                Assert.Equal(micro, ecd.IsMicro);
+                Assert.Equal(!micro, ecd.HasUtility);
+            }
+        }
     }
 
     [Collection("WinForms")]
