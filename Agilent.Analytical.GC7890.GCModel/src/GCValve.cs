@@ -160,10 +160,12 @@ namespace Agilent.Analytical.GC7890.GCModel
         }
         public override void ImportFromContract(Method method)
         {
-            // Import keeps the current method when the loaded method has no valve array.
+            // Import keeps the current method when the loaded method has no valve array or none
+            // at this valve's index.
             if (method != null && 
                 method.GC != null &&
-                method.GC.Valve != null)
+                method.GC.Valve != null &&
+                m_id < method.GC.Valve.Length)
                 m_method = method.GC.Valve[m_id];
         }
 

@@ -238,6 +238,19 @@ namespace GC.Tests.GCModel
                 Assert.Equal(!micro, ecd.HasUtility);
             }
         }
+
+        [Fact]
+        public void AMethodWithFewerValvesImportsIntoTheGc()
+        {
+            GCContextualMethod context = Synthesized();
+            Method method = Copy(context.method);
+            method.GC.Valve = method.GC.Valve.Take(2).ToArray();
+            using (var gc = new GasChromatograph(context))
+            {
+                gc.ImportFromContract(method);
+                Assert.Same(method.GC.Valve[1], gc.Valves[1].Method);
+            }
+        }
     }
 
     [Collection("WinForms")]
