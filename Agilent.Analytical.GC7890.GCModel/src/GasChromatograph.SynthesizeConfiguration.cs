@@ -450,18 +450,19 @@ namespace Agilent.Analytical.GC7890.GCModel
             // These are identified as indecies 3 (QQQ), 4 (-> BF) and > 4 (PSD EPC modules)
             if (APCs.Length > 3)
             {
+                var bf = APCs.Length > 4 && APCs[4];
                 // True if QQQ or QQQ/BF
-                if (APCs[3] || APCs[4])
+                if (APCs[3] || bf)
                 {
-                    con.Fixed.QQQ = new PoP_DeviceInfo { ConfiguredForGC = true, TypeID = APCs[4] ? DeviceTypeID.QQQ_BF : DeviceTypeID.QuadrupoleMassSpecQQQEpc };
+                    con.Fixed.QQQ = new PoP_DeviceInfo { ConfiguredForGC = true, TypeID = bf ? DeviceTypeID.QQQ_BF : DeviceTypeID.QuadrupoleMassSpecQQQEpc };
                     con.Variable.QQQ = new VariableConfigurationQQQ { Name = string.Empty, Gas = GasID.Helium };
 
                     // This should only be set if BF is connected.  By sending it along for QQQ, we assure the collection cannot contain a BF object - which is helpful
-                    if (APCs[4])
+                    if (bf)
                         con.Variable.QQQ.BFChannel = new ChannelType { Name = string.Empty, Gas = GasID.Helium, ConnectionPointSpecified = ident.Is9000(), ConnectionPoint = ConnectionPointEnum.Pre };
 
                     meth.GC.QQQ = new QQQMethod { DeterminesReadiness = true, StateHe = OnOffState.OFF, FlowHe = 1.1, StateN2Ar = OnOffState.OFF, FlowN2Ar = 1.2 };
-                    if (APCs[4])
+                    if (bf)
                         meth.GC.QQQ.BFPressure = MakeRampControl(100000, 0, 100000, OnOffState.OFF, null);
                 }
             }

@@ -251,6 +251,15 @@ namespace GC.Tests.GCModel
                 Assert.Same(method.GC.Valve[1], gc.Valves[1].Method);
             }
         }
+
+        [Fact]
+        public void FourApcFlagsWithTheQqqFlagSynthesizeAQqq()
+        {
+            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new[] { false, false, false, true }, new bool[3], false, false, false, false, false, false, false);
+            Assert.Equal(DeviceTypeID.QuadrupoleMassSpecQQQEpc, context.configuration.GCConfiguration.Fixed.QQQ.TypeID);
+        }
     }
 
     [Collection("WinForms")]
