@@ -359,8 +359,9 @@ namespace Agilent.Analytical.GC7890.GCModel
                 switch (Type)
                 {
                     case ValveType.mpv:
-                        // MPV position is reported only on instruments that drive the MPV.
-                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
+                        // MPV position is reported only on instruments that drive the MPV, and only
+                        // when the method has an MPV block.
+                        if (m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS) && m_method.MultipositionValve != null)
                             parameters.Add(new Reporting.ParameterType("POSITION", System.Convert.ToString(m_method.MultipositionValve.Position), false, null));
 
                         parameters.Add(new Reporting.ParameterType("VALVE_BCD_INPUT", null, (m_variableConfig.BCDInverted == true) ? u18N.INVERTED : u18N.NOT_INVERTED, null));

@@ -260,6 +260,31 @@ namespace GC.Tests.GCModel
                 new PositionID[3], new[] { false, false, false, true }, new bool[3], false, false, false, false, false, false, false);
             Assert.Equal(DeviceTypeID.QuadrupoleMassSpecQQQEpc, context.configuration.GCConfiguration.Fixed.QQQ.TypeID);
         }
+
+        // A 7890B whose first valve is an MPV without the method's MPV block.
+        static GCContextualMethod MpvWithoutItsBlock()
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.AlsOptions] = ValveType.GCxGCModulator;
+            options[(int)ESynthFlags.BBoard] = ValveType.SixPort8LoopGCxGC;
+            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new bool[3], new bool[3], options);
+            context.configuration.GCConfiguration.Variable.Valve[0].Type = ValveType.mpv;
+            context.method.GC.Valve[0].MultipositionValve = null;
+            return context;
+        }
+
+        [Fact]
+        public void AnMpvWithoutItsMethodBlockIsReported()
+        {
+            using (var gc = new GasChromatograph(MpvWithoutItsBlock()))
+            {
+                var parameters = gc.Valves[0].ReportParametersX().Parameter;
+                Assert.Contains(parameters, p => p.ID == "VALVE_STEPTIME");
+                Assert.DoesNotContain(parameters, p => p.ID == "POSITION");
+            }
+        }
     }
 
     [Collection("WinForms")]
