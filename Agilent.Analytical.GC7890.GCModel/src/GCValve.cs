@@ -223,10 +223,12 @@ namespace Agilent.Analytical.GC7890.GCModel
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareOnOffSetpoints(valveLabel, m_method.InitialState, thatGCValve.m_method.InitialState));
                 }
 
-                // MPV position is compared only on instruments that drive the MPV, matching what
-                // the report shows.
+                // MPV position is compared only on instruments that drive the MPV and when both
+                // methods have an MPV block, matching what the report shows.
                 if (Type == ValveType.mpv &&
                     thatGCValve.Type == ValveType.mpv &&
+                    m_method.MultipositionValve != null &&
+                    thatGCValve.m_method.MultipositionValve != null &&
                     m_theGC.ThisGC.IsGCModelNumber(GCType.MODEL_7890B | GCType.MODEL_NEXUS))
                 {
                     GasChromatograph.ListAccumulate(list, AuditTrail.AuditTrailEntryType.CompareIntSetpoints(valveLabel, (int)m_method.MultipositionValve.Position, (int)thatGCValve.m_method.MultipositionValve.Position));

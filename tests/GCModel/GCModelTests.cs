@@ -285,6 +285,20 @@ namespace GC.Tests.GCModel
                 Assert.DoesNotContain(parameters, p => p.ID == "POSITION");
             }
         }
+
+        [Fact]
+        public void MpvsWithoutTheirMethodBlockAreCompared()
+        {
+            GCContextualMethod a = MpvWithoutItsBlock(), b = Copy(a);
+            b.method.GC.Valve[0].MultipositionValve = GCValve.MakeMpvMethod();
+            using (var gcA = new GasChromatograph(a))
+            using (var gcB = new GasChromatograph(b))
+            {
+                Assert.Empty(gcA.Valves[0].GetAuditTrail(gcA.Valves[0], false));
+                Assert.Empty(gcA.Valves[0].GetAuditTrail(gcB.Valves[0], false));
+                Assert.Empty(gcB.Valves[0].GetAuditTrail(gcA.Valves[0], false));
+            }
+        }
     }
 
     [Collection("WinForms")]
