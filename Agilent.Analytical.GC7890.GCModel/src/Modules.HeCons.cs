@@ -214,7 +214,7 @@ namespace Agilent.Analytical.GC7890.GCModel
                     tsGC.TraceEvent(TraceEventType.Information, 1, "...CheckHeliumConservationConsistency, Switching Gas Type not consistent");
                     //We allow changing the gas type in this case when it in N2 (aka AuxGas), but only if the method would check the nitrogen valve
                     if (methConfigV.HeliumConservationModule.SwitchingGasType != GasID.Nitrogen && context != null &&
-                      context.method?.GC?.HeliumConservationModule.NitrogenValve == OnOffState.ON)
+                      context.method?.GC?.HeliumConservationModule?.NitrogenValve == OnOffState.ON)
                     {
                         // Blocking only when the method's switching gas is not nitrogen and it
                         // turns the nitrogen valve on; otherwise the difference is only reported.
