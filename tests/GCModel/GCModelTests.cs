@@ -209,6 +209,30 @@ namespace GC.Tests.GCModel
             using (var gc = new WBChromatograph(context))
                 Assert.Equal("CONFIG", Assert.Single(gc.GCConfigurationParametersStructured().Section).ID);
         }
+
+        // An 8890 with the helium conservation module, of the given web-service date.
+        static GCContextualMethod SynthesizedHeCons(string wsdlDate = null)
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.NXA] = ValveType.SixPort8LoopGCxGC;
+            options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
+            return GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new bool[3], new bool[3], options, MSSConfigEnum.UNKNOWN, null, wsdlDate);
+        }
+
+        [Fact]
+        public void HeConsGasTypeIsCheckedForAMethodWithoutTheModuleSection()
+        {
+            // A GC too old for the module's gas types, and a method with a hydrogen switching gas but no module section.
+            GCContextualMethod context = SynthesizedHeCons("2022-01-01");
+            GC_Configuration config = context.configuration.GCConfiguration;
+            config.Variable.HeliumConservationModule = new HeConsVariableConfiguration { SwitchingGasType = GasID.Hydrogen };
+            context.method.GC.HeliumConservationModule = null;
+            var report = new System.Text.StringBuilder();
+            Assert.Equal(1, HeConsModule.CheckConsistency(Identity.Create(context.configuration), config.Fixed, config.Variable, config.Fixed, config.Variable, report, context));
+            Assert.Contains(u18N.GasType, report.ToString());
+        }
     }
 
     [Collection("WinForms")]
