@@ -346,10 +346,16 @@ namespace Agilent.Analytical.GC7890.GCModel
         {
             List<ParameterType> ParameterList = new List<ParameterType>();
 
+            // Without an imported method carrying this module there are no valve states, and no
+            // section is reported.
+            if (m_HeConsMod == null)
+            {
+                return null;
+            }
+
             SectionType section = new SectionType() { ID = "Helium_Conservation", Name = u18N.HELIUM_CONSERVATION };
 
-            // m_HeConsMod must be set before a report is built; both valve states are read from
-            // it.
+            // Both valve states are read from m_HeConsMod.
             ParameterList.Add(ParameterType.ParameterOnOff("HELIUM_VALVE", m_HeConsMod.HeliumValve, -1, Agilent.Analytical.UIShared.UnitsTypes.None, null));
 
             string valveName = FormatHeConsValveString();

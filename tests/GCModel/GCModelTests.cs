@@ -233,6 +233,18 @@ namespace GC.Tests.GCModel
             Assert.Equal(1, HeConsModule.CheckConsistency(Identity.Create(context.configuration), config.Fixed, config.Variable, config.Fixed, config.Variable, report, context));
             Assert.Contains(u18N.GasType, report.ToString());
         }
+
+        [Fact]
+        public void AMethodWithoutTheHeConsSectionIsReportedWithoutAnErrorSection()
+        {
+            GCContextualMethod context = SynthesizedHeCons();
+            context.method.GC.HeliumConservationModule = null;
+            using (var gc = new GasChromatograph(context))
+            {
+                Assert.NotNull(gc.HeConsMod);
+                Assert.DoesNotContain(gc.ReportParametersStructured().Section, s => (s.Name ?? "").StartsWith(u18N.ERROR));
+            }
+        }
     }
 
     [Collection("WinForms")]
