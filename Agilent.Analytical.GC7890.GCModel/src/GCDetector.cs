@@ -1086,42 +1086,55 @@ namespace Agilent.Analytical.GC7890.GCModel
             lst.Add(ParameterType.ParameterOnOff(parameter, state));
 
             // With the test off, only the header and the on/off state are reported. The limits
-            // below are read only when the test is on, and then every sub-object must be non-null.
+            // below are read only when the test is on, and only for the sub-objects present; a
+            // missing initial baseline counts as CONTINUE, as in the audit trail.
             if (state == OnOffState.OFF) { return lst.ToArray(); }
 
             else if (!Utility.UseDataSystemRecoverableErrors() && state == OnOffState.ON)
             {
                parameter = "BR_BLANK_RUN_ANAYSIS_ACTION";
-               lst.Add(new ParameterType(parameter, GCLists.SequenceActions.Display(this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.FailureAction), false));
+               lst.Add(new ParameterType(parameter, GCLists.SequenceActions.Display(this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline?.FailureAction ?? SequenceActionEnum.CONTINUE), false));
             }
 
             // retreive limits
             string detectorUnits = Utility.DetectorUnits(this.TypeId);
 
-            // initial baseline setpoints. Units are key:value_s
-            parameter = "BR_INITIAL_BASELINE_MIN";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.MinValue.ToString()));
-            parameter = "BR_INITIAL_BASELINE_MAX";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.MaxValue.ToString()));
-            parameter = "BR_INITIAL_BASELINE_NOISE";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.NoiseValue.ToString()));
-            // final baseline setpoints
-            parameter = "BR_FINAL_BASELINE_MIN";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.MinValue.ToString()));
-            parameter = "BR_FINAL_BASELINE_MAX";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.MaxValue.ToString()));
-            parameter = "BR_FINAL_BASELINE_NOISE";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.NoiseValue.ToString()));
-            // peak analysis setpoints
-            // units are key:value_s
-            parameter = "BR_TOTAL_PEAK_AREA";
-            lst.Add(new ParameterType(parameter, (detectorUnits + u18N.timesSEC), this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.MaxTotalPeakArea.ToString()));
-            parameter = "BR_MAX_PEAK_HEIGHT";
-            lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.MaxPeakHeight.ToString()));
-            parameter = "BR_TIME_WINDOW_START";
-            lst.Add(new ParameterType(parameter, u18N.minute, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.TimeWindow[0].Start.ToString()));
-            parameter = "BR_TIME_WINDOW_END";
-            lst.Add(new ParameterType(parameter, u18N.minute, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.TimeWindow[0].End.ToString()));
+            if (this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline != null)
+            {
+               // initial baseline setpoints. Units are key:value_s
+               parameter = "BR_INITIAL_BASELINE_MIN";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.MinValue.ToString()));
+               parameter = "BR_INITIAL_BASELINE_MAX";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.MaxValue.ToString()));
+               parameter = "BR_INITIAL_BASELINE_NOISE";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.InitialBaseline.NoiseValue.ToString()));
+            }
+            if (this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline != null)
+            {
+               // final baseline setpoints
+               parameter = "BR_FINAL_BASELINE_MIN";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.MinValue.ToString()));
+               parameter = "BR_FINAL_BASELINE_MAX";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.MaxValue.ToString()));
+               parameter = "BR_FINAL_BASELINE_NOISE";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.FinalBaseline.NoiseValue.ToString()));
+            }
+            if (this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis != null)
+            {
+               // peak analysis setpoints
+               // units are key:value_s
+               parameter = "BR_TOTAL_PEAK_AREA";
+               lst.Add(new ParameterType(parameter, (detectorUnits + u18N.timesSEC), this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.MaxTotalPeakArea.ToString()));
+               parameter = "BR_MAX_PEAK_HEIGHT";
+               lst.Add(new ParameterType(parameter, detectorUnits, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.MaxPeakHeight.ToString()));
+               if (this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.TimeWindow != null)
+               {
+                  parameter = "BR_TIME_WINDOW_START";
+                  lst.Add(new ParameterType(parameter, u18N.minute, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.TimeWindow[0].Start.ToString()));
+                  parameter = "BR_TIME_WINDOW_END";
+                  lst.Add(new ParameterType(parameter, u18N.minute, this.m_method.Setpoints.Performance.BlankRunAnalysis.PeakAnalysis.TimeWindow[0].End.ToString()));
+               }
+            }
          }
          return lst.ToArray();
       }

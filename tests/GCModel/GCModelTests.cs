@@ -245,6 +245,29 @@ namespace GC.Tests.GCModel
                 Assert.DoesNotContain(gc.ReportParametersStructured().Section, s => (s.Name ?? "").StartsWith(u18N.ERROR));
             }
         }
+
+        [Fact]
+        public void ABlankRunTestWithoutLimitsIsReportedWithoutAnErrorSection()
+        {
+            GCContextualMethod context = SynthesizedHeCons();
+            context.method.GC.Detector[0].Setpoints.Performance = new DetectorPerformanceMethod { BlankRunAnalysis = new DetectorBlankRunAnalysisMethod { PerformAnalysis = true } };
+            // The blank run setpoints are reported for a data system that supports them, named in the GC library's settings.
+            string settings = typeof(Utility).Assembly.Location + ".config";
+            System.IO.File.WriteAllText(settings, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"CDSisOZ\" value=\"true\"/></appSettings></configuration>");
+            try
+            {
+                using (var gc = new GasChromatograph(context))
+                {
+                    var report = gc.ReportParametersStructured();
+                    Assert.DoesNotContain(report.Section, s => (s.Name ?? "").StartsWith(u18N.ERROR));
+                    Assert.Contains(report.Flatten(), p => p.ID.EndsWith(".BR_PERFORM_BLANK_RUN_TEST"));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(settings);
+            }
+        }
     }
 
     [Collection("WinForms")]
