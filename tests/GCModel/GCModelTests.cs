@@ -299,6 +299,65 @@ namespace GC.Tests.GCModel
                 Assert.Empty(gcB.Valves[0].GetAuditTrail(gcA.Valves[0], false));
             }
         }
+
+        // An 8890 with the helium conservation module, of the given web-service date.
+        static GCContextualMethod SynthesizedHeCons(string wsdlDate = null)
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.NXA] = ValveType.SixPort8LoopGCxGC;
+            options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
+            return GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new bool[3], new bool[3], options, MSSConfigEnum.UNKNOWN, null, wsdlDate);
+        }
+
+        [Fact]
+        public void HeConsGasTypeIsCheckedForAMethodWithoutTheModuleSection()
+        {
+            // A GC too old for the module's gas types, and a method with a hydrogen switching gas but no module section.
+            GCContextualMethod context = SynthesizedHeCons("2022-01-01");
+            GC_Configuration config = context.configuration.GCConfiguration;
+            config.Variable.HeliumConservationModule = new HeConsVariableConfiguration { SwitchingGasType = GasID.Hydrogen };
+            context.method.GC.HeliumConservationModule = null;
+            var report = new System.Text.StringBuilder();
+            Assert.Equal(1, HeConsModule.CheckConsistency(Identity.Create(context.configuration), config.Fixed, config.Variable, config.Fixed, config.Variable, report, context));
+            Assert.Contains(u18N.GasType, report.ToString());
+        }
+
+        [Fact]
+        public void AMethodWithoutTheHeConsSectionIsReportedWithoutAnErrorSection()
+        {
+            GCContextualMethod context = SynthesizedHeCons();
+            context.method.GC.HeliumConservationModule = null;
+            using (var gc = new GasChromatograph(context))
+            {
+                Assert.NotNull(gc.HeConsMod);
+                Assert.DoesNotContain(gc.ReportParametersStructured().Section, s => (s.Name ?? "").StartsWith(u18N.ERROR));
+            }
+        }
+
+        [Fact]
+        public void ABlankRunTestWithoutLimitsIsReportedWithoutAnErrorSection()
+        {
+            GCContextualMethod context = SynthesizedHeCons();
+            context.method.GC.Detector[0].Setpoints.Performance = new DetectorPerformanceMethod { BlankRunAnalysis = new DetectorBlankRunAnalysisMethod { PerformAnalysis = true } };
+            // The blank run setpoints are reported for a data system that supports them, named in the GC library's settings.
+            string settings = typeof(Utility).Assembly.Location + ".config";
+            System.IO.File.WriteAllText(settings, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"CDSisOZ\" value=\"true\"/></appSettings></configuration>");
+            try
+            {
+                using (var gc = new GasChromatograph(context))
+                {
+                    var report = gc.ReportParametersStructured();
+                    Assert.DoesNotContain(report.Section, s => (s.Name ?? "").StartsWith(u18N.ERROR));
+                    Assert.Contains(report.Flatten(), p => p.ID.EndsWith(".BR_PERFORM_BLANK_RUN_TEST"));
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(settings);
+            }
+        }
     }
 
     [Collection("WinForms")]
