@@ -228,7 +228,7 @@ namespace Agilent.Analytical.GC7890.GCModel
          {
             // The third channel, backflush EPC, exists only on the QQQ EPC type; every other type
             // has He quench and collision gas only.
-            return (this.m_fixedConfig.TypeID == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc) ? 3 : 2;
+            return (this.TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc) ? 3 : 2;
          }
       }
 
@@ -413,7 +413,7 @@ namespace Agilent.Analytical.GC7890.GCModel
 
       public override WSMetadata.PneumaticConnectionEnum ConnectionId(Int32 channel)
       {
-         if (channel == EpcChannel && m_fixedConfig.TypeID == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
+         if (channel == EpcChannel && TypeId == WSMetadata.DeviceTypeID.QuadrupoleMassSpecQQQEpc)
          {
             return WSMetadata.PneumaticConnectionEnum.QQQBF;
          }

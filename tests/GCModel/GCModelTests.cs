@@ -209,6 +209,13 @@ namespace GC.Tests.GCModel
             using (var gc = new WBChromatograph(context))
                 Assert.Equal("CONFIG", Assert.Single(gc.GCConfigurationParametersStructured().Section).ID);
         }
+
+        [Fact]
+        public void AQqqWithoutFixedConfigurationServesItsChannels()
+        {
+            var qqq = new QQQEpc(0, null, new VariableConfigurationQQQ { Name = string.Empty, Gas = GasID.Nitrogen });
+            Assert.Equal(GasID.Nitrogen, qqq.Gas(QQQEpc.CollisionGasChannel));
+        }
     }
 
     [Collection("WinForms")]
