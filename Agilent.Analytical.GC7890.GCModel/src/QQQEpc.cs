@@ -343,21 +343,27 @@ namespace Agilent.Analytical.GC7890.GCModel
 
       public bool getHeConsCtrlSpecified(int channel)
       {
-         // Channel index 2 is the backflush channel; every other channel reports false.
-         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlledSpecified : false;
+         // Channel index 2 is the backflush channel; every other channel, or a missing backflush
+         // entry, reports false.
+         return m_QQQInfo != null && m_QQQInfo.BFChannel != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlledSpecified : false;
       }
 
       public void setHeConsCtrlSpecified(Boolean value, int channel)
       {
          if (this.m_QQQInfo != null && channel == 2)
          {
+            if (this.m_QQQInfo.BFChannel == null)
+            {
+               this.m_QQQInfo.BFChannel = new WSMetadata.ChannelType() { Name = String.Empty };
+            }
             this.m_QQQInfo.BFChannel.HeConsControlledSpecified = value;
          }
       }
       public WSMetadata.OnOffState getHeConsControlled(int channel)
       {
-         // Only channel 2 carries a helium-conservation setting; other channels report NotSet.
-         return m_QQQInfo != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
+         // Only channel 2 carries a helium-conservation setting; other channels, or a missing
+         // backflush entry, report NotSet.
+         return m_QQQInfo != null && m_QQQInfo.BFChannel != null && channel == 2 ? this.m_QQQInfo.BFChannel.HeConsControlled : WSMetadata.OnOffState.UNKNOWN;
       }
 
       public void SetHeConsControlled(WSMetadata.OnOffState value, int channel)

@@ -216,6 +216,18 @@ namespace GC.Tests.GCModel
             var qqq = new QQQEpc(0, null, new VariableConfigurationQQQ { Name = string.Empty, Gas = GasID.Nitrogen });
             Assert.Equal(GasID.Nitrogen, qqq.Gas(QQQEpc.CollisionGasChannel));
         }
+
+        [Fact]
+        public void AQqqEpcWithoutBackflushEntryIsReportedOnAHeliumConservingGc()
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.NXA] = options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
+            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new[] { false, false, false, true, false }, new bool[3], options);
+            using (var gc = new GasChromatograph(context))
+                Assert.Contains(gc.ReportParametersStructured().Flatten(), p => p.ID.EndsWith(".QQQEPC.HELIUM_CONSERVATION_CONTROLLED"));
+        }
     }
 
     [Collection("WinForms")]
