@@ -617,15 +617,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             }
             resolvedInlet.Setpoints.SeptumPurgeFlow = loadedInlet.Setpoints.SeptumPurgeFlow;
             resolvedInlet.Setpoints.SeptumPurgeState = loadedInlet.Setpoints.SeptumPurgeState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
-            // Clearing the ramp has to happen before the initial value is set. This model keeps a
-            // single temperature with no program.
-            resolvedInlet.Setpoints.Temperature.Ramp = null;
-            // Temperature.Ramp is set to null above, so the initial value must come from
-            // loadedInlet's own Temperature, which keeps the ramp for as long as it is a separate
-            // object. If the assignment above shares the object, the ramp is already gone when
-            // this runs. This inlet gets no ramp, so the merged method holds the highest ramp
-            // value as one isothermal setpoint.
+            // This model keeps a single temperature with no program, so the merged method holds
+            // the highest ramp value as one isothermal setpoint. The assignment above shares the
+            // object, so that value is read before the ramp is cleared.
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
+            resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             resolvedInlet.Setpoints.TotalFlowState = loadedInlet.Setpoints.TotalFlowState == default(OnOffState) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
         }
@@ -807,12 +803,10 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.DeterminesReadiness = loadedInlet.DeterminesReadiness;
             resolvedInlet.Setpoints.Pressure = loadedInlet.Setpoints.Pressure;
             resolvedInlet.Setpoints.Temperature = loadedInlet.Setpoints.Temperature;
-            resolvedInlet.Setpoints.Temperature.Ramp = null;
-            // This follows the same rule as the purged packed inlet. The ramp is dropped and the
-            // highest value from the loaded temperature program becomes the only setpoint. Whether
-            // the ramp can still be read here depends on whether the assignment above shares the
-            // object.
+            // This follows the same rule as the purged packed inlet. The highest value from the
+            // loaded temperature program becomes the only setpoint, and the ramp is then dropped.
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
+            resolvedInlet.Setpoints.Temperature.Ramp = null;
 
         }
     }

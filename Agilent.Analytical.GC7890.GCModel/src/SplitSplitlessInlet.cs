@@ -297,10 +297,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 ? OnOffState.OFF : loadedInlet.Setpoints.SeptumPurgeState;
             resolvedInlet.Setpoints.SeptumPurgeSwitching = loadedInlet.Setpoints.SeptumPurgeSwitching;
             resolvedInlet.Setpoints.SeptumPurgeSwitchTime = loadedInlet.Setpoints.SeptumPurgeSwitchTime;
-            // The ramp is dropped, and the initial value becomes the highest temperature the
-            // loaded ramp reaches, so the resolved setpoint is a single isothermal value.
-            resolvedInlet.Setpoints.Temperature.Ramp = null;
+            // The initial value becomes the highest temperature the loaded ramp reaches, and the
+            // ramp is then dropped, so the resolved setpoint is a single isothermal value.
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
+            resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The transfer line temperature is carried over only when both configurations use the

@@ -176,8 +176,8 @@ namespace Agilent.Analytical.GC7890.GCModel
             resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState == OnOffState.UNKNOWN) ? OnOffState.OFF : loadedInlet.Setpoints.TotalFlowState;
             // The ramp is flattened to its highest reached temperature, giving one isothermal
             // setpoint.
-            resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
+            resolvedInlet.Setpoints.Temperature.Ramp = null;
         }
     }
 }

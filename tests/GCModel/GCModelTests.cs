@@ -228,6 +228,25 @@ namespace GC.Tests.GCModel
             using (var gc = new GasChromatograph(context))
                 Assert.Contains(gc.ReportParametersStructured().Flatten(), p => p.ID.EndsWith(".QQQEPC.HELIUM_CONSERVATION_CONTROLLED"));
         }
+
+        // Resolving takes one isothermal inlet temperature: the highest the loaded ramp reaches.
+        [Theory]
+        [InlineData(DeviceTypeID.INLSPLSPRCAP)]
+        [InlineData(DeviceTypeID.INLSPLIT)]
+        [InlineData(DeviceTypeID.INLPP)]
+        [InlineData(DeviceTypeID.INLPPZEN)]
+        public void AResolvedInletTakesTheTopOfTheLoadedTemperatureRamp(DeviceTypeID type)
+        {
+            GCContextualMethod context = Synthesized();
+            InletMethod loaded = Copy(context.method.GC.Inlet[0]), resolved = Copy(loaded);
+            loaded.Setpoints.Temperature = GasChromatograph.MakeRampControl(100, 0, OnOffState.ON, new RampSpec { Rate = 10, Next = 250 });
+            GC_ConfigurationFixedInlet configF = Copy(context.configuration.GCConfiguration.Fixed.Inlet[0]);
+            GC_InletInfo configV = context.configuration.GCConfiguration.Variable.Inlet[0];
+            configF.TypeID = type;
+            using (var gc = new GasChromatograph(context))
+                Assert.True(GCInlet.Resolve(resolved, configF, configV, loaded, configF, configV, gc, 0));
+            Assert.Equal(250, resolved.Setpoints.Temperature.InitialValue);
+        }
     }
 
     [Collection("WinForms")]
