@@ -173,11 +173,11 @@ namespace Agilent.Analytical.GC7890.GCModel
             // An Off septum purge state is replaced with On, so septum purge is never left Off
             // after resolving. Any other loaded state is copied as is.
             resolvedInlet.Setpoints.SeptumPurgeState = (loadedInlet.Setpoints.SeptumPurgeState != OnOffState.OFF) ? loadedInlet.Setpoints.SeptumPurgeState : OnOffState.ON;
-            // Removes the temperature ramp and keeps only one initial value, taken from
-            // Utility.MaxRampValue of the loaded temperature. Because Temperature was assigned by
+            // Keeps only one initial value, taken from Utility.MaxRampValue of the loaded
+            // temperature, then removes the temperature ramp. Because Temperature was assigned by
             // reference above, this also clears loadedInlet's ramp.
-            resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.Temperature.InitialValue = Utility.MaxRampValue(loadedInlet.Setpoints.Temperature, false);
+            resolvedInlet.Setpoints.Temperature.Ramp = null;
             resolvedInlet.Setpoints.TotalFlow = loadedInlet.Setpoints.TotalFlow;
             // An Off total flow state is forced to On, in the same way as the septum purge state.
             resolvedInlet.Setpoints.TotalFlowState = (loadedInlet.Setpoints.TotalFlowState != OnOffState.OFF) ? loadedInlet.Setpoints.TotalFlowState : OnOffState.ON;

@@ -235,6 +235,7 @@ namespace GC.Tests.GCModel
         [InlineData(DeviceTypeID.INLSPLIT)]
         [InlineData(DeviceTypeID.INLPP)]
         [InlineData(DeviceTypeID.INLPPZEN)]
+        [InlineData(DeviceTypeID.INLVOLATILES)]
         public void AResolvedInletTakesTheTopOfTheLoadedTemperatureRamp(DeviceTypeID type)
         {
             GCContextualMethod context = Synthesized();
