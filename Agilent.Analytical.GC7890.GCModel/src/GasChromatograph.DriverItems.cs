@@ -793,8 +793,8 @@ namespace Agilent.Analytical.GC7890.GCModel
                         return CFT.SetDriverItem(item_ids, itemValue);
                     case "rtlcalibrations":
                         // Reports success whenever parsing does not throw. A malformed list throws
-                        // IndexOutOfRangeException or FormatException: the first is caught and
-                        // returns false, the second is not caught.
+                        // IndexOutOfRangeException or FormatException, both caught below, and
+                        // returns false.
                         ParseRTLCalibrations(itemValue);
                         return true;
                     case "f9k":
@@ -830,6 +830,9 @@ namespace Agilent.Analytical.GC7890.GCModel
             catch (KeyNotFoundException)
             {
             }
+            catch (FormatException)
+            {
+            }
 
             return false;
         }
@@ -838,9 +841,9 @@ namespace Agilent.Analytical.GC7890.GCModel
         private void ParseRTLCalibrations(string itemValue)
         {
             int i = 0;
-            // The list is cleared before parsing, so a parse that fails partway leaves only the
-            // records read so far.
-            this.ContextualMethod.supplement.RTLCalibrations.Clear();
+            // The records are read into a new list, which replaces the calibrations only once the
+            // whole list has parsed, so a parse that fails leaves the calibrations as they were.
+            var rtlCalibrations = new List<RTLMethod>();
             string[] items = itemValue.Split(new[] { '|' });
             // Reads 10 fields per record. A field count that is not a multiple of 10 runs past the
             // end of the array and throws, and an empty string yields a single empty field, which
@@ -859,8 +862,10 @@ namespace Agilent.Analytical.GC7890.GCModel
                 rtlMethod.RTCalPairs[2].Pressure = Convert.ToDouble(items[i + 8], CultureInfo.InvariantCulture);
                 rtlMethod.RTCalPairs[2].RT = Convert.ToDouble(items[i + 9], CultureInfo.InvariantCulture);
                 i = i + 10;
-                this.ContextualMethod.supplement.RTLCalibrations.Add(rtlMethod);
+                rtlCalibrations.Add(rtlMethod);
             }
+            this.ContextualMethod.supplement.RTLCalibrations.Clear();
+            this.ContextualMethod.supplement.RTLCalibrations.AddRange(rtlCalibrations);
         }
 
         private void ParsePeakEvalSetpoints(string xmlPeakEval)

@@ -248,6 +248,21 @@ namespace GC.Tests.GCModel
                 Assert.True(GCInlet.Resolve(resolved, configF, configV, loaded, configF, configV, gc, 0));
             Assert.Equal(250, resolved.Setpoints.Temperature.InitialValue);
         }
+
+        [Theory]
+        [InlineData("Front|2024-01-01|C10|5.5|x|5|150000|5.5|200000|6")]
+        [InlineData("Front|2024-01-01|C10")]
+        public void AMalformedRtlCalibrationListIsRefusedAndKeepsTheCalibrations(string malformed)
+        {
+            const string calibrations = "Front|2024-01-01|C12|7.25|100000|7|150000|7.25|200000|7.5";
+            using (var gc = new GasChromatograph(Synthesized()))
+            {
+                Assert.True(gc.SetDriverItem("rtlcalibrations", calibrations));
+                Assert.False(gc.SetDriverItem("rtlcalibrations", malformed));
+                gc.GetDriverItem("rtlcalibrations", out string value);
+                Assert.Equal(calibrations, value);
+            }
+        }
     }
 
     [Collection("WinForms")]
