@@ -358,6 +358,60 @@ namespace GC.Tests.GCModel
                 System.IO.File.Delete(settings);
             }
         }
+
+        [Fact]
+        public void AQqqWithoutFixedConfigurationServesItsChannels()
+        {
+            var qqq = new QQQEpc(0, null, new VariableConfigurationQQQ { Name = string.Empty, Gas = GasID.Nitrogen });
+            Assert.Equal(GasID.Nitrogen, qqq.Gas(QQQEpc.CollisionGasChannel));
+        }
+
+        [Fact]
+        public void AQqqEpcWithoutBackflushEntryIsReportedOnAHeliumConservingGc()
+        {
+            var options = new ValveType[(int)ESynthFlags.OptionCount];
+            options[(int)ESynthFlags.NXA] = options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
+            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
+                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
+                new PositionID[3], new[] { false, false, false, true, false }, new bool[3], options);
+            using (var gc = new GasChromatograph(context))
+                Assert.Contains(gc.ReportParametersStructured().Flatten(), p => p.ID.EndsWith(".QQQEPC.HELIUM_CONSERVATION_CONTROLLED"));
+        }
+
+        // Resolving takes one isothermal inlet temperature: the highest the loaded ramp reaches.
+        [Theory]
+        [InlineData(DeviceTypeID.INLSPLSPRCAP)]
+        [InlineData(DeviceTypeID.INLSPLIT)]
+        [InlineData(DeviceTypeID.INLPP)]
+        [InlineData(DeviceTypeID.INLPPZEN)]
+        [InlineData(DeviceTypeID.INLVOLATILES)]
+        public void AResolvedInletTakesTheTopOfTheLoadedTemperatureRamp(DeviceTypeID type)
+        {
+            GCContextualMethod context = Synthesized();
+            InletMethod loaded = Copy(context.method.GC.Inlet[0]), resolved = Copy(loaded);
+            loaded.Setpoints.Temperature = GasChromatograph.MakeRampControl(100, 0, OnOffState.ON, new RampSpec { Rate = 10, Next = 250 });
+            GC_ConfigurationFixedInlet configF = Copy(context.configuration.GCConfiguration.Fixed.Inlet[0]);
+            GC_InletInfo configV = context.configuration.GCConfiguration.Variable.Inlet[0];
+            configF.TypeID = type;
+            using (var gc = new GasChromatograph(context))
+                Assert.True(GCInlet.Resolve(resolved, configF, configV, loaded, configF, configV, gc, 0));
+            Assert.Equal(250, resolved.Setpoints.Temperature.InitialValue);
+        }
+
+        [Theory]
+        [InlineData("Front|2024-01-01|C10|5.5|x|5|150000|5.5|200000|6")]
+        [InlineData("Front|2024-01-01|C10")]
+        public void AMalformedRtlCalibrationListIsRefusedAndKeepsTheCalibrations(string malformed)
+        {
+            const string calibrations = "Front|2024-01-01|C12|7.25|100000|7|150000|7.25|200000|7.5";
+            using (var gc = new GasChromatograph(Synthesized()))
+            {
+                Assert.True(gc.SetDriverItem("rtlcalibrations", calibrations));
+                Assert.False(gc.SetDriverItem("rtlcalibrations", malformed));
+                gc.GetDriverItem("rtlcalibrations", out string value);
+                Assert.Equal(calibrations, value);
+            }
+        }
     }
 
     [Collection("WinForms")]
