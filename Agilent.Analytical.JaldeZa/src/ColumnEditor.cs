@@ -741,7 +741,7 @@ namespace Agilent.Analytical.JaldeZa
         {
             if (segment != null)
             {
-				SetGridRow(segmentRow, segment.NominalLength, segment.NominalDiameter, segment.FilmThickness, segment.HeaterId, null, null);                
+				SetGridRow(segmentRow, segment.NominalLength, segment.NominalDiameter, segment.FilmThickness, Math.Abs(segment.HeaterId), null, null);                
             }
         }
 

@@ -167,6 +167,19 @@ namespace GC.Tests.ColumnDB
             Assert.Equal(b.Id, Column.RetrieveColumn("ignored", "B1", "GC9", 2).Id);
         }
 
+        /// <summary>A thermal desorber's In segment on the last zone is stored with a negative heater id; the editor opens it on that zone.</summary>
+        [Fact]
+        public void ThermalDesorberColumn_InSegmentOnTheLastZone_OpensAndKeepsItsZone()
+        {
+            Db.UseNewFolder();
+            int last = ColumnEditor.HeatingZones.Length - 1;
+            var column = new ColumnEx(new Column { NominalLength = 30, NominalDiameter = 0.25e-3, MinTemp = -60, MaxTemp = 325, ProgMaxTemp = 350 },
+                new[] { new ColumnSegmentDescription(1, 0.25e-3, 0, -last), new ColumnSegmentDescription(), new ColumnSegmentDescription() });
+            Db.OnDialog<ColumnEditor>(ed => Db.Click(ed, "btnOk"));
+            Assert.Equal(DialogResult.OK, ColumnEditor.EditGCColumn(column, ColumnEditor.HeatingZones, ColumnType.TD));
+            Assert.Equal(-last, column.AuxSegments[0].HeaterId);
+        }
+
         [Fact]
         public void ColumnActualValues_SetTheCalibrationModeTheyImply()
         {
