@@ -122,5 +122,21 @@ namespace GC.Tests.ColumnDB
             Assert.Equal("10", DBAccess.RetrieveSyringeDef("S-SYR").Volume);
             Assert.Equal(0, DBAccess.ImportXML(file));
         }
+
+        [Fact]
+        public void StepProductXml_WithOnlyTheLinerGroup_ImportsItsLiners()
+        {
+            Db.UseNewFolder();
+            string file = Path.Combine(Path.GetTempPath(), "step-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, @"<?xml version='1.0'?>
+<STEP-ProductInformation><Products>
+ <Product ID='PRODGRP_787535' UserTypeID='Group'><Name>Liners</Name>
+  <Product ID='S-LIN1' UserTypeID='PartNumber'><Name>l</Name><Values>
+   <Value AttributeID='PartNumberDescription'>Liner, split</Value><Value AttributeID='Volume'>870</Value></Values></Product></Product>
+</Products></STEP-ProductInformation>");
+            using (Db.DismissMessageBoxes())
+                Assert.Equal(1, DBAccess.ImportXML(file));
+            Assert.Equal("870", (DBAccess.RetrieveIt("S-LIN1") as LinerDef).Volume);
+        }
     }
 }

@@ -62,9 +62,9 @@ namespace Agilent.Analytical.JaldeZa.STEP
     private static readonly String[] Entities = "&#181;|&#186;|&#197;|&#946;" .Split( '|');
     private static readonly String[] Chars    = "µ|º|Å|β"                     .Split( '|');
 
-    private List<ColumnX>     stepColumns;   private const String    ColumnId = "CTGY_740972";
-    private List<LinerX>      stepLiners;    private const String     LinerId = "PRODGRP_787535";
-    private List<SyringeX>    stepSyringes;  private const String   SyringeId = "PRODGRP_741450";
+    private List<ColumnX>     stepColumns = new List<ColumnX>();   private const String    ColumnId = "CTGY_740972";
+    private List<LinerX>      stepLiners = new List<LinerX>();    private const String     LinerId = "PRODGRP_787535";
+    private List<SyringeX>    stepSyringes = new List<SyringeX>();  private const String   SyringeId = "PRODGRP_741450";
 
     /// <summary>Load the STEP XML; any error is shown and then rethrown.</summary>
     public static Products LoadProducts( string xmlFileName)
@@ -99,7 +99,7 @@ namespace Agilent.Analytical.JaldeZa.STEP
       ReportFile = Path.ChangeExtension( xmlFile, "txt");
       if (File.Exists( ReportFile)) File.Delete( ReportFile);
 
-			Dictionary<String,Int32> attColumns=null, attLiners=null, attSyringes=null;
+			Dictionary<String,Int32> attColumns=new Dictionary<String,Int32>(), attLiners=new Dictionary<String,Int32>(), attSyringes=new Dictionary<String,Int32>();
 
       foreach (Product prod in spi.Products)
       {
