@@ -379,9 +379,8 @@ namespace Agilent.Analytical.GC7890
             tsGC.TraceEvent(TraceEventType.Information, Thread.CurrentThread.ManagedThreadId,
                 "DriverSettings.SaveSettingsToFile(FileName,Path)");
 
-            // When nothing is modified, the new location is neither created nor remembered, and
-            // later saves keep using the previous path.
-            if (!m_bSettingsModified)
+            // Nothing is written when nothing is modified and the location is the current one.
+            if (!m_bSettingsModified && m_strFullPath == ValidatePath(Path) + ValidateFileName(FileName))
                 return;
 
             try

@@ -28,6 +28,21 @@ namespace GC.Tests.GC7890
         }
 
         [Fact]
+        public void UnchangedDriverSettingsAreSavedToANewFile()
+        {
+            string serial = "T" + Guid.NewGuid().ToString("N");
+            using (var s = new DriverSettings("Test.xml", serial))
+            {
+                s.SetValue("Front", 12.5);
+                s.SaveSettingsToFile();
+            }
+            using (var s = new DriverSettings("Test.xml", serial))
+                s.SaveSettingsToFile("Copy.xml", serial + "B");
+            using (var s = new DriverSettings("Copy.xml", serial + "B"))
+                Assert.Equal(12.5, s.GetDouble("Front", 0));
+        }
+
+        [Fact]
         public void TheTestSignalSumsItsPeaksAndAdvancesItsClock()
         {
             TestSignal signal = TestSignal.TestPlot();
