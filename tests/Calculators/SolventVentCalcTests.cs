@@ -35,5 +35,20 @@ namespace GC.Tests.Calculators
                 Assert.Equal(rate, calc.EliminationRate, 9);
             }
         }
+
+        [Fact]
+        public void SuggestedVentTimeFollowsTheInjectedVolume()
+        {
+            using (var calc = new SolventVentCalc())
+            {
+                calc.PressureUnits = Units.KPA;
+                calc.InletPressure = 50;
+                calc.OutletPressure = 0;
+                calc.InjectedVolume = 100;
+                // Injecting at half the elimination rate: twice the vent time.
+                Assert.Equal(100 / calc.InjectionRate, calc.SuggVentTime, 9);
+                Assert.Equal(2 * calc.ValveTime, calc.SuggVentTime, 9);
+            }
+        }
     }
 }

@@ -309,14 +309,14 @@ namespace SolventVentCalculator
       get => injRate * 1000;
       set
       {
-        // Identical values are ignored, so the label and the suggested vent time are only
-        // rewritten on a change.
+        // Identical values leave the rate label as it is; the suggested vent time is recomputed
+        // each time, as it also follows the injected volume.
         if (value != injRate)
         {
           injRate = value;
           lbl_injRate.Text = (value * 1000).ToString("F2");
-          this.SuggVentTime = (double)InjectedVolume / InjectionRate;
         }
+        this.SuggVentTime = (double)InjectedVolume / InjectionRate;
       }
     }
     public double SuggVentTime
@@ -665,7 +665,6 @@ namespace SolventVentCalculator
       // InjectedVolume divided by that scaled rate. For example, ElimRate 0.1 gives injRate 0.05
       // and a getter value of 50, so 50 µL gives 1.
       this.InjectionRate = ElimRate / 2; //assume injecting at 50% of the eliminate rate
-      //don't want to update the suggested vent time because this will trigger unwanted updates in the main loop.
     }
     #endregion
 
