@@ -13,9 +13,10 @@ namespace GC.Tests.GCModel
     // a 7890A with two split/splitless inlets, an FID in front and a TCD at the back.
     public class GCModelTests
     {
-        static GCContextualMethod Synthesized() => GasChromatograph.SynthesizeWSDLConfiguration(
-            new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
-            new PositionID[3], new bool[3], new bool[3], false, false, false, false, false, false, false);
+        // Another front detector or APC flags may be given.
+        static GCContextualMethod Synthesized(DeviceTypeID front = DeviceTypeID.FID, bool[] apcs = null) => GasChromatograph.SynthesizeWSDLConfiguration(
+            new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { front, DeviceTypeID.TCD, DeviceTypeID.None },
+            new PositionID[3], apcs ?? new bool[3], new bool[3], false, false, false, false, false, false, false);
 
         static T Copy<T>(T o) where T : new() => Utility.GetFromXml<T>(Utility.PutToXml(o));
 
@@ -226,9 +227,7 @@ namespace GC.Tests.GCModel
         [InlineData((uint)EPCTypeFlags.F_ECD_MICRO, true)]
         public void AnEcdIsMicroOnlyWithTheMicroFlag(uint typeFlags, bool micro)
         {
-            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
-                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.ECD, DeviceTypeID.TCD, DeviceTypeID.None },
-                new PositionID[3], new bool[3], new bool[3], false, false, false, false, false, false, false);
+            GCContextualMethod context = Synthesized(DeviceTypeID.ECD);
             context.configuration.GCConfiguration.Fixed.Detector[0].EPC.TypeFlagsSpecified = true;
             context.configuration.GCConfiguration.Fixed.Detector[0].EPC.TypeFlags = typeFlags;
             using (var gc = new GasChromatograph(context))
@@ -255,9 +254,7 @@ namespace GC.Tests.GCModel
         [Fact]
         public void FourApcFlagsWithTheQqqFlagSynthesizeAQqq()
         {
-            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
-                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
-                new PositionID[3], new[] { false, false, false, true }, new bool[3], false, false, false, false, false, false, false);
+            GCContextualMethod context = Synthesized(apcs: new[] { false, false, false, true });
             Assert.Equal(DeviceTypeID.QuadrupoleMassSpecQQQEpc, context.configuration.GCConfiguration.Fixed.QQQ.TypeID);
         }
 
@@ -300,15 +297,15 @@ namespace GC.Tests.GCModel
             }
         }
 
-        // An 8890 with the helium conservation module, of the given web-service date.
-        static GCContextualMethod SynthesizedHeCons(string wsdlDate = null)
+        // An 8890 with the helium conservation module, of the given web-service date and APC flags.
+        static GCContextualMethod SynthesizedHeCons(string wsdlDate = null, bool[] apcs = null)
         {
             var options = new ValveType[(int)ESynthFlags.OptionCount];
             options[(int)ESynthFlags.NXA] = ValveType.SixPort8LoopGCxGC;
             options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
             return GasChromatograph.SynthesizeWSDLConfiguration(
                 new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
-                new PositionID[3], new bool[3], new bool[3], options, MSSConfigEnum.UNKNOWN, null, wsdlDate);
+                new PositionID[3], apcs ?? new bool[3], new bool[3], options, MSSConfigEnum.UNKNOWN, null, wsdlDate);
         }
 
         [Fact]
@@ -369,12 +366,7 @@ namespace GC.Tests.GCModel
         [Fact]
         public void AQqqEpcWithoutBackflushEntryIsReportedOnAHeliumConservingGc()
         {
-            var options = new ValveType[(int)ESynthFlags.OptionCount];
-            options[(int)ESynthFlags.NXA] = options[(int)ESynthFlags.HeCons] = ValveType.SixPort8LoopGCxGC;
-            GCContextualMethod context = GasChromatograph.SynthesizeWSDLConfiguration(
-                new[] { DeviceTypeID.INLSPLIT, DeviceTypeID.INLSPLIT }, new[] { DeviceTypeID.FID, DeviceTypeID.TCD, DeviceTypeID.None },
-                new PositionID[3], new[] { false, false, false, true, false }, new bool[3], options);
-            using (var gc = new GasChromatograph(context))
+            using (var gc = new GasChromatograph(SynthesizedHeCons(apcs: new[] { false, false, false, true, false })))
                 Assert.Contains(gc.ReportParametersStructured().Flatten(), p => p.ID.EndsWith(".QQQEPC.HELIUM_CONSERVATION_CONTROLLED"));
         }
 
